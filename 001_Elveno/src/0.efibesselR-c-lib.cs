@@ -1,0 +1,864 @@
+internal partial class Module1
+{
+  /// <summary>
+  /// Builds a matrix the size of left by pairing each cell of left with the cell of right at the
+  /// same (row, col) and picking a helper by what the two cells hold. Scalar with scalar goes to
+  /// ht. Scalar with column vector goes to ko, and column vector with scalar goes to kn. Matrix
+  /// with matrix goes to hw. Any other cell raises an error. The shape comes only from left, so
+  /// right is read at left's positions with no size check in this method.
+  /// </summary>
+  internal static Mcd.MatVal ps(Mcd.MatVal left, Mcd.MatVal right)
+  {
+    // Both loop bounds come from left's m_rows and m_cols, so a left matrix with zero rows or zero
+    // columns runs no iterations and returns an empty result without reading right.
+    int rows = left.Data.m_rows;
+    int cols = left.Data.m_cols;
+    // A fresh result with left's shape; cells are written only as they succeed, so any cell after
+    // an error is never set by this method.
+    Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+    // Columns form the outer loop and rows the inner loop, so the traversal is column-major. For a
+    // 2x3 left the order is (0,0), (1,0), (0,1), (1,1), (0,2), (1,2), and that order decides which
+    // bad cell raises first.
+    for (int col = 0; col < cols; col++)
+    {
+      for (int row = 0; row < rows; row++)
+      {
+        // The right cell is fetched before the left cell, so both are read even when the left cell
+        // later fails its type check.
+        object rightItem = right.get___nd4735e3a265e16eee03f5971(row, col);
+        object leftItem = left.get___nd4735e3a265e16eee03f5971(row, col);
+        object value;
+        // Each `as` cast yields null both for a cell of another type and for a null cell, so a
+        // null cell is reported as neither a scalar nor a vector.
+        Mcd.NumVal leftNum = leftItem as Mcd.NumVal;
+        if (!ReferenceEquals(leftNum, null))
+        {
+          Mcd.NumVal rightNum = rightItem as Mcd.NumVal;
+          if (!ReferenceEquals(rightNum, null))
+          {
+            // Both cells are scalars, so no shape check is needed and the pair goes straight to
+            // ht.
+            value = ht(leftNum, rightNum);
+          }
+          else
+          {
+            Mcd.MatVal rightMat = rightItem as Mcd.MatVal;
+            if (ReferenceEquals(rightMat, null))
+            {
+              // A right cell that fails its type check raises with 2u, while a left cell failing
+              // at 48 uses 1u. The code keeps this pairing everywhere in ps.
+              Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+              // If Raise returns instead of throwing, this return stops both loops and hands back
+              // the partly filled result.
+              return result;
+            }
+            // A scalar pairs only with a single-column matrix. For example, a 3x1 cell passes,
+            // while a 3x2 or 1x3 cell raises "must be vector" with 2u.
+            if (rightMat.Data.m_cols != 1)
+            {
+              Mpl.Run.AppException.Raise("must be vector", 2u);
+              return result;
+            }
+            // The matrix is passed first and the scalar second, even though the scalar came from
+            // left. ko therefore differs from kn at 59 only in which side supplied the scalar.
+            value = ko(rightMat, leftNum);
+          }
+        }
+        else
+        {
+          Mcd.MatVal leftMat = leftItem as Mcd.MatVal;
+          if (ReferenceEquals(leftMat, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+            return result;
+          }
+          Mcd.NumVal rightNum = rightItem as Mcd.NumVal;
+          if (!ReferenceEquals(rightNum, null))
+          {
+            // This is the mirror of the check at 35, applied to the left cell. It runs only after
+            // the right cell is known to be a scalar.
+            if (leftMat.Data.m_cols != 1)
+            {
+              Mpl.Run.AppException.Raise("must be vector", 1u);
+              return result;
+            }
+            value = kn(leftMat, rightNum);
+          }
+          else
+          {
+            Mcd.MatVal rightMat = rightItem as Mcd.MatVal;
+            if (ReferenceEquals(rightMat, null))
+            {
+              Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+              return result;
+            }
+            // When both cells are matrices, neither column count is checked here, so whatever
+            // shapes they have are handed to hw unchanged.
+            value = hw(leftMat, rightMat);
+          }
+        }
+        // The helper's result is stored as a plain object, so a cell of the result may hold a
+        // scalar or a matrix, depending on what the helper returned.
+        result.set___nd4735e3a265e16eee03f5971(row, col, value);
+      }
+    }
+    return result;
+  }
+  /// <summary>
+  /// Applies one scalar to every cell of matrix. Scalar cells go to hx and matrix cells go to hy,
+  /// and any other cell raises an error. Matrix cells have no single-column check here, unlike the
+  /// scalar pairings in ps.
+  /// </summary>
+  internal static Mcd.MatVal pw(Mcd.MatVal matrix, Mcd.NumVal scalar)
+  {
+    int rows = matrix.Data.m_rows;
+    int cols = matrix.Data.m_cols;
+    Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+    for (int col = 0; col < cols; col++)
+    {
+      for (int row = 0; row < rows; row++)
+      {
+        object item = matrix.get___nd4735e3a265e16eee03f5971(row, col);
+        object value;
+        Mcd.NumVal itemNum = item as Mcd.NumVal;
+        if (!ReferenceEquals(itemNum, null))
+        {
+          // The null check on scalar sits inside the loop and runs once per cell. An empty matrix
+          // therefore never checks it and returns an empty result even when scalar is null.
+          if (ReferenceEquals(scalar, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+            return result;
+          }
+          // hx is the same helper that qc uses for a scalar-and-scalar pair, so each pw cell and
+          // each qc scalar pair pass through the same call.
+          value = hx(itemNum, scalar);
+        }
+        else
+        {
+          Mcd.MatVal itemMat = item as Mcd.MatVal;
+          if (ReferenceEquals(itemMat, null))
+          {
+            // The code blames a bad cell with 1u and a null scalar with 2u. When both are bad, the
+            // cell is tested first, so 1u wins.
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+            return result;
+          }
+          if (ReferenceEquals(scalar, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+            return result;
+          }
+          value = hy(itemMat, scalar);
+        }
+        result.set___nd4735e3a265e16eee03f5971(row, col, value);
+      }
+    }
+    return result;
+  }
+  /// <summary>
+  /// Has the same shape as pw but calls we and hz. Here the error codes are the other way round: a
+  /// null scalar raises with 1u, and a cell that is neither scalar nor matrix raises with 2u.
+  /// </summary>
+  internal static Mcd.MatVal pz(Mcd.MatVal matrix, Mcd.NumVal scalar)
+  {
+    int rows = matrix.Data.m_rows;
+    int cols = matrix.Data.m_cols;
+    Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+    for (int col = 0; col < cols; col++)
+    {
+      for (int row = 0; row < rows; row++)
+      {
+        object item = matrix.get___nd4735e3a265e16eee03f5971(row, col);
+        object value;
+        Mcd.NumVal itemNum = item as Mcd.NumVal;
+        if (!ReferenceEquals(itemNum, null))
+        {
+          if (ReferenceEquals(scalar, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+            return result;
+          }
+          value = we(itemNum, scalar);
+        }
+        else
+        {
+          Mcd.MatVal itemMat = item as Mcd.MatVal;
+          if (ReferenceEquals(itemMat, null))
+          {
+            // Because the cell is tested before the scalar, a bad cell paired with a null scalar
+            // raises with 2u here, not 1u.
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+            return result;
+          }
+          if (ReferenceEquals(scalar, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+            return result;
+          }
+          value = hz(itemMat, scalar);
+        }
+        result.set___nd4735e3a265e16eee03f5971(row, col, value);
+      }
+    }
+    return result;
+  }
+  /// <summary>
+  /// Follows the same dispatch and checks as ps but uses its own helpers. Scalar with scalar goes
+  /// to hx, scalar with column vector goes to kr, column vector with scalar goes to kq, and matrix
+  /// with matrix goes to ia. The result again takes its shape only from left.
+  /// </summary>
+  internal static Mcd.MatVal qc(Mcd.MatVal left, Mcd.MatVal right)
+  {
+    int rows = left.Data.m_rows;
+    int cols = left.Data.m_cols;
+    Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+    for (int col = 0; col < cols; col++)
+    {
+      for (int row = 0; row < rows; row++)
+      {
+        object rightItem = right.get___nd4735e3a265e16eee03f5971(row, col);
+        object leftItem = left.get___nd4735e3a265e16eee03f5971(row, col);
+        object value;
+        Mcd.NumVal leftNum = leftItem as Mcd.NumVal;
+        if (!ReferenceEquals(leftNum, null))
+        {
+          Mcd.NumVal rightNum = rightItem as Mcd.NumVal;
+          if (!ReferenceEquals(rightNum, null))
+          {
+            value = hx(leftNum, rightNum);
+          }
+          else
+          {
+            Mcd.MatVal rightMat = rightItem as Mcd.MatVal;
+            if (ReferenceEquals(rightMat, null))
+            {
+              Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+              return result;
+            }
+            // Here too a scalar left cell accepts only a one-column right cell. For example, a 4x1
+            // cell passes on to kr, and a 4x2 cell raises with 2u.
+            if (rightMat.Data.m_cols != 1)
+            {
+              Mpl.Run.AppException.Raise("must be vector", 2u);
+              return result;
+            }
+            value = kr(rightMat, leftNum);
+          }
+        }
+        else
+        {
+          Mcd.MatVal leftMat = leftItem as Mcd.MatVal;
+          if (ReferenceEquals(leftMat, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+            return result;
+          }
+          Mcd.NumVal rightNum = rightItem as Mcd.NumVal;
+          if (!ReferenceEquals(rightNum, null))
+          {
+            if (leftMat.Data.m_cols != 1)
+            {
+              Mpl.Run.AppException.Raise("must be vector", 1u);
+              return result;
+            }
+            // The left matrix is passed first and the right scalar second, which matches the order
+            // kr receives at 192.
+            value = kq(leftMat, rightNum);
+          }
+          else
+          {
+            Mcd.MatVal rightMat = rightItem as Mcd.MatVal;
+            if (ReferenceEquals(rightMat, null))
+            {
+              Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+              return result;
+            }
+            // No column check is made on either matrix before ia.
+            value = ia(leftMat, rightMat);
+          }
+        }
+        result.set___nd4735e3a265e16eee03f5971(row, col, value);
+      }
+    }
+    return result;
+  }
+  /// <summary>
+  /// Maps a single matrix cell by cell, sending scalar cells to ib and matrix cells to ic. There is
+  /// no second operand, so the only error is a cell of another type, raised with 1u. Matrix cells
+  /// of any shape are accepted.
+  /// </summary>
+  internal static Mcd.MatVal qg(Mcd.MatVal matrix)
+  {
+    int rows = matrix.Data.m_rows;
+    int cols = matrix.Data.m_cols;
+    Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+    for (int col = 0; col < cols; col++)
+    {
+      for (int row = 0; row < rows; row++)
+      {
+        object item = matrix.get___nd4735e3a265e16eee03f5971(row, col);
+        object value;
+        Mcd.NumVal itemNum = item as Mcd.NumVal;
+        if (!ReferenceEquals(itemNum, null))
+        {
+          value = ib(itemNum);
+        }
+        else
+        {
+          Mcd.MatVal itemMat = item as Mcd.MatVal;
+          if (ReferenceEquals(itemMat, null))
+          {
+            // For a 3x2 matrix whose cell (2,0) is bad, cells (0,0) and (1,0) are already written
+            // when this error is raised.
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+            return result;
+          }
+          value = ic(itemMat);
+        }
+        result.set___nd4735e3a265e16eee03f5971(row, col, value);
+      }
+    }
+    return result;
+  }
+  /// <summary>
+  /// Works the same way as qg but uses id for scalar cells and ie for matrix cells. Its one error
+  /// case is likewise raised with 1u.
+  /// </summary>
+  internal static Mcd.MatVal qi(Mcd.MatVal matrix)
+  {
+    int rows = matrix.Data.m_rows;
+    int cols = matrix.Data.m_cols;
+    Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+    for (int col = 0; col < cols; col++)
+    {
+      for (int row = 0; row < rows; row++)
+      {
+        object item = matrix.get___nd4735e3a265e16eee03f5971(row, col);
+        object value;
+        Mcd.NumVal itemNum = item as Mcd.NumVal;
+        if (!ReferenceEquals(itemNum, null))
+        {
+          value = id(itemNum);
+        }
+        else
+        {
+          Mcd.MatVal itemMat = item as Mcd.MatVal;
+          if (ReferenceEquals(itemMat, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+            return result;
+          }
+          value = ie(itemMat);
+        }
+        result.set___nd4735e3a265e16eee03f5971(row, col, value);
+      }
+    }
+    return result;
+  }
+  /// <summary>
+  /// Has the same shape as pw but uses ig for scalar cells and ih for matrix cells. A bad cell
+  /// raises with 1u and a null scalar with 2u.
+  /// </summary>
+  internal static Mcd.MatVal qk(Mcd.MatVal matrix, Mcd.NumVal scalar)
+  {
+    int rows = matrix.Data.m_rows;
+    int cols = matrix.Data.m_cols;
+    Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+    for (int col = 0; col < cols; col++)
+    {
+      for (int row = 0; row < rows; row++)
+      {
+        object item = matrix.get___nd4735e3a265e16eee03f5971(row, col);
+        object value;
+        Mcd.NumVal itemNum = item as Mcd.NumVal;
+        if (!ReferenceEquals(itemNum, null))
+        {
+          if (ReferenceEquals(scalar, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+            return result;
+          }
+          // ig is also the scalar-and-scalar helper in qq, so qk's scalar cells and qq's scalar
+          // pairs both go through the same call.
+          value = ig(itemNum, scalar);
+        }
+        else
+        {
+          Mcd.MatVal itemMat = item as Mcd.MatVal;
+          if (ReferenceEquals(itemMat, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+            return result;
+          }
+          if (ReferenceEquals(scalar, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+            return result;
+          }
+          value = ih(itemMat, scalar);
+        }
+        result.set___nd4735e3a265e16eee03f5971(row, col, value);
+      }
+    }
+    return result;
+  }
+  /// <summary>
+  /// Has the same layout as pz, with the codes the other way round from pw: a null scalar raises
+  /// with 1u and a bad cell with 2u. Scalar cells go to wh and matrix cells go to ii.
+  /// </summary>
+  internal static Mcd.MatVal qn(Mcd.MatVal matrix, Mcd.NumVal scalar)
+  {
+    int rows = matrix.Data.m_rows;
+    int cols = matrix.Data.m_cols;
+    Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+    for (int col = 0; col < cols; col++)
+    {
+      for (int row = 0; row < rows; row++)
+      {
+        object item = matrix.get___nd4735e3a265e16eee03f5971(row, col);
+        object value;
+        Mcd.NumVal itemNum = item as Mcd.NumVal;
+        if (!ReferenceEquals(itemNum, null))
+        {
+          if (ReferenceEquals(scalar, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+            return result;
+          }
+          value = wh(itemNum, scalar);
+        }
+        else
+        {
+          Mcd.MatVal itemMat = item as Mcd.MatVal;
+          if (ReferenceEquals(itemMat, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+            return result;
+          }
+          if (ReferenceEquals(scalar, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+            return result;
+          }
+          value = ii(itemMat, scalar);
+        }
+        result.set___nd4735e3a265e16eee03f5971(row, col, value);
+      }
+    }
+    return result;
+  }
+  /// <summary>
+  /// Uses the same two-matrix dispatch as ps, with ig, ku, kt and ij as the helpers. Only a
+  /// scalar-with-matrix pairing forces the matrix to have one column.
+  /// </summary>
+  internal static Mcd.MatVal qq(Mcd.MatVal left, Mcd.MatVal right)
+  {
+    int rows = left.Data.m_rows;
+    int cols = left.Data.m_cols;
+    Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+    for (int col = 0; col < cols; col++)
+    {
+      for (int row = 0; row < rows; row++)
+      {
+        object rightItem = right.get___nd4735e3a265e16eee03f5971(row, col);
+        object leftItem = left.get___nd4735e3a265e16eee03f5971(row, col);
+        object value;
+        Mcd.NumVal leftNum = leftItem as Mcd.NumVal;
+        if (!ReferenceEquals(leftNum, null))
+        {
+          Mcd.NumVal rightNum = rightItem as Mcd.NumVal;
+          if (!ReferenceEquals(rightNum, null))
+          {
+            value = ig(leftNum, rightNum);
+          }
+          else
+          {
+            Mcd.MatVal rightMat = rightItem as Mcd.MatVal;
+            if (ReferenceEquals(rightMat, null))
+            {
+              Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+              return result;
+            }
+            if (rightMat.Data.m_cols != 1)
+            {
+              Mpl.Run.AppException.Raise("must be vector", 2u);
+              return result;
+            }
+            // ku receives the right vector first and the left scalar second, mirroring kt at 425.
+            value = ku(rightMat, leftNum);
+          }
+        }
+        else
+        {
+          Mcd.MatVal leftMat = leftItem as Mcd.MatVal;
+          if (ReferenceEquals(leftMat, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+            return result;
+          }
+          Mcd.NumVal rightNum = rightItem as Mcd.NumVal;
+          if (!ReferenceEquals(rightNum, null))
+          {
+            if (leftMat.Data.m_cols != 1)
+            {
+              Mpl.Run.AppException.Raise("must be vector", 1u);
+              return result;
+            }
+            value = kt(leftMat, rightNum);
+          }
+          else
+          {
+            Mcd.MatVal rightMat = rightItem as Mcd.MatVal;
+            if (ReferenceEquals(rightMat, null))
+            {
+              Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+              return result;
+            }
+            // When both cells are matrices, ij receives them with no shape checks.
+            value = ij(leftMat, rightMat);
+          }
+        }
+        result.set___nd4735e3a265e16eee03f5971(row, col, value);
+      }
+    }
+    return result;
+  }
+  /// <summary>
+  /// Has the same structure as pw, with ik for scalar cells and il for matrix cells. A bad cell
+  /// raises with 1u and a null scalar with 2u.
+  /// </summary>
+  internal static Mcd.MatVal qu(Mcd.MatVal matrix, Mcd.NumVal scalar)
+  {
+    int rows = matrix.Data.m_rows;
+    int cols = matrix.Data.m_cols;
+    Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+    for (int col = 0; col < cols; col++)
+    {
+      for (int row = 0; row < rows; row++)
+      {
+        object item = matrix.get___nd4735e3a265e16eee03f5971(row, col);
+        object value;
+        Mcd.NumVal itemNum = item as Mcd.NumVal;
+        if (!ReferenceEquals(itemNum, null))
+        {
+          if (ReferenceEquals(scalar, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+            return result;
+          }
+          // ik is also the scalar-and-scalar helper in ra.
+          value = ik(itemNum, scalar);
+        }
+        else
+        {
+          Mcd.MatVal itemMat = item as Mcd.MatVal;
+          if (ReferenceEquals(itemMat, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+            return result;
+          }
+          if (ReferenceEquals(scalar, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+            return result;
+          }
+          value = il(itemMat, scalar);
+        }
+        result.set___nd4735e3a265e16eee03f5971(row, col, value);
+      }
+    }
+    return result;
+  }
+  /// <summary>
+  /// Follows the pz pattern with wk and im. A null scalar raises with 1u and a bad cell with 2u,
+  /// and because the cell is checked first, a bad cell wins when both are wrong.
+  /// </summary>
+  internal static Mcd.MatVal qx(Mcd.MatVal matrix, Mcd.NumVal scalar)
+  {
+    int rows = matrix.Data.m_rows;
+    int cols = matrix.Data.m_cols;
+    Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+    for (int col = 0; col < cols; col++)
+    {
+      for (int row = 0; row < rows; row++)
+      {
+        object item = matrix.get___nd4735e3a265e16eee03f5971(row, col);
+        object value;
+        Mcd.NumVal itemNum = item as Mcd.NumVal;
+        if (!ReferenceEquals(itemNum, null))
+        {
+          if (ReferenceEquals(scalar, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+            return result;
+          }
+          value = wk(itemNum, scalar);
+        }
+        else
+        {
+          Mcd.MatVal itemMat = item as Mcd.MatVal;
+          if (ReferenceEquals(itemMat, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+            return result;
+          }
+          if (ReferenceEquals(scalar, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+            return result;
+          }
+          value = im(itemMat, scalar);
+        }
+        result.set___nd4735e3a265e16eee03f5971(row, col, value);
+      }
+    }
+    return result;
+  }
+  /// <summary>
+  /// Uses the same two-matrix dispatch as ps, with ik, kx, kw and io. Cells are visited column by
+  /// column across left's shape, and right is read at the same positions.
+  /// </summary>
+  internal static Mcd.MatVal ra(Mcd.MatVal left, Mcd.MatVal right)
+  {
+    int rows = left.Data.m_rows;
+    int cols = left.Data.m_cols;
+    Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+    for (int col = 0; col < cols; col++)
+    {
+      for (int row = 0; row < rows; row++)
+      {
+        object rightItem = right.get___nd4735e3a265e16eee03f5971(row, col);
+        object leftItem = left.get___nd4735e3a265e16eee03f5971(row, col);
+        object value;
+        Mcd.NumVal leftNum = leftItem as Mcd.NumVal;
+        if (!ReferenceEquals(leftNum, null))
+        {
+          Mcd.NumVal rightNum = rightItem as Mcd.NumVal;
+          if (!ReferenceEquals(rightNum, null))
+          {
+            value = ik(leftNum, rightNum);
+          }
+          else
+          {
+            Mcd.MatVal rightMat = rightItem as Mcd.MatVal;
+            if (ReferenceEquals(rightMat, null))
+            {
+              Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+              return result;
+            }
+            // A scalar left cell next to a right matrix with more than one column stops the whole
+            // traversal at this position.
+            if (rightMat.Data.m_cols != 1)
+            {
+              Mpl.Run.AppException.Raise("must be vector", 2u);
+              return result;
+            }
+            value = kx(rightMat, leftNum);
+          }
+        }
+        else
+        {
+          Mcd.MatVal leftMat = leftItem as Mcd.MatVal;
+          if (ReferenceEquals(leftMat, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+            return result;
+          }
+          Mcd.NumVal rightNum = rightItem as Mcd.NumVal;
+          if (!ReferenceEquals(rightNum, null))
+          {
+            if (leftMat.Data.m_cols != 1)
+            {
+              Mpl.Run.AppException.Raise("must be vector", 1u);
+              return result;
+            }
+            value = kw(leftMat, rightNum);
+          }
+          else
+          {
+            Mcd.MatVal rightMat = rightItem as Mcd.MatVal;
+            if (ReferenceEquals(rightMat, null))
+            {
+              Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+              return result;
+            }
+            // io receives both matrix cells unchecked.
+            value = io(leftMat, rightMat);
+          }
+        }
+        result.set___nd4735e3a265e16eee03f5971(row, col, value);
+      }
+    }
+    return result;
+  }
+  /// <summary>
+  /// Follows the pw pattern with iq for scalar cells and ir for matrix cells. It has the same 1u
+  /// for a bad cell and 2u for a null scalar, and an empty matrix skips the null check entirely.
+  /// </summary>
+  internal static Mcd.MatVal re(Mcd.MatVal matrix, Mcd.NumVal scalar)
+  {
+    int rows = matrix.Data.m_rows;
+    int cols = matrix.Data.m_cols;
+    Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+    for (int col = 0; col < cols; col++)
+    {
+      for (int row = 0; row < rows; row++)
+      {
+        object item = matrix.get___nd4735e3a265e16eee03f5971(row, col);
+        object value;
+        Mcd.NumVal itemNum = item as Mcd.NumVal;
+        if (!ReferenceEquals(itemNum, null))
+        {
+          if (ReferenceEquals(scalar, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+            return result;
+          }
+          // iq is also the scalar-and-scalar helper in rk.
+          value = iq(itemNum, scalar);
+        }
+        else
+        {
+          Mcd.MatVal itemMat = item as Mcd.MatVal;
+          if (ReferenceEquals(itemMat, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+            return result;
+          }
+          if (ReferenceEquals(scalar, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+            return result;
+          }
+          value = ir(itemMat, scalar);
+        }
+        result.set___nd4735e3a265e16eee03f5971(row, col, value);
+      }
+    }
+    return result;
+  }
+  /// <summary>
+  /// Follows the pz pattern with wn and it, using 1u for a null scalar and 2u for a cell that is
+  /// neither scalar nor matrix.
+  /// </summary>
+  internal static Mcd.MatVal rh(Mcd.MatVal matrix, Mcd.NumVal scalar)
+  {
+    int rows = matrix.Data.m_rows;
+    int cols = matrix.Data.m_cols;
+    Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+    for (int col = 0; col < cols; col++)
+    {
+      for (int row = 0; row < rows; row++)
+      {
+        object item = matrix.get___nd4735e3a265e16eee03f5971(row, col);
+        object value;
+        Mcd.NumVal itemNum = item as Mcd.NumVal;
+        if (!ReferenceEquals(itemNum, null))
+        {
+          if (ReferenceEquals(scalar, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+            return result;
+          }
+          value = wn(itemNum, scalar);
+        }
+        else
+        {
+          Mcd.MatVal itemMat = item as Mcd.MatVal;
+          if (ReferenceEquals(itemMat, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+            return result;
+          }
+          if (ReferenceEquals(scalar, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+            return result;
+          }
+          value = it(itemMat, scalar);
+        }
+        result.set___nd4735e3a265e16eee03f5971(row, col, value);
+      }
+    }
+    return result;
+  }
+  /// <summary>
+  /// Uses the same two-matrix dispatch as ps, with iq, la, kz and iu. Its checks, error codes and
+  /// column-major order match ps exactly.
+  /// </summary>
+  internal static Mcd.MatVal rk(Mcd.MatVal left, Mcd.MatVal right)
+  {
+    int rows = left.Data.m_rows;
+    int cols = left.Data.m_cols;
+    Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+    for (int col = 0; col < cols; col++)
+    {
+      for (int row = 0; row < rows; row++)
+      {
+        object rightItem = right.get___nd4735e3a265e16eee03f5971(row, col);
+        object leftItem = left.get___nd4735e3a265e16eee03f5971(row, col);
+        object value;
+        Mcd.NumVal leftNum = leftItem as Mcd.NumVal;
+        if (!ReferenceEquals(leftNum, null))
+        {
+          Mcd.NumVal rightNum = rightItem as Mcd.NumVal;
+          if (!ReferenceEquals(rightNum, null))
+          {
+            value = iq(leftNum, rightNum);
+          }
+          else
+          {
+            Mcd.MatVal rightMat = rightItem as Mcd.MatVal;
+            if (ReferenceEquals(rightMat, null))
+            {
+              Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+              return result;
+            }
+            if (rightMat.Data.m_cols != 1)
+            {
+              Mpl.Run.AppException.Raise("must be vector", 2u);
+              return result;
+            }
+            // la takes the right column vector first and the left scalar second. A right cell with
+            // more than one column never reaches it.
+            value = la(rightMat, leftNum);
+          }
+        }
+        else
+        {
+          Mcd.MatVal leftMat = leftItem as Mcd.MatVal;
+          if (ReferenceEquals(leftMat, null))
+          {
+            Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+            return result;
+          }
+          Mcd.NumVal rightNum = rightItem as Mcd.NumVal;
+          if (!ReferenceEquals(rightNum, null))
+          {
+            if (leftMat.Data.m_cols != 1)
+            {
+              Mpl.Run.AppException.Raise("must be vector", 1u);
+              return result;
+            }
+            value = kz(leftMat, rightNum);
+          }
+          else
+          {
+            Mcd.MatVal rightMat = rightItem as Mcd.MatVal;
+            if (ReferenceEquals(rightMat, null))
+            {
+              Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+              return result;
+            }
+            // When both cells are matrices, iu receives them with no column check. Only the mixed
+            // scalar cases demand a single-column matrix.
+            value = iu(leftMat, rightMat);
+          }
+        }
+        result.set___nd4735e3a265e16eee03f5971(row, col, value);
+      }
+    }
+    return result;
+  }
+}

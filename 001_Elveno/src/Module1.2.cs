@@ -1,0 +1,974 @@
+/*
+ * Routes element-wise operations to the routine that fits how the operands are stored, and applies
+ * scalar or matrix routines to every cell of a matrix whose cells can be numbers or nested
+ * matrices. Each dispatcher checks HasPtrs first. Operands with it set go to one general routine.
+ * The rest are split by whether m_iarr is null and, when one operand is a NumVal, by whether its
+ * Data.ip is exactly zero. The cell-mapping methods build a result the size of the left operand
+ * and walk it column by column. Each cell goes to a routine chosen by its runtime type, and an
+ * error naming the operand index is raised when a cell is neither a number nor a matrix. No state
+ * is kept between calls.
+ */
+using Mpl.Run;
+
+internal partial class Module1
+{
+
+	/// <summary>
+	/// Chooses one of five routines. If either operand has HasPtrs set, lz takes the pair.
+	/// Otherwise the outer test on left.m_iarr and the inner test on right.m_iarr pick the routine:
+	/// both null gives st, only right set gives ma, only left set gives mb, and both set gives mc.
+	/// The other two-matrix dispatchers below follow this shape with their own routines.
+	/// </summary>
+	internal static Mcd.MatVal ju(Mcd.MatVal left, Mcd.MatVal right)
+
+	{
+		// Both operands must lack pointers for the four-way split; one operand with pointers is
+		// enough to send the pair to the general routine.
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			return left.m_iarr == null ? (right.m_iarr == null ? st(left, right) : ma(left, right)) : (right.m_iarr == null ? mb(left, right) : mc(left, right));
+		}
+		else
+		{
+			return lz(left, right);
+		}
+	}
+
+	/// <summary>
+	/// Dispatches a matrix and a number. A left with HasPtrs goes to ml with the whole NumVal.
+	/// Otherwise, with a null m_iarr, ta handles the case where right.Data.ip equals 0.0 and mm
+	/// handles any other ip; with m_iarr set, mn is used whatever ip holds. A Data.ip of -0.0
+	/// compares equal to 0.0, so it also reaches ta.
+	/// </summary>
+	internal static Mcd.MatVal jv(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return ml(left, right);
+		}
+		else
+		{
+			// Data is passed by ref, so the callee works on right's own Data field and any write
+			// it makes lands in right.
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ta(left, ref right.Data) : mm(left, ref right.Data)) : mn(left, ref right.Data);
+		}
+	}
+
+	/// <summary>
+	/// Uses the same three-way split as jv, with mo as the pointer routine and ur, mp and mq for
+	/// the other cases.
+	/// </summary>
+	internal static Mcd.MatVal jw(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return mo(left, right);
+		}
+		else
+		{
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ur(left, ref right.Data) : mp(left, ref right.Data)) : mq(left, ref right.Data);
+		}
+	}
+
+	/// <summary>
+	/// Dispatches two matrices with the same shape as ju: mr takes pointer-bearing operands, and
+	/// the m_iarr state of each side picks among the other four.
+	/// </summary>
+	internal static Mcd.MatVal jx(Mcd.MatVal left, Mcd.MatVal right)
+
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			return left.m_iarr == null ? (right.m_iarr == null ? sz(left, right) : ms(left, right)) : (right.m_iarr == null ? mt(left, right) : mu(left, right));
+		}
+		else
+		{
+			return mr(left, right);
+		}
+	}
+
+	/// <summary>
+	/// HasPtrs is tested before m_iarr, so a left with pointers goes to mv even when m_iarr is
+	/// null, and right is then passed whole rather than as its Data.
+	/// </summary>
+	internal static Mcd.MatVal jy(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return mv(left, right);
+		}
+		else
+		{
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? tc(left, ref right.Data) : mw(left, ref right.Data)) : my(left, ref right.Data);
+		}
+	}
+
+	/// <summary>
+	/// A NaN in right.Data.ip compares unequal to 0.0, so with a null m_iarr it is sent to na, not
+	/// us.
+	/// </summary>
+	internal static Mcd.MatVal jz(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return mz(left, right);
+		}
+		else
+		{
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? us(left, ref right.Data) : na(left, ref right.Data)) : nb(left, ref right.Data);
+		}
+	}
+
+	/// <summary>
+	/// Left is tested before right, so swapping the operands can pick a different routine: left set
+	/// and right null gives ne, and the reverse gives nd.
+	/// </summary>
+	internal static Mcd.MatVal ka(Mcd.MatVal left, Mcd.MatVal right)
+
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			return left.m_iarr == null ? (right.m_iarr == null ? tb(left, right) : nd(left, right)) : (right.m_iarr == null ? ne(left, right) : nf(left, right));
+		}
+		else
+		{
+			return nc(left, right);
+		}
+	}
+
+	/// <summary>
+	/// right.Data.ip is read only when left has no pointers and a null m_iarr; otherwise it plays
+	/// no part in the choice.
+	/// </summary>
+	internal static Mcd.MatVal kb(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return nk(left, right);
+		}
+		else
+		{
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? tg(left, ref right.Data) : nl(left, ref right.Data)) : nm(left, ref right.Data);
+		}
+	}
+
+	internal static Mcd.MatVal kc(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return nn(left, right);
+		}
+		else
+		{
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ut(left, ref right.Data) : no(left, ref right.Data)) : np(left, ref right.Data);
+		}
+	}
+
+	/// <summary>
+	/// An operand pair with mixed pointer state, one with HasPtrs and one without, still goes to
+	/// nq, because the four-way split needs both operands free of pointers.
+	/// </summary>
+	internal static Mcd.MatVal kd(Mcd.MatVal left, Mcd.MatVal right)
+
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			return left.m_iarr == null ? (right.m_iarr == null ? tf(left, right) : nr(left, right)) : (right.m_iarr == null ? ns(left, right) : nt(left, right));
+		}
+		else
+		{
+			return nq(left, right);
+		}
+	}
+
+	internal static Mcd.MatVal ke(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return nu(left, right);
+		}
+		else
+		{
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ti(left, ref right.Data) : nv(left, ref right.Data)) : nw(left, ref right.Data);
+		}
+	}
+
+	internal static Mcd.MatVal kf(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return nx(left, right);
+		}
+		else
+		{
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? uu(left, ref right.Data) : ny(left, ref right.Data)) : nz(left, ref right.Data);
+		}
+	}
+
+	/// <summary>
+	/// The same four-way shape as ju, with oa as the routine for pointer-bearing operands.
+	/// </summary>
+	internal static Mcd.MatVal kg(Mcd.MatVal left, Mcd.MatVal right)
+
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			return left.m_iarr == null ? (right.m_iarr == null ? th(left, right) : ob(left, right)) : (right.m_iarr == null ? oc(left, right) : od(left, right));
+		}
+		else
+		{
+			return oa(left, right);
+		}
+	}
+
+	internal static Mcd.MatVal kh(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return oi(left, right);
+		}
+		else
+		{
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? tm(left, ref right.Data) : oj(left, ref right.Data)) : ok(left, ref right.Data);
+		}
+	}
+
+	internal static Mcd.MatVal ki(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return ol(left, right);
+		}
+		else
+		{
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? uv(left, ref right.Data) : om(left, ref right.Data)) : oo(left, ref right.Data);
+		}
+	}
+
+	/// <summary>
+	/// Routine op handles any pair where either side has pointers; the other four are chosen only
+	/// from m_iarr.
+	/// </summary>
+	internal static Mcd.MatVal kj(Mcd.MatVal left, Mcd.MatVal right)
+
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			return left.m_iarr == null ? (right.m_iarr == null ? tl(left, right) : oq(left, right)) : (right.m_iarr == null ? os(left, right) : ot(left, right));
+		}
+		else
+		{
+			return op(left, right);
+		}
+	}
+
+	internal static Mcd.MatVal kk(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return ou(left, right);
+		}
+		else
+		{
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? to(left, ref right.Data) : ov(left, ref right.Data)) : ow(left, ref right.Data);
+		}
+	}
+
+	internal static Mcd.MatVal kl(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return ox(left, right);
+		}
+		else
+		{
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? uw(left, ref right.Data) : oy(left, ref right.Data)) : oz(left, ref right.Data);
+		}
+	}
+
+	internal static Mcd.MatVal km(Mcd.MatVal left, Mcd.MatVal right)
+
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			return left.m_iarr == null ? (right.m_iarr == null ? tn(left, right) : pb(left, right)) : (right.m_iarr == null ? pc(left, right) : pd(left, right));
+		}
+		else
+		{
+			return pa(left, right);
+		}
+	}
+
+	internal static Mcd.MatVal kn(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return pm(left, right);
+		}
+		else
+		{
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? tu(left, ref right.Data) : pn(left, ref right.Data)) : po(left, ref right.Data);
+		}
+	}
+
+	internal static Mcd.MatVal ko(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return pp(left, right);
+		}
+		else
+		{
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ux(left, ref right.Data) : pq(left, ref right.Data)) : pr(left, ref right.Data);
+		}
+	}
+
+	/// <summary>
+	/// As in ju, both m_iarr tests are plain null checks, so an empty but allocated m_iarr still
+	/// counts as set.
+	/// </summary>
+	internal static Mcd.MatVal kp(Mcd.MatVal left, Mcd.MatVal right)
+
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			return left.m_iarr == null ? (right.m_iarr == null ? tt(left, right) : pt(left, right)) : (right.m_iarr == null ? pu(left, right) : pv(left, right));
+		}
+		else
+		{
+			return ps(left, right);
+		}
+	}
+
+	internal static Mcd.MatVal kq(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return pw(left, right);
+		}
+		else
+		{
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? tw(left, ref right.Data) : px(left, ref right.Data)) : py(left, ref right.Data);
+		}
+	}
+
+	internal static Mcd.MatVal kr(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return pz(left, right);
+		}
+		else
+		{
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? uy(left, ref right.Data) : qa(left, ref right.Data)) : qb(left, ref right.Data);
+		}
+	}
+
+	/// <summary>
+	/// The same four-way shape, with qc taking pointer-bearing operands.
+	/// </summary>
+	internal static Mcd.MatVal ks(Mcd.MatVal left, Mcd.MatVal right)
+
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			return left.m_iarr == null ? (right.m_iarr == null ? tv(left, right) : qd(left, right)) : (right.m_iarr == null ? qe(left, right) : qf(left, right));
+		}
+		else
+		{
+			return qc(left, right);
+		}
+	}
+
+	internal static Mcd.MatVal kt(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return qk(left, right);
+		}
+		else
+		{
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ua(left, ref right.Data) : ql(left, ref right.Data)) : qm(left, ref right.Data);
+		}
+	}
+
+	internal static Mcd.MatVal ku(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return qn(left, right);
+		}
+		else
+		{
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? uz(left, ref right.Data) : qo(left, ref right.Data)) : qp(left, ref right.Data);
+		}
+	}
+
+	internal static Mcd.MatVal kv(Mcd.MatVal left, Mcd.MatVal right)
+
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			return left.m_iarr == null ? (right.m_iarr == null ? tz(left, right) : qr(left, right)) : (right.m_iarr == null ? qs(left, right) : qt(left, right));
+		}
+		else
+		{
+			return qq(left, right);
+		}
+	}
+
+	internal static Mcd.MatVal kw(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return qu(left, right);
+		}
+		else
+		{
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? uc(left, ref right.Data) : qv(left, ref right.Data)) : qw(left, ref right.Data);
+		}
+	}
+
+	internal static Mcd.MatVal kx(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return qx(left, right);
+		}
+		else
+		{
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? va(left, ref right.Data) : qy(left, ref right.Data)) : qz(left, ref right.Data);
+		}
+	}
+
+	/// <summary>
+	/// The same four-way shape, with ra taking pointer-bearing operands.
+	/// </summary>
+	internal static Mcd.MatVal ky(Mcd.MatVal left, Mcd.MatVal right)
+
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			return left.m_iarr == null ? (right.m_iarr == null ? ub(left, right) : rb(left, right)) : (right.m_iarr == null ? rc(left, right) : rd(left, right));
+		}
+		else
+		{
+			return ra(left, right);
+		}
+	}
+
+	internal static Mcd.MatVal kz(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return re(left, right);
+		}
+		else
+		{
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ue(left, ref right.Data) : rf(left, ref right.Data)) : rg(left, ref right.Data);
+		}
+	}
+
+	internal static Mcd.MatVal la(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return rh(left, right);
+		}
+		else
+		{
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? vb(left, ref right.Data) : ri(left, ref right.Data)) : rj(left, ref right.Data);
+		}
+	}
+
+	internal static Mcd.MatVal lb(Mcd.MatVal left, Mcd.MatVal right)
+
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			return left.m_iarr == null ? (right.m_iarr == null ? ud(left, right) : rl(left, right)) : (right.m_iarr == null ? rm(left, right) : rn(left, right));
+		}
+		else
+		{
+			return rk(left, right);
+		}
+	}
+
+	internal static Mcd.MatVal lc(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return ro(left, right);
+		}
+		else
+		{
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ug(left, ref right.Data) : rq(left, ref right.Data)) : rr(left, ref right.Data);
+		}
+	}
+
+	internal static Mcd.MatVal ld(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		if (left.HasPtrs)
+		{
+			return rs(left, right);
+		}
+		else
+		{
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? vc(left, ref right.Data) : rt(left, ref right.Data)) : ru(left, ref right.Data);
+		}
+	}
+
+	/// <summary>
+	/// The last two-matrix dispatcher, with the same four-way shape and rv as its pointer routine.
+	/// </summary>
+	internal static Mcd.MatVal le(Mcd.MatVal left, Mcd.MatVal right)
+
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			return left.m_iarr == null ? (right.m_iarr == null ? uf(left, right) : rw(left, right)) : (right.m_iarr == null ? rx(left, right) : ry(left, right));
+		}
+		else
+		{
+			return rv(left, right);
+		}
+	}
+
+	/// <summary>
+	/// Applies fl to each numeric cell of x and fm to each matrix cell, and returns a new matrix of
+	/// the same size. Cells are visited column by column, so for a 2x2 x the order is (0,0), (1,0),
+	/// (0,1), (1,1). A cell of any other type raises an error for argument 1. The result is then
+	/// returned filled only up to that cell.
+	/// </summary>
+	internal static Mcd.MatVal lf(Mcd.MatVal x)
+
+	{
+		Mcd.MatVal matrix;
+		Mcd.NumVal number;
+		object element;
+		Mcd.MatVal n;
+
+		int numRows = x.Data.m_rows;
+		int numCols = x.Data.m_cols;
+		int c;
+		int r;
+
+		// The result is sized from x's Data before any cell is read, so an x with zero rows or
+		// columns skips both loops and comes back empty.
+		n = new Mcd.MatVal(numRows, numCols);
+
+		for (c = 0; c < numCols; c++)
+		{
+			for (r = 0; r < numRows; r++)
+			{
+				element = x.get___nd4735e3a265e16eee03f5971(r, c);
+				// The number test runs before the matrix test; a null cell fails both and reaches
+				// the error.
+				if ((number = element as Mcd.NumVal) != null)
+				{
+					n.set___nd4735e3a265e16eee03f5971(r, c, fl(number));
+				}
+				else if ((matrix = element as Mcd.MatVal) != null)
+				{
+					n.set___nd4735e3a265e16eee03f5971(r, c, fm(matrix));
+				}
+				else
+				{
+					// The return stops the walk if Raise comes back instead of throwing.
+					AppException.Raise("must be a scalar or a vector", 1);
+					return n;
+				}
+			}
+		}
+
+		return n;
+	}
+
+	/// <summary>
+	/// Walks cells the same way as lf, using fn for numeric cells and fo for matrix cells, with the
+	/// same error for argument 1.
+	/// </summary>
+	internal static Mcd.MatVal lh(Mcd.MatVal x)
+
+	{
+		Mcd.MatVal matrix;
+		Mcd.NumVal number;
+		object element;
+		Mcd.MatVal n;
+
+		int numRows = x.Data.m_rows;
+		int numCols = x.Data.m_cols;
+		int c;
+		int r;
+
+		n = new Mcd.MatVal(numRows, numCols);
+
+		for (c = 0; c < numCols; c++)
+		{
+			for (r = 0; r < numRows; r++)
+			{
+				element = x.get___nd4735e3a265e16eee03f5971(r, c);
+				if ((number = element as Mcd.NumVal) != null)
+				{
+					n.set___nd4735e3a265e16eee03f5971(r, c, fn(number));
+				}
+				else if ((matrix = element as Mcd.MatVal) != null)
+				{
+					n.set___nd4735e3a265e16eee03f5971(r, c, fo(matrix));
+				}
+				else
+				{
+					AppException.Raise("must be a scalar or a vector", 1);
+					return n;
+				}
+			}
+		}
+
+		return n;
+	}
+
+	/// <summary>
+	/// Combines each cell of left with the one right value shared by every cell. A numeric cell
+	/// with a numeric right goes to fp, and a matrix cell with a numeric right goes to fq. In the
+	/// branches where right is a matrix, fr gets the right matrix first and the cell second, and fs
+	/// gets the two matrices. Index 2 marks a failed right-side test, and index 1 marks a cell that
+	/// is neither a number nor a matrix. For a 3x1 left of numbers and a numeric right, fp runs
+	/// three times with the same right.
+	/// </summary>
+	internal static Mcd.MatVal lj(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		Mcd.NumVal leftNumber;
+		Mcd.MatVal leftMatrix;
+		Mcd.NumVal rightNumber;
+		Mcd.MatVal rightMatrix;
+		object element;
+		Mcd.MatVal n;
+
+		int numRows = left.Data.m_rows;
+		int numCols = left.Data.m_cols;
+		int c;
+		int r;
+
+		n = new Mcd.MatVal(numRows, numCols);
+
+		for (c = 0; c < numCols; c++)
+		{
+			for (r = 0; r < numRows; r++)
+			{
+				element = left.get___nd4735e3a265e16eee03f5971(r, c);
+				if ((leftNumber = element as Mcd.NumVal) != null)
+				{
+					// Right is tested again for every cell, so a null right reports its error only
+					// at the first number or matrix cell, and not at all when left has no cells.
+					if ((rightNumber = right as Mcd.NumVal) != null)
+					{
+						n.set___nd4735e3a265e16eee03f5971(r, c, fp(leftNumber, rightNumber));
+					}
+					else if ((rightMatrix = (object)right as Mcd.MatVal) != null)
+					{
+						n.set___nd4735e3a265e16eee03f5971(r, c, fr(rightMatrix, leftNumber));
+					}
+					else
+					{
+						AppException.Raise("must be a scalar or a vector", 2);
+						return n;
+					}
+				}
+				else if ((leftMatrix = element as Mcd.MatVal) != null)
+				{
+					if ((rightNumber = right as Mcd.NumVal) != null)
+					{
+						n.set___nd4735e3a265e16eee03f5971(r, c, fq(leftMatrix, rightNumber));
+					}
+					else if ((rightMatrix = (object)right as Mcd.MatVal) != null)
+					{
+						n.set___nd4735e3a265e16eee03f5971(r, c, fs(leftMatrix, rightMatrix));
+					}
+					else
+					{
+						AppException.Raise("must be a scalar or a vector", 2);
+						return n;
+					}
+				}
+				else
+				{
+					AppException.Raise("must be a scalar or a vector", 1);
+					return n;
+				}
+			}
+		}
+
+		return n;
+	}
+
+	/// <summary>
+	/// Works like lj, but number pairs go to vd and matrix pairs go to vf. A numeric cell reaches
+	/// wt with a right matrix only when that matrix has exactly one column. A matrix cell with a
+	/// numeric right goes to fr with the cell first. The error indices differ from lj: a failed
+	/// right test reports 1, and a cell of the wrong type reports 2.
+	/// </summary>
+	internal static Mcd.MatVal lm(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		Mcd.NumVal leftNumber;
+		Mcd.MatVal leftMatrix;
+		Mcd.NumVal rightNumber;
+		Mcd.MatVal rightMatrix;
+		object element;
+		Mcd.MatVal n;
+
+		int numRows = left.Data.m_rows;
+		int numCols = left.Data.m_cols;
+		int c;
+		int r;
+
+		n = new Mcd.MatVal(numRows, numCols);
+
+		for (c = 0; c < numCols; c++)
+		{
+			for (r = 0; r < numRows; r++)
+			{
+				element = left.get___nd4735e3a265e16eee03f5971(r, c);
+				if ((leftNumber = element as Mcd.NumVal) != null)
+				{
+					if ((rightNumber = right as Mcd.NumVal) != null)
+					{
+						n.set___nd4735e3a265e16eee03f5971(r, c, vd(leftNumber, rightNumber));
+					}
+					else if ((rightMatrix = (object)right as Mcd.MatVal) != null)
+					{
+						// A right matrix must be a single column: a 3x1 matrix passes, while a 1x3
+						// matrix raises "must be vector" for argument 2. The check runs on each
+						// numeric cell, so it fires at the first one.
+						if (rightMatrix.Data.m_cols != 1)
+						{
+							AppException.Raise("must be vector", 2);
+							return n;
+						}
+
+						n.set___nd4735e3a265e16eee03f5971(r, c, wt(rightMatrix, leftNumber));
+					}
+					else
+					{
+						AppException.Raise("must be a scalar or a vector", 1);
+						return n;
+					}
+				}
+				else if ((leftMatrix = element as Mcd.MatVal) != null)
+				{
+					if ((rightNumber = right as Mcd.NumVal) != null)
+					{
+						n.set___nd4735e3a265e16eee03f5971(r, c, fr(leftMatrix, rightNumber));
+					}
+					else if ((rightMatrix = (object)right as Mcd.MatVal) != null)
+					{
+						n.set___nd4735e3a265e16eee03f5971(r, c, vf(leftMatrix, rightMatrix));
+					}
+					else
+					{
+						AppException.Raise("must be a scalar or a vector", 1);
+						return n;
+					}
+				}
+				else
+				{
+					AppException.Raise("must be a scalar or a vector", 2);
+					return n;
+				}
+			}
+		}
+
+		return n;
+	}
+
+	/// <summary>
+	/// Pairs the cells at the same (r, c) in left and right. The result is sized from left alone,
+	/// and right is read at every position within left's size. Number pairs go to fp and matrix
+	/// pairs go to fs, as in lj. Mixed pairs need the matrix side to be a single column. A numeric
+	/// left with a column right goes to jq with the matrix first, and a matrix left with a numeric
+	/// right goes to jp. A wider matrix raises "must be vector" with the index of the side that
+	/// failed.
+	/// </summary>
+	internal static Mcd.MatVal lp(Mcd.MatVal left, Mcd.MatVal right)
+
+	{
+		Mcd.NumVal leftNumber;
+		Mcd.MatVal leftMatrix;
+		Mcd.NumVal rightNumber;
+		Mcd.MatVal rightMatrix;
+		object leftElement;
+		object rightElement;
+		Mcd.MatVal n;
+
+		int numRows = left.Data.m_rows;
+		int numCols = left.Data.m_cols;
+		int c;
+		int r;
+
+		n = new Mcd.MatVal(numRows, numCols);
+
+		for (c = 0; c < numCols; c++)
+		{
+			for (r = 0; r < numRows; r++)
+			{
+				// Both cells are read before either is tested, with right read first, so an error
+				// about the left cell comes only after both reads.
+				rightElement = right.get___nd4735e3a265e16eee03f5971(r, c);
+				leftElement = left.get___nd4735e3a265e16eee03f5971(r, c);
+				if ((leftNumber = leftElement as Mcd.NumVal) != null)
+				{
+					if ((rightNumber = rightElement as Mcd.NumVal) != null)
+					{
+						n.set___nd4735e3a265e16eee03f5971(r, c, fp(leftNumber, rightNumber));
+					}
+					else if ((rightMatrix = rightElement as Mcd.MatVal) != null)
+					{
+						if (rightMatrix.Data.m_cols != 1)
+						{
+							AppException.Raise("must be vector", 2);
+							return n;
+						}
+
+						n.set___nd4735e3a265e16eee03f5971(r, c, jq(rightMatrix, leftNumber));
+					}
+					else
+					{
+						AppException.Raise("must be a scalar or a vector", 2);
+						return n;
+					}
+				}
+				else if ((leftMatrix = leftElement as Mcd.MatVal) != null)
+				{
+					if ((rightNumber = rightElement as Mcd.NumVal) != null)
+					{
+						// Here the left cell is the matrix, so the single-column rule applies to
+						// it and the error names argument 1. A 2x2 cell paired with a number stops
+						// the walk at that position.
+						if (leftMatrix.Data.m_cols != 1)
+						{
+							AppException.Raise("must be vector", 1);
+							return n;
+						}
+
+						n.set___nd4735e3a265e16eee03f5971(r, c, jp(leftMatrix, rightNumber));
+					}
+					else if ((rightMatrix = rightElement as Mcd.MatVal) != null)
+					{
+						// Two matrix cells go to fs with no shape check here, unlike the mixed
+						// cases above.
+						n.set___nd4735e3a265e16eee03f5971(r, c, fs(leftMatrix, rightMatrix));
+					}
+					else
+					{
+						AppException.Raise("must be a scalar or a vector", 2);
+						return n;
+					}
+				}
+				else
+				{
+					AppException.Raise("must be a scalar or a vector", 1);
+					return n;
+				}
+			}
+		}
+
+		return n;
+	}
+
+	/// <summary>
+	/// Has the same shape and error indices as lj. Number pairs go to ft, and a matrix cell with a
+	/// numeric right goes to fu. A numeric cell with a matrix right goes to fv, with the matrix
+	/// passed first, and two matrices go to fw.
+	/// </summary>
+	internal static Mcd.MatVal lt(Mcd.MatVal left, Mcd.NumVal right)
+
+	{
+		Mcd.NumVal leftNumber;
+		Mcd.MatVal leftMatrix;
+		Mcd.NumVal rightNumber;
+		Mcd.MatVal rightMatrix;
+		object element;
+		Mcd.MatVal n;
+
+		int numRows = left.Data.m_rows;
+		int numCols = left.Data.m_cols;
+		int c;
+		int r;
+
+		n = new Mcd.MatVal(numRows, numCols);
+
+		for (c = 0; c < numCols; c++)
+		{
+			for (r = 0; r < numRows; r++)
+			{
+				element = left.get___nd4735e3a265e16eee03f5971(r, c);
+				if ((leftNumber = element as Mcd.NumVal) != null)
+				{
+					if ((rightNumber = right as Mcd.NumVal) != null)
+					{
+						n.set___nd4735e3a265e16eee03f5971(r, c, ft(leftNumber, rightNumber));
+					}
+					else if ((rightMatrix = (object)right as Mcd.MatVal) != null)
+					{
+						n.set___nd4735e3a265e16eee03f5971(r, c, fv(rightMatrix, leftNumber));
+					}
+					else
+					{
+						AppException.Raise("must be a scalar or a vector", 2);
+						return n;
+					}
+				}
+				else if ((leftMatrix = element as Mcd.MatVal) != null)
+				{
+					if ((rightNumber = right as Mcd.NumVal) != null)
+					{
+						n.set___nd4735e3a265e16eee03f5971(r, c, fu(leftMatrix, rightNumber));
+					}
+					else if ((rightMatrix = (object)right as Mcd.MatVal) != null)
+					{
+						n.set___nd4735e3a265e16eee03f5971(r, c, fw(leftMatrix, rightMatrix));
+					}
+					else
+					{
+						AppException.Raise("must be a scalar or a vector", 2);
+						return n;
+					}
+				}
+				else
+				{
+					// A cell that is neither a number nor a matrix ends the walk here, and the
+					// partly filled result is returned.
+					AppException.Raise("must be a scalar or a vector", 1);
+					return n;
+				}
+			}
+		}
+
+		return n;
+	}
+}

@@ -1,0 +1,1092 @@
+/*
+ * Maps special-function helpers cell by cell over a matrix whose cells each hold either a number
+ * or a nested matrix, and builds a result of the same shape. Every method walks its first matrix
+ * column by column and tests each cell's runtime type. It then sends the cell to a helper chosen
+ * by whether the cell is a number or a matrix and whether the second operand is a scalar or the
+ * matching cell of a second matrix. Helpers always receive any matrix argument first and the
+ * number second, so one helper can serve a matrix coming from either input. A cell of any other
+ * type goes to AppException.Raise with a numeric code that differs by branch, and the method then
+ * returns the partly filled result.
+ */
+using Mpl.Run;
+internal partial class Module1
+{
+ /// <summary>
+ /// Combines every cell of a with the single number b: a number cell goes to vg and a nested-matrix
+ /// cell goes to fv, each with b. The result has a's shape, and b is the same for every cell. b is
+ /// held in an object-typed local so the same as-casts used for cells can be applied to it.
+ /// </summary>
+ internal static Mcd.MatVal lw(Mcd.MatVal a,Mcd.NumVal b)
+ {
+  int rows;
+  int cols;
+  Mcd.MatVal ret;
+  object operand;
+  object element;
+  object value;
+  Mcd.NumVal num;
+  Mcd.MatVal mat;
+  Mcd.NumVal scalar;
+  Mcd.MatVal vector;
+  // Only a's dimensions are read. An a with zero rows or zero columns skips both loops and returns
+  // an empty result without calling any helper.
+  rows = a.Data.m_rows;
+  cols = a.Data.m_cols;
+  ret = new Mcd.MatVal(rows,cols);
+  operand = b;
+  // The outer loop runs over columns and the inner over rows, so a 2x3 matrix is visited
+  // (0,0),(1,0),(0,1),(1,1),(0,2),(1,2). When a cell fails its type test, only the cells before it
+  // in this order have been written.
+  for (int col = 0; col < cols; col++)
+   for (int row = 0; row < rows; row++)
+   {
+    // A null cell fails both the NumVal and the MatVal cast, so it ends at the "must be a scalar
+    // or a vector" error.
+    element = a.get___nd4735e3a265e16eee03f5971(row,col);
+    num = element as Mcd.NumVal;
+    if (num != null)
+    {
+     scalar = operand as Mcd.NumVal;
+     if (scalar != null)
+      value = vg(num,scalar);
+     else
+     {
+      vector = operand as Mcd.MatVal;
+      if (vector == null)
+      {
+       // If Raise returns instead of throwing, the return below hands back ret with the remaining
+       // cells left as the constructor made them.
+       AppException.Raise("must be a scalar or a vector",1u);
+       return ret;
+      }
+      // A nested matrix counts as a vector only with exactly one column: a 3x1 matrix passes,
+      // while a 1x3 matrix raises "must be vector".
+      if (vector.Data.m_cols != 1)
+      {
+       AppException.Raise("must be vector",2u);
+       return ret;
+      }
+      // wv gets the column vector first and the cell's number second, the matrix-first order every
+      // helper call here follows.
+      value = wv(vector,num);
+     }
+    }
+    else
+    {
+     mat = element as Mcd.MatVal;
+     if (mat == null)
+     {
+      AppException.Raise("must be a scalar or a vector",2u);
+      return ret;
+     }
+     // A matrix cell with a scalar operand goes to fv with no column-count check, unlike the
+     // number-cell path above.
+     scalar = operand as Mcd.NumVal;
+     if (scalar != null)
+      value = fv(mat,scalar);
+     else
+     {
+      vector = operand as Mcd.MatVal;
+      if (vector == null)
+      {
+       AppException.Raise("must be a scalar or a vector",1u);
+       return ret;
+      }
+      value = vi(mat,vector);
+     }
+    }
+    // value has been assigned on every path that reaches this line, because each failing branch
+    // returns first.
+    ret.set___nd4735e3a265e16eee03f5971(row,col,value);
+   }
+  return ret;
+ }
+ /// <summary>
+ /// Pairs a and b position by position: the cell at (row,col) of a meets the cell at the same place
+ /// in b. The helper is ft, jt, js or fw, depending on which of the two cells are numbers. Only a's
+ /// dimensions drive the loops, so b is read at every position of a.
+ /// </summary>
+ internal static Mcd.MatVal lz(Mcd.MatVal a,Mcd.MatVal b)
+ {
+  int rows;
+  int cols;
+  Mcd.MatVal ret;
+  object other;
+  object element;
+  object value;
+  Mcd.NumVal num;
+  Mcd.MatVal mat;
+  Mcd.NumVal otherNum;
+  Mcd.MatVal otherMat;
+  rows = a.Data.m_rows;
+  cols = a.Data.m_cols;
+  ret = new Mcd.MatVal(rows,cols);
+  for (int col = 0; col < cols; col++)
+   for (int row = 0; row < rows; row++)
+   {
+    // Both cells are fetched before any type test. b's cell is read first, but nothing depends on
+    // that order.
+    other = b.get___nd4735e3a265e16eee03f5971(row,col);
+    element = a.get___nd4735e3a265e16eee03f5971(row,col);
+    num = element as Mcd.NumVal;
+    if (num != null)
+    {
+     otherNum = other as Mcd.NumVal;
+     if (otherNum != null)
+      value = ft(num,otherNum);
+     else
+     {
+      // A cell of b that is neither a number nor a matrix raises with code 2u, here and in the
+      // both-matrix branch below.
+      otherMat = other as Mcd.MatVal;
+      if (otherMat == null)
+      {
+       AppException.Raise("must be a scalar or a vector",2u);
+       return ret;
+      }
+      // When a's cell is a number and b's is a matrix, b's matrix must be one column wide. jt then
+      // receives (b's matrix, a's number), keeping the matrix-first order.
+      if (otherMat.Data.m_cols != 1)
+      {
+       AppException.Raise("must be vector",2u);
+       return ret;
+      }
+      value = jt(otherMat,num);
+     }
+    }
+    else
+    {
+     mat = element as Mcd.MatVal;
+     if (mat == null)
+     {
+      AppException.Raise("must be a scalar or a vector",1u);
+      return ret;
+     }
+     otherNum = other as Mcd.NumVal;
+     if (otherNum != null)
+     {
+      // The mirrored case checks a's cell instead. A 1x3 matrix in a, paired with a number in b,
+      // fails here with 1u, while the same shape in b fails above with 2u.
+      if (mat.Data.m_cols != 1)
+      {
+       AppException.Raise("must be vector",1u);
+       return ret;
+      }
+      value = js(mat,otherNum);
+     }
+     else
+     {
+      otherMat = other as Mcd.MatVal;
+      if (otherMat == null)
+      {
+       AppException.Raise("must be a scalar or a vector",2u);
+       return ret;
+      }
+      // Two matrix cells reach fw with no column-count check on either one.
+      value = fw(mat,otherMat);
+     }
+    }
+    ret.set___nd4735e3a265e16eee03f5971(row,col,value);
+   }
+  return ret;
+ }
+ /// <summary>
+ /// Single-matrix walk: each number cell goes to fx and each nested-matrix cell goes to fy, with no
+ /// column-count check. Any other cell, null included, raises with code 1u.
+ /// </summary>
+ internal static Mcd.MatVal md(Mcd.MatVal x)
+ {
+  int rows;
+  int cols;
+  Mcd.MatVal ret;
+  object element;
+  object value;
+  Mcd.NumVal num;
+  Mcd.MatVal mat;
+  // An input with zero rows or columns gives an empty result of the same shape.
+  rows = x.Data.m_rows;
+  cols = x.Data.m_cols;
+  ret = new Mcd.MatVal(rows,cols);
+  for (int col = 0; col < cols; col++)
+   for (int row = 0; row < rows; row++)
+   {
+    element = x.get___nd4735e3a265e16eee03f5971(row,col);
+    num = element as Mcd.NumVal;
+    if (num != null)
+     value = fx(num);
+    else
+    {
+     mat = element as Mcd.MatVal;
+     if (mat == null)
+     {
+      AppException.Raise("must be a scalar or a vector",1u);
+      return ret;
+     }
+     value = fy(mat);
+    }
+    ret.set___nd4735e3a265e16eee03f5971(row,col,value);
+   }
+  return ret;
+ }
+ /// <summary>
+ /// Same walk as md, with fz for number cells and ga for nested-matrix cells.
+ /// </summary>
+ internal static Mcd.MatVal mf(Mcd.MatVal x)
+ {
+  int rows;
+  int cols;
+  Mcd.MatVal ret;
+  object element;
+  object value;
+  Mcd.NumVal num;
+  Mcd.MatVal mat;
+  rows = x.Data.m_rows;
+  cols = x.Data.m_cols;
+  ret = new Mcd.MatVal(rows,cols);
+  for (int col = 0; col < cols; col++)
+   for (int row = 0; row < rows; row++)
+   {
+    element = x.get___nd4735e3a265e16eee03f5971(row,col);
+    num = element as Mcd.NumVal;
+    if (num != null)
+     value = fz(num);
+    else
+    {
+     mat = element as Mcd.MatVal;
+     if (mat == null)
+     {
+      AppException.Raise("must be a scalar or a vector",1u);
+      return ret;
+     }
+     // ga receives the whole nested matrix, whatever its shape, since no column count is checked
+     // here.
+     value = ga(mat);
+    }
+    ret.set___nd4735e3a265e16eee03f5971(row,col,value);
+   }
+  return ret;
+ }
+ /// <summary>
+ /// Same walk as md, with gb for number cells and gc for nested-matrix cells.
+ /// </summary>
+ internal static Mcd.MatVal mh(Mcd.MatVal x)
+ {
+  int rows;
+  int cols;
+  Mcd.MatVal ret;
+  object element;
+  object value;
+  Mcd.NumVal num;
+  Mcd.MatVal mat;
+  rows = x.Data.m_rows;
+  cols = x.Data.m_cols;
+  ret = new Mcd.MatVal(rows,cols);
+  for (int col = 0; col < cols; col++)
+   for (int row = 0; row < rows; row++)
+   {
+    element = x.get___nd4735e3a265e16eee03f5971(row,col);
+    num = element as Mcd.NumVal;
+    if (num != null)
+     value = gb(num);
+    else
+    {
+     mat = element as Mcd.MatVal;
+     if (mat == null)
+     {
+      AppException.Raise("must be a scalar or a vector",1u);
+      return ret;
+     }
+     value = gc(mat);
+    }
+    // Each result cell holds whatever the chosen helper returned, so the result may mix numbers
+    // and matrices just as the input does.
+    ret.set___nd4735e3a265e16eee03f5971(row,col,value);
+   }
+  return ret;
+ }
+ /// <summary>
+ /// Same walk as md, with gd for number cells and ge for nested-matrix cells.
+ /// </summary>
+ internal static Mcd.MatVal mj(Mcd.MatVal x)
+ {
+  int rows;
+  int cols;
+  Mcd.MatVal ret;
+  object element;
+  object value;
+  Mcd.NumVal num;
+  Mcd.MatVal mat;
+  rows = x.Data.m_rows;
+  cols = x.Data.m_cols;
+  ret = new Mcd.MatVal(rows,cols);
+  for (int col = 0; col < cols; col++)
+   for (int row = 0; row < rows; row++)
+   {
+    element = x.get___nd4735e3a265e16eee03f5971(row,col);
+    num = element as Mcd.NumVal;
+    if (num != null)
+     value = gd(num);
+    else
+    {
+     mat = element as Mcd.MatVal;
+     if (mat == null)
+     {
+      AppException.Raise("must be a scalar or a vector",1u);
+      return ret;
+     }
+     value = ge(mat);
+    }
+    ret.set___nd4735e3a265e16eee03f5971(row,col,value);
+   }
+  return ret;
+ }
+ /// <summary>
+ /// Scalar variant that uses gf for a number cell and gg for a matrix cell. The gf choice matches
+ /// mr's two-number case. No branch here checks a matrix's column count, unlike lw and mo.
+ /// </summary>
+ internal static Mcd.MatVal ml(Mcd.MatVal a,Mcd.NumVal b)
+ {
+  int rows;
+  int cols;
+  Mcd.MatVal ret;
+  object operand;
+  object element;
+  object value;
+  Mcd.NumVal num;
+  Mcd.MatVal mat;
+  Mcd.NumVal scalar;
+  Mcd.MatVal vector;
+  rows = a.Data.m_rows;
+  cols = a.Data.m_cols;
+  ret = new Mcd.MatVal(rows,cols);
+  operand = b;
+  for (int col = 0; col < cols; col++)
+   for (int row = 0; row < rows; row++)
+   {
+    element = a.get___nd4735e3a265e16eee03f5971(row,col);
+    num = element as Mcd.NumVal;
+    if (num != null)
+    {
+     scalar = operand as Mcd.NumVal;
+     if (scalar != null)
+      value = gf(num,scalar);
+     else
+     {
+      vector = operand as Mcd.MatVal;
+      if (vector == null)
+      {
+       AppException.Raise("must be a scalar or a vector",2u);
+       return ret;
+      }
+      // gh gets the operand matrix first and the cell's number second. mo calls the same gh with a
+      // matrix cell and the scalar, so gh sees a matrix and a number arriving from either side.
+      value = gh(vector,num);
+     }
+    }
+    else
+    {
+     mat = element as Mcd.MatVal;
+     if (mat == null)
+     {
+      AppException.Raise("must be a scalar or a vector",1u);
+      return ret;
+     }
+     scalar = operand as Mcd.NumVal;
+     if (scalar != null)
+      value = gg(mat,scalar);
+     else
+     {
+      vector = operand as Mcd.MatVal;
+      if (vector == null)
+      {
+       AppException.Raise("must be a scalar or a vector",2u);
+       return ret;
+      }
+      // gi is also mr's helper for two matrix cells.
+      value = gi(mat,vector);
+     }
+    }
+    ret.set___nd4735e3a265e16eee03f5971(row,col,value);
+   }
+  return ret;
+ }
+ /// <summary>
+ /// Scalar variant using vj for number cells and gh for matrix cells. Only the path where the cell
+ /// is a number and the operand a matrix demands a single column.
+ /// </summary>
+ internal static Mcd.MatVal mo(Mcd.MatVal a,Mcd.NumVal b)
+ {
+  int rows;
+  int cols;
+  Mcd.MatVal ret;
+  object operand;
+  object element;
+  object value;
+  Mcd.NumVal num;
+  Mcd.MatVal mat;
+  Mcd.NumVal scalar;
+  Mcd.MatVal vector;
+  rows = a.Data.m_rows;
+  cols = a.Data.m_cols;
+  ret = new Mcd.MatVal(rows,cols);
+  operand = b;
+  for (int col = 0; col < cols; col++)
+   for (int row = 0; row < rows; row++)
+   {
+    element = a.get___nd4735e3a265e16eee03f5971(row,col);
+    num = element as Mcd.NumVal;
+    if (num != null)
+    {
+     scalar = operand as Mcd.NumVal;
+     if (scalar != null)
+      value = vj(num,scalar);
+     else
+     {
+      vector = operand as Mcd.MatVal;
+      if (vector == null)
+      {
+       AppException.Raise("must be a scalar or a vector",1u);
+       return ret;
+      }
+      // The width test looks at the operand, not the cell, so the code raised for a matrix that is
+      // too wide is 2u.
+      if (vector.Data.m_cols != 1)
+      {
+       AppException.Raise("must be vector",2u);
+       return ret;
+      }
+      value = wx(vector,num);
+     }
+    }
+    else
+    {
+     mat = element as Mcd.MatVal;
+     if (mat == null)
+     {
+      AppException.Raise("must be a scalar or a vector",2u);
+      return ret;
+     }
+     scalar = operand as Mcd.NumVal;
+     // This is the same gh that ml uses with the operand matrix and a number cell.
+     if (scalar != null)
+      value = gh(mat,scalar);
+     else
+     {
+      vector = operand as Mcd.MatVal;
+      if (vector == null)
+      {
+       AppException.Raise("must be a scalar or a vector",1u);
+       return ret;
+      }
+      value = vl(mat,vector);
+     }
+    }
+    ret.set___nd4735e3a265e16eee03f5971(row,col,value);
+   }
+  return ret;
+ }
+ /// <summary>
+ /// Two-matrix counterpart of ml. gf for two numbers and gi for two matrices match ml's choices,
+ /// while jw and jv handle the mixed cases. In each mixed case the matrix side must be exactly one
+ /// column wide.
+ /// </summary>
+ internal static Mcd.MatVal mr(Mcd.MatVal a,Mcd.MatVal b)
+ {
+  int rows;
+  int cols;
+  Mcd.MatVal ret;
+  object other;
+  object element;
+  object value;
+  Mcd.NumVal num;
+  Mcd.MatVal mat;
+  Mcd.NumVal otherNum;
+  Mcd.MatVal otherMat;
+  rows = a.Data.m_rows;
+  cols = a.Data.m_cols;
+  ret = new Mcd.MatVal(rows,cols);
+  for (int col = 0; col < cols; col++)
+   for (int row = 0; row < rows; row++)
+   {
+    // b is indexed with a's row and column, so each result cell depends only on the two cells at
+    // that same position.
+    other = b.get___nd4735e3a265e16eee03f5971(row,col);
+    element = a.get___nd4735e3a265e16eee03f5971(row,col);
+    num = element as Mcd.NumVal;
+    if (num != null)
+    {
+     otherNum = other as Mcd.NumVal;
+     if (otherNum != null)
+      value = gf(num,otherNum);
+     else
+     {
+      otherMat = other as Mcd.MatVal;
+      if (otherMat == null)
+      {
+       AppException.Raise("must be a scalar or a vector",2u);
+       return ret;
+      }
+      if (otherMat.Data.m_cols != 1)
+      {
+       AppException.Raise("must be vector",2u);
+       return ret;
+      }
+      value = jw(otherMat,num);
+     }
+    }
+    else
+    {
+     mat = element as Mcd.MatVal;
+     if (mat == null)
+     {
+      AppException.Raise("must be a scalar or a vector",1u);
+      return ret;
+     }
+     otherNum = other as Mcd.NumVal;
+     if (otherNum != null)
+     {
+      // Here the single-column rule applies to a's own cell, because a's cell is the matrix in
+      // this pairing.
+      if (mat.Data.m_cols != 1)
+      {
+       AppException.Raise("must be vector",1u);
+       return ret;
+      }
+      value = jv(mat,otherNum);
+     }
+     else
+     {
+      otherMat = other as Mcd.MatVal;
+      if (otherMat == null)
+      {
+       AppException.Raise("must be a scalar or a vector",2u);
+       return ret;
+      }
+      // Two matrix cells go to gi unchecked, as they do in ml.
+      value = gi(mat,otherMat);
+     }
+    }
+    ret.set___nd4735e3a265e16eee03f5971(row,col,value);
+   }
+  return ret;
+ }
+ /// <summary>
+ /// Scalar variant whose helpers overlap with nc (gj for two numbers, gm for two matrices). It also
+ /// shares gl with mz. No matrix width is checked here.
+ /// </summary>
+ internal static Mcd.MatVal mv(Mcd.MatVal a,Mcd.NumVal b)
+ {
+  int rows;
+  int cols;
+  Mcd.MatVal ret;
+  object operand;
+  object element;
+  object value;
+  Mcd.NumVal num;
+  Mcd.MatVal mat;
+  Mcd.NumVal scalar;
+  Mcd.MatVal vector;
+  rows = a.Data.m_rows;
+  cols = a.Data.m_cols;
+  ret = new Mcd.MatVal(rows,cols);
+  operand = b;
+  for (int col = 0; col < cols; col++)
+   for (int row = 0; row < rows; row++)
+   {
+    element = a.get___nd4735e3a265e16eee03f5971(row,col);
+    num = element as Mcd.NumVal;
+    if (num != null)
+    {
+     scalar = operand as Mcd.NumVal;
+     if (scalar != null)
+      value = gj(num,scalar);
+     else
+     {
+      vector = operand as Mcd.MatVal;
+      if (vector == null)
+      {
+       AppException.Raise("must be a scalar or a vector",2u);
+       return ret;
+      }
+      // gl receives the operand matrix first and the cell's number second. mz passes a matrix cell
+      // and the scalar to the same gl.
+      value = gl(vector,num);
+     }
+    }
+    else
+    {
+     mat = element as Mcd.MatVal;
+     if (mat == null)
+     {
+      AppException.Raise("must be a scalar or a vector",1u);
+      return ret;
+     }
+     scalar = operand as Mcd.NumVal;
+     if (scalar != null)
+      value = gk(mat,scalar);
+     else
+     {
+      vector = operand as Mcd.MatVal;
+      if (vector == null)
+      {
+       AppException.Raise("must be a scalar or a vector",2u);
+       return ret;
+      }
+      value = gm(mat,vector);
+     }
+    }
+    ret.set___nd4735e3a265e16eee03f5971(row,col,value);
+   }
+  return ret;
+ }
+ /// <summary>
+ /// Scalar variant using vm for number cells and gl for matrix cells. A single column is required
+ /// only on the path where the operand is a matrix and the cell a number.
+ /// </summary>
+ internal static Mcd.MatVal mz(Mcd.MatVal a,Mcd.NumVal b)
+ {
+  int rows;
+  int cols;
+  Mcd.MatVal ret;
+  object operand;
+  object element;
+  object value;
+  Mcd.NumVal num;
+  Mcd.MatVal mat;
+  Mcd.NumVal scalar;
+  Mcd.MatVal vector;
+  rows = a.Data.m_rows;
+  cols = a.Data.m_cols;
+  ret = new Mcd.MatVal(rows,cols);
+  operand = b;
+  for (int col = 0; col < cols; col++)
+   for (int row = 0; row < rows; row++)
+   {
+    element = a.get___nd4735e3a265e16eee03f5971(row,col);
+    num = element as Mcd.NumVal;
+    if (num != null)
+    {
+     scalar = operand as Mcd.NumVal;
+     if (scalar != null)
+      value = vm(num,scalar);
+     else
+     {
+      vector = operand as Mcd.MatVal;
+      if (vector == null)
+      {
+       AppException.Raise("must be a scalar or a vector",1u);
+       return ret;
+      }
+      // As in lw, a 3x1 operand passes and a 1x3 operand raises "must be vector" with 2u.
+      if (vector.Data.m_cols != 1)
+      {
+       AppException.Raise("must be vector",2u);
+       return ret;
+      }
+      value = wz(vector,num);
+     }
+    }
+    else
+    {
+     mat = element as Mcd.MatVal;
+     if (mat == null)
+     {
+      AppException.Raise("must be a scalar or a vector",2u);
+      return ret;
+     }
+     scalar = operand as Mcd.NumVal;
+     if (scalar != null)
+      value = gl(mat,scalar);
+     else
+     {
+      vector = operand as Mcd.MatVal;
+      if (vector == null)
+      {
+       AppException.Raise("must be a scalar or a vector",1u);
+       return ret;
+      }
+      value = vo(mat,vector);
+     }
+    }
+    ret.set___nd4735e3a265e16eee03f5971(row,col,value);
+   }
+  return ret;
+ }
+ /// <summary>
+ /// Two-matrix counterpart of mv, sharing gj for two numbers and gm for two matrices. jz and jy
+ /// handle the mixed cases, and each requires the matrix side to be one column wide.
+ /// </summary>
+ internal static Mcd.MatVal nc(Mcd.MatVal a,Mcd.MatVal b)
+ {
+  int rows;
+  int cols;
+  Mcd.MatVal ret;
+  object other;
+  object element;
+  object value;
+  Mcd.NumVal num;
+  Mcd.MatVal mat;
+  Mcd.NumVal otherNum;
+  Mcd.MatVal otherMat;
+  rows = a.Data.m_rows;
+  cols = a.Data.m_cols;
+  ret = new Mcd.MatVal(rows,cols);
+  for (int col = 0; col < cols; col++)
+   for (int row = 0; row < rows; row++)
+   {
+    other = b.get___nd4735e3a265e16eee03f5971(row,col);
+    element = a.get___nd4735e3a265e16eee03f5971(row,col);
+    num = element as Mcd.NumVal;
+    if (num != null)
+    {
+     otherNum = other as Mcd.NumVal;
+     if (otherNum != null)
+      value = gj(num,otherNum);
+     else
+     {
+      otherMat = other as Mcd.MatVal;
+      if (otherMat == null)
+      {
+       AppException.Raise("must be a scalar or a vector",2u);
+       return ret;
+      }
+      if (otherMat.Data.m_cols != 1)
+      {
+       AppException.Raise("must be vector",2u);
+       return ret;
+      }
+      // jz receives b's single-column matrix first and a's number second.
+      value = jz(otherMat,num);
+     }
+    }
+    else
+    {
+     mat = element as Mcd.MatVal;
+     if (mat == null)
+     {
+      AppException.Raise("must be a scalar or a vector",1u);
+      return ret;
+     }
+     otherNum = other as Mcd.NumVal;
+     if (otherNum != null)
+     {
+      if (mat.Data.m_cols != 1)
+      {
+       AppException.Raise("must be vector",1u);
+       return ret;
+      }
+      // jy receives a's single-column matrix first and b's number second.
+      value = jy(mat,otherNum);
+     }
+     else
+     {
+      otherMat = other as Mcd.MatVal;
+      if (otherMat == null)
+      {
+       AppException.Raise("must be a scalar or a vector",2u);
+       return ret;
+      }
+      value = gm(mat,otherMat);
+     }
+    }
+    ret.set___nd4735e3a265e16eee03f5971(row,col,value);
+   }
+  return ret;
+ }
+ /// <summary>
+ /// Same walk as md, with gn for number cells and go for nested-matrix cells.
+ /// </summary>
+ internal static Mcd.MatVal ng(Mcd.MatVal x)
+ {
+  int rows;
+  int cols;
+  Mcd.MatVal ret;
+  object element;
+  object value;
+  Mcd.NumVal num;
+  Mcd.MatVal mat;
+  rows = x.Data.m_rows;
+  cols = x.Data.m_cols;
+  ret = new Mcd.MatVal(rows,cols);
+  for (int col = 0; col < cols; col++)
+   for (int row = 0; row < rows; row++)
+   {
+    element = x.get___nd4735e3a265e16eee03f5971(row,col);
+    num = element as Mcd.NumVal;
+    if (num != null)
+     value = gn(num);
+    else
+    {
+     mat = element as Mcd.MatVal;
+     if (mat == null)
+     {
+      AppException.Raise("must be a scalar or a vector",1u);
+      return ret;
+     }
+     value = go(mat);
+    }
+    ret.set___nd4735e3a265e16eee03f5971(row,col,value);
+   }
+  return ret;
+ }
+ /// <summary>
+ /// Same walk as md, with gp for number cells and gq for nested-matrix cells.
+ /// </summary>
+ internal static Mcd.MatVal ni(Mcd.MatVal x)
+ {
+  int rows;
+  int cols;
+  Mcd.MatVal ret;
+  object element;
+  object value;
+  Mcd.NumVal num;
+  Mcd.MatVal mat;
+  rows = x.Data.m_rows;
+  cols = x.Data.m_cols;
+  ret = new Mcd.MatVal(rows,cols);
+  for (int col = 0; col < cols; col++)
+   for (int row = 0; row < rows; row++)
+   {
+    element = x.get___nd4735e3a265e16eee03f5971(row,col);
+    num = element as Mcd.NumVal;
+    if (num != null)
+     value = gp(num);
+    else
+    {
+     mat = element as Mcd.MatVal;
+     if (mat == null)
+     {
+      AppException.Raise("must be a scalar or a vector",1u);
+      return ret;
+     }
+     value = gq(mat);
+    }
+    ret.set___nd4735e3a265e16eee03f5971(row,col,value);
+   }
+  return ret;
+ }
+ /// <summary>
+ /// Scalar variant sharing gr (two numbers) and gu (two matrices) with nq, and gt with nn. No
+ /// matrix width is checked here.
+ /// </summary>
+ internal static Mcd.MatVal nk(Mcd.MatVal a,Mcd.NumVal b)
+ {
+  int rows;
+  int cols;
+  Mcd.MatVal ret;
+  object operand;
+  object element;
+  object value;
+  Mcd.NumVal num;
+  Mcd.MatVal mat;
+  Mcd.NumVal scalar;
+  Mcd.MatVal vector;
+  rows = a.Data.m_rows;
+  cols = a.Data.m_cols;
+  ret = new Mcd.MatVal(rows,cols);
+  operand = b;
+  for (int col = 0; col < cols; col++)
+   for (int row = 0; row < rows; row++)
+   {
+    element = a.get___nd4735e3a265e16eee03f5971(row,col);
+    num = element as Mcd.NumVal;
+    if (num != null)
+    {
+     scalar = operand as Mcd.NumVal;
+     if (scalar != null)
+      value = gr(num,scalar);
+     else
+     {
+      vector = operand as Mcd.MatVal;
+      if (vector == null)
+      {
+       AppException.Raise("must be a scalar or a vector",2u);
+       return ret;
+      }
+      // gt gets the operand matrix first and the cell's number. nn passes a matrix cell and the
+      // scalar to the same gt.
+      value = gt(vector,num);
+     }
+    }
+    else
+    {
+     mat = element as Mcd.MatVal;
+     if (mat == null)
+     {
+      AppException.Raise("must be a scalar or a vector",1u);
+      return ret;
+     }
+     scalar = operand as Mcd.NumVal;
+     if (scalar != null)
+      value = gs(mat,scalar);
+     else
+     {
+      vector = operand as Mcd.MatVal;
+      if (vector == null)
+      {
+       AppException.Raise("must be a scalar or a vector",2u);
+       return ret;
+      }
+      value = gu(mat,vector);
+     }
+    }
+    ret.set___nd4735e3a265e16eee03f5971(row,col,value);
+   }
+  return ret;
+ }
+ /// <summary>
+ /// Scalar variant using vp for number cells and gt for matrix cells. The single-column rule
+ /// applies only on the path where the operand is a matrix and the cell a number.
+ /// </summary>
+ internal static Mcd.MatVal nn(Mcd.MatVal a,Mcd.NumVal b)
+ {
+  int rows;
+  int cols;
+  Mcd.MatVal ret;
+  object operand;
+  object element;
+  object value;
+  Mcd.NumVal num;
+  Mcd.MatVal mat;
+  Mcd.NumVal scalar;
+  Mcd.MatVal vector;
+  rows = a.Data.m_rows;
+  cols = a.Data.m_cols;
+  ret = new Mcd.MatVal(rows,cols);
+  operand = b;
+  for (int col = 0; col < cols; col++)
+   for (int row = 0; row < rows; row++)
+   {
+    element = a.get___nd4735e3a265e16eee03f5971(row,col);
+    num = element as Mcd.NumVal;
+    if (num != null)
+    {
+     scalar = operand as Mcd.NumVal;
+     if (scalar != null)
+      value = vp(num,scalar);
+     else
+     {
+      vector = operand as Mcd.MatVal;
+      if (vector == null)
+      {
+       AppException.Raise("must be a scalar or a vector",1u);
+       return ret;
+      }
+      // A 1x3 operand fails here with 2u; a 3x1 operand goes on to xb.
+      if (vector.Data.m_cols != 1)
+      {
+       AppException.Raise("must be vector",2u);
+       return ret;
+      }
+      value = xb(vector,num);
+     }
+    }
+    else
+    {
+     mat = element as Mcd.MatVal;
+     if (mat == null)
+     {
+      AppException.Raise("must be a scalar or a vector",2u);
+      return ret;
+     }
+     scalar = operand as Mcd.NumVal;
+     if (scalar != null)
+      value = gt(mat,scalar);
+     else
+     {
+      vector = operand as Mcd.MatVal;
+      if (vector == null)
+      {
+       AppException.Raise("must be a scalar or a vector",1u);
+       return ret;
+      }
+      value = vr(mat,vector);
+     }
+    }
+    ret.set___nd4735e3a265e16eee03f5971(row,col,value);
+   }
+  return ret;
+ }
+ /// <summary>
+ /// Two-matrix counterpart of nk, sharing gr for two numbers and gu for two matrices. kc and kb
+ /// handle the mixed cases, and each requires the matrix side to be a single column.
+ /// </summary>
+ internal static Mcd.MatVal nq(Mcd.MatVal a,Mcd.MatVal b)
+ {
+  int rows;
+  int cols;
+  Mcd.MatVal ret;
+  object other;
+  object element;
+  object value;
+  Mcd.NumVal num;
+  Mcd.MatVal mat;
+  Mcd.NumVal otherNum;
+  Mcd.MatVal otherMat;
+  rows = a.Data.m_rows;
+  cols = a.Data.m_cols;
+  ret = new Mcd.MatVal(rows,cols);
+  for (int col = 0; col < cols; col++)
+   for (int row = 0; row < rows; row++)
+   {
+    other = b.get___nd4735e3a265e16eee03f5971(row,col);
+    element = a.get___nd4735e3a265e16eee03f5971(row,col);
+    num = element as Mcd.NumVal;
+    if (num != null)
+    {
+     otherNum = other as Mcd.NumVal;
+     if (otherNum != null)
+      value = gr(num,otherNum);
+     else
+     {
+      otherMat = other as Mcd.MatVal;
+      if (otherMat == null)
+      {
+       AppException.Raise("must be a scalar or a vector",2u);
+       return ret;
+      }
+      if (otherMat.Data.m_cols != 1)
+      {
+       AppException.Raise("must be vector",2u);
+       return ret;
+      }
+      // kc receives b's single-column matrix first and a's number second.
+      value = kc(otherMat,num);
+     }
+    }
+    else
+    {
+     mat = element as Mcd.MatVal;
+     if (mat == null)
+     {
+      AppException.Raise("must be a scalar or a vector",1u);
+      return ret;
+     }
+     otherNum = other as Mcd.NumVal;
+     if (otherNum != null)
+     {
+      if (mat.Data.m_cols != 1)
+      {
+       AppException.Raise("must be vector",1u);
+       return ret;
+      }
+      // kb receives a's single-column matrix first and b's number second.
+      value = kb(mat,otherNum);
+     }
+     else
+     {
+      otherMat = other as Mcd.MatVal;
+      if (otherMat == null)
+      {
+       AppException.Raise("must be a scalar or a vector",2u);
+       return ret;
+      }
+      value = gu(mat,otherMat);
+     }
+    }
+    // After the last cell is written, ret holds one helper result per position of a.
+    ret.set___nd4735e3a265e16eee03f5971(row,col,value);
+   }
+  return ret;
+ }
+}

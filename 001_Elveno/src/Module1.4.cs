@@ -1,0 +1,1261 @@
+/// <summary>
+/// Builds a new matrix from one or two input matrices by walking every cell and handing it to a
+/// helper chosen by whether the cell, and the second operand, holds a NumVal or a MatVal. Each
+/// method reads the row and column counts from its first operand and allocates an output of exactly
+/// that size. It then visits cells column by column, rows innermost, and writes each helper's
+/// return value back at the same position. The methods share no state: each output is created fresh
+/// and returned only after every cell has been written. A value that passes neither type test
+/// raises "must be a scalar or a vector", and some mixed number-and-matrix pairings also require a
+/// single-column matrix and raise "must be vector" otherwise.
+/// </summary>
+internal class Module1
+{
+    /// <summary>
+    /// Applies one of gv, gx, gw or gy to every cell of source with the same arg, choosing the
+    /// helper by whether the cell and arg are numbers or matrices.
+    /// </summary>
+    internal static Mcd.MatVal nu(Mcd.MatVal source, Mcd.NumVal arg)
+    {
+        int row;
+        int col;
+        object result;
+        Mcd.MatVal itemMat;
+        Mcd.NumVal itemNum;
+        int cols;
+        // The output takes exactly source's dimensions, so a 2x3 source yields a 2x3 result built
+        // from six helper calls.
+        int rows=source.Data.m_rows;
+        cols=source.Data.m_cols;
+        Mcd.MatVal argMat2;
+        Mcd.NumVal argNum2;
+        Mcd.MatVal argMat;
+        Mcd.NumVal argNum;
+        object item;
+        Mcd.MatVal output=new Mcd.MatVal(rows, cols);
+        // Each do-while runs only behind a positive-count guard, so a source with 0 rows or 0
+        // columns returns an empty matrix without calling any helper or raising.
+        col=0;if(0<cols)
+        {
+            do
+            {
+                // Columns form the outer loop and rows the inner one, so a 2x2 source is visited
+                // at (0,0), (1,0), (0,1), (1,1), and helpers are called in that order.
+                row=0;if(0<rows)
+                {
+                    do
+                    {
+                        // The cell arrives typed as object. The NumVal test runs first, so a
+                        // numeric cell never reaches the matrix branch.
+                        item=source.get___nd4735e3a265e16eee03f5971(row, col);
+                        itemNum=item as Mcd.NumVal;
+                        if(!((Mcd.NumVal)null==itemNum))
+                        {
+                            argNum=arg as Mcd.NumVal;
+                            if(!((Mcd.NumVal)null==argNum)){result=gv(itemNum, argNum);}
+                            else
+                            {
+                                // Casting through object first lets the MatVal test compile
+                                // however NumVal and MatVal are related. A null result raises
+                                // before gx is reached.
+                                argMat=(object)arg as Mcd.MatVal;
+                                if((Mcd.MatVal)null==argMat){
+
+                                    Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
+                                }
+                                // The matrix operand goes first, so gx receives arg's matrix ahead
+                                // of the numeric cell. nx calls the same gx with the cell's matrix
+                                // first, so any change to gx affects both methods.
+                                result=gx(argMat, itemNum);
+                            }
+                        }
+                        else
+                        {
+                            // A cell that is not a NumVal is accepted only as a MatVal, such as a
+                            // vector nested inside one cell. Any other content raises.
+                            itemMat=item as Mcd.MatVal;
+                            if((Mcd.MatVal)null==itemMat){
+
+                                Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
+                            }
+                            argNum2=arg as Mcd.NumVal;
+                            // A matrix cell with a numeric arg goes to gw. No shape check is made
+                            // here, so a matrix of any size reaches it.
+                            if(!((Mcd.NumVal)null==argNum2)){result=gw(itemMat, argNum2);}
+                            else
+                            {
+                                argMat2=(object)arg as Mcd.MatVal;
+                                if((Mcd.MatVal)null==argMat2){
+
+                                    Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
+                                }
+                                // When the cell and arg are both matrices, gy is called with the
+                                // cell first. oa calls the same gy for two matrix cells.
+                                result=gy(itemMat, argMat2);
+                            }
+                        }
+                        // The helper's result, whether number or matrix, is stored at the cell's
+                        // own position, so the output keeps source's layout.
+                        output.set___nd4735e3a265e16eee03f5971(row, col, result);
+                        row=row+1;
+                    }while(row<rows);
+                }
+                col=col+1;
+            }while(col<cols);
+        }
+        // The output is returned only after every cell has been written, so no partly filled
+        // matrix leaves the method.
+        return output;
+    }
+    /// <summary>
+    /// Follows the same cell walk as nu but with helpers vs, xd, gx and vu. It also requires a
+    /// single-column matrix arg whenever a numeric cell is paired with a matrix arg.
+    /// </summary>
+    internal static Mcd.MatVal nx(Mcd.MatVal source, Mcd.NumVal arg)
+    {
+        int row;
+        int col;
+        object result;
+        Mcd.MatVal itemMat;
+        Mcd.MatVal argMat;
+        Mcd.NumVal itemNum;
+        int cols;
+        int rows=source.Data.m_rows;
+        cols=source.Data.m_cols;
+        Mcd.MatVal argMat2;
+        Mcd.NumVal argNum2;
+        Mcd.NumVal argNum;
+        object item;
+        Mcd.MatVal output=new Mcd.MatVal(rows, cols);
+        // The guards make an empty source return an empty output with no helper calls and no arg
+        // checks, even when arg is unusable.
+        col=0;if(0<cols)
+        {
+            do
+            {
+                row=0;if(0<rows)
+                {
+                    do
+                    {
+                        item=source.get___nd4735e3a265e16eee03f5971(row, col);
+                        itemNum=item as Mcd.NumVal;
+                        if(!((Mcd.NumVal)null==itemNum))
+                        {
+                            argNum=arg as Mcd.NumVal;
+                            // Two numbers go straight to vs with no further checks.
+                            if(!((Mcd.NumVal)null==argNum)){result=vs(itemNum, argNum);}
+                            else
+                            {
+                                argMat=(object)arg as Mcd.MatVal;
+                                if((Mcd.MatVal)null==argMat){
+
+                                    Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
+                                }
+                                // Only a single-column matrix passes: a 3x1 arg goes on to xd,
+                                // while a 1x3 arg raises "must be vector". This rule applies only
+                                // when the cell is a number; the matrix-and-matrix branch below
+                                // has no such check.
+                                if(1!=argMat.Data.m_cols){
+
+                                    Mpl.Run.AppException.Raise("must be vector", 2U);
+                                }
+                                // xd takes the matrix first and the numeric cell second, the same
+                                // matrix-first order every mixed call in this class uses.
+                                result=xd(argMat, itemNum);
+                            }
+                        }
+                        else
+                        {
+                            itemMat=item as Mcd.MatVal;
+                            if((Mcd.MatVal)null==itemMat){
+
+                                Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
+                            }
+                            argNum2=arg as Mcd.NumVal;
+                            // A matrix cell with a numeric arg reuses gx. nu calls gx when arg is
+                            // the matrix and the cell the number, so both methods depend on its
+                            // behavior.
+                            if(!((Mcd.NumVal)null==argNum2)){result=gx(itemMat, argNum2);}
+                            else
+                            {
+                                argMat2=(object)arg as Mcd.MatVal;
+                                if((Mcd.MatVal)null==argMat2){
+
+                                    Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
+                                }
+                                // A matrix cell with a matrix arg goes to vu with no column check,
+                                // so matrices of any shape reach it.
+                                result=vu(itemMat, argMat2);
+                            }
+                        }
+                        // The result is written at the same (row, col) it was read from, keeping
+                        // source's shape.
+                        output.set___nd4735e3a265e16eee03f5971(row, col, result);
+                        row=row+1;
+                    }while(row<rows);
+                }
+                col=col+1;
+            }while(col<cols);
+        }
+        return output;
+    }
+    /// <summary>
+    /// Combines two matrices position by position: the cell of left at (row, col) is paired with
+    /// the cell of right at the same (row, col), and each may be a number or a matrix.
+    /// </summary>
+    internal static Mcd.MatVal oa(Mcd.MatVal left, Mcd.MatVal right)
+    {
+        int row;
+        int col;
+        Mcd.MatVal leftMat;
+        object result;
+        object rightItem;
+        Mcd.MatVal rightMat;
+        Mcd.NumVal leftNum;
+        int cols;
+        // Dimensions come from left only, and right is read at every index of left. Right must
+        // therefore cover left's shape; for a 2x3 left, right is read up to (1,2).
+        int rows=left.Data.m_rows;
+        cols=left.Data.m_cols;
+        Mcd.MatVal rightMat2;
+        Mcd.NumVal rightNum2;
+        Mcd.NumVal rightNum;
+        object leftItem;
+        Mcd.MatVal output=new Mcd.MatVal(rows, cols);
+        col=0;if(0<cols)
+        {
+            do
+            {
+                row=0;if(0<rows)
+                {
+                    do
+                    {
+                        // Both cells are fetched before any type test. Only left's type decides
+                        // the outer branch, and right's type then picks the helper.
+                        rightItem=right.get___nd4735e3a265e16eee03f5971(row, col);
+                        leftItem=left.get___nd4735e3a265e16eee03f5971(row, col);
+                        leftNum=leftItem as Mcd.NumVal;
+                        if(!((Mcd.NumVal)null==leftNum))
+                        {
+                            rightNum=rightItem as Mcd.NumVal;
+                            // Two numeric cells reuse gv, the helper nu applies to a numeric cell
+                            // with a numeric arg.
+                            if(!((Mcd.NumVal)null==rightNum)){result=gv(leftNum, rightNum);}
+                            else
+                            {
+                                rightMat=rightItem as Mcd.MatVal;
+                                if((Mcd.MatVal)null==rightMat){
+
+                                    Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
+                                }
+                                // A numeric left cell paired with a matrix right cell requires
+                                // that matrix to be one column: a 4x1 passes on to kf, a 2x2
+                                // raises "must be vector".
+                                if(1!=rightMat.Data.m_cols){
+
+                                    Mpl.Run.AppException.Raise("must be vector", 2U);
+                                }
+                                // kf takes right's matrix first and left's number second, keeping
+                                // the matrix-first order used by the other mixed calls.
+                                result=kf(rightMat, leftNum);
+                            }
+                        }
+                        else
+                        {
+                            leftMat=leftItem as Mcd.MatVal;
+                            if((Mcd.MatVal)null==leftMat){
+
+                                Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
+                            }
+                            rightNum2=rightItem as Mcd.NumVal;
+                            if(!((Mcd.NumVal)null==rightNum2))
+                            {
+                                // The same one-column rule applies here, but to left's cell,
+                                // because left holds the matrix and right the number.
+                                if(1!=leftMat.Data.m_cols){
+
+                                    Mpl.Run.AppException.Raise("must be vector", 1U);
+                                }
+                                // ke receives left's matrix and right's number.
+                                result=ke(leftMat, rightNum2);
+                            }
+                            else
+                            {
+                                rightMat2=rightItem as Mcd.MatVal;
+                                if((Mcd.MatVal)null==rightMat2){
+
+                                    Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
+                                }
+                                // Two matrix cells go to gy with no column check, the same helper
+                                // nu uses for a matrix cell with a matrix arg.
+                                result=gy(leftMat, rightMat2);
+                            }
+                        }
+                        // The result is placed at the shared (row, col), so the output has left's
+                        // shape whatever right's extra rows or columns hold.
+                        output.set___nd4735e3a265e16eee03f5971(row, col, result);
+                        row=row+1;
+                    }while(row<rows);
+                }
+                col=col+1;
+            }while(col<cols);
+        }
+        return output;
+    }
+    /// <summary>
+    /// Single-operand version of the walk: numeric cells go to gz and matrix cells to ha, with the
+    /// same shape rule and visiting order as the two-operand methods.
+    /// </summary>
+    internal static Mcd.MatVal oe(Mcd.MatVal source)
+    {
+        int row;
+        int col;
+        int cols;
+        int rows = source.Data.m_rows;
+        cols=source.Data.m_cols;
+        Mcd.MatVal itemMat;
+        object result;
+        Mcd.NumVal itemNum;
+        object item;
+        Mcd.MatVal output=new Mcd.MatVal(rows, cols);
+        // An empty source skips both loops and returns an empty matrix without calling gz or ha.
+        col=0;if(0<cols)
+        {
+            do
+            {
+                row=0;if(0<rows)
+                {
+                    do
+                    {
+                        item=source.get___nd4735e3a265e16eee03f5971(row, col);
+                        itemNum=item as Mcd.NumVal;
+                        // A numeric cell goes directly to gz; there is no second operand to check.
+                        if(!((Mcd.NumVal)null==itemNum)){result=gz(itemNum);}
+                        else
+                        {
+                            itemMat=item as Mcd.MatVal;
+                            // A cell that is neither NumVal nor MatVal raises before ha is called.
+                            if((Mcd.MatVal)null==itemMat){
+
+                                Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
+                            }
+                            // ha receives the matrix cell of any shape, since no column check is
+                            // made.
+                            result=ha(itemMat);
+                        }
+                        // Each result goes back to its original position, so a 3x1 source yields a
+                        // 3x1 output.
+                        output.set___nd4735e3a265e16eee03f5971(row, col, result);
+                        row=row+1;
+                    }while(row<rows);
+                }
+                col=col+1;
+            }while(col<cols);
+        }
+        return output;
+    }
+    /// <summary>
+    /// Same single-operand walk as oe: numbers go to hb and matrices to hc, and the output has
+    /// source's dimensions.
+    /// </summary>
+    internal static Mcd.MatVal og(Mcd.MatVal source)
+    {
+        int row;
+        int col;
+        int cols;
+        int rows = source.Data.m_rows;
+        cols=source.Data.m_cols;
+        Mcd.MatVal itemMat;
+        object result;
+        Mcd.NumVal itemNum;
+        object item;
+        Mcd.MatVal output=new Mcd.MatVal(rows, cols);
+        col=0;if(0<cols)
+        {
+            do
+            {
+                row=0;if(0<rows)
+                {
+                    do
+                    {
+                        item=source.get___nd4735e3a265e16eee03f5971(row, col);
+                        itemNum=item as Mcd.NumVal;
+                        // A numeric cell is handed to hb.
+                        if(!((Mcd.NumVal)null==itemNum)){result=hb(itemNum);}
+                        else
+                        {
+                            itemMat=item as Mcd.MatVal;
+                            // Content that fails both type tests raises "must be a scalar or a
+                            // vector".
+                            if((Mcd.MatVal)null==itemMat){
+
+                                Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
+                            }
+                            // A matrix cell reaches hc without any column check.
+                            result=hc(itemMat);
+                        }
+                        // The result is stored column by column in visiting order, matching
+                        // source's positions.
+                        output.set___nd4735e3a265e16eee03f5971(row, col, result);
+                        row=row+1;
+                    }while(row<rows);
+                }
+                col=col+1;
+            }while(col<cols);
+        }
+        return output;
+    }
+    /// <summary>
+    /// Same structure as nu with helpers hd, hf, he and hg. No column check is made on arg in any
+    /// branch.
+    /// </summary>
+    internal static Mcd.MatVal oi(Mcd.MatVal source, Mcd.NumVal arg)
+    {
+        int row;
+        int col;
+        object result;
+        Mcd.MatVal itemMat;
+        Mcd.NumVal itemNum;
+        int cols;
+        int rows=source.Data.m_rows;
+        cols=source.Data.m_cols;
+        Mcd.MatVal argMat2;
+        Mcd.NumVal argNum2;
+        Mcd.MatVal argMat;
+        Mcd.NumVal argNum;
+        object item;
+        Mcd.MatVal output=new Mcd.MatVal(rows, cols);
+        col=0;if(0<cols)
+        {
+            do
+            {
+                row=0;if(0<rows)
+                {
+                    do
+                    {
+                        item=source.get___nd4735e3a265e16eee03f5971(row, col);
+                        itemNum=item as Mcd.NumVal;
+                        if(!((Mcd.NumVal)null==itemNum))
+                        {
+                            argNum=arg as Mcd.NumVal;
+                            // Two numbers go to hd, which op also uses for two numeric cells.
+                            if(!((Mcd.NumVal)null==argNum)){result=hd(itemNum, argNum);}
+                            else
+                            {
+                                argMat=(object)arg as Mcd.MatVal;
+                                if((Mcd.MatVal)null==argMat){
+
+                                    Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
+                                }
+                                // hf receives arg's matrix first and the numeric cell second. ol
+                                // calls the same hf with a matrix cell and a numeric arg, so both
+                                // paths share it.
+                                result=hf(argMat, itemNum);
+                            }
+                        }
+                        else
+                        {
+                            itemMat=item as Mcd.MatVal;
+                            if((Mcd.MatVal)null==itemMat){
+
+                                Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
+                            }
+                            argNum2=arg as Mcd.NumVal;
+                            // A matrix cell with a numeric arg goes to he, matrix first.
+                            if(!((Mcd.NumVal)null==argNum2)){result=he(itemMat, argNum2);}
+                            else
+                            {
+                                argMat2=(object)arg as Mcd.MatVal;
+                                if((Mcd.MatVal)null==argMat2){
+
+                                    Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
+                                }
+                                // A matrix cell with a matrix arg goes to hg, the same helper op
+                                // uses for two matrix cells.
+                                result=hg(itemMat, argMat2);
+                            }
+                        }
+                        // The result is written at the cell's own position in output.
+                        output.set___nd4735e3a265e16eee03f5971(row, col, result);
+                        row=row+1;
+                    }while(row<rows);
+                }
+                col=col+1;
+            }while(col<cols);
+        }
+        return output;
+    }
+    /// <summary>
+    /// Same structure as nx with helpers vv, xf, hf and vx, including the one-column rule on a
+    /// matrix arg paired with a numeric cell.
+    /// </summary>
+    internal static Mcd.MatVal ol(Mcd.MatVal source, Mcd.NumVal arg)
+    {
+        int row;
+        int col;
+        object result;
+        Mcd.MatVal itemMat;
+        Mcd.MatVal argMat;
+        Mcd.NumVal itemNum;
+        int cols;
+        int rows=source.Data.m_rows;
+        cols=source.Data.m_cols;
+        Mcd.MatVal argMat2;
+        Mcd.NumVal argNum2;
+        Mcd.NumVal argNum;
+        object item;
+        Mcd.MatVal output=new Mcd.MatVal(rows, cols);
+        col=0;if(0<cols)
+        {
+            do
+            {
+                row=0;if(0<rows)
+                {
+                    do
+                    {
+                        item=source.get___nd4735e3a265e16eee03f5971(row, col);
+                        itemNum=item as Mcd.NumVal;
+                        if(!((Mcd.NumVal)null==itemNum))
+                        {
+                            argNum=arg as Mcd.NumVal;
+                            // Two numbers go to vv.
+                            if(!((Mcd.NumVal)null==argNum)){result=vv(itemNum, argNum);}
+                            else
+                            {
+                                argMat=(object)arg as Mcd.MatVal;
+                                if((Mcd.MatVal)null==argMat){
+
+                                    Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
+                                }
+                                // For example, a 5x1 arg is accepted and passed to xf, while a 5x2
+                                // arg raises "must be vector" before xf is called.
+                                if(1!=argMat.Data.m_cols){
+
+                                    Mpl.Run.AppException.Raise("must be vector", 2U);
+                                }
+                                result=xf(argMat, itemNum);
+                            }
+                        }
+                        else
+                        {
+                            itemMat=item as Mcd.MatVal;
+                            if((Mcd.MatVal)null==itemMat){
+
+                                Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
+                            }
+                            argNum2=arg as Mcd.NumVal;
+                            // A matrix cell with a numeric arg reuses hf, which oi calls with
+                            // arg's matrix and a numeric cell.
+                            if(!((Mcd.NumVal)null==argNum2)){result=hf(itemMat, argNum2);}
+                            else
+                            {
+                                argMat2=(object)arg as Mcd.MatVal;
+                                if((Mcd.MatVal)null==argMat2){
+
+                                    Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
+                                }
+                                // Two matrices go to vx without any column check.
+                                result=vx(itemMat, argMat2);
+                            }
+                        }
+                        // The result is stored at the matching position in output.
+                        output.set___nd4735e3a265e16eee03f5971(row, col, result);
+                        row=row+1;
+                    }while(row<rows);
+                }
+                col=col+1;
+            }while(col<cols);
+        }
+        return output;
+    }
+    /// <summary>
+    /// Two-matrix counterpart of oi, as oa is of nu. It reuses hd and hg, adds ki and kh for the
+    /// mixed pairings, and follows oa's dimension and column rules.
+    /// </summary>
+    internal static Mcd.MatVal op(Mcd.MatVal left, Mcd.MatVal right)
+    {
+        int row;
+        int col;
+        Mcd.MatVal leftMat;
+        object result;
+        object rightItem;
+        Mcd.MatVal rightMat;
+        Mcd.NumVal leftNum;
+        int cols;
+        // The shape comes from left alone, so right is read at each index of left and must be at
+        // least as large in both directions.
+        int rows=left.Data.m_rows;
+        cols=left.Data.m_cols;
+        Mcd.MatVal rightMat2;
+        Mcd.NumVal rightNum2;
+        Mcd.NumVal rightNum;
+        object leftItem;
+        Mcd.MatVal output=new Mcd.MatVal(rows, cols);
+        col=0;if(0<cols)
+        {
+            do
+            {
+                row=0;if(0<rows)
+                {
+                    do
+                    {
+                        rightItem=right.get___nd4735e3a265e16eee03f5971(row, col);
+                        leftItem=left.get___nd4735e3a265e16eee03f5971(row, col);
+                        leftNum=leftItem as Mcd.NumVal;
+                        if(!((Mcd.NumVal)null==leftNum))
+                        {
+                            rightNum=rightItem as Mcd.NumVal;
+                            // Two numeric cells go to hd, the helper oi uses for a numeric cell
+                            // with a numeric arg.
+                            if(!((Mcd.NumVal)null==rightNum)){result=hd(leftNum, rightNum);}
+                            else
+                            {
+                                rightMat=rightItem as Mcd.MatVal;
+                                if((Mcd.MatVal)null==rightMat){
+
+                                    Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
+                                }
+                                // A matrix right cell facing a numeric left cell must have one
+                                // column; a 1x4 cell raises here.
+                                if(1!=rightMat.Data.m_cols){
+
+                                    Mpl.Run.AppException.Raise("must be vector", 2U);
+                                }
+                                // ki takes right's matrix first, then left's number.
+                                result=ki(rightMat, leftNum);
+                            }
+                        }
+                        else
+                        {
+                            leftMat=leftItem as Mcd.MatVal;
+                            if((Mcd.MatVal)null==leftMat){
+
+                                Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
+                            }
+                            rightNum2=rightItem as Mcd.NumVal;
+                            if(!((Mcd.NumVal)null==rightNum2))
+                            {
+                                // With the roles swapped, the one-column rule now applies to
+                                // left's matrix before kh is called.
+                                if(1!=leftMat.Data.m_cols){
+
+                                    Mpl.Run.AppException.Raise("must be vector", 1U);
+                                }
+                                result=kh(leftMat, rightNum2);
+                            }
+                            else
+                            {
+                                rightMat2=rightItem as Mcd.MatVal;
+                                if((Mcd.MatVal)null==rightMat2){
+
+                                    Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
+                                }
+                                // Two matrix cells go to hg with no column check.
+                                result=hg(leftMat, rightMat2);
+                            }
+                        }
+                        // The output keeps left's shape.
+                        output.set___nd4735e3a265e16eee03f5971(row, col, result);
+                        row=row+1;
+                    }while(row<rows);
+                }
+                col=col+1;
+            }while(col<cols);
+        }
+        return output;
+    }
+    /// <summary>
+    /// Same structure as nu with helpers hh, hj, hi and hk. No column check is made on arg in any
+    /// branch.
+    /// </summary>
+    internal static Mcd.MatVal ou(Mcd.MatVal source, Mcd.NumVal arg)
+    {
+        int row;
+        int col;
+        object result;
+        Mcd.MatVal itemMat;
+        Mcd.NumVal itemNum;
+        int cols;
+        int rows=source.Data.m_rows;
+        cols=source.Data.m_cols;
+        Mcd.MatVal argMat2;
+        Mcd.NumVal argNum2;
+        Mcd.MatVal argMat;
+        Mcd.NumVal argNum;
+        object item;
+        Mcd.MatVal output=new Mcd.MatVal(rows, cols);
+        col=0;if(0<cols)
+        {
+            do
+            {
+                row=0;if(0<rows)
+                {
+                    do
+                    {
+                        item=source.get___nd4735e3a265e16eee03f5971(row, col);
+                        itemNum=item as Mcd.NumVal;
+                        if(!((Mcd.NumVal)null==itemNum))
+                        {
+                            argNum=arg as Mcd.NumVal;
+                            // Two numbers go to hh, which pa also uses for two numeric cells.
+                            if(!((Mcd.NumVal)null==argNum)){result=hh(itemNum, argNum);}
+                            else
+                            {
+                                argMat=(object)arg as Mcd.MatVal;
+                                if((Mcd.MatVal)null==argMat){
+
+                                    Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
+                                }
+                                // hj receives arg's matrix and the numeric cell. ox calls the same
+                                // hj with a matrix cell and a numeric arg.
+                                result=hj(argMat, itemNum);
+                            }
+                        }
+                        else
+                        {
+                            itemMat=item as Mcd.MatVal;
+                            if((Mcd.MatVal)null==itemMat){
+
+                                Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
+                            }
+                            argNum2=arg as Mcd.NumVal;
+                            // A matrix cell with a numeric arg goes to hi, matrix first.
+                            if(!((Mcd.NumVal)null==argNum2)){result=hi(itemMat, argNum2);}
+                            else
+                            {
+                                argMat2=(object)arg as Mcd.MatVal;
+                                if((Mcd.MatVal)null==argMat2){
+
+                                    Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
+                                }
+                                // Two matrices go to hk, shared with pa for two matrix cells.
+                                result=hk(itemMat, argMat2);
+                            }
+                        }
+                        // Each result is stored where its cell came from.
+                        output.set___nd4735e3a265e16eee03f5971(row, col, result);
+                        row=row+1;
+                    }while(row<rows);
+                }
+                col=col+1;
+            }while(col<cols);
+        }
+        return output;
+    }
+    /// <summary>
+    /// Same structure as nx with helpers vy, xh, hj and wa, keeping the one-column rule on a matrix
+    /// arg paired with a numeric cell.
+    /// </summary>
+    internal static Mcd.MatVal ox(Mcd.MatVal source, Mcd.NumVal arg)
+    {
+        int row;
+        int col;
+        object result;
+        Mcd.MatVal itemMat;
+        Mcd.MatVal argMat;
+        Mcd.NumVal itemNum;
+        int cols;
+        int rows=source.Data.m_rows;
+        cols=source.Data.m_cols;
+        Mcd.MatVal argMat2;
+        Mcd.NumVal argNum2;
+        Mcd.NumVal argNum;
+        object item;
+        Mcd.MatVal output=new Mcd.MatVal(rows, cols);
+        col=0;if(0<cols)
+        {
+            do
+            {
+                row=0;if(0<rows)
+                {
+                    do
+                    {
+                        item=source.get___nd4735e3a265e16eee03f5971(row, col);
+                        itemNum=item as Mcd.NumVal;
+                        if(!((Mcd.NumVal)null==itemNum))
+                        {
+                            argNum=arg as Mcd.NumVal;
+                            if(!((Mcd.NumVal)null==argNum)){result=vy(itemNum, argNum);}
+                            else
+                            {
+                                argMat=(object)arg as Mcd.MatVal;
+                                if((Mcd.MatVal)null==argMat){
+
+                                    Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
+                                }
+                                // A matrix arg must be one column before xh is called; for
+                                // example, a 2x1 arg passes and a 2x2 arg raises.
+                                if(1!=argMat.Data.m_cols){
+
+                                    Mpl.Run.AppException.Raise("must be vector", 2U);
+                                }
+                                result=xh(argMat, itemNum);
+                            }
+                        }
+                        else
+                        {
+                            itemMat=item as Mcd.MatVal;
+                            if((Mcd.MatVal)null==itemMat){
+
+                                Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
+                            }
+                            argNum2=arg as Mcd.NumVal;
+                            // A matrix cell with a numeric arg reuses hj, which ou calls with
+                            // arg's matrix and a numeric cell.
+                            if(!((Mcd.NumVal)null==argNum2)){result=hj(itemMat, argNum2);}
+                            else
+                            {
+                                argMat2=(object)arg as Mcd.MatVal;
+                                if((Mcd.MatVal)null==argMat2){
+
+                                    Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
+                                }
+                                // Two matrices go to wa with no shape check.
+                                result=wa(itemMat, argMat2);
+                            }
+                        }
+                        output.set___nd4735e3a265e16eee03f5971(row, col, result);
+                        row=row+1;
+                    }while(row<rows);
+                }
+                col=col+1;
+            }while(col<cols);
+        }
+        return output;
+    }
+    /// <summary>
+    /// Two-matrix counterpart of ou: hh and hk are reused, kl and kk handle the mixed pairings, and
+    /// the dimension and column rules match oa.
+    /// </summary>
+    internal static Mcd.MatVal pa(Mcd.MatVal left, Mcd.MatVal right)
+    {
+        int row;
+        int col;
+        Mcd.MatVal leftMat;
+        object result;
+        object rightItem;
+        Mcd.MatVal rightMat;
+        Mcd.NumVal leftNum;
+        int cols;
+        int rows=left.Data.m_rows;
+        cols=left.Data.m_cols;
+        Mcd.MatVal rightMat2;
+        Mcd.NumVal rightNum2;
+        Mcd.NumVal rightNum;
+        object leftItem;
+        Mcd.MatVal output=new Mcd.MatVal(rows, cols);
+        col=0;if(0<cols)
+        {
+            do
+            {
+                row=0;if(0<rows)
+                {
+                    do
+                    {
+                        rightItem=right.get___nd4735e3a265e16eee03f5971(row, col);
+                        leftItem=left.get___nd4735e3a265e16eee03f5971(row, col);
+                        leftNum=leftItem as Mcd.NumVal;
+                        if(!((Mcd.NumVal)null==leftNum))
+                        {
+                            rightNum=rightItem as Mcd.NumVal;
+                            // Two numeric cells go to hh, the helper ou uses for a numeric cell
+                            // with a numeric arg.
+                            if(!((Mcd.NumVal)null==rightNum)){result=hh(leftNum, rightNum);}
+                            else
+                            {
+                                rightMat=rightItem as Mcd.MatVal;
+                                if((Mcd.MatVal)null==rightMat){
+
+                                    Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
+                                }
+                                // A matrix right cell paired with a numeric left cell must be one
+                                // column before kl is called.
+                                if(1!=rightMat.Data.m_cols){
+
+                                    Mpl.Run.AppException.Raise("must be vector", 2U);
+                                }
+                                result=kl(rightMat, leftNum);
+                            }
+                        }
+                        else
+                        {
+                            leftMat=leftItem as Mcd.MatVal;
+                            if((Mcd.MatVal)null==leftMat){
+
+                                Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
+                            }
+                            rightNum2=rightItem as Mcd.NumVal;
+                            if(!((Mcd.NumVal)null==rightNum2))
+                            {
+                                // Here left holds the matrix, so the one-column rule is checked on
+                                // left before kk is called.
+                                if(1!=leftMat.Data.m_cols){
+
+                                    Mpl.Run.AppException.Raise("must be vector", 1U);
+                                }
+                                result=kk(leftMat, rightNum2);
+                            }
+                            else
+                            {
+                                rightMat2=rightItem as Mcd.MatVal;
+                                if((Mcd.MatVal)null==rightMat2){
+
+                                    Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
+                                }
+                                // Two matrix cells go to hk with no column check.
+                                result=hk(leftMat, rightMat2);
+                            }
+                        }
+                        output.set___nd4735e3a265e16eee03f5971(row, col, result);
+                        row=row+1;
+                    }while(row<rows);
+                }
+                col=col+1;
+            }while(col<cols);
+        }
+        return output;
+    }
+    /// <summary>
+    /// Single-operand walk that sends numbers to hl and matrices to hm.
+    /// </summary>
+    internal static Mcd.MatVal pe(Mcd.MatVal source)
+    {
+        int row;
+        int col;
+        int cols;
+        int rows = source.Data.m_rows;
+        cols=source.Data.m_cols;
+        Mcd.MatVal itemMat;
+        object result;
+        Mcd.NumVal itemNum;
+        object item;
+        Mcd.MatVal output=new Mcd.MatVal(rows, cols);
+        col=0;if(0<cols)
+        {
+            do
+            {
+                row=0;if(0<rows)
+                {
+                    do
+                    {
+                        item=source.get___nd4735e3a265e16eee03f5971(row, col);
+                        itemNum=item as Mcd.NumVal;
+                        // A numeric cell is handed to hl.
+                        if(!((Mcd.NumVal)null==itemNum)){result=hl(itemNum);}
+                        else
+                        {
+                            itemMat=item as Mcd.MatVal;
+                            if((Mcd.MatVal)null==itemMat){
+
+                                Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
+                            }
+                            // A matrix cell of any shape goes to hm.
+                            result=hm(itemMat);
+                        }
+                        output.set___nd4735e3a265e16eee03f5971(row, col, result);
+                        row=row+1;
+                    }while(row<rows);
+                }
+                col=col+1;
+            }while(col<cols);
+        }
+        return output;
+    }
+    /// <summary>
+    /// Single-operand walk that sends numbers to hn and matrices to ho.
+    /// </summary>
+    internal static Mcd.MatVal pg(Mcd.MatVal source)
+    {
+        int row;
+        int col;
+        int cols;
+        int rows = source.Data.m_rows;
+        cols=source.Data.m_cols;
+        Mcd.MatVal itemMat;
+        object result;
+        Mcd.NumVal itemNum;
+        object item;
+        Mcd.MatVal output=new Mcd.MatVal(rows, cols);
+        col=0;if(0<cols)
+        {
+            do
+            {
+                row=0;if(0<rows)
+                {
+                    do
+                    {
+                        item=source.get___nd4735e3a265e16eee03f5971(row, col);
+                        itemNum=item as Mcd.NumVal;
+                        // A numeric cell is handed to hn.
+                        if(!((Mcd.NumVal)null==itemNum)){result=hn(itemNum);}
+                        else
+                        {
+                            itemMat=item as Mcd.MatVal;
+                            if((Mcd.MatVal)null==itemMat){
+
+                                Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
+                            }
+                            // A matrix cell of any shape goes to ho.
+                            result=ho(itemMat);
+                        }
+                        output.set___nd4735e3a265e16eee03f5971(row, col, result);
+                        row=row+1;
+                    }while(row<rows);
+                }
+                col=col+1;
+            }while(col<cols);
+        }
+        return output;
+    }
+    /// <summary>
+    /// Single-operand walk that sends numbers to hp and matrices to hq.
+    /// </summary>
+    internal static Mcd.MatVal pi(Mcd.MatVal source)
+    {
+        int row;
+        int col;
+        int cols;
+        int rows = source.Data.m_rows;
+        cols=source.Data.m_cols;
+        Mcd.MatVal itemMat;
+        object result;
+        Mcd.NumVal itemNum;
+        object item;
+        Mcd.MatVal output=new Mcd.MatVal(rows, cols);
+        col=0;if(0<cols)
+        {
+            do
+            {
+                row=0;if(0<rows)
+                {
+                    do
+                    {
+                        item=source.get___nd4735e3a265e16eee03f5971(row, col);
+                        itemNum=item as Mcd.NumVal;
+                        // A numeric cell is handed to hp.
+                        if(!((Mcd.NumVal)null==itemNum)){result=hp(itemNum);}
+                        else
+                        {
+                            itemMat=item as Mcd.MatVal;
+                            if((Mcd.MatVal)null==itemMat){
+
+                                Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
+                            }
+                            // A matrix cell of any shape goes to hq.
+                            result=hq(itemMat);
+                        }
+                        output.set___nd4735e3a265e16eee03f5971(row, col, result);
+                        row=row+1;
+                    }while(row<rows);
+                }
+                col=col+1;
+            }while(col<cols);
+        }
+        return output;
+    }
+    /// <summary>
+    /// Single-operand walk that sends numbers to hr and matrices to hs.
+    /// </summary>
+    internal static Mcd.MatVal pk(Mcd.MatVal source)
+    {
+        int row;
+        int col;
+        int cols;
+        int rows = source.Data.m_rows;
+        cols=source.Data.m_cols;
+        Mcd.MatVal itemMat;
+        object result;
+        Mcd.NumVal itemNum;
+        object item;
+        Mcd.MatVal output=new Mcd.MatVal(rows, cols);
+        col=0;if(0<cols)
+        {
+            do
+            {
+                row=0;if(0<rows)
+                {
+                    do
+                    {
+                        item=source.get___nd4735e3a265e16eee03f5971(row, col);
+                        itemNum=item as Mcd.NumVal;
+                        // A numeric cell is handed to hr.
+                        if(!((Mcd.NumVal)null==itemNum)){result=hr(itemNum);}
+                        else
+                        {
+                            itemMat=item as Mcd.MatVal;
+                            if((Mcd.MatVal)null==itemMat){
+
+                                Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
+                            }
+                            // A matrix cell of any shape goes to hs.
+                            result=hs(itemMat);
+                        }
+                        output.set___nd4735e3a265e16eee03f5971(row, col, result);
+                        row=row+1;
+                    }while(row<rows);
+                }
+                col=col+1;
+            }while(col<cols);
+        }
+        return output;
+    }
+    /// <summary>
+    /// Same structure as nu with helpers ht, hv, hu and hw. No column check is made on arg in any
+    /// branch.
+    /// </summary>
+    internal static Mcd.MatVal pm(Mcd.MatVal source, Mcd.NumVal arg)
+    {
+        int row;
+        int col;
+        object result;
+        Mcd.MatVal itemMat;
+        Mcd.NumVal itemNum;
+        int cols;
+        int rows=source.Data.m_rows;
+        cols=source.Data.m_cols;
+        Mcd.MatVal argMat2;
+        Mcd.NumVal argNum2;
+        Mcd.MatVal argMat;
+        Mcd.NumVal argNum;
+        object item;
+        Mcd.MatVal output=new Mcd.MatVal(rows, cols);
+        col=0;if(0<cols)
+        {
+            do
+            {
+                row=0;if(0<rows)
+                {
+                    do
+                    {
+                        item=source.get___nd4735e3a265e16eee03f5971(row, col);
+                        itemNum=item as Mcd.NumVal;
+                        if(!((Mcd.NumVal)null==itemNum))
+                        {
+                            argNum=arg as Mcd.NumVal;
+                            if(!((Mcd.NumVal)null==argNum)){result=ht(itemNum, argNum);}
+                            else
+                            {
+                                argMat=(object)arg as Mcd.MatVal;
+                                if((Mcd.MatVal)null==argMat){
+
+                                    Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
+                                }
+                                // hv receives arg's matrix first and the numeric cell second. pp
+                                // calls the same hv with a matrix cell and a numeric arg.
+                                result=hv(argMat, itemNum);
+                            }
+                        }
+                        else
+                        {
+                            itemMat=item as Mcd.MatVal;
+                            if((Mcd.MatVal)null==itemMat){
+
+                                Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
+                            }
+                            argNum2=arg as Mcd.NumVal;
+                            // A matrix cell with a numeric arg goes to hu, matrix first.
+                            if(!((Mcd.NumVal)null==argNum2)){result=hu(itemMat, argNum2);}
+                            else
+                            {
+                                argMat2=(object)arg as Mcd.MatVal;
+                                if((Mcd.MatVal)null==argMat2){
+
+                                    Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
+                                }
+                                // Two matrices go to hw without any shape check.
+                                result=hw(itemMat, argMat2);
+                            }
+                        }
+                        output.set___nd4735e3a265e16eee03f5971(row, col, result);
+                        row=row+1;
+                    }while(row<rows);
+                }
+                col=col+1;
+            }while(col<cols);
+        }
+        return output;
+    }
+    /// <summary>
+    /// Same structure as nx with helpers wb, xj, hv and wd, including the one-column rule on a
+    /// matrix arg paired with a numeric cell.
+    /// </summary>
+    internal static Mcd.MatVal pp(Mcd.MatVal source, Mcd.NumVal arg)
+    {
+        int row;
+        int col;
+        object result;
+        Mcd.MatVal itemMat;
+        Mcd.MatVal argMat;
+        Mcd.NumVal itemNum;
+        int cols;
+        int rows=source.Data.m_rows;
+        cols=source.Data.m_cols;
+        Mcd.MatVal argMat2;
+        Mcd.NumVal argNum2;
+        Mcd.NumVal argNum;
+        object item;
+        Mcd.MatVal output=new Mcd.MatVal(rows, cols);
+        col=0;if(0<cols)
+        {
+            do
+            {
+                row=0;if(0<rows)
+                {
+                    do
+                    {
+                        item=source.get___nd4735e3a265e16eee03f5971(row, col);
+                        itemNum=item as Mcd.NumVal;
+                        if(!((Mcd.NumVal)null==itemNum))
+                        {
+                            argNum=arg as Mcd.NumVal;
+                            // Two numbers go to wb.
+                            if(!((Mcd.NumVal)null==argNum)){result=wb(itemNum, argNum);}
+                            else
+                            {
+                                argMat=(object)arg as Mcd.MatVal;
+                                if((Mcd.MatVal)null==argMat){
+
+                                    Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
+                                }
+                                // A matrix arg must be one column before xj is called; for
+                                // example, a 6x1 arg passes and a 1x6 arg raises "must be vector".
+                                if(1!=argMat.Data.m_cols){
+
+                                    Mpl.Run.AppException.Raise("must be vector", 2U);
+                                }
+                                result=xj(argMat, itemNum);
+                            }
+                        }
+                        else
+                        {
+                            itemMat=item as Mcd.MatVal;
+                            if((Mcd.MatVal)null==itemMat){
+
+                                Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
+                            }
+                            argNum2=arg as Mcd.NumVal;
+                            // A matrix cell with a numeric arg reuses hv, which pm calls with
+                            // arg's matrix and a numeric cell, so a change to hv affects both
+                            // methods.
+                            if(!((Mcd.NumVal)null==argNum2)){result=hv(itemMat, argNum2);}
+                            else
+                            {
+                                argMat2=(object)arg as Mcd.MatVal;
+                                if((Mcd.MatVal)null==argMat2){
+
+                                    Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
+                                }
+                                // Two matrices go to wd with no column check.
+                                result=wd(itemMat, argMat2);
+                            }
+                        }
+                        output.set___nd4735e3a265e16eee03f5971(row, col, result);
+                        row=row+1;
+                    }while(row<rows);
+                }
+                col=col+1;
+            }while(col<cols);
+        }
+        // The output is returned only after the last column's last row has been written.
+        return output;
+    }
+}

@@ -1,0 +1,1290 @@
+using Mpl.Run;
+using Mcd;
+internal partial class Module1
+{
+	internal static MatVal ro(MatVal left, NumVal right)
+	{
+		int cols;
+		int rows = left.Data.m_rows;
+		cols = left.Data.m_cols;
+		MatVal result;
+		result = new MatVal(rows, cols);
+		int col;
+		col = 0;
+		if (0 < cols)
+		{
+			do
+			{
+				int row;
+				row = 0;
+				if (0 < rows)
+				{
+					do
+					{
+						object cell;
+						cell = left.get___nd4735e3a265e16eee03f5971(row,col);
+						object value;
+						NumVal numCell;
+						numCell = cell as NumVal;
+						if (numCell!=null)
+						{
+							NumVal numArg;
+							numArg = right as NumVal;
+							if (numArg!=null)
+							{
+								value = iv(numCell,numArg);
+							}
+							else
+							{
+								MatVal matArg;
+								matArg = (object)right as MatVal;
+								if (matArg==null)
+								{
+									AppException.Raise("must be a scalar or a vector",2);
+									return result;
+								}
+								value = ix(matArg,numCell);
+							}
+						}
+						else
+						{
+							MatVal matCell;
+							matCell = cell as MatVal;
+							if (matCell==null)
+							{
+								AppException.Raise("must be a scalar or a vector",1);
+								return result;
+							}
+							NumVal numArg;
+							numArg = right as NumVal;
+							if (numArg!=null)
+							{
+								value = iw(matCell,numArg);
+							}
+							else
+							{
+								MatVal matArg;
+								matArg = (object)right as MatVal;
+								if (matArg==null)
+								{
+									AppException.Raise("must be a scalar or a vector",2);
+									return result;
+								}
+								value = iy(matCell,matArg);
+							}
+						}
+						result.set___nd4735e3a265e16eee03f5971(row,col,value);
+						row = row+1;
+					}
+					while (!(row>=rows));
+				}
+				col = col+1;
+			}
+			while (!(col>=cols));
+		}
+		return result;
+	}
+	internal static MatVal rs(MatVal left, NumVal right)
+	{
+		int cols;
+		int rows = left.Data.m_rows;
+		cols = left.Data.m_cols;
+		MatVal result;
+		result = new MatVal(rows, cols);
+		int col;
+		col = 0;
+		if (0 < cols)
+		{
+			do
+			{
+				int row;
+				row = 0;
+				if (0 < rows)
+				{
+					do
+					{
+						object cell;
+						cell = left.get___nd4735e3a265e16eee03f5971(row,col);
+						object value;
+						NumVal numCell;
+						numCell = cell as NumVal;
+						if (numCell!=null)
+						{
+							NumVal numArg;
+							numArg = right as NumVal;
+							if (numArg!=null)
+							{
+								value = wq(numCell,numArg);
+							}
+							else
+							{
+								MatVal matArg;
+								matArg = (object)right as MatVal;
+								if (matArg==null)
+								{
+									AppException.Raise("must be a scalar or a vector",1);
+									return result;
+								}
+								if (matArg.Data.m_cols!=1)
+								{
+									AppException.Raise("must be vector",2);
+									return result;
+								}
+								value = xt(matArg,numCell);
+							}
+						}
+						else
+						{
+							MatVal matCell;
+							matCell = cell as MatVal;
+							if (matCell==null)
+							{
+								AppException.Raise("must be a scalar or a vector",2);
+								return result;
+							}
+							NumVal numArg;
+							numArg = right as NumVal;
+							if (numArg!=null)
+							{
+								value = ix(matCell,numArg);
+							}
+							else
+							{
+								MatVal matArg;
+								matArg = (object)right as MatVal;
+								if (matArg==null)
+								{
+									AppException.Raise("must be a scalar or a vector",1);
+									return result;
+								}
+								value = ws(matCell,matArg);
+							}
+						}
+						result.set___nd4735e3a265e16eee03f5971(row,col,value);
+						row = row+1;
+					}
+					while (!(row>=rows));
+				}
+				col = col+1;
+			}
+			while (!(col>=cols));
+		}
+		return result;
+	}
+	internal static MatVal rv(MatVal left, MatVal right)
+	{
+		int rows;
+		rows = left.Data.m_rows;
+		int cols = left.Data.m_cols;
+		MatVal result;
+		result = new MatVal(rows, cols);
+		int col;
+		col = 0;
+		if (0 < cols)
+		{
+			do
+			{
+				int row;
+				row = 0;
+				if (0 < rows)
+				{
+					do
+					{
+						object rightCell, leftCell, value;
+						rightCell = right.get___nd4735e3a265e16eee03f5971(row,col);
+						leftCell = left.get___nd4735e3a265e16eee03f5971(row,col);
+						NumVal numLeft;
+						numLeft = leftCell as NumVal;
+						if (numLeft!=null)
+						{
+							NumVal numRight;
+							numRight = rightCell as NumVal;
+							if (numRight!=null)
+							{
+								value = iv(numLeft,numRight);
+							}
+							else
+							{
+								MatVal matRight;
+								matRight = rightCell as MatVal;
+								if (matRight==null)
+								{
+									AppException.Raise("must be a scalar or a vector",2);
+									return result;
+								}
+								if (matRight.Data.m_cols!=1)
+								{
+									AppException.Raise("must be vector",2);
+									return result;
+								}
+								value = ld(matRight,numLeft);
+							}
+						}
+						else
+						{
+							MatVal matLeft;
+							matLeft = leftCell as MatVal;
+							if (matLeft==null)
+							{
+								AppException.Raise("must be a scalar or a vector",1);
+								return result;
+							}
+							NumVal numRight;
+							numRight = rightCell as NumVal;
+							if (numRight!=null)
+							{
+								if (matLeft.Data.m_cols!=1)
+								{
+									AppException.Raise("must be vector",1);
+									return result;
+								}
+								value = lc(matLeft,numRight);
+							}
+							else
+							{
+								MatVal matRight;
+								matRight = rightCell as MatVal;
+								if (matRight==null)
+								{
+									AppException.Raise("must be a scalar or a vector",2);
+									return result;
+								}
+								value = iy(matLeft,matRight);
+							}
+						}
+						result.set___nd4735e3a265e16eee03f5971(row,col,value);
+						row = row+1;
+					}
+					while (!(row>=rows));
+				}
+				col = col+1;
+			}
+			while (!(col>=cols));
+		}
+		return result;
+	}
+	internal static MatVal rz(MatVal arg)
+	{
+		int cols;
+		int rows = arg.Data.m_rows;
+		cols = arg.Data.m_cols;
+		MatVal result;
+		result = new MatVal(rows, cols);
+		int col;
+		col = 0;
+		if (0 < cols)
+		{
+			do
+			{
+				int row;
+				row = 0;
+				if (0 < rows)
+				{
+					do
+					{
+						object cell, value;
+						cell = arg.get___nd4735e3a265e16eee03f5971(row,col);
+						NumVal numCell;
+						numCell = cell as NumVal;
+						if (numCell!=null)
+						{
+							value = iz(numCell);
+						}
+						else
+						{
+							MatVal matCell;
+							matCell = cell as MatVal;
+							if (matCell==null)
+							{
+								AppException.Raise("must be a scalar or a vector",1);
+								return result;
+							}
+							value = ja(matCell);
+						}
+						result.set___nd4735e3a265e16eee03f5971(row,col,value);
+						row = row+1;
+					}
+					while (!(row>=rows));
+				}
+				col = col+1;
+			}
+			while (!(col>=cols));
+		}
+		return result;
+	}
+	internal static MatVal sb(MatVal arg)
+	{
+		int cols;
+		int rows = arg.Data.m_rows;
+		cols = arg.Data.m_cols;
+		MatVal result;
+		result = new MatVal(rows, cols);
+		int col;
+		col = 0;
+		if (0 < cols)
+		{
+			do
+			{
+				int row;
+				row = 0;
+				if (0 < rows)
+				{
+					do
+					{
+						object cell, value;
+						cell = arg.get___nd4735e3a265e16eee03f5971(row,col);
+						NumVal numCell;
+						numCell = cell as NumVal;
+						if (numCell!=null)
+						{
+							value = jb(numCell);
+						}
+						else
+						{
+							MatVal matCell;
+							matCell = cell as MatVal;
+							if (matCell==null)
+							{
+								AppException.Raise("must be a scalar or a vector",1);
+								return result;
+							}
+							value = jc(matCell);
+						}
+						result.set___nd4735e3a265e16eee03f5971(row,col,value);
+						row = row+1;
+					}
+					while (!(row>=rows));
+				}
+				col = col+1;
+			}
+			while (!(col>=cols));
+		}
+		return result;
+	}
+	internal static MatVal sd(MatVal arg)
+	{
+		int cols;
+		int rows = arg.Data.m_rows;
+		cols = arg.Data.m_cols;
+		MatVal result;
+		result = new MatVal(rows, cols);
+		int col;
+		col = 0;
+		if (0 < cols)
+		{
+			do
+			{
+				int row;
+				row = 0;
+				if (0 < rows)
+				{
+					do
+					{
+						object cell, value;
+						cell = arg.get___nd4735e3a265e16eee03f5971(row,col);
+						NumVal numCell;
+						numCell = cell as NumVal;
+						if (numCell!=null)
+						{
+							value = jd(numCell);
+						}
+						else
+						{
+							MatVal matCell;
+							matCell = cell as MatVal;
+							if (matCell==null)
+							{
+								AppException.Raise("must be a scalar or a vector",1);
+								return result;
+							}
+							value = je(matCell);
+						}
+						result.set___nd4735e3a265e16eee03f5971(row,col,value);
+						row = row+1;
+					}
+					while (!(row>=rows));
+				}
+				col = col+1;
+			}
+			while (!(col>=cols));
+		}
+		return result;
+	}
+	internal static MatVal sf(MatVal arg)
+	{
+		int cols;
+		int rows = arg.Data.m_rows;
+		cols = arg.Data.m_cols;
+		MatVal result;
+		result = new MatVal(rows, cols);
+		int col;
+		col = 0;
+		if (0 < cols)
+		{
+			do
+			{
+				int row;
+				row = 0;
+				if (0 < rows)
+				{
+					do
+					{
+						object cell, value;
+						cell = arg.get___nd4735e3a265e16eee03f5971(row,col);
+						NumVal numCell;
+						numCell = cell as NumVal;
+						if (numCell!=null)
+						{
+							value = jf(numCell);
+						}
+						else
+						{
+							MatVal matCell;
+							matCell = cell as MatVal;
+							if (matCell==null)
+							{
+								AppException.Raise("must be a scalar or a vector",1);
+								return result;
+							}
+							value = jg(matCell);
+						}
+						result.set___nd4735e3a265e16eee03f5971(row,col,value);
+						row = row+1;
+					}
+					while (!(row>=rows));
+				}
+				col = col+1;
+			}
+			while (!(col>=cols));
+		}
+		return result;
+	}
+	internal static MatVal sh(MatVal arg)
+	{
+		int cols;
+		int rows = arg.Data.m_rows;
+		cols = arg.Data.m_cols;
+		MatVal result;
+		result = new MatVal(rows, cols);
+		int col;
+		col = 0;
+		if (0 < cols)
+		{
+			do
+			{
+				int row;
+				row = 0;
+				if (0 < rows)
+				{
+					do
+					{
+						object cell, value;
+						cell = arg.get___nd4735e3a265e16eee03f5971(row,col);
+						NumVal numCell;
+						numCell = cell as NumVal;
+						if (numCell!=null)
+						{
+							value = jh(numCell);
+						}
+						else
+						{
+							MatVal matCell;
+							matCell = cell as MatVal;
+							if (matCell==null)
+							{
+								AppException.Raise("must be a scalar or a vector",1);
+								return result;
+							}
+							value = ji(matCell);
+						}
+						result.set___nd4735e3a265e16eee03f5971(row,col,value);
+						row = row+1;
+					}
+					while (!(row>=rows));
+				}
+				col = col+1;
+			}
+			while (!(col>=cols));
+		}
+		return result;
+	}
+	internal static MatVal sj(MatVal arg)
+	{
+		int cols;
+		int rows = arg.Data.m_rows;
+		cols = arg.Data.m_cols;
+		MatVal result;
+		result = new MatVal(rows, cols);
+		int col;
+		col = 0;
+		if (0 < cols)
+		{
+			do
+			{
+				int row;
+				row = 0;
+				if (0 < rows)
+				{
+					do
+					{
+						object cell, value;
+						cell = arg.get___nd4735e3a265e16eee03f5971(row,col);
+						NumVal numCell;
+						numCell = cell as NumVal;
+						if (numCell!=null)
+						{
+							value = jj(numCell);
+						}
+						else
+						{
+							MatVal matCell;
+							matCell = cell as MatVal;
+							if (matCell==null)
+							{
+								AppException.Raise("must be a scalar or a vector",1);
+								return result;
+							}
+							value = jk(matCell);
+						}
+						result.set___nd4735e3a265e16eee03f5971(row,col,value);
+						row = row+1;
+					}
+					while (!(row>=rows));
+				}
+				col = col+1;
+			}
+			while (!(col>=cols));
+		}
+		return result;
+	}
+	internal static MatVal sl(MatVal arg)
+	{
+		int cols;
+		int rows = arg.Data.m_rows;
+		cols = arg.Data.m_cols;
+		MatVal result;
+		result = new MatVal(rows, cols);
+		int col;
+		col = 0;
+		if (0 < cols)
+		{
+			do
+			{
+				int row;
+				row = 0;
+				if (0 < rows)
+				{
+					do
+					{
+						object cell, value;
+						cell = arg.get___nd4735e3a265e16eee03f5971(row,col);
+						NumVal numCell;
+						numCell = cell as NumVal;
+						if (numCell!=null)
+						{
+							value = jl(numCell);
+						}
+						else
+						{
+							MatVal matCell;
+							matCell = cell as MatVal;
+							if (matCell==null)
+							{
+								AppException.Raise("must be a scalar or a vector",1);
+								return result;
+							}
+							value = jm(matCell);
+						}
+						result.set___nd4735e3a265e16eee03f5971(row,col,value);
+						row = row+1;
+					}
+					while (!(row>=rows));
+				}
+				col = col+1;
+			}
+			while (!(col>=cols));
+		}
+		return result;
+	}
+	internal static MatVal sn(MatVal arg)
+	{
+		int cols;
+		int rows = arg.Data.m_rows;
+		cols = arg.Data.m_cols;
+		MatVal result;
+		result = new MatVal(rows, cols);
+		int col;
+		col = 0;
+		if (0 < cols)
+		{
+			do
+			{
+				int row;
+				row = 0;
+				if (0 < rows)
+				{
+					do
+					{
+						object cell, value;
+						cell = arg.get___nd4735e3a265e16eee03f5971(row,col);
+						NumVal numCell;
+						numCell = cell as NumVal;
+						if (numCell!=null)
+						{
+							value = jn(numCell);
+						}
+						else
+						{
+							MatVal matCell;
+							matCell = cell as MatVal;
+							if (matCell==null)
+							{
+								AppException.Raise("must be a scalar or a vector",1);
+								return result;
+							}
+							value = jo(matCell);
+						}
+						result.set___nd4735e3a265e16eee03f5971(row,col,value);
+						row = row+1;
+					}
+					while (!(row>=rows));
+				}
+				col = col+1;
+			}
+			while (!(col>=cols));
+		}
+		return result;
+	}
+	internal static MatVal ve(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		result = wt(left,right);
+		return result;
+	}
+	internal static MatVal vf(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",1);
+		if (right.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		if (left.Data.m_rows!=right.Data.m_rows)
+		AppException.Raise("array size mismatch",4294967295);
+		result = wu(left,right);
+		return result;
+	}
+	internal static MatVal vh(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		result = wv(left,right);
+		return result;
+	}
+	internal static MatVal vi(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",1);
+		if (right.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		if (left.Data.m_rows!=right.Data.m_rows)
+		AppException.Raise("array size mismatch",4294967295);
+		result = ww(left,right);
+		return result;
+	}
+	internal static MatVal vk(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		result = wx(left,right);
+		return result;
+	}
+	internal static MatVal vl(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",1);
+		if (right.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		if (left.Data.m_rows!=right.Data.m_rows)
+		AppException.Raise("array size mismatch",4294967295);
+		result = wy(left,right);
+		return result;
+	}
+	internal static MatVal vn(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		result = wz(left,right);
+		return result;
+	}
+	internal static MatVal vo(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",1);
+		if (right.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		if (left.Data.m_rows!=right.Data.m_rows)
+		AppException.Raise("array size mismatch",4294967295);
+		result = xa(left,right);
+		return result;
+	}
+	internal static MatVal vq(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		result = xb(left,right);
+		return result;
+	}
+	internal static MatVal vr(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",1);
+		if (right.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		if (left.Data.m_rows!=right.Data.m_rows)
+		AppException.Raise("array size mismatch",4294967295);
+		result = xc(left,right);
+		return result;
+	}
+	internal static MatVal vt(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		result = xd(left,right);
+		return result;
+	}
+	internal static MatVal vu(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",1);
+		if (right.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		if (left.Data.m_rows!=right.Data.m_rows)
+		AppException.Raise("array size mismatch",4294967295);
+		result = xe(left,right);
+		return result;
+	}
+	internal static MatVal vw(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		result = xf(left,right);
+		return result;
+	}
+	internal static MatVal vx(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",1);
+		if (right.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		if (left.Data.m_rows!=right.Data.m_rows)
+		AppException.Raise("array size mismatch",4294967295);
+		result = xg(left,right);
+		return result;
+	}
+	internal static MatVal vz(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		result = xh(left,right);
+		return result;
+	}
+	internal static MatVal wa(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",1);
+		if (right.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		if (left.Data.m_rows!=right.Data.m_rows)
+		AppException.Raise("array size mismatch",4294967295);
+		result = xi(left,right);
+		return result;
+	}
+	internal static MatVal wc(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		result = xj(left,right);
+		return result;
+	}
+	internal static MatVal wd(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",1);
+		if (right.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		if (left.Data.m_rows!=right.Data.m_rows)
+		AppException.Raise("array size mismatch",4294967295);
+		result = xk(left,right);
+		return result;
+	}
+	internal static MatVal wf(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		result = xl(left,right);
+		return result;
+	}
+	internal static MatVal wg(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",1);
+		if (right.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		if (left.Data.m_rows!=right.Data.m_rows)
+		AppException.Raise("array size mismatch",4294967295);
+		result = xm(left,right);
+		return result;
+	}
+	internal static MatVal wi(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		result = xn(left,right);
+		return result;
+	}
+	internal static MatVal wj(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",1);
+		if (right.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		if (left.Data.m_rows!=right.Data.m_rows)
+		AppException.Raise("array size mismatch",4294967295);
+		result = xo(left,right);
+		return result;
+	}
+	internal static MatVal wl(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		result = xp(left,right);
+		return result;
+	}
+	internal static MatVal wm(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",1);
+		if (right.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		if (left.Data.m_rows!=right.Data.m_rows)
+		AppException.Raise("array size mismatch",4294967295);
+		result = xq(left,right);
+		return result;
+	}
+	internal static MatVal wo(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		result = xr(left,right);
+		return result;
+	}
+	internal static MatVal wp(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",1);
+		if (right.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		if (left.Data.m_rows!=right.Data.m_rows)
+		AppException.Raise("array size mismatch",4294967295);
+		result = xs(left,right);
+		return result;
+	}
+	internal static MatVal wr(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		result = xt(left,right);
+		return result;
+	}
+	internal static MatVal ws(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",1);
+		if (right.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		if (left.Data.m_rows!=right.Data.m_rows)
+		AppException.Raise("array size mismatch",4294967295);
+		result = xu(left,right);
+		return result;
+	}
+	internal static MatVal wt(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.HasPtrs)
+		{
+			result = xv(left,right);
+		}
+		else
+		if (left.m_iarr==null)
+		{
+			{
+				if (right.Data.ip==0D)
+				{
+					result = ss(left,ref right.Data);
+				}
+				else
+				{
+					result = xw(left,ref right.Data);
+				}
+			}
+		}
+		else
+		{
+			result = xx(left,ref right.Data);
+		}
+		return result;
+	}
+	internal static MatVal wu(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			if (left.m_iarr==null)
+			{
+				{
+					if (right.m_iarr==null)
+					{
+						result = abp(left,right);
+					}
+					else
+					{
+						result = xz(left,right);
+					}
+				}
+			}
+			else
+			{
+				{
+					if (right.m_iarr==null)
+					{
+						result = ya(left,right);
+					}
+					else
+					{
+						result = yb(left,right);
+					}
+				}
+			}
+		}
+		else
+		{
+			result = xy(left,right);
+		}
+		return result;
+	}
+	internal static MatVal wv(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.HasPtrs)
+		{
+			result = yc(left,right);
+		}
+		else
+		if (left.m_iarr==null)
+		{
+			{
+				if (right.Data.ip==0D)
+				{
+					result = su(left,ref right.Data);
+				}
+				else
+				{
+					result = yd(left,ref right.Data);
+				}
+			}
+		}
+		else
+		{
+			result = ye(left,ref right.Data);
+		}
+		return result;
+	}
+	internal static MatVal ww(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			if (left.m_iarr==null)
+			{
+				{
+					if (right.m_iarr==null)
+					{
+						result = abq(left,right);
+					}
+					else
+					{
+						result = yg(left,right);
+					}
+				}
+			}
+			else
+			{
+				{
+					if (right.m_iarr==null)
+					{
+						result = yh(left,right);
+					}
+					else
+					{
+						result = yi(left,right);
+					}
+				}
+			}
+		}
+		else
+		{
+			result = yf(left,right);
+		}
+		return result;
+	}
+	internal static MatVal wx(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.HasPtrs)
+		{
+			result = yj(left,right);
+		}
+		else
+		if (left.m_iarr==null)
+		{
+			{
+				if (right.Data.ip==0D)
+				{
+					result = ta(left,ref right.Data);
+				}
+				else
+				{
+					result = yk(left,ref right.Data);
+				}
+			}
+		}
+		else
+		{
+			result = yl(left,ref right.Data);
+		}
+		return result;
+	}
+	internal static MatVal wy(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			if (left.m_iarr==null)
+			{
+				{
+					if (right.m_iarr==null)
+					{
+						result = abr(left,right);
+					}
+					else
+					{
+						result = yn(left,right);
+					}
+				}
+			}
+			else
+			{
+				{
+					if (right.m_iarr==null)
+					{
+						result = yo(left,right);
+					}
+					else
+					{
+						result = yp(left,right);
+					}
+				}
+			}
+		}
+		else
+		{
+			result = ym(left,right);
+		}
+		return result;
+	}
+	internal static MatVal wz(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.HasPtrs)
+		{
+			result = yq(left,right);
+		}
+		else
+		if (left.m_iarr==null)
+		{
+			{
+				if (right.Data.ip==0D)
+				{
+					result = tc(left,ref right.Data);
+				}
+				else
+				{
+					result = yr(left,ref right.Data);
+				}
+			}
+		}
+		else
+		{
+			result = ys(left,ref right.Data);
+		}
+		return result;
+	}
+	internal static MatVal xa(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			if (left.m_iarr==null)
+			{
+				{
+					if (right.m_iarr==null)
+					{
+						result = abs(left,right);
+					}
+					else
+					{
+						result = yu(left,right);
+					}
+				}
+			}
+			else
+			{
+				{
+					if (right.m_iarr==null)
+					{
+						result = yv(left,right);
+					}
+					else
+					{
+						result = yw(left,right);
+					}
+				}
+			}
+		}
+		else
+		{
+			result = yt(left,right);
+		}
+		return result;
+	}
+	internal static MatVal xb(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.HasPtrs)
+		{
+			result = yx(left,right);
+		}
+		else
+		if (left.m_iarr==null)
+		{
+			{
+				if (right.Data.ip==0D)
+				{
+					result = tg(left,ref right.Data);
+				}
+				else
+				{
+					result = yy(left,ref right.Data);
+				}
+			}
+		}
+		else
+		{
+			result = yz(left,ref right.Data);
+		}
+		return result;
+	}
+	internal static MatVal xc(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			if (left.m_iarr==null)
+			{
+				{
+					if (right.m_iarr==null)
+					{
+						result = abt(left,right);
+					}
+					else
+					{
+						result = zb(left,right);
+					}
+				}
+			}
+			else
+			{
+				{
+					if (right.m_iarr==null)
+					{
+						result = zc(left,right);
+					}
+					else
+					{
+						result = zd(left,right);
+					}
+				}
+			}
+		}
+		else
+		{
+			result = za(left,right);
+		}
+		return result;
+	}
+	internal static MatVal xd(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.HasPtrs)
+		{
+			result = ze(left,right);
+		}
+		else
+		if (left.m_iarr==null)
+		{
+			{
+				if (right.Data.ip==0D)
+				{
+					result = ti(left,ref right.Data);
+				}
+				else
+				{
+					result = zf(left,ref right.Data);
+				}
+			}
+		}
+		else
+		{
+			result = zg(left,ref right.Data);
+		}
+		return result;
+	}
+}

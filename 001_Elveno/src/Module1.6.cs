@@ -1,0 +1,781 @@
+internal partial class Module1 {
+	internal static Mcd.MatVal xe(Mcd.MatVal left, Mcd.MatVal right) {
+		Mcd.MatVal result;
+		if (!left.HasPtrs && !right.HasPtrs) {
+			if (left.m_iarr != null && right.m_iarr != null) {
+				result = Module1.zk(left, right);
+			} else if (left.m_iarr != null) {
+				result = Module1.zj(left, right);
+			} else if (right.m_iarr != null) {
+				result = Module1.zi(left, right);
+			} else {
+				result = Module1.abu(left, right);
+			}
+		} else {
+			result = Module1.zh(left, right);
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal xf(Mcd.MatVal left, Mcd.NumVal right) {
+		Mcd.MatVal result;
+		if (left.HasPtrs) {
+			result = Module1.zl(left, right);
+		} else if (left.m_iarr != null) {
+			result = Module1.zn(left, ref right.Data);
+		} else if (right.Data.ip != 0) {
+			result = Module1.zm(left, ref right.Data);
+		} else {
+			result = Module1.tm(left, ref right.Data);
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal xg(Mcd.MatVal left, Mcd.MatVal right) {
+		Mcd.MatVal result;
+		if (!left.HasPtrs && !right.HasPtrs) {
+			if (left.m_iarr != null && right.m_iarr != null) {
+				result = Module1.zr(left, right);
+			} else if (left.m_iarr != null) {
+				result = Module1.zq(left, right);
+			} else if (right.m_iarr != null) {
+				result = Module1.zp(left, right);
+			} else {
+				result = Module1.abv(left, right);
+			}
+		} else {
+			result = Module1.zo(left, right);
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal xh(Mcd.MatVal left, Mcd.NumVal right) {
+		Mcd.MatVal result;
+		if (left.HasPtrs) {
+			result = Module1.zs(left, right);
+		} else if (left.m_iarr != null) {
+			result = Module1.zu(left, ref right.Data);
+		} else if (right.Data.ip != 0) {
+			result = Module1.zt(left, ref right.Data);
+		} else {
+			result = Module1.to(left, ref right.Data);
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal xi(Mcd.MatVal left, Mcd.MatVal right) {
+		Mcd.MatVal result;
+		if (!left.HasPtrs && !right.HasPtrs) {
+			if (left.m_iarr != null && right.m_iarr != null) {
+				result = Module1.zy(left, right);
+			} else if (left.m_iarr != null) {
+				result = Module1.zx(left, right);
+			} else if (right.m_iarr != null) {
+				result = Module1.zw(left, right);
+			} else {
+				result = Module1.abw(left, right);
+			}
+		} else {
+			result = Module1.zv(left, right);
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal xj(Mcd.MatVal left, Mcd.NumVal right) {
+		Mcd.MatVal result;
+		if (left.HasPtrs) {
+			result = Module1.zz(left, right);
+		} else if (left.m_iarr != null) {
+			result = Module1.aab(left, ref right.Data);
+		} else if (right.Data.ip != 0) {
+			result = Module1.aaa(left, ref right.Data);
+		} else {
+			result = Module1.tu(left, ref right.Data);
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal xk(Mcd.MatVal left, Mcd.MatVal right) {
+		Mcd.MatVal result;
+		if (!left.HasPtrs && !right.HasPtrs) {
+			if (left.m_iarr != null && right.m_iarr != null) {
+				result = Module1.aaf(left, right);
+			} else if (left.m_iarr != null) {
+				result = Module1.aae(left, right);
+			} else if (right.m_iarr != null) {
+				result = Module1.aad(left, right);
+			} else {
+				result = Module1.abx(left, right);
+			}
+		} else {
+			result = Module1.aac(left, right);
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal xl(Mcd.MatVal left, Mcd.NumVal right) {
+		Mcd.MatVal result;
+		if (left.HasPtrs) {
+			result = Module1.aag(left, right);
+		} else if (left.m_iarr != null) {
+			result = Module1.aai(left, ref right.Data);
+		} else if (right.Data.ip != 0) {
+			result = Module1.aah(left, ref right.Data);
+		} else {
+			result = Module1.tw(left, ref right.Data);
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal xm(Mcd.MatVal left, Mcd.MatVal right) {
+		Mcd.MatVal result;
+		if (!left.HasPtrs && !right.HasPtrs) {
+			if (left.m_iarr != null && right.m_iarr != null) {
+				result = Module1.aam(left, right);
+			} else if (left.m_iarr != null) {
+				result = Module1.aal(left, right);
+			} else if (right.m_iarr != null) {
+				result = Module1.aak(left, right);
+			} else {
+				result = Module1.aby(left, right);
+			}
+		} else {
+			result = Module1.aaj(left, right);
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal xn(Mcd.MatVal left, Mcd.NumVal right) {
+		Mcd.MatVal result;
+		if (left.HasPtrs) {
+			result = Module1.aan(left, right);
+		} else if (left.m_iarr != null) {
+			result = Module1.aap(left, ref right.Data);
+		} else if (right.Data.ip != 0) {
+			result = Module1.aao(left, ref right.Data);
+		} else {
+			result = Module1.ua(left, ref right.Data);
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal xo(Mcd.MatVal left, Mcd.MatVal right) {
+		Mcd.MatVal result;
+		if (!left.HasPtrs && !right.HasPtrs) {
+			if (left.m_iarr != null && right.m_iarr != null) {
+				result = Module1.aat(left, right);
+			} else if (left.m_iarr != null) {
+				result = Module1.aas(left, right);
+			} else if (right.m_iarr != null) {
+				result = Module1.aar(left, right);
+			} else {
+				result = Module1.abz(left, right);
+			}
+		} else {
+			result = Module1.aaq(left, right);
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal xp(Mcd.MatVal left, Mcd.NumVal right) {
+		Mcd.MatVal result;
+		if (left.HasPtrs) {
+			result = Module1.aau(left, right);
+		} else if (left.m_iarr != null) {
+			result = Module1.aaw(left, ref right.Data);
+		} else if (right.Data.ip != 0) {
+			result = Module1.aav(left, ref right.Data);
+		} else {
+			result = Module1.uc(left, ref right.Data);
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal xq(Mcd.MatVal left, Mcd.MatVal right) {
+		Mcd.MatVal result;
+		if (!left.HasPtrs && !right.HasPtrs) {
+			if (left.m_iarr != null && right.m_iarr != null) {
+				result = Module1.aba(left, right);
+			} else if (left.m_iarr != null) {
+				result = Module1.aaz(left, right);
+			} else if (right.m_iarr != null) {
+				result = Module1.aay(left, right);
+			} else {
+				result = Module1.aca(left, right);
+			}
+		} else {
+			result = Module1.aax(left, right);
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal xr(Mcd.MatVal left, Mcd.NumVal right) {
+		Mcd.MatVal result;
+		if (left.HasPtrs) {
+			result = Module1.abb(left, right);
+		} else if (left.m_iarr != null) {
+			result = Module1.abd(left, ref right.Data);
+		} else if (right.Data.ip != 0) {
+			result = Module1.abc(left, ref right.Data);
+		} else {
+			result = Module1.ue(left, ref right.Data);
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal xs(Mcd.MatVal left, Mcd.MatVal right) {
+		Mcd.MatVal result;
+		if (!left.HasPtrs && !right.HasPtrs) {
+			if (left.m_iarr != null && right.m_iarr != null) {
+				result = Module1.abh(left, right);
+			} else if (left.m_iarr != null) {
+				result = Module1.abg(left, right);
+			} else if (right.m_iarr != null) {
+				result = Module1.abf(left, right);
+			} else {
+				result = Module1.acb(left, right);
+			}
+		} else {
+			result = Module1.abe(left, right);
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal xt(Mcd.MatVal left, Mcd.NumVal right) {
+		Mcd.MatVal result;
+		if (left.HasPtrs) {
+			result = Module1.abi(left, right);
+		} else if (left.m_iarr != null) {
+			result = Module1.abk(left, ref right.Data);
+		} else if (right.Data.ip != 0) {
+			result = Module1.abj(left, ref right.Data);
+		} else {
+			result = Module1.ug(left, ref right.Data);
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal xu(Mcd.MatVal left, Mcd.MatVal right) {
+		Mcd.MatVal result;
+		if (!left.HasPtrs && !right.HasPtrs) {
+			if (left.m_iarr != null && right.m_iarr != null) {
+				result = Module1.abo(left, right);
+			} else if (left.m_iarr != null) {
+				result = Module1.abn(left, right);
+			} else if (right.m_iarr != null) {
+				result = Module1.abm(left, right);
+			} else {
+				result = Module1.acc(left, right);
+			}
+		} else {
+			result = Module1.abl(left, right);
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal xv(Mcd.MatVal left, Mcd.NumVal right) {
+		int rows = left.Data.m_rows;
+		int cols = left.Data.m_cols;
+		object other = right;
+		Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+		for (int col = 0; col < cols; col = col + 1) {
+			for (int row = 0; row < rows; row = row + 1) {
+				object element = left[row, col];
+				object value;
+				Mcd.NumVal elementNum = element as Mcd.NumVal;
+				if (elementNum != null) {
+					Mcd.NumVal otherNum = other as Mcd.NumVal;
+					if (otherNum != null) {
+						value = Module1.acd(elementNum, otherNum);
+					} else {
+						Mcd.MatVal otherMat = other as Mcd.MatVal;
+						if (otherMat == null) {
+							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+							return result;
+						}
+						value = Module1.fr(otherMat, elementNum);
+					}
+				} else {
+					Mcd.MatVal elementMat = element as Mcd.MatVal;
+					if (elementMat == null) {
+						Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+						return result;
+					}
+					Mcd.NumVal otherNum = other as Mcd.NumVal;
+					if (otherNum != null) {
+						value = Module1.ve(elementMat, otherNum);
+					} else {
+						Mcd.MatVal otherMat = other as Mcd.MatVal;
+						if (otherMat == null) {
+							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+							return result;
+						}
+						value = Module1.ace(elementMat, otherMat);
+					}
+				}
+				result[row, col] = value;
+			}
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal xy(Mcd.MatVal left, Mcd.MatVal right) {
+		int rows = left.Data.m_rows;
+		int cols = left.Data.m_cols;
+		Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+		for (int col = 0; col < cols; col = col + 1) {
+			for (int row = 0; row < rows; row = row + 1) {
+				object other = right[row, col];
+				object element = left[row, col];
+				object value;
+				Mcd.NumVal elementNum = element as Mcd.NumVal;
+				if (elementNum != null) {
+					Mcd.NumVal otherNum = other as Mcd.NumVal;
+					if (otherNum != null) {
+						value = Module1.vd(elementNum, otherNum);
+					} else {
+						Mcd.MatVal otherMat = other as Mcd.MatVal;
+						if (otherMat == null) {
+							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+							return result;
+						}
+						value = Module1.ve(otherMat, elementNum);
+					}
+				} else {
+					Mcd.MatVal elementMat = element as Mcd.MatVal;
+					if (elementMat == null) {
+						Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+						return result;
+					}
+					Mcd.NumVal otherNum = other as Mcd.NumVal;
+					if (otherNum != null) {
+						value = Module1.fr(elementMat, otherNum);
+					} else {
+						Mcd.MatVal otherMat = other as Mcd.MatVal;
+						if (otherMat == null) {
+							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+							return result;
+						}
+						value = Module1.vf(elementMat, otherMat);
+					}
+				}
+				result[row, col] = value;
+			}
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal yc(Mcd.MatVal left, Mcd.NumVal right) {
+		int rows = left.Data.m_rows;
+		int cols = left.Data.m_cols;
+		object other = right;
+		Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+		for (int col = 0; col < cols; col = col + 1) {
+			for (int row = 0; row < rows; row = row + 1) {
+				object element = left[row, col];
+				object value;
+				Mcd.NumVal elementNum = element as Mcd.NumVal;
+				if (elementNum != null) {
+					Mcd.NumVal otherNum = other as Mcd.NumVal;
+					if (otherNum != null) {
+						value = Module1.acf(elementNum, otherNum);
+					} else {
+						Mcd.MatVal otherMat = other as Mcd.MatVal;
+						if (otherMat == null) {
+							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+							return result;
+						}
+						value = Module1.fv(otherMat, elementNum);
+					}
+				} else {
+					Mcd.MatVal elementMat = element as Mcd.MatVal;
+					if (elementMat == null) {
+						Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+						return result;
+					}
+					Mcd.NumVal otherNum = other as Mcd.NumVal;
+					if (otherNum != null) {
+						value = Module1.vh(elementMat, otherNum);
+					} else {
+						Mcd.MatVal otherMat = other as Mcd.MatVal;
+						if (otherMat == null) {
+							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+							return result;
+						}
+						value = Module1.acg(elementMat, otherMat);
+					}
+				}
+				result[row, col] = value;
+			}
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal yf(Mcd.MatVal left, Mcd.MatVal right) {
+		int rows = left.Data.m_rows;
+		int cols = left.Data.m_cols;
+		Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+		for (int col = 0; col < cols; col = col + 1) {
+			for (int row = 0; row < rows; row = row + 1) {
+				object other = right[row, col];
+				object element = left[row, col];
+				object value;
+				Mcd.NumVal elementNum = element as Mcd.NumVal;
+				if (elementNum != null) {
+					Mcd.NumVal otherNum = other as Mcd.NumVal;
+					if (otherNum != null) {
+						value = Module1.vg(elementNum, otherNum);
+					} else {
+						Mcd.MatVal otherMat = other as Mcd.MatVal;
+						if (otherMat == null) {
+							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+							return result;
+						}
+						value = Module1.vh(otherMat, elementNum);
+					}
+				} else {
+					Mcd.MatVal elementMat = element as Mcd.MatVal;
+					if (elementMat == null) {
+						Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+						return result;
+					}
+					Mcd.NumVal otherNum = other as Mcd.NumVal;
+					if (otherNum != null) {
+						value = Module1.fv(elementMat, otherNum);
+					} else {
+						Mcd.MatVal otherMat = other as Mcd.MatVal;
+						if (otherMat == null) {
+							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+							return result;
+						}
+						value = Module1.vi(elementMat, otherMat);
+					}
+				}
+				result[row, col] = value;
+			}
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal yj(Mcd.MatVal left, Mcd.NumVal right) {
+		int rows = left.Data.m_rows;
+		int cols = left.Data.m_cols;
+		object other = right;
+		Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+		for (int col = 0; col < cols; col = col + 1) {
+			for (int row = 0; row < rows; row = row + 1) {
+				object element = left[row, col];
+				object value;
+				Mcd.NumVal elementNum = element as Mcd.NumVal;
+				if (elementNum != null) {
+					Mcd.NumVal otherNum = other as Mcd.NumVal;
+					if (otherNum != null) {
+						value = Module1.ach(elementNum, otherNum);
+					} else {
+						Mcd.MatVal otherMat = other as Mcd.MatVal;
+						if (otherMat == null) {
+							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+							return result;
+						}
+						value = Module1.gh(otherMat, elementNum);
+					}
+				} else {
+					Mcd.MatVal elementMat = element as Mcd.MatVal;
+					if (elementMat == null) {
+						Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+						return result;
+					}
+					Mcd.NumVal otherNum = other as Mcd.NumVal;
+					if (otherNum != null) {
+						value = Module1.vk(elementMat, otherNum);
+					} else {
+						Mcd.MatVal otherMat = other as Mcd.MatVal;
+						if (otherMat == null) {
+							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+							return result;
+						}
+						value = Module1.aci(elementMat, otherMat);
+					}
+				}
+				result[row, col] = value;
+			}
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal ym(Mcd.MatVal left, Mcd.MatVal right) {
+		int rows = left.Data.m_rows;
+		int cols = left.Data.m_cols;
+		Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+		for (int col = 0; col < cols; col = col + 1) {
+			for (int row = 0; row < rows; row = row + 1) {
+				object other = right[row, col];
+				object element = left[row, col];
+				object value;
+				Mcd.NumVal elementNum = element as Mcd.NumVal;
+				if (elementNum != null) {
+					Mcd.NumVal otherNum = other as Mcd.NumVal;
+					if (otherNum != null) {
+						value = Module1.vj(elementNum, otherNum);
+					} else {
+						Mcd.MatVal otherMat = other as Mcd.MatVal;
+						if (otherMat == null) {
+							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+							return result;
+						}
+						value = Module1.vk(otherMat, elementNum);
+					}
+				} else {
+					Mcd.MatVal elementMat = element as Mcd.MatVal;
+					if (elementMat == null) {
+						Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+						return result;
+					}
+					Mcd.NumVal otherNum = other as Mcd.NumVal;
+					if (otherNum != null) {
+						value = Module1.gh(elementMat, otherNum);
+					} else {
+						Mcd.MatVal otherMat = other as Mcd.MatVal;
+						if (otherMat == null) {
+							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+							return result;
+						}
+						value = Module1.vl(elementMat, otherMat);
+					}
+				}
+				result[row, col] = value;
+			}
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal yq(Mcd.MatVal left, Mcd.NumVal right) {
+		int rows = left.Data.m_rows;
+		int cols = left.Data.m_cols;
+		object other = right;
+		Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+		for (int col = 0; col < cols; col = col + 1) {
+			for (int row = 0; row < rows; row = row + 1) {
+				object element = left[row, col];
+				object value;
+				Mcd.NumVal elementNum = element as Mcd.NumVal;
+				if (elementNum != null) {
+					Mcd.NumVal otherNum = other as Mcd.NumVal;
+					if (otherNum != null) {
+						value = Module1.acj(elementNum, otherNum);
+					} else {
+						Mcd.MatVal otherMat = other as Mcd.MatVal;
+						if (otherMat == null) {
+							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+							return result;
+						}
+						value = Module1.gl(otherMat, elementNum);
+					}
+				} else {
+					Mcd.MatVal elementMat = element as Mcd.MatVal;
+					if (elementMat == null) {
+						Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+						return result;
+					}
+					Mcd.NumVal otherNum = other as Mcd.NumVal;
+					if (otherNum != null) {
+						value = Module1.vn(elementMat, otherNum);
+					} else {
+						Mcd.MatVal otherMat = other as Mcd.MatVal;
+						if (otherMat == null) {
+							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+							return result;
+						}
+						value = Module1.ack(elementMat, otherMat);
+					}
+				}
+				result[row, col] = value;
+			}
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal yt(Mcd.MatVal left, Mcd.MatVal right) {
+		int rows = left.Data.m_rows;
+		int cols = left.Data.m_cols;
+		Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+		for (int col = 0; col < cols; col = col + 1) {
+			for (int row = 0; row < rows; row = row + 1) {
+				object other = right[row, col];
+				object element = left[row, col];
+				object value;
+				Mcd.NumVal elementNum = element as Mcd.NumVal;
+				if (elementNum != null) {
+					Mcd.NumVal otherNum = other as Mcd.NumVal;
+					if (otherNum != null) {
+						value = Module1.vm(elementNum, otherNum);
+					} else {
+						Mcd.MatVal otherMat = other as Mcd.MatVal;
+						if (otherMat == null) {
+							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+							return result;
+						}
+						value = Module1.vn(otherMat, elementNum);
+					}
+				} else {
+					Mcd.MatVal elementMat = element as Mcd.MatVal;
+					if (elementMat == null) {
+						Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+						return result;
+					}
+					Mcd.NumVal otherNum = other as Mcd.NumVal;
+					if (otherNum != null) {
+						value = Module1.gl(elementMat, otherNum);
+					} else {
+						Mcd.MatVal otherMat = other as Mcd.MatVal;
+						if (otherMat == null) {
+							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+							return result;
+						}
+						value = Module1.vo(elementMat, otherMat);
+					}
+				}
+				result[row, col] = value;
+			}
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal yx(Mcd.MatVal left, Mcd.NumVal right) {
+		int rows = left.Data.m_rows;
+		int cols = left.Data.m_cols;
+		object other = right;
+		Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+		for (int col = 0; col < cols; col = col + 1) {
+			for (int row = 0; row < rows; row = row + 1) {
+				object element = left[row, col];
+				object value;
+				Mcd.NumVal elementNum = element as Mcd.NumVal;
+				if (elementNum != null) {
+					Mcd.NumVal otherNum = other as Mcd.NumVal;
+					if (otherNum != null) {
+						value = Module1.acl(elementNum, otherNum);
+					} else {
+						Mcd.MatVal otherMat = other as Mcd.MatVal;
+						if (otherMat == null) {
+							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+							return result;
+						}
+						value = Module1.gt(otherMat, elementNum);
+					}
+				} else {
+					Mcd.MatVal elementMat = element as Mcd.MatVal;
+					if (elementMat == null) {
+						Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+						return result;
+					}
+					Mcd.NumVal otherNum = other as Mcd.NumVal;
+					if (otherNum != null) {
+						value = Module1.vq(elementMat, otherNum);
+					} else {
+						Mcd.MatVal otherMat = other as Mcd.MatVal;
+						if (otherMat == null) {
+							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+							return result;
+						}
+						value = Module1.acm(elementMat, otherMat);
+					}
+				}
+				result[row, col] = value;
+			}
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal za(Mcd.MatVal left, Mcd.MatVal right) {
+		int rows = left.Data.m_rows;
+		int cols = left.Data.m_cols;
+		Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+		for (int col = 0; col < cols; col = col + 1) {
+			for (int row = 0; row < rows; row = row + 1) {
+				object other = right[row, col];
+				object element = left[row, col];
+				object value;
+				Mcd.NumVal elementNum = element as Mcd.NumVal;
+				if (elementNum != null) {
+					Mcd.NumVal otherNum = other as Mcd.NumVal;
+					if (otherNum != null) {
+						value = Module1.vp(elementNum, otherNum);
+					} else {
+						Mcd.MatVal otherMat = other as Mcd.MatVal;
+						if (otherMat == null) {
+							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+							return result;
+						}
+						value = Module1.vq(otherMat, elementNum);
+					}
+				} else {
+					Mcd.MatVal elementMat = element as Mcd.MatVal;
+					if (elementMat == null) {
+						Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+						return result;
+					}
+					Mcd.NumVal otherNum = other as Mcd.NumVal;
+					if (otherNum != null) {
+						value = Module1.gt(elementMat, otherNum);
+					} else {
+						Mcd.MatVal otherMat = other as Mcd.MatVal;
+						if (otherMat == null) {
+							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+							return result;
+						}
+						value = Module1.vr(elementMat, otherMat);
+					}
+				}
+				result[row, col] = value;
+			}
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal ze(Mcd.MatVal left, Mcd.NumVal right) {
+		int rows = left.Data.m_rows;
+		int cols = left.Data.m_cols;
+		object other = right;
+		Mcd.MatVal result = new Mcd.MatVal(rows, cols);
+		for (int col = 0; col < cols; col = col + 1) {
+			for (int row = 0; row < rows; row = row + 1) {
+				object element = left[row, col];
+				object value;
+				Mcd.NumVal elementNum = element as Mcd.NumVal;
+				if (elementNum != null) {
+					Mcd.NumVal otherNum = other as Mcd.NumVal;
+					if (otherNum != null) {
+						value = Module1.acn(elementNum, otherNum);
+					} else {
+						Mcd.MatVal otherMat = other as Mcd.MatVal;
+						if (otherMat == null) {
+							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+							return result;
+						}
+						value = Module1.gx(otherMat, elementNum);
+					}
+				} else {
+					Mcd.MatVal elementMat = element as Mcd.MatVal;
+					if (elementMat == null) {
+						Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+						return result;
+					}
+					Mcd.NumVal otherNum = other as Mcd.NumVal;
+					if (otherNum != null) {
+						value = Module1.vt(elementMat, otherNum);
+					} else {
+						Mcd.MatVal otherMat = other as Mcd.MatVal;
+						if (otherMat == null) {
+							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+							return result;
+						}
+						value = Module1.aco(elementMat, otherMat);
+					}
+				}
+				result[row, col] = value;
+			}
+		}
+		return result;
+	}
+}

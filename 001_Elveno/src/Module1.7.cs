@@ -1,0 +1,836 @@
+/*
+ * Every method here builds a new grid with the same rows and columns as its first argument and
+ * fills it column by column. For each cell it checks whether a's cell, and b's matching cell or
+ * scalar, is a number or a grid, and passes the pair to a helper chosen by those two kinds. The
+ * methods come in pairs: a form taking one number b, followed by a form taking a grid b. Each pair
+ * shares helpers, so the helper a scalar form calls for a grid cell of a is the one its partner
+ * calls when a's cell is a number and b's a grid. Inputs are only read. A cell of the wrong kind
+ * leads to AppException.Raise and then a return of the grid as filled so far.
+ */
+using System;
+using Mpl.Run;
+using Mcd;
+
+internal partial class Module1 {
+	/// <summary>
+	/// Combines two grids cell by cell at the same row and column. b is indexed at every position
+	/// of a, so it has to cover at least a's rows and columns, and the result always takes a's
+	/// shape. With zero rows or zero columns neither loop runs, and an empty grid of that shape
+	/// comes back.
+	/// </summary>
+	internal static MatVal zh(MatVal a, MatVal b) {
+		int rows = a.Data.m_rows;
+		int cols = a.Data.m_cols;
+		MatVal r = new MatVal(rows, cols);
+		// The column loop is outer, so a 2×3 grid is visited (0,0), (1,0), (0,1), (1,1), (0,2),
+		// (1,2). The first bad cell in that order is the one that stops the walk.
+		for (int x = 0; x < cols; x++) {
+			for (int t = 0; t < rows; t++) {
+				Object b0 = b.get___nd4735e3a265e16eee03f5971(t, x);
+				Object a0 = a.get___nd4735e3a265e16eee03f5971(t, x);
+				Object elem_op;
+				if (a0 is NumVal) {
+					NumVal an = (NumVal)a0;
+					if (b0 is NumVal) {
+						// Two number cells go to vs. Each cell's result depends only on the two
+						// cells at that position, never on a neighbour.
+						elem_op = vs(an, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						// When only b's cell is a grid, that grid is passed first and a's number
+						// second. Calling vt here rather than gx is what records which side the
+						// number came from.
+						elem_op = vt((MatVal)b0, an);
+					}
+					else {
+						// Reached when a's cell is a number but b's cell is neither kind, null
+						// included. Returning r after the raise calls hands back only the cells
+						// written before this position.
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else if (a0 is MatVal) {
+					MatVal am = (MatVal)a0;
+					if (b0 is NumVal) {
+						elem_op = gx(am, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = vu(am, (MatVal)b0);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else {
+					// A cell of a that is neither a number nor a grid, null included, takes this
+					// branch without b's cell being examined.
+					AppException.Raise("must be a scalar or a vector", 2u);
+					return r;
+				}
+				// Only cells whose kinds matched a case reach this store. A failing cell leaves
+				// the method before writing anything at (t, x).
+				r.set___nd4735e3a265e16eee03f5971(t, x, elem_op);
+			}
+		}
+		return r;
+	}
+
+	/// <summary>
+	/// Same walk as zh, but one number b is applied to every cell of a. b is held as Object so the
+	/// same type tests run. Because b is declared NumVal, a non-null b always takes the NumVal
+	/// branch, and a null b falls to the error branches.
+	/// </summary>
+	internal static MatVal zl(MatVal a, NumVal b) {
+		int rows = a.Data.m_rows;
+		int cols = a.Data.m_cols;
+		MatVal r = new MatVal(rows, cols);
+		Object b0 = b;
+		for (int x = 0; x < cols; x++) {
+			for (int t = 0; t < rows; t++) {
+				Object a0 = a.get___nd4735e3a265e16eee03f5971(t, x);
+				Object elem_op;
+				if (a0 is NumVal) {
+					NumVal an = (NumVal)a0;
+					if (b0 is NumVal) {
+						// Number cells of a meet b through acp. For a 2×2 a this runs up to four
+						// times with the same b.
+						elem_op = acp(an, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = hf((MatVal)b0, an);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else if (a0 is MatVal) {
+					MatVal am = (MatVal)a0;
+					if (b0 is NumVal) {
+						// The inner grid and the number go to vw. zo calls the same vw when its a
+						// cell is a number and its b cell a grid, so changing vw changes both
+						// methods.
+						elem_op = vw(am, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = acq(am, (MatVal)b0);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else {
+					AppException.Raise("must be a scalar or a vector", 2u);
+					return r;
+				}
+				// Each stored value is the helper's result as returned; r never holds a cell of a
+				// itself.
+				r.set___nd4735e3a265e16eee03f5971(t, x, elem_op);
+			}
+		}
+		return r;
+	}
+
+	/// <summary>
+	/// Two-grid partner of zl. Number–number cells go to vv and grid–grid cells to vx. The mixed
+	/// cases reuse vw and hf, which zl also names.
+	/// </summary>
+	internal static MatVal zo(MatVal a, MatVal b) {
+		int rows = a.Data.m_rows;
+		int cols = a.Data.m_cols;
+		MatVal r = new MatVal(rows, cols);
+		for (int x = 0; x < cols; x++) {
+			for (int t = 0; t < rows; t++) {
+				Object b0 = b.get___nd4735e3a265e16eee03f5971(t, x);
+				Object a0 = a.get___nd4735e3a265e16eee03f5971(t, x);
+				Object elem_op;
+				if (a0 is NumVal) {
+					NumVal an = (NumVal)a0;
+					if (b0 is NumVal) {
+						elem_op = vv(an, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						// b's grid comes first and a's number second, the same argument order zl
+						// uses when it hands vw a grid cell of a with b.
+						elem_op = vw((MatVal)b0, an);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else if (a0 is MatVal) {
+					MatVal am = (MatVal)a0;
+					if (b0 is NumVal) {
+						// a's grid and b's number reach hf in that order. zl names hf in its
+						// branch for a grid b.
+						elem_op = hf(am, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = vx(am, (MatVal)b0);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else {
+					AppException.Raise("must be a scalar or a vector", 2u);
+					return r;
+				}
+				r.set___nd4735e3a265e16eee03f5971(t, x, elem_op);
+			}
+		}
+		return r;
+	}
+
+	/// <summary>
+	/// Scalar form paired with zv. Every cell of a meets the single number b: number cells through
+	/// acr and grid cells through vz, which zv also calls.
+	/// </summary>
+	internal static MatVal zs(MatVal a, NumVal b) {
+		int rows = a.Data.m_rows;
+		int cols = a.Data.m_cols;
+		MatVal r = new MatVal(rows, cols);
+		Object b0 = b;
+		for (int x = 0; x < cols; x++) {
+			for (int t = 0; t < rows; t++) {
+				Object a0 = a.get___nd4735e3a265e16eee03f5971(t, x);
+				Object elem_op;
+				if (a0 is NumVal) {
+					NumVal an = (NumVal)a0;
+					if (b0 is NumVal) {
+						elem_op = acr(an, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = hj((MatVal)b0, an);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else if (a0 is MatVal) {
+					MatVal am = (MatVal)a0;
+					if (b0 is NumVal) {
+						// A grid cell of a is passed whole to vz together with b. The stored
+						// result is whatever vz returns for that inner grid.
+						elem_op = vz(am, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = acs(am, (MatVal)b0);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else {
+					AppException.Raise("must be a scalar or a vector", 2u);
+					return r;
+				}
+				r.set___nd4735e3a265e16eee03f5971(t, x, elem_op);
+			}
+		}
+		return r;
+	}
+
+	/// <summary>
+	/// Grid form paired with zs. vz and hj cross over between the two: here vz gets b's grid when a
+	/// holds the number, and hj gets a's grid when b holds the number.
+	/// </summary>
+	internal static MatVal zv(MatVal a, MatVal b) {
+		int rows = a.Data.m_rows;
+		int cols = a.Data.m_cols;
+		MatVal r = new MatVal(rows, cols);
+		for (int x = 0; x < cols; x++) {
+			for (int t = 0; t < rows; t++) {
+				Object b0 = b.get___nd4735e3a265e16eee03f5971(t, x);
+				Object a0 = a.get___nd4735e3a265e16eee03f5971(t, x);
+				Object elem_op;
+				if (a0 is NumVal) {
+					NumVal an = (NumVal)a0;
+					if (b0 is NumVal) {
+						// Two number cells go to vy. The two-number helper differs in each pair,
+						// just as it does in the scalar forms.
+						elem_op = vy(an, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = vz((MatVal)b0, an);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else if (a0 is MatVal) {
+					MatVal am = (MatVal)a0;
+					if (b0 is NumVal) {
+						elem_op = hj(am, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = wa(am, (MatVal)b0);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else {
+					AppException.Raise("must be a scalar or a vector", 2u);
+					return r;
+				}
+				r.set___nd4735e3a265e16eee03f5971(t, x, elem_op);
+			}
+		}
+		return r;
+	}
+
+	/// <summary>
+	/// Scalar form paired with aac. Number cells of a go to act with b, and grid cells go to wc,
+	/// which aac also uses.
+	/// </summary>
+	internal static MatVal zz(MatVal a, NumVal b) {
+		int rows = a.Data.m_rows;
+		int cols = a.Data.m_cols;
+		MatVal r = new MatVal(rows, cols);
+		Object b0 = b;
+		for (int x = 0; x < cols; x++) {
+			for (int t = 0; t < rows; t++) {
+				Object a0 = a.get___nd4735e3a265e16eee03f5971(t, x);
+				Object elem_op;
+				if (a0 is NumVal) {
+					NumVal an = (NumVal)a0;
+					if (b0 is NumVal) {
+						elem_op = act(an, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = hv((MatVal)b0, an);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else if (a0 is MatVal) {
+					MatVal am = (MatVal)a0;
+					if (b0 is NumVal) {
+						elem_op = wc(am, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = acu(am, (MatVal)b0);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else {
+					AppException.Raise("must be a scalar or a vector", 2u);
+					return r;
+				}
+				r.set___nd4735e3a265e16eee03f5971(t, x, elem_op);
+			}
+		}
+		return r;
+	}
+
+	/// <summary>
+	/// Grid form paired with zz. Example: a one-row a = [1, G] with b = [H, 2] calls wc(H, 1) for
+	/// cell (0,0) and hv(G, 2) for cell (0,1). Two numbers would go to wb and two grids to wd.
+	/// </summary>
+	internal static MatVal aac(MatVal a, MatVal b) {
+		int rows = a.Data.m_rows;
+		int cols = a.Data.m_cols;
+		MatVal r = new MatVal(rows, cols);
+		for (int x = 0; x < cols; x++) {
+			for (int t = 0; t < rows; t++) {
+				Object b0 = b.get___nd4735e3a265e16eee03f5971(t, x);
+				Object a0 = a.get___nd4735e3a265e16eee03f5971(t, x);
+				Object elem_op;
+				if (a0 is NumVal) {
+					NumVal an = (NumVal)a0;
+					if (b0 is NumVal) {
+						elem_op = wb(an, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = wc((MatVal)b0, an);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else if (a0 is MatVal) {
+					MatVal am = (MatVal)a0;
+					if (b0 is NumVal) {
+						elem_op = hv(am, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = wd(am, (MatVal)b0);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else {
+					AppException.Raise("must be a scalar or a vector", 2u);
+					return r;
+				}
+				r.set___nd4735e3a265e16eee03f5971(t, x, elem_op);
+			}
+		}
+		return r;
+	}
+
+	/// <summary>
+	/// Scalar form paired with aaj. Number cells of a go to acv, and grid cells go to wf, which aaj
+	/// reuses when its a cell is the number.
+	/// </summary>
+	internal static MatVal aag(MatVal a, NumVal b) {
+		int rows = a.Data.m_rows;
+		int cols = a.Data.m_cols;
+		MatVal r = new MatVal(rows, cols);
+		Object b0 = b;
+		for (int x = 0; x < cols; x++) {
+			for (int t = 0; t < rows; t++) {
+				Object a0 = a.get___nd4735e3a265e16eee03f5971(t, x);
+				Object elem_op;
+				if (a0 is NumVal) {
+					NumVal an = (NumVal)a0;
+					if (b0 is NumVal) {
+						elem_op = acv(an, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = hz((MatVal)b0, an);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else if (a0 is MatVal) {
+					MatVal am = (MatVal)a0;
+					if (b0 is NumVal) {
+						elem_op = wf(am, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = acw(am, (MatVal)b0);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else {
+					AppException.Raise("must be a scalar or a vector", 2u);
+					return r;
+				}
+				r.set___nd4735e3a265e16eee03f5971(t, x, elem_op);
+			}
+		}
+		return r;
+	}
+
+	/// <summary>
+	/// Grid form paired with aag. we handles two numbers and wg two grids. The mixed cases go to wf
+	/// or hz, always with the grid argument first.
+	/// </summary>
+	internal static MatVal aaj(MatVal a, MatVal b) {
+		int rows = a.Data.m_rows;
+		int cols = a.Data.m_cols;
+		MatVal r = new MatVal(rows, cols);
+		for (int x = 0; x < cols; x++) {
+			for (int t = 0; t < rows; t++) {
+				Object b0 = b.get___nd4735e3a265e16eee03f5971(t, x);
+				Object a0 = a.get___nd4735e3a265e16eee03f5971(t, x);
+				Object elem_op;
+				if (a0 is NumVal) {
+					NumVal an = (NumVal)a0;
+					if (b0 is NumVal) {
+						elem_op = we(an, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = wf((MatVal)b0, an);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else if (a0 is MatVal) {
+					MatVal am = (MatVal)a0;
+					if (b0 is NumVal) {
+						elem_op = hz(am, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = wg(am, (MatVal)b0);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else {
+					AppException.Raise("must be a scalar or a vector", 2u);
+					return r;
+				}
+				r.set___nd4735e3a265e16eee03f5971(t, x, elem_op);
+			}
+		}
+		return r;
+	}
+
+	/// <summary>
+	/// Scalar form paired with aaq: acx handles number cells and wi grid cells. Cells are handled
+	/// one at a time, so in a 3×1 a whose middle cell is bad, cell (0,0) is already stored when the
+	/// raise happens.
+	/// </summary>
+	internal static MatVal aan(MatVal a, NumVal b) {
+		int rows = a.Data.m_rows;
+		int cols = a.Data.m_cols;
+		MatVal r = new MatVal(rows, cols);
+		Object b0 = b;
+		for (int x = 0; x < cols; x++) {
+			for (int t = 0; t < rows; t++) {
+				Object a0 = a.get___nd4735e3a265e16eee03f5971(t, x);
+				Object elem_op;
+				if (a0 is NumVal) {
+					NumVal an = (NumVal)a0;
+					if (b0 is NumVal) {
+						elem_op = acx(an, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = ii((MatVal)b0, an);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else if (a0 is MatVal) {
+					MatVal am = (MatVal)a0;
+					if (b0 is NumVal) {
+						elem_op = wi(am, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = acy(am, (MatVal)b0);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else {
+					// Any return from this branch leaves the rest of r, from (t, x) onward,
+					// unwritten.
+					AppException.Raise("must be a scalar or a vector", 2u);
+					return r;
+				}
+				r.set___nd4735e3a265e16eee03f5971(t, x, elem_op);
+			}
+		}
+		return r;
+	}
+
+	/// <summary>
+	/// Grid form paired with aan. A number 5 in a against a grid K in b calls wi(K, 5), while grid
+	/// K in a against 5 in b calls ii(K, 5). The same two values reach different helpers depending
+	/// on the side.
+	/// </summary>
+	internal static MatVal aaq(MatVal a, MatVal b) {
+		int rows = a.Data.m_rows;
+		int cols = a.Data.m_cols;
+		MatVal r = new MatVal(rows, cols);
+		for (int x = 0; x < cols; x++) {
+			for (int t = 0; t < rows; t++) {
+				Object b0 = b.get___nd4735e3a265e16eee03f5971(t, x);
+				Object a0 = a.get___nd4735e3a265e16eee03f5971(t, x);
+				Object elem_op;
+				if (a0 is NumVal) {
+					NumVal an = (NumVal)a0;
+					if (b0 is NumVal) {
+						elem_op = wh(an, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = wi((MatVal)b0, an);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else if (a0 is MatVal) {
+					MatVal am = (MatVal)a0;
+					if (b0 is NumVal) {
+						elem_op = ii(am, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = wj(am, (MatVal)b0);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else {
+					AppException.Raise("must be a scalar or a vector", 2u);
+					return r;
+				}
+				r.set___nd4735e3a265e16eee03f5971(t, x, elem_op);
+			}
+		}
+		return r;
+	}
+
+	/// <summary>
+	/// Scalar form paired with aax. Number cells of a go to acz with b, and grid cells go to wl,
+	/// which aax also calls.
+	/// </summary>
+	internal static MatVal aau(MatVal a, NumVal b) {
+		int rows = a.Data.m_rows;
+		int cols = a.Data.m_cols;
+		MatVal r = new MatVal(rows, cols);
+		Object b0 = b;
+		for (int x = 0; x < cols; x++) {
+			for (int t = 0; t < rows; t++) {
+				Object a0 = a.get___nd4735e3a265e16eee03f5971(t, x);
+				Object elem_op;
+				if (a0 is NumVal) {
+					NumVal an = (NumVal)a0;
+					if (b0 is NumVal) {
+						elem_op = acz(an, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = im((MatVal)b0, an);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else if (a0 is MatVal) {
+					// a's inner grid is handed to wl with b. The walk over that inner grid belongs
+					// to wl, not to this loop.
+					MatVal am = (MatVal)a0;
+					if (b0 is NumVal) {
+						elem_op = wl(am, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = ada(am, (MatVal)b0);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else {
+					AppException.Raise("must be a scalar or a vector", 2u);
+					return r;
+				}
+				r.set___nd4735e3a265e16eee03f5971(t, x, elem_op);
+			}
+		}
+		return r;
+	}
+
+	/// <summary>
+	/// Grid form paired with aau. wk handles two numbers and wm two grids. The mixed cases use wl
+	/// when a holds the number and im when b does.
+	/// </summary>
+	internal static MatVal aax(MatVal a, MatVal b) {
+		int rows = a.Data.m_rows;
+		int cols = a.Data.m_cols;
+		MatVal r = new MatVal(rows, cols);
+		for (int x = 0; x < cols; x++) {
+			for (int t = 0; t < rows; t++) {
+				Object b0 = b.get___nd4735e3a265e16eee03f5971(t, x);
+				Object a0 = a.get___nd4735e3a265e16eee03f5971(t, x);
+				Object elem_op;
+				if (a0 is NumVal) {
+					NumVal an = (NumVal)a0;
+					if (b0 is NumVal) {
+						elem_op = wk(an, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = wl((MatVal)b0, an);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else if (a0 is MatVal) {
+					MatVal am = (MatVal)a0;
+					if (b0 is NumVal) {
+						elem_op = im(am, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = wm(am, (MatVal)b0);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else {
+					AppException.Raise("must be a scalar or a vector", 2u);
+					return r;
+				}
+				r.set___nd4735e3a265e16eee03f5971(t, x, elem_op);
+			}
+		}
+		return r;
+	}
+
+	/// <summary>
+	/// Scalar form paired with abe. Number cells of a go to adb with b, and grid cells go to wo,
+	/// which abe also uses.
+	/// </summary>
+	internal static MatVal abb(MatVal a, NumVal b) {
+		int rows = a.Data.m_rows;
+		int cols = a.Data.m_cols;
+		MatVal r = new MatVal(rows, cols);
+		Object b0 = b;
+		for (int x = 0; x < cols; x++) {
+			for (int t = 0; t < rows; t++) {
+				Object a0 = a.get___nd4735e3a265e16eee03f5971(t, x);
+				Object elem_op;
+				if (a0 is NumVal) {
+					NumVal an = (NumVal)a0;
+					if (b0 is NumVal) {
+						elem_op = adb(an, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = it((MatVal)b0, an);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else if (a0 is MatVal) {
+					MatVal am = (MatVal)a0;
+					if (b0 is NumVal) {
+						elem_op = wo(am, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = adc(am, (MatVal)b0);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else {
+					AppException.Raise("must be a scalar or a vector", 2u);
+					return r;
+				}
+				r.set___nd4735e3a265e16eee03f5971(t, x, elem_op);
+			}
+		}
+		return r;
+	}
+
+	/// <summary>
+	/// Grid form paired with abb. wn handles two numbers and wp two grids. The mixed cases use wo
+	/// when a holds the number and it when b does, with the grid always passed first.
+	/// </summary>
+	internal static MatVal abe(MatVal a, MatVal b) {
+		int rows = a.Data.m_rows;
+		int cols = a.Data.m_cols;
+		MatVal r = new MatVal(rows, cols);
+		for (int x = 0; x < cols; x++) {
+			for (int t = 0; t < rows; t++) {
+				Object b0 = b.get___nd4735e3a265e16eee03f5971(t, x);
+				Object a0 = a.get___nd4735e3a265e16eee03f5971(t, x);
+				Object elem_op;
+				if (a0 is NumVal) {
+					NumVal an = (NumVal)a0;
+					if (b0 is NumVal) {
+						elem_op = wn(an, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = wo((MatVal)b0, an);
+					}
+					else {
+						// a's cell is a number and b's cell is neither kind. The raise calls come
+						// before returning the partly filled r.
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else if (a0 is MatVal) {
+					MatVal am = (MatVal)a0;
+					if (b0 is NumVal) {
+						elem_op = it(am, (NumVal)b0);
+					}
+					else if (b0 is MatVal) {
+						elem_op = wp(am, (MatVal)b0);
+					}
+					else {
+						AppException.Raise("must be a scalar or a vector", 1u);
+						AppException.Raise("must be a scalar or a vector", 2u);
+						return r;
+					}
+				}
+				else {
+					AppException.Raise("must be a scalar or a vector", 2u);
+					return r;
+				}
+				// Storing at the same (t, x) that was read keeps each result in its source
+				// position, so the result matches a cell for cell.
+				r.set___nd4735e3a265e16eee03f5971(t, x, elem_op);
+			}
+		}
+		return r;
+	}
+}

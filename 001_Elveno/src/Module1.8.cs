@@ -1,0 +1,1383 @@
+using Mpl;
+
+internal partial class Module1
+{
+	internal static Mcd.MatVal abi(Mcd.MatVal matrix, Mcd.NumVal scalar)
+	{
+		int row;
+		int col;
+		object cellResult;
+		Mcd.MatVal cellMatrix;
+		Mcd.NumVal cellNumber;
+		int cols;
+		int rows = matrix.Data.m_rows;
+		cols = matrix.Data.m_cols;
+		object operand = scalar;
+		Mcd.MatVal vectorOperand;
+		Mcd.NumVal scalarOperand;
+		Mcd.MatVal matrixOperand;
+		Mcd.NumVal numberOperand;
+		object cell;
+		Mcd.MatVal result = new global::Mcd.MatVal(rows, cols);
+		col = 0;
+		if (0 < cols)
+		{
+			do
+			{
+				row = 0;
+				if (0 < rows)
+				{
+					do
+					{
+						cell = matrix.get___nd4735e3a265e16eee03f5971(row, col);
+						cellNumber = cell as global::Mcd.NumVal;
+						if (cellNumber != null)
+						{
+							numberOperand = operand as global::Mcd.NumVal;
+							if (numberOperand != null)
+							{
+								cellResult = Module1.ade(cellNumber, numberOperand);
+							}
+							else
+							{
+								matrixOperand = operand as global::Mcd.MatVal;
+								if (matrixOperand == null)
+								{
+									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+									return result;
+								}
+								cellResult = Module1.ix(matrixOperand, cellNumber);
+							}
+						}
+						else
+						{
+							cellMatrix = cell as global::Mcd.MatVal;
+							if (cellMatrix == null)
+							{
+								global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+								return result;
+							}
+							scalarOperand = operand as global::Mcd.NumVal;
+							if (scalarOperand != null)
+							{
+								cellResult = Module1.wr(cellMatrix, scalarOperand);
+							}
+							else
+							{
+								vectorOperand = operand as global::Mcd.MatVal;
+								if (vectorOperand == null)
+								{
+									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+									return result;
+								}
+								cellResult = Module1.adf(cellMatrix, vectorOperand);
+							}
+						}
+						result.set___nd4735e3a265e16eee03f5971(row, col, cellResult);
+						row = row + 1;
+					}
+					while (row < rows);
+				}
+				col = col + 1;
+			}
+			while (col < cols);
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal abl(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		int row;
+		int col;
+		object cellResult;
+		object rightCell;
+		Mcd.MatVal leftMatrix;
+		Mcd.NumVal leftNumber;
+		int cols;
+		int rows = left.Data.m_rows;
+		cols = left.Data.m_cols;
+		Mcd.MatVal rightVector;
+		Mcd.NumVal rightScalar;
+		Mcd.MatVal rightMatrix;
+		Mcd.NumVal rightNumber;
+		object leftCell;
+		Mcd.MatVal result = new global::Mcd.MatVal(rows, cols);
+		col = 0;
+		if (0 < cols)
+		{
+			do
+			{
+				row = 0;
+				if (0 < rows)
+				{
+					do
+					{
+						rightCell = right.get___nd4735e3a265e16eee03f5971(row, col);
+						leftCell = left.get___nd4735e3a265e16eee03f5971(row, col);
+						leftNumber = leftCell as global::Mcd.NumVal;
+						if (leftNumber != null)
+						{
+							rightNumber = rightCell as global::Mcd.NumVal;
+							if (rightNumber != null)
+							{
+								cellResult = Module1.wq(leftNumber, rightNumber);
+							}
+							else
+							{
+								rightMatrix = rightCell as global::Mcd.MatVal;
+								if (rightMatrix == null)
+								{
+									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+									return result;
+								}
+								cellResult = Module1.wr(rightMatrix, leftNumber);
+							}
+						}
+						else
+						{
+							leftMatrix = leftCell as global::Mcd.MatVal;
+							if (leftMatrix == null)
+							{
+								global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+								return result;
+							}
+							rightScalar = rightCell as global::Mcd.NumVal;
+							if (rightScalar != null)
+							{
+								cellResult = Module1.ix(leftMatrix, rightScalar);
+							}
+							else
+							{
+								rightVector = rightCell as global::Mcd.MatVal;
+								if (rightVector == null)
+								{
+									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+									return result;
+								}
+								cellResult = Module1.ws(leftMatrix, rightVector);
+							}
+						}
+						result.set___nd4735e3a265e16eee03f5971(row, col, cellResult);
+						row = row + 1;
+					}
+					while (row < rows);
+				}
+				col = col + 1;
+			}
+			while (col < cols);
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal ace(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (left.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 1u);
+		}
+		if (right.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 2u);
+		}
+		if (left.Data.m_rows != right.Data.m_rows)
+		{
+			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
+		}
+		return Module1.adg(left, right);
+	}
+
+	internal static Mcd.MatVal acg(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (left.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 1u);
+		}
+		if (right.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 2u);
+		}
+		if (left.Data.m_rows != right.Data.m_rows)
+		{
+			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
+		}
+		return Module1.adh(left, right);
+	}
+
+	internal static Mcd.MatVal aci(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (left.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 1u);
+		}
+		if (right.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 2u);
+		}
+		if (left.Data.m_rows != right.Data.m_rows)
+		{
+			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
+		}
+		return Module1.adi(left, right);
+	}
+
+	internal static Mcd.MatVal ack(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (left.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 1u);
+		}
+		if (right.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 2u);
+		}
+		if (left.Data.m_rows != right.Data.m_rows)
+		{
+			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
+		}
+		return Module1.adj(left, right);
+	}
+
+	internal static Mcd.MatVal acm(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (left.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 1u);
+		}
+		if (right.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 2u);
+		}
+		if (left.Data.m_rows != right.Data.m_rows)
+		{
+			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
+		}
+		return Module1.adk(left, right);
+	}
+
+	internal static Mcd.MatVal aco(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (left.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 1u);
+		}
+		if (right.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 2u);
+		}
+		if (left.Data.m_rows != right.Data.m_rows)
+		{
+			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
+		}
+		return Module1.adl(left, right);
+	}
+
+	internal static Mcd.MatVal acq(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (left.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 1u);
+		}
+		if (right.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 2u);
+		}
+		if (left.Data.m_rows != right.Data.m_rows)
+		{
+			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
+		}
+		return Module1.adm(left, right);
+	}
+
+	internal static Mcd.MatVal acs(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (left.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 1u);
+		}
+		if (right.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 2u);
+		}
+		if (left.Data.m_rows != right.Data.m_rows)
+		{
+			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
+		}
+		return Module1.adn(left, right);
+	}
+
+	internal static Mcd.MatVal acu(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (left.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 1u);
+		}
+		if (right.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 2u);
+		}
+		if (left.Data.m_rows != right.Data.m_rows)
+		{
+			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
+		}
+		return Module1.ado(left, right);
+	}
+
+	internal static Mcd.MatVal acw(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (left.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 1u);
+		}
+		if (right.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 2u);
+		}
+		if (left.Data.m_rows != right.Data.m_rows)
+		{
+			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
+		}
+		return Module1.adp(left, right);
+	}
+
+	internal static Mcd.MatVal acy(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (left.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 1u);
+		}
+		if (right.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 2u);
+		}
+		if (left.Data.m_rows != right.Data.m_rows)
+		{
+			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
+		}
+		return Module1.adq(left, right);
+	}
+
+	internal static Mcd.MatVal ada(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (left.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 1u);
+		}
+		if (right.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 2u);
+		}
+		if (left.Data.m_rows != right.Data.m_rows)
+		{
+			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
+		}
+		return Module1.adr(left, right);
+	}
+
+	internal static Mcd.MatVal adc(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (left.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 1u);
+		}
+		if (right.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 2u);
+		}
+		if (left.Data.m_rows != right.Data.m_rows)
+		{
+			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
+		}
+		return Module1.ads(left, right);
+	}
+
+	internal static Mcd.MatVal adf(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (left.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 1u);
+		}
+		if (right.Data.m_cols != 1)
+		{
+			global::Mpl.Run.AppException.Raise("must be vector", 2u);
+		}
+		if (left.Data.m_rows != right.Data.m_rows)
+		{
+			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
+		}
+		return Module1.adt(left, right);
+	}
+
+	internal static Mcd.MatVal adg(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			Mcd.MatVal result;
+			if (left.m_iarr == null)
+			{
+				Mcd.MatVal realResult;
+				if (right.m_iarr == null)
+				{
+					realResult = Module1.sr(left, right);
+				}
+				else
+				{
+					realResult = Module1.adv(left, right);
+				}
+				result = realResult;
+			}
+			else
+			{
+				Mcd.MatVal complexResult;
+				if (right.m_iarr == null)
+				{
+					complexResult = Module1.adw(left, right);
+				}
+				else
+				{
+					complexResult = Module1.adx(left, right);
+				}
+				result = complexResult;
+			}
+			return result;
+		}
+		return Module1.adu(left, right);
+	}
+
+	internal static Mcd.MatVal adh(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			Mcd.MatVal result;
+			if (left.m_iarr == null)
+			{
+				Mcd.MatVal realResult;
+				if (right.m_iarr == null)
+				{
+					realResult = Module1.st(left, right);
+				}
+				else
+				{
+					realResult = Module1.adz(left, right);
+				}
+				result = realResult;
+			}
+			else
+			{
+				Mcd.MatVal complexResult;
+				if (right.m_iarr == null)
+				{
+					complexResult = Module1.aea(left, right);
+				}
+				else
+				{
+					complexResult = Module1.aeb(left, right);
+				}
+				result = complexResult;
+			}
+			return result;
+		}
+		return Module1.ady(left, right);
+	}
+
+	internal static Mcd.MatVal adi(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			Mcd.MatVal result;
+			if (left.m_iarr == null)
+			{
+				Mcd.MatVal realResult;
+				if (right.m_iarr == null)
+				{
+					realResult = Module1.sz(left, right);
+				}
+				else
+				{
+					realResult = Module1.aed(left, right);
+				}
+				result = realResult;
+			}
+			else
+			{
+				Mcd.MatVal complexResult;
+				if (right.m_iarr == null)
+				{
+					complexResult = Module1.aee(left, right);
+				}
+				else
+				{
+					complexResult = Module1.aef(left, right);
+				}
+				result = complexResult;
+			}
+			return result;
+		}
+		return Module1.aec(left, right);
+	}
+
+	internal static Mcd.MatVal adj(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			Mcd.MatVal result;
+			if (left.m_iarr == null)
+			{
+				Mcd.MatVal realResult;
+				if (right.m_iarr == null)
+				{
+					realResult = Module1.tb(left, right);
+				}
+				else
+				{
+					realResult = Module1.aeh(left, right);
+				}
+				result = realResult;
+			}
+			else
+			{
+				Mcd.MatVal complexResult;
+				if (right.m_iarr == null)
+				{
+					complexResult = Module1.aei(left, right);
+				}
+				else
+				{
+					complexResult = Module1.aej(left, right);
+				}
+				result = complexResult;
+			}
+			return result;
+		}
+		return Module1.aeg(left, right);
+	}
+
+	internal static Mcd.MatVal adk(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			Mcd.MatVal result;
+			if (left.m_iarr == null)
+			{
+				Mcd.MatVal realResult;
+				if (right.m_iarr == null)
+				{
+					realResult = Module1.tf(left, right);
+				}
+				else
+				{
+					realResult = Module1.ael(left, right);
+				}
+				result = realResult;
+			}
+			else
+			{
+				Mcd.MatVal complexResult;
+				if (right.m_iarr == null)
+				{
+					complexResult = Module1.aem(left, right);
+				}
+				else
+				{
+					complexResult = Module1.aen(left, right);
+				}
+				result = complexResult;
+			}
+			return result;
+		}
+		return Module1.aek(left, right);
+	}
+
+	internal static Mcd.MatVal adl(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			Mcd.MatVal result;
+			if (left.m_iarr == null)
+			{
+				Mcd.MatVal realResult;
+				if (right.m_iarr == null)
+				{
+					realResult = Module1.th(left, right);
+				}
+				else
+				{
+					realResult = Module1.aep(left, right);
+				}
+				result = realResult;
+			}
+			else
+			{
+				Mcd.MatVal complexResult;
+				if (right.m_iarr == null)
+				{
+					complexResult = Module1.aeq(left, right);
+				}
+				else
+				{
+					complexResult = Module1.aer(left, right);
+				}
+				result = complexResult;
+			}
+			return result;
+		}
+		return Module1.aeo(left, right);
+	}
+
+	internal static Mcd.MatVal adm(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			Mcd.MatVal result;
+			if (left.m_iarr == null)
+			{
+				Mcd.MatVal realResult;
+				if (right.m_iarr == null)
+				{
+					realResult = Module1.tl(left, right);
+				}
+				else
+				{
+					realResult = Module1.aet(left, right);
+				}
+				result = realResult;
+			}
+			else
+			{
+				Mcd.MatVal complexResult;
+				if (right.m_iarr == null)
+				{
+					complexResult = Module1.aeu(left, right);
+				}
+				else
+				{
+					complexResult = Module1.aev(left, right);
+				}
+				result = complexResult;
+			}
+			return result;
+		}
+		return Module1.aes(left, right);
+	}
+
+	internal static Mcd.MatVal adn(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			Mcd.MatVal result;
+			if (left.m_iarr == null)
+			{
+				Mcd.MatVal realResult;
+				if (right.m_iarr == null)
+				{
+					realResult = Module1.tn(left, right);
+				}
+				else
+				{
+					realResult = Module1.aex(left, right);
+				}
+				result = realResult;
+			}
+			else
+			{
+				Mcd.MatVal complexResult;
+				if (right.m_iarr == null)
+				{
+					complexResult = Module1.aey(left, right);
+				}
+				else
+				{
+					complexResult = Module1.aez(left, right);
+				}
+				result = complexResult;
+			}
+			return result;
+		}
+		return Module1.aew(left, right);
+	}
+
+	internal static Mcd.MatVal ado(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			Mcd.MatVal result;
+			if (left.m_iarr == null)
+			{
+				Mcd.MatVal realResult;
+				if (right.m_iarr == null)
+				{
+					realResult = Module1.tt(left, right);
+				}
+				else
+				{
+					realResult = Module1.afb(left, right);
+				}
+				result = realResult;
+			}
+			else
+			{
+				Mcd.MatVal complexResult;
+				if (right.m_iarr == null)
+				{
+					complexResult = Module1.afc(left, right);
+				}
+				else
+				{
+					complexResult = Module1.afd(left, right);
+				}
+				result = complexResult;
+			}
+			return result;
+		}
+		return Module1.afa(left, right);
+	}
+
+	internal static Mcd.MatVal adp(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			Mcd.MatVal result;
+			if (left.m_iarr == null)
+			{
+				Mcd.MatVal realResult;
+				if (right.m_iarr == null)
+				{
+					realResult = Module1.tv(left, right);
+				}
+				else
+				{
+					realResult = Module1.aff(left, right);
+				}
+				result = realResult;
+			}
+			else
+			{
+				Mcd.MatVal complexResult;
+				if (right.m_iarr == null)
+				{
+					complexResult = Module1.afg(left, right);
+				}
+				else
+				{
+					complexResult = Module1.afh(left, right);
+				}
+				result = complexResult;
+			}
+			return result;
+		}
+		return Module1.afe(left, right);
+	}
+
+	internal static Mcd.MatVal adq(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			Mcd.MatVal result;
+			if (left.m_iarr == null)
+			{
+				Mcd.MatVal realResult;
+				if (right.m_iarr == null)
+				{
+					realResult = Module1.tz(left, right);
+				}
+				else
+				{
+					realResult = Module1.afj(left, right);
+				}
+				result = realResult;
+			}
+			else
+			{
+				Mcd.MatVal complexResult;
+				if (right.m_iarr == null)
+				{
+					complexResult = Module1.afk(left, right);
+				}
+				else
+				{
+					complexResult = Module1.afl(left, right);
+				}
+				result = complexResult;
+			}
+			return result;
+		}
+		return Module1.afi(left, right);
+	}
+
+	internal static Mcd.MatVal adr(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			Mcd.MatVal result;
+			if (left.m_iarr == null)
+			{
+				Mcd.MatVal realResult;
+				if (right.m_iarr == null)
+				{
+					realResult = Module1.ub(left, right);
+				}
+				else
+				{
+					realResult = Module1.afn(left, right);
+				}
+				result = realResult;
+			}
+			else
+			{
+				Mcd.MatVal complexResult;
+				if (right.m_iarr == null)
+				{
+					complexResult = Module1.afo(left, right);
+				}
+				else
+				{
+					complexResult = Module1.afp(left, right);
+				}
+				result = complexResult;
+			}
+			return result;
+		}
+		return Module1.afm(left, right);
+	}
+
+	internal static Mcd.MatVal ads(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			Mcd.MatVal result;
+			if (left.m_iarr == null)
+			{
+				Mcd.MatVal realResult;
+				if (right.m_iarr == null)
+				{
+					realResult = Module1.ud(left, right);
+				}
+				else
+				{
+					realResult = Module1.afr(left, right);
+				}
+				result = realResult;
+			}
+			else
+			{
+				Mcd.MatVal complexResult;
+				if (right.m_iarr == null)
+				{
+					complexResult = Module1.afs(left, right);
+				}
+				else
+				{
+					complexResult = Module1.aft(left, right);
+				}
+				result = complexResult;
+			}
+			return result;
+		}
+		return Module1.afq(left, right);
+	}
+
+	internal static Mcd.MatVal adt(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		if (!left.HasPtrs && !right.HasPtrs)
+		{
+			Mcd.MatVal result;
+			if (left.m_iarr == null)
+			{
+				Mcd.MatVal realResult;
+				if (right.m_iarr == null)
+				{
+					realResult = Module1.uf(left, right);
+				}
+				else
+				{
+					realResult = Module1.afv(left, right);
+				}
+				result = realResult;
+			}
+			else
+			{
+				Mcd.MatVal complexResult;
+				if (right.m_iarr == null)
+				{
+					complexResult = Module1.afw(left, right);
+				}
+				else
+				{
+					complexResult = Module1.afx(left, right);
+				}
+				result = complexResult;
+			}
+			return result;
+		}
+		return Module1.afu(left, right);
+	}
+
+	internal static Mcd.MatVal adu(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		int row;
+		int col;
+		Mcd.MatVal leftMatrix;
+		object cellResult;
+		object rightCell;
+		Mcd.MatVal rightMatrix;
+		Mcd.NumVal leftNumber;
+		int cols;
+		int rows = left.Data.m_rows;
+		cols = left.Data.m_cols;
+		Mcd.MatVal rightVector;
+		Mcd.NumVal rightScalar;
+		Mcd.NumVal rightNumber;
+		object leftCell;
+		Mcd.MatVal result = new global::Mcd.MatVal(rows, cols);
+		col = 0;
+		if (0 < cols)
+		{
+			do
+			{
+				row = 0;
+				if (0 < rows)
+				{
+					do
+					{
+						rightCell = right.get___nd4735e3a265e16eee03f5971(row, col);
+						leftCell = left.get___nd4735e3a265e16eee03f5971(row, col);
+						leftNumber = leftCell as global::Mcd.NumVal;
+						if (leftNumber != null)
+						{
+							rightNumber = rightCell as global::Mcd.NumVal;
+							if (rightNumber != null)
+							{
+								cellResult = Module1.acd(leftNumber, rightNumber);
+							}
+							else
+							{
+								rightMatrix = rightCell as global::Mcd.MatVal;
+								if (rightMatrix == null)
+								{
+									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+									return result;
+								}
+								if (rightMatrix.Data.m_cols != 1)
+								{
+									global::Mpl.Run.AppException.Raise("must be vector", 2u);
+									return result;
+								}
+								cellResult = Module1.jq(rightMatrix, leftNumber);
+							}
+						}
+						else
+						{
+							leftMatrix = leftCell as global::Mcd.MatVal;
+							if (leftMatrix == null)
+							{
+								global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+								return result;
+							}
+							rightScalar = rightCell as global::Mcd.NumVal;
+							if (rightScalar != null)
+							{
+								if (leftMatrix.Data.m_cols != 1)
+								{
+									global::Mpl.Run.AppException.Raise("must be vector", 2u);
+									return result;
+								}
+								cellResult = Module1.wt(leftMatrix, rightScalar);
+							}
+							else
+							{
+								rightVector = rightCell as global::Mcd.MatVal;
+								if (rightVector == null)
+								{
+									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+									return result;
+								}
+								cellResult = Module1.ace(leftMatrix, rightVector);
+							}
+						}
+						result.set___nd4735e3a265e16eee03f5971(row, col, cellResult);
+						row = row + 1;
+					}
+					while (row < rows);
+				}
+				col = col + 1;
+			}
+			while (col < cols);
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal ady(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		int row;
+		int col;
+		Mcd.MatVal leftMatrix;
+		object cellResult;
+		object rightCell;
+		Mcd.MatVal rightMatrix;
+		Mcd.NumVal leftNumber;
+		int cols;
+		int rows = left.Data.m_rows;
+		cols = left.Data.m_cols;
+		Mcd.MatVal rightVector;
+		Mcd.NumVal rightScalar;
+		Mcd.NumVal rightNumber;
+		object leftCell;
+		Mcd.MatVal result = new global::Mcd.MatVal(rows, cols);
+		col = 0;
+		if (0 < cols)
+		{
+			do
+			{
+				row = 0;
+				if (0 < rows)
+				{
+					do
+					{
+						rightCell = right.get___nd4735e3a265e16eee03f5971(row, col);
+						leftCell = left.get___nd4735e3a265e16eee03f5971(row, col);
+						leftNumber = leftCell as global::Mcd.NumVal;
+						if (leftNumber != null)
+						{
+							rightNumber = rightCell as global::Mcd.NumVal;
+							if (rightNumber != null)
+							{
+								cellResult = Module1.acf(leftNumber, rightNumber);
+							}
+							else
+							{
+								rightMatrix = rightCell as global::Mcd.MatVal;
+								if (rightMatrix == null)
+								{
+									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+									return result;
+								}
+								if (rightMatrix.Data.m_cols != 1)
+								{
+									global::Mpl.Run.AppException.Raise("must be vector", 2u);
+									return result;
+								}
+								cellResult = Module1.jt(rightMatrix, leftNumber);
+							}
+						}
+						else
+						{
+							leftMatrix = leftCell as global::Mcd.MatVal;
+							if (leftMatrix == null)
+							{
+								global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+								return result;
+							}
+							rightScalar = rightCell as global::Mcd.NumVal;
+							if (rightScalar != null)
+							{
+								if (leftMatrix.Data.m_cols != 1)
+								{
+									global::Mpl.Run.AppException.Raise("must be vector", 2u);
+									return result;
+								}
+								cellResult = Module1.wv(leftMatrix, rightScalar);
+							}
+							else
+							{
+								rightVector = rightCell as global::Mcd.MatVal;
+								if (rightVector == null)
+								{
+									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+									return result;
+								}
+								cellResult = Module1.acg(leftMatrix, rightVector);
+							}
+						}
+						result.set___nd4735e3a265e16eee03f5971(row, col, cellResult);
+						row = row + 1;
+					}
+					while (row < rows);
+				}
+				col = col + 1;
+			}
+			while (col < cols);
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal aec(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		int row;
+		int col;
+		Mcd.MatVal leftMatrix;
+		object cellResult;
+		object rightCell;
+		Mcd.MatVal rightMatrix;
+		Mcd.NumVal leftNumber;
+		int cols;
+		int rows = left.Data.m_rows;
+		cols = left.Data.m_cols;
+		Mcd.MatVal rightVector;
+		Mcd.NumVal rightScalar;
+		Mcd.NumVal rightNumber;
+		object leftCell;
+		Mcd.MatVal result = new global::Mcd.MatVal(rows, cols);
+		col = 0;
+		if (0 < cols)
+		{
+			do
+			{
+				row = 0;
+				if (0 < rows)
+				{
+					do
+					{
+						rightCell = right.get___nd4735e3a265e16eee03f5971(row, col);
+						leftCell = left.get___nd4735e3a265e16eee03f5971(row, col);
+						leftNumber = leftCell as global::Mcd.NumVal;
+						if (leftNumber != null)
+						{
+							rightNumber = rightCell as global::Mcd.NumVal;
+							if (rightNumber != null)
+							{
+								cellResult = Module1.ach(leftNumber, rightNumber);
+							}
+							else
+							{
+								rightMatrix = rightCell as global::Mcd.MatVal;
+								if (rightMatrix == null)
+								{
+									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+									return result;
+								}
+								if (rightMatrix.Data.m_cols != 1)
+								{
+									global::Mpl.Run.AppException.Raise("must be vector", 2u);
+									return result;
+								}
+								cellResult = Module1.jw(rightMatrix, leftNumber);
+							}
+						}
+						else
+						{
+							leftMatrix = leftCell as global::Mcd.MatVal;
+							if (leftMatrix == null)
+							{
+								global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+								return result;
+							}
+							rightScalar = rightCell as global::Mcd.NumVal;
+							if (rightScalar != null)
+							{
+								if (leftMatrix.Data.m_cols != 1)
+								{
+									global::Mpl.Run.AppException.Raise("must be vector", 2u);
+									return result;
+								}
+								cellResult = Module1.wx(leftMatrix, rightScalar);
+							}
+							else
+							{
+								rightVector = rightCell as global::Mcd.MatVal;
+								if (rightVector == null)
+								{
+									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+									return result;
+								}
+								cellResult = Module1.aci(leftMatrix, rightVector);
+							}
+						}
+						result.set___nd4735e3a265e16eee03f5971(row, col, cellResult);
+						row = row + 1;
+					}
+					while (row < rows);
+				}
+				col = col + 1;
+			}
+			while (col < cols);
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal aeg(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		int row;
+		int col;
+		Mcd.MatVal leftMatrix;
+		object cellResult;
+		object rightCell;
+		Mcd.MatVal rightMatrix;
+		Mcd.NumVal leftNumber;
+		int cols;
+		int rows = left.Data.m_rows;
+		cols = left.Data.m_cols;
+		Mcd.MatVal rightVector;
+		Mcd.NumVal rightScalar;
+		Mcd.NumVal rightNumber;
+		object leftCell;
+		Mcd.MatVal result = new global::Mcd.MatVal(rows, cols);
+		col = 0;
+		if (0 < cols)
+		{
+			do
+			{
+				row = 0;
+				if (0 < rows)
+				{
+					do
+					{
+						rightCell = right.get___nd4735e3a265e16eee03f5971(row, col);
+						leftCell = left.get___nd4735e3a265e16eee03f5971(row, col);
+						leftNumber = leftCell as global::Mcd.NumVal;
+						if (leftNumber != null)
+						{
+							rightNumber = rightCell as global::Mcd.NumVal;
+							if (rightNumber != null)
+							{
+								cellResult = Module1.acj(leftNumber, rightNumber);
+							}
+							else
+							{
+								rightMatrix = rightCell as global::Mcd.MatVal;
+								if (rightMatrix == null)
+								{
+									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+									return result;
+								}
+								if (rightMatrix.Data.m_cols != 1)
+								{
+									global::Mpl.Run.AppException.Raise("must be vector", 2u);
+									return result;
+								}
+								cellResult = Module1.jz(rightMatrix, leftNumber);
+							}
+						}
+						else
+						{
+							leftMatrix = leftCell as global::Mcd.MatVal;
+							if (leftMatrix == null)
+							{
+								global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+								return result;
+							}
+							rightScalar = rightCell as global::Mcd.NumVal;
+							if (rightScalar != null)
+							{
+								if (leftMatrix.Data.m_cols != 1)
+								{
+									global::Mpl.Run.AppException.Raise("must be vector", 2u);
+									return result;
+								}
+								cellResult = Module1.wz(leftMatrix, rightScalar);
+							}
+							else
+							{
+								rightVector = rightCell as global::Mcd.MatVal;
+								if (rightVector == null)
+								{
+									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+									return result;
+								}
+								cellResult = Module1.ack(leftMatrix, rightVector);
+							}
+						}
+						result.set___nd4735e3a265e16eee03f5971(row, col, cellResult);
+						row = row + 1;
+					}
+					while (row < rows);
+				}
+				col = col + 1;
+			}
+			while (col < cols);
+		}
+		return result;
+	}
+
+	internal static Mcd.MatVal aek(Mcd.MatVal left, Mcd.MatVal right)
+	{
+		int row;
+		int col;
+		Mcd.MatVal leftMatrix;
+		object cellResult;
+		object rightCell;
+		Mcd.MatVal rightMatrix;
+		Mcd.NumVal leftNumber;
+		int cols;
+		int rows = left.Data.m_rows;
+		cols = left.Data.m_cols;
+		Mcd.MatVal rightVector;
+		Mcd.NumVal rightScalar;
+		Mcd.NumVal rightNumber;
+		object leftCell;
+		Mcd.MatVal result = new global::Mcd.MatVal(rows, cols);
+		col = 0;
+		if (0 < cols)
+		{
+			do
+			{
+				row = 0;
+				if (0 < rows)
+				{
+					do
+					{
+						rightCell = right.get___nd4735e3a265e16eee03f5971(row, col);
+						leftCell = left.get___nd4735e3a265e16eee03f5971(row, col);
+						leftNumber = leftCell as global::Mcd.NumVal;
+						if (leftNumber != null)
+						{
+							rightNumber = rightCell as global::Mcd.NumVal;
+							if (rightNumber != null)
+							{
+								cellResult = Module1.acl(leftNumber, rightNumber);
+							}
+							else
+							{
+								rightMatrix = rightCell as global::Mcd.MatVal;
+								if (rightMatrix == null)
+								{
+									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+									return result;
+								}
+								if (rightMatrix.Data.m_cols != 1)
+								{
+									global::Mpl.Run.AppException.Raise("must be vector", 2u);
+									return result;
+								}
+								cellResult = Module1.kc(rightMatrix, leftNumber);
+							}
+						}
+						else
+						{
+							leftMatrix = leftCell as global::Mcd.MatVal;
+							if (leftMatrix == null)
+							{
+								global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
+								return result;
+							}
+							rightScalar = rightCell as global::Mcd.NumVal;
+							if (rightScalar != null)
+							{
+								if (leftMatrix.Data.m_cols != 1)
+								{
+									global::Mpl.Run.AppException.Raise("must be vector", 2u);
+									return result;
+								}
+								cellResult = Module1.xb(leftMatrix, rightScalar);
+							}
+							else
+							{
+								rightVector = rightCell as global::Mcd.MatVal;
+								if (rightVector == null)
+								{
+									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
+									return result;
+								}
+								cellResult = Module1.acm(leftMatrix, rightVector);
+							}
+						}
+						result.set___nd4735e3a265e16eee03f5971(row, col, cellResult);
+						row = row + 1;
+					}
+					while (row < rows);
+				}
+				col = col + 1;
+			}
+			while (col < cols);
+		}
+		return result;
+	}
+}

@@ -1,0 +1,796 @@
+/*
+ * Applies a pair of worker routines cell by cell to two matrices of cells and builds a result
+ * matrix of the same shape. Each public-facing method below follows one pattern and differs only
+ * in which workers it calls. Each cell pair goes to one of four routines, chosen by whether each
+ * side is a number or a matrix. A scalar paired with a matrix cell needs that matrix to be a
+ * single column. Any other cell type stops the walk through Mpl.Run.AppException.Raise. The Global
+ * struct holds shared text encodings for the Mpl namespace.
+ */
+using System.Text;
+namespace Mpl{
+	struct Global{
+		/// <summary>
+		/// A UTF8Encoding built with its parameterless constructor writes no byte order mark and
+		/// swaps invalid bytes for a replacement character rather than throwing.
+		/// </summary>
+		static public Encoding	utf8	=new UTF8Encoding();
+		/// <summary>
+		/// As a static field this starts as null and holds no encoding until some code assigns it.
+		/// </summary>
+		static public Encoding	current;
+	}
+}
+internal partial class Module1{
+	/// <summary>
+	/// Shape comes from a alone, and b is read at the same (row,col) pairs, so b must have at least
+	/// a's rows and columns. Cells are visited column by column, rows varying fastest. For a 2x3 a
+	/// the order is (0,0),(1,0),(0,1),(1,1),(0,2),(1,2), and the result is a new 2x3 matrix holding
+	/// one value per visited pair.
+	/// </summary>
+	internal static Mcd.MatVal aeo(Mcd.MatVal a, Mcd.MatVal b){
+		int	rows=a.Data.m_rows;
+		int	cols=a.Data.m_cols;
+		int	row;
+		int	col;
+		object	cell;
+		object	right;
+		object	left;
+		Mcd.NumVal	leftNum,rightNum;
+		Mcd.MatVal	leftMat,rightMat;
+		// The result is allocated before any checks, so an early return hands back this matrix
+		// with only the cells filled before the failing pair.
+		Mcd.MatVal	result=new Mcd.MatVal(rows,cols);
+		col=0;
+		// The do-while loops run their body once before testing, so these guards stop a
+		// zero-column or zero-row a from reading cell (0,0). With 0 rows or 0 columns the empty
+		// result comes back unchanged.
+		if(0<cols){
+		do{
+			row=0;
+			if(0<rows){
+			do{
+				// Both cells are fetched as plain objects, and their runtime types pick the
+				// routine that computes this result cell.
+				right=b.get___nd4735e3a265e16eee03f5971(row,col);
+				left=a.get___nd4735e3a265e16eee03f5971(row,col);
+				leftNum=left as Mcd.NumVal;
+				// The casts through object make these plain reference null tests, so a failed "as"
+				// conversion means the cell is not of that type.
+				if((object)leftNum!=null){
+					rightNum=right as Mcd.NumVal;
+					if((object)rightNum!=null){
+						// Both cells are numbers, so acn gets the left number first and the right
+						// number second.
+						cell=acn(leftNum,rightNum);
+					}
+					else{
+						rightMat=right as Mcd.MatVal;
+						if((object)rightMat!=null){
+							// A scalar can only pair with a single-column matrix. For a 3x1 right
+							// cell the pair goes on to kf, while a 3x2 one raises "must be
+							// vector".
+							if(rightMat.Data.m_cols!=1){
+								Mpl.Run.AppException.Raise("must be vector",2);
+								return result;
+							}
+							// The argument order is swapped here, with the vector first and the
+							// scalar second, even though the scalar came from a.
+							cell=kf(rightMat,leftNum);
+						}
+						else{
+							// The right cell is neither a number nor a matrix, so the whole
+							// operation stops here without writing this cell.
+							Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
+							return result;
+						}
+					}
+				}
+				else{
+					leftMat=left as Mcd.MatVal;
+					if((object)leftMat!=null){
+						rightNum=right as Mcd.NumVal;
+						if((object)rightNum!=null){
+							// This mirrors the earlier check, but here the vector comes from a and
+							// the scalar from b.
+							if(leftMat.Data.m_cols!=1){
+								Mpl.Run.AppException.Raise("must be vector",2);
+								return result;
+							}
+							// Vector first, scalar second, matching the order used in the swapped
+							// branch.
+							cell=xd(leftMat,rightNum);
+						}
+						else{
+							rightMat=right as Mcd.MatVal;
+							if((object)rightMat!=null){
+								// Two matrix cells are passed straight on without a column check
+								// here, so any shape rules for this pair are left to aco.
+								cell=aco(leftMat,rightMat);
+							}
+							else{
+								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
+								return result;
+							}
+						}
+					}
+					else{
+						// The left cell is neither a number nor a matrix, so the right cell's type
+						// is never examined.
+						Mpl.Run.AppException.Raise("must be a scalar or a vector",2);
+						return result;
+					}
+				}
+				// The stored cell is a NumVal or MatVal, whichever the chosen routine returned, so
+				// the result may mix scalars and vectors just as the inputs do.
+				result.set___nd4735e3a265e16eee03f5971(row,col,cell);
+				++row;
+			}while(row<rows);
+			}
+			++col;
+		}while(col<cols);
+		}
+		return result;
+	}
+	/// <summary>
+	/// Same walk, shape rules and error paths as aeo, with the number pair going to acp and the
+	/// vector pairs to ki, xf and acq. The scalar-with-vector branches again put the vector first
+	/// whichever side it came from.
+	/// </summary>
+	internal static Mcd.MatVal aes(Mcd.MatVal a, Mcd.MatVal b){
+		int	rows=a.Data.m_rows;
+		int	cols=a.Data.m_cols;
+		int	row;
+		int	col;
+		object	cell;
+		object	right;
+		object	left;
+		Mcd.NumVal	leftNum,rightNum;
+		Mcd.MatVal	leftMat,rightMat;
+		Mcd.MatVal	result=new Mcd.MatVal(rows,cols);
+		col=0;
+		if(0<cols){
+		do{
+			row=0;
+			if(0<rows){
+			do{
+				right=b.get___nd4735e3a265e16eee03f5971(row,col);
+				left=a.get___nd4735e3a265e16eee03f5971(row,col);
+				leftNum=left as Mcd.NumVal;
+				if((object)leftNum!=null){
+					rightNum=right as Mcd.NumVal;
+					if((object)rightNum!=null){
+						cell=acp(leftNum,rightNum);
+					}
+					else{
+						rightMat=right as Mcd.MatVal;
+						if((object)rightMat!=null){
+							// A right cell that is a matrix must have exactly one column before it
+							// is paired with the left number.
+							if(rightMat.Data.m_cols!=1){
+								Mpl.Run.AppException.Raise("must be vector",2);
+								return result;
+							}
+							cell=ki(rightMat,leftNum);
+						}
+						else{
+							Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
+							return result;
+						}
+					}
+				}
+				else{
+					leftMat=left as Mcd.MatVal;
+					if((object)leftMat!=null){
+						rightNum=right as Mcd.NumVal;
+						if((object)rightNum!=null){
+							if(leftMat.Data.m_cols!=1){
+								Mpl.Run.AppException.Raise("must be vector",2);
+								return result;
+							}
+							// Vector from a, scalar from b, passed in that order.
+							cell=xf(leftMat,rightNum);
+						}
+						else{
+							rightMat=right as Mcd.MatVal;
+							if((object)rightMat!=null){
+								cell=acq(leftMat,rightMat);
+							}
+							else{
+								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
+								return result;
+							}
+						}
+					}
+					else{
+						Mpl.Run.AppException.Raise("must be a scalar or a vector",2);
+						return result;
+					}
+				}
+				result.set___nd4735e3a265e16eee03f5971(row,col,cell);
+				++row;
+			}while(row<rows);
+			}
+			++col;
+		}while(col<cols);
+		}
+		return result;
+	}
+	/// <summary>
+	/// Same column-major walk as aeo over a's shape, sending the number pair to acr and the vector
+	/// pairs to kl, xh and acs.
+	/// </summary>
+	internal static Mcd.MatVal aew(Mcd.MatVal a, Mcd.MatVal b){
+		int	rows=a.Data.m_rows;
+		int	cols=a.Data.m_cols;
+		int	row;
+		int	col;
+		object	cell;
+		object	right;
+		object	left;
+		Mcd.NumVal	leftNum,rightNum;
+		Mcd.MatVal	leftMat,rightMat;
+		Mcd.MatVal	result=new Mcd.MatVal(rows,cols);
+		col=0;
+		if(0<cols){
+		do{
+			row=0;
+			if(0<rows){
+			do{
+				right=b.get___nd4735e3a265e16eee03f5971(row,col);
+				left=a.get___nd4735e3a265e16eee03f5971(row,col);
+				leftNum=left as Mcd.NumVal;
+				if((object)leftNum!=null){
+					rightNum=right as Mcd.NumVal;
+					if((object)rightNum!=null){
+						cell=acr(leftNum,rightNum);
+					}
+					else{
+						rightMat=right as Mcd.MatVal;
+						if((object)rightMat!=null){
+							// The single-column rule applies to the matrix side only when the
+							// other side is a number.
+							if(rightMat.Data.m_cols!=1){
+								Mpl.Run.AppException.Raise("must be vector",2);
+								return result;
+							}
+							cell=kl(rightMat,leftNum);
+						}
+						else{
+							Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
+							return result;
+						}
+					}
+				}
+				else{
+					leftMat=left as Mcd.MatVal;
+					if((object)leftMat!=null){
+						rightNum=right as Mcd.NumVal;
+						if((object)rightNum!=null){
+							if(leftMat.Data.m_cols!=1){
+								Mpl.Run.AppException.Raise("must be vector",2);
+								return result;
+							}
+							cell=xh(leftMat,rightNum);
+						}
+						else{
+							rightMat=right as Mcd.MatVal;
+							if((object)rightMat!=null){
+								// Matrix-to-matrix pairs skip the column check and go to acs as
+								// they are.
+								cell=acs(leftMat,rightMat);
+							}
+							else{
+								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
+								return result;
+							}
+						}
+					}
+					else{
+						Mpl.Run.AppException.Raise("must be a scalar or a vector",2);
+						return result;
+					}
+				}
+				result.set___nd4735e3a265e16eee03f5971(row,col,cell);
+				++row;
+			}while(row<rows);
+			}
+			++col;
+		}while(col<cols);
+		}
+		return result;
+	}
+	/// <summary>
+	/// Same cell-by-cell dispatch as aeo, using act for two numbers and ko, xj and acu for the
+	/// pairs that involve a matrix.
+	/// </summary>
+	internal static Mcd.MatVal afa(Mcd.MatVal a, Mcd.MatVal b){
+		int	rows=a.Data.m_rows;
+		int	cols=a.Data.m_cols;
+		int	row;
+		int	col;
+		object	cell;
+		object	right;
+		object	left;
+		Mcd.NumVal	leftNum,rightNum;
+		Mcd.MatVal	leftMat,rightMat;
+		Mcd.MatVal	result=new Mcd.MatVal(rows,cols);
+		col=0;
+		if(0<cols){
+		do{
+			row=0;
+			if(0<rows){
+			do{
+				right=b.get___nd4735e3a265e16eee03f5971(row,col);
+				left=a.get___nd4735e3a265e16eee03f5971(row,col);
+				leftNum=left as Mcd.NumVal;
+				if((object)leftNum!=null){
+					rightNum=right as Mcd.NumVal;
+					if((object)rightNum!=null){
+						cell=act(leftNum,rightNum);
+					}
+					else{
+						rightMat=right as Mcd.MatVal;
+						if((object)rightMat!=null){
+							if(rightMat.Data.m_cols!=1){
+								Mpl.Run.AppException.Raise("must be vector",2);
+								return result;
+							}
+							// ko receives the vector from b ahead of the scalar from a.
+							cell=ko(rightMat,leftNum);
+						}
+						else{
+							Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
+							return result;
+						}
+					}
+				}
+				else{
+					leftMat=left as Mcd.MatVal;
+					if((object)leftMat!=null){
+						rightNum=right as Mcd.NumVal;
+						if((object)rightNum!=null){
+							if(leftMat.Data.m_cols!=1){
+								Mpl.Run.AppException.Raise("must be vector",2);
+								return result;
+							}
+							cell=xj(leftMat,rightNum);
+						}
+						else{
+							rightMat=right as Mcd.MatVal;
+							if((object)rightMat!=null){
+								cell=acu(leftMat,rightMat);
+							}
+							else{
+								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
+								return result;
+							}
+						}
+					}
+					else{
+						// A failure on the left cell stops the walk before the right cell's type
+						// is checked.
+						Mpl.Run.AppException.Raise("must be a scalar or a vector",2);
+						return result;
+					}
+				}
+				result.set___nd4735e3a265e16eee03f5971(row,col,cell);
+				++row;
+			}while(row<rows);
+			}
+			++col;
+		}while(col<cols);
+		}
+		return result;
+	}
+	/// <summary>
+	/// Same walk as aeo, with acv for two numbers, kr and xl for a scalar paired with a
+	/// single-column matrix, and acw for two matrices.
+	/// </summary>
+	internal static Mcd.MatVal afe(Mcd.MatVal a, Mcd.MatVal b){
+		int	rows=a.Data.m_rows;
+		int	cols=a.Data.m_cols;
+		int	row;
+		int	col;
+		object	cell;
+		object	right;
+		object	left;
+		Mcd.NumVal	leftNum,rightNum;
+		Mcd.MatVal	leftMat,rightMat;
+		Mcd.MatVal	result=new Mcd.MatVal(rows,cols);
+		col=0;
+		if(0<cols){
+		do{
+			row=0;
+			if(0<rows){
+			do{
+				right=b.get___nd4735e3a265e16eee03f5971(row,col);
+				left=a.get___nd4735e3a265e16eee03f5971(row,col);
+				leftNum=left as Mcd.NumVal;
+				if((object)leftNum!=null){
+					rightNum=right as Mcd.NumVal;
+					if((object)rightNum!=null){
+						cell=acv(leftNum,rightNum);
+					}
+					else{
+						rightMat=right as Mcd.MatVal;
+						if((object)rightMat!=null){
+							if(rightMat.Data.m_cols!=1){
+								Mpl.Run.AppException.Raise("must be vector",2);
+								return result;
+							}
+							// The right cell passed the one-column check, so kr always receives a
+							// vector here.
+							cell=kr(rightMat,leftNum);
+						}
+						else{
+							Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
+							return result;
+						}
+					}
+				}
+				else{
+					leftMat=left as Mcd.MatVal;
+					if((object)leftMat!=null){
+						rightNum=right as Mcd.NumVal;
+						if((object)rightNum!=null){
+							if(leftMat.Data.m_cols!=1){
+								Mpl.Run.AppException.Raise("must be vector",2);
+								return result;
+							}
+							cell=xl(leftMat,rightNum);
+						}
+						else{
+							rightMat=right as Mcd.MatVal;
+							if((object)rightMat!=null){
+								cell=acw(leftMat,rightMat);
+							}
+							else{
+								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
+								return result;
+							}
+						}
+					}
+					else{
+						Mpl.Run.AppException.Raise("must be a scalar or a vector",2);
+						return result;
+					}
+				}
+				result.set___nd4735e3a265e16eee03f5971(row,col,cell);
+				++row;
+			}while(row<rows);
+			}
+			++col;
+		}while(col<cols);
+		}
+		return result;
+	}
+	/// <summary>
+	/// Same walk as aeo, with acx for two numbers, ku and xn for the mixed pairs, and acy for two
+	/// matrices.
+	/// </summary>
+	internal static Mcd.MatVal afi(Mcd.MatVal a, Mcd.MatVal b){
+		int	rows=a.Data.m_rows;
+		int	cols=a.Data.m_cols;
+		int	row;
+		int	col;
+		object	cell;
+		object	right;
+		object	left;
+		Mcd.NumVal	leftNum,rightNum;
+		Mcd.MatVal	leftMat,rightMat;
+		Mcd.MatVal	result=new Mcd.MatVal(rows,cols);
+		col=0;
+		if(0<cols){
+		do{
+			row=0;
+			if(0<rows){
+			do{
+				right=b.get___nd4735e3a265e16eee03f5971(row,col);
+				left=a.get___nd4735e3a265e16eee03f5971(row,col);
+				leftNum=left as Mcd.NumVal;
+				if((object)leftNum!=null){
+					rightNum=right as Mcd.NumVal;
+					if((object)rightNum!=null){
+						cell=acx(leftNum,rightNum);
+					}
+					else{
+						rightMat=right as Mcd.MatVal;
+						if((object)rightMat!=null){
+							if(rightMat.Data.m_cols!=1){
+								Mpl.Run.AppException.Raise("must be vector",2);
+								return result;
+							}
+							cell=ku(rightMat,leftNum);
+						}
+						else{
+							Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
+							return result;
+						}
+					}
+				}
+				else{
+					leftMat=left as Mcd.MatVal;
+					if((object)leftMat!=null){
+						rightNum=right as Mcd.NumVal;
+						if((object)rightNum!=null){
+							if(leftMat.Data.m_cols!=1){
+								Mpl.Run.AppException.Raise("must be vector",2);
+								return result;
+							}
+							// The left cell passed the one-column check, so xn gets that vector
+							// and the right scalar.
+							cell=xn(leftMat,rightNum);
+						}
+						else{
+							rightMat=right as Mcd.MatVal;
+							if((object)rightMat!=null){
+								cell=acy(leftMat,rightMat);
+							}
+							else{
+								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
+								return result;
+							}
+						}
+					}
+					else{
+						Mpl.Run.AppException.Raise("must be a scalar or a vector",2);
+						return result;
+					}
+				}
+				result.set___nd4735e3a265e16eee03f5971(row,col,cell);
+				++row;
+			}while(row<rows);
+			}
+			++col;
+		}while(col<cols);
+		}
+		return result;
+	}
+	/// <summary>
+	/// Same walk as aeo, with acz for two numbers, kx and xp for the mixed pairs, and ada for two
+	/// matrices.
+	/// </summary>
+	internal static Mcd.MatVal afm(Mcd.MatVal a, Mcd.MatVal b){
+		int	rows=a.Data.m_rows;
+		int	cols=a.Data.m_cols;
+		int	row;
+		int	col;
+		object	cell;
+		object	right;
+		object	left;
+		Mcd.NumVal	leftNum,rightNum;
+		Mcd.MatVal	leftMat,rightMat;
+		Mcd.MatVal	result=new Mcd.MatVal(rows,cols);
+		col=0;
+		if(0<cols){
+		do{
+			row=0;
+			if(0<rows){
+			do{
+				right=b.get___nd4735e3a265e16eee03f5971(row,col);
+				left=a.get___nd4735e3a265e16eee03f5971(row,col);
+				leftNum=left as Mcd.NumVal;
+				if((object)leftNum!=null){
+					rightNum=right as Mcd.NumVal;
+					if((object)rightNum!=null){
+						cell=acz(leftNum,rightNum);
+					}
+					else{
+						rightMat=right as Mcd.MatVal;
+						if((object)rightMat!=null){
+							if(rightMat.Data.m_cols!=1){
+								Mpl.Run.AppException.Raise("must be vector",2);
+								return result;
+							}
+							cell=kx(rightMat,leftNum);
+						}
+						else{
+							Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
+							return result;
+						}
+					}
+				}
+				else{
+					leftMat=left as Mcd.MatVal;
+					if((object)leftMat!=null){
+						rightNum=right as Mcd.NumVal;
+						if((object)rightNum!=null){
+							if(leftMat.Data.m_cols!=1){
+								Mpl.Run.AppException.Raise("must be vector",2);
+								return result;
+							}
+							cell=xp(leftMat,rightNum);
+						}
+						else{
+							rightMat=right as Mcd.MatVal;
+							if((object)rightMat!=null){
+								cell=ada(leftMat,rightMat);
+							}
+							else{
+								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
+								return result;
+							}
+						}
+					}
+					else{
+						Mpl.Run.AppException.Raise("must be a scalar or a vector",2);
+						return result;
+					}
+				}
+				// Each iteration writes exactly one result cell, so a walk that finishes fills
+				// every position of the rows-by-cols result.
+				result.set___nd4735e3a265e16eee03f5971(row,col,cell);
+				++row;
+			}while(row<rows);
+			}
+			++col;
+		}while(col<cols);
+		}
+		return result;
+	}
+	/// <summary>
+	/// Same walk as aeo, with adb for two numbers, la and xr for the mixed pairs, and adc for two
+	/// matrices.
+	/// </summary>
+	internal static Mcd.MatVal afq(Mcd.MatVal a, Mcd.MatVal b){
+		int	rows=a.Data.m_rows;
+		int	cols=a.Data.m_cols;
+		int	row;
+		int	col;
+		object	cell;
+		object	right;
+		object	left;
+		Mcd.NumVal	leftNum,rightNum;
+		Mcd.MatVal	leftMat,rightMat;
+		Mcd.MatVal	result=new Mcd.MatVal(rows,cols);
+		col=0;
+		if(0<cols){
+		do{
+			row=0;
+			if(0<rows){
+			do{
+				right=b.get___nd4735e3a265e16eee03f5971(row,col);
+				left=a.get___nd4735e3a265e16eee03f5971(row,col);
+				leftNum=left as Mcd.NumVal;
+				if((object)leftNum!=null){
+					rightNum=right as Mcd.NumVal;
+					if((object)rightNum!=null){
+						cell=adb(leftNum,rightNum);
+					}
+					else{
+						rightMat=right as Mcd.MatVal;
+						if((object)rightMat!=null){
+							if(rightMat.Data.m_cols!=1){
+								Mpl.Run.AppException.Raise("must be vector",2);
+								return result;
+							}
+							// The vector from b and the scalar from a, in that order.
+							cell=la(rightMat,leftNum);
+						}
+						else{
+							Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
+							return result;
+						}
+					}
+				}
+				else{
+					leftMat=left as Mcd.MatVal;
+					if((object)leftMat!=null){
+						rightNum=right as Mcd.NumVal;
+						if((object)rightNum!=null){
+							if(leftMat.Data.m_cols!=1){
+								Mpl.Run.AppException.Raise("must be vector",2);
+								return result;
+							}
+							cell=xr(leftMat,rightNum);
+						}
+						else{
+							rightMat=right as Mcd.MatVal;
+							if((object)rightMat!=null){
+								cell=adc(leftMat,rightMat);
+							}
+							else{
+								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
+								return result;
+							}
+						}
+					}
+					else{
+						Mpl.Run.AppException.Raise("must be a scalar or a vector",2);
+						return result;
+					}
+				}
+				result.set___nd4735e3a265e16eee03f5971(row,col,cell);
+				++row;
+			}while(row<rows);
+			}
+			++col;
+		}while(col<cols);
+		}
+		return result;
+	}
+	/// <summary>
+	/// Same walk as aeo, with ade for two numbers, ld and xt for the mixed pairs, and adf for two
+	/// matrices.
+	/// </summary>
+	internal static Mcd.MatVal afu(Mcd.MatVal a, Mcd.MatVal b){
+		int	rows=a.Data.m_rows;
+		int	cols=a.Data.m_cols;
+		int	row;
+		int	col;
+		object	cell;
+		object	right;
+		object	left;
+		Mcd.NumVal	leftNum,rightNum;
+		Mcd.MatVal	leftMat,rightMat;
+		Mcd.MatVal	result=new Mcd.MatVal(rows,cols);
+		col=0;
+		if(0<cols){
+		do{
+			row=0;
+			if(0<rows){
+			do{
+				right=b.get___nd4735e3a265e16eee03f5971(row,col);
+				left=a.get___nd4735e3a265e16eee03f5971(row,col);
+				leftNum=left as Mcd.NumVal;
+				if((object)leftNum!=null){
+					rightNum=right as Mcd.NumVal;
+					if((object)rightNum!=null){
+						cell=ade(leftNum,rightNum);
+					}
+					else{
+						rightMat=right as Mcd.MatVal;
+						if((object)rightMat!=null){
+							if(rightMat.Data.m_cols!=1){
+								Mpl.Run.AppException.Raise("must be vector",2);
+								return result;
+							}
+							// The vector from b is passed ahead of the scalar from a, as in the
+							// other methods.
+							cell=ld(rightMat,leftNum);
+						}
+						else{
+							Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
+							return result;
+						}
+					}
+				}
+				else{
+					leftMat=left as Mcd.MatVal;
+					if((object)leftMat!=null){
+						rightNum=right as Mcd.NumVal;
+						if((object)rightNum!=null){
+							if(leftMat.Data.m_cols!=1){
+								Mpl.Run.AppException.Raise("must be vector",2);
+								return result;
+							}
+							cell=xt(leftMat,rightNum);
+						}
+						else{
+							rightMat=right as Mcd.MatVal;
+							if((object)rightMat!=null){
+								cell=adf(leftMat,rightMat);
+							}
+							else{
+								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
+								return result;
+							}
+						}
+					}
+					else{
+						Mpl.Run.AppException.Raise("must be a scalar or a vector",2);
+						return result;
+					}
+				}
+				result.set___nd4735e3a265e16eee03f5971(row,col,cell);
+				++row;
+			}while(row<rows);
+			}
+			++col;
+		}while(col<cols);
+		}
+		// The result is reached here only after every column and row has been visited without any
+		// cell being rejected.
+		return result;
+	}
+}

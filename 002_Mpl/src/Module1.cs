@@ -1,0 +1,1348 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Threading;
+using Mcd;
+using Mpl.Run;
+
+internal partial class Module1
+{
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void* _getFiberPtrId();
+
+	[FixedAddressValueType]
+	internal static int ExitGuard;
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern void _amsg_exit(int param0);
+
+	[FixedAddressValueType]
+	internal static e.Progress.State ExitProgress;
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void __security_init_cookie();
+
+	[DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void Sleep(uint param0);
+
+	[FixedAddressValueType]
+	internal static bool IsInitialized;
+
+	[FixedAddressValueType]
+	internal static e.Progress.State LoadProgress;
+
+	[FixedAddressValueType]
+	internal static int AppDomainHooked;
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void ThrowModuleLoadException(string param0, Exception param1);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern void ThrowModuleLoadException(string param0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern void AbortModuleLoad();
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void ThrowNestedModuleLoadException(Exception param0, Exception param1);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void RegisterModuleUninitializer(EventHandler param0);
+
+	[FixedAddressValueType]
+	internal static e.Progress.State StartupProgress;
+
+	[FixedAddressValueType]
+	internal static e.Progress.State UnloadProgress;
+
+	[FixedAddressValueType]
+	internal static e.o DefaultContext;
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern void _cexit();
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern void terminate();
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* param0);
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsSafeForManagedCode()
+	{
+		int num;
+		if (__native_dllmain_reason == uint.MaxValue)
+		{
+			num = 0;
+		}
+		else
+		{
+			num = 1;
+		}
+		if (num == 0)
+		{
+			return true;
+		}
+		int num2;
+		if (__native_vcclrit_reason == uint.MaxValue)
+		{
+			num2 = 0;
+		}
+		else
+		{
+			num2 = 1;
+		}
+		if (num2 != 0)
+		{
+			return true;
+		}
+		int num3;
+		if (__native_dllmain_reason != 1 && __native_dllmain_reason != 0)
+		{
+			num3 = 1;
+		}
+		else
+		{
+			num3 = 0;
+		}
+		return num3 != 0;
+	}
+
+	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern unsafe NativeBuffer* NativeBufferCopy(NativeBuffer* param0, NativeBuffer* param1);
+
+	internal static unsafe int DoNothing(void* cookie)
+	{
+		GC.KeepAlive(2147483647);
+		return 0;
+	}
+
+	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void NativeBufferDestroy(NativeBuffer* param0);
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool NeedsInitialization()
+	{
+		int num;
+		if ((tf() && !dn) || (tg() && !dq && __native_startup_state == __enative_startup_state.__uninitialized))
+		{
+			num = 1;
+		}
+		else
+		{
+			num = 0;
+		}
+		return num != 0;
+	}
+
+	internal static void InitAppDomainHooked()
+	{
+		AppDomainHooked = 0;
+	}
+
+	internal static void InitExitGuard()
+	{
+		ExitGuard = 0;
+	}
+
+	internal static void InitIsInitialized()
+	{
+		IsInitialized = false;
+	}
+
+	internal static void InitStartupProgress()
+	{
+		StartupProgress = e.Progress.State.NotStarted;
+	}
+
+	internal static void InitLoadProgress()
+	{
+		LoadProgress = e.Progress.State.NotStarted;
+	}
+
+	internal static void InitUnloadProgress()
+	{
+		UnloadProgress = e.Progress.State.NotStarted;
+	}
+
+	internal static void InitExitProgress()
+	{
+		ExitProgress = e.Progress.State.NotStarted;
+	}
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void pzextr(Elveno.ElvenoCallContext* param0, int param1, double param2, double* param3, double* param4, double* param5, int param6);
+
+	internal static unsafe void InitializeDefaultAppDomain(e.LanguageSupport* A_0)
+	{
+		SetHandleTarget((h*)A_0, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		ti();
+	}
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern unsafe void delete(void* param0);
+
+	[DebuggerStepThrough]
+	internal static unsafe void InitializeUninitializer(e.LanguageSupport* A_0)
+	{
+		SetHandleTarget((h*)A_0, "The C++ module failed to load during registration for the unload events.\n");
+		RegisterModuleUninitializer(DomainUnload);
+	}
+
+	internal static void UninitializeAppDomain()
+	{
+		_app_exit_callback();
+	}
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern unsafe void FreeMemory(void* param0);
+
+	internal static unsafe int UninitializeDefaultDomain(void* cookie)
+	{
+		_exit_callback();
+		dn = false;
+		if (dv)
+		{
+			_cexit();
+			__native_startup_state = __enative_startup_state.__uninitialized;
+			dv = false;
+		}
+		dq = false;
+		return 0;
+	}
+
+	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern unsafe void* AllocatorAlloc(Elveno.ImcAllocator* param0, uint param1);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern unsafe void RaiseError(sbyte* param0, uint param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void* AllocateMemory(uint param0);
+
+	[PrePrepareMethod]
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	internal static void DomainUnload(object source, EventArgs arguments)
+	{
+		if (AppDomainHooked != 0 && Interlocked.Exchange(ref ExitGuard, 1) == 0)
+		{
+			bool flag = Interlocked.Decrement(ref dr) == 0;
+			_app_exit_callback();
+			if (flag)
+			{
+				ua();
+			}
+		}
+	}
+
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	[DebuggerStepThrough]
+	internal static unsafe void Cleanup(e.LanguageSupport* A_0, Exception innerException)
+	{
+		try
+		{
+			bool flag = Interlocked.Decrement(ref dr) == 0;
+			UninitializeAppDomain();
+			if (flag)
+			{
+				ua();
+			}
+		}
+		catch (Exception ex)
+		{
+			ThrowNestedModuleLoadException(innerException, ex);
+		}
+		catch
+		{
+			ThrowNestedModuleLoadException(innerException, null);
+		}
+	}
+
+	[DebuggerStepThrough]
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	internal static unsafe void Initialize(e.LanguageSupport* A_0)
+	{
+		bool flag = false;
+		RuntimeHelpers.PrepareConstrainedRegions();
+		try
+		{
+			SetHandleTarget((h*)A_0, "The C++ module failed to load.\n");
+			RuntimeHelpers.PrepareConstrainedRegions();
+			try
+			{
+			}
+			finally
+			{
+				Interlocked.Increment(ref dr);
+				flag = true;
+			}
+			tx(A_0);
+		}
+		catch (Exception ex)
+		{
+			if (flag)
+			{
+				Cleanup(A_0, ex);
+			}
+			ThrowModuleLoadException(GetHandleTarget((h*)A_0), ex);
+		}
+		catch
+		{
+			if (flag)
+			{
+				Cleanup(A_0, null);
+			}
+			ThrowModuleLoadException(GetHandleTarget((h*)A_0), (Exception)null);
+		}
+	}
+
+	internal static unsafe e.LanguageSupport* CreateLanguageSupport(e.LanguageSupport* A_0)
+	{
+		AllocHandle((h*)A_0);
+		return A_0;
+	}
+
+	internal static unsafe void DestroyLanguageSupport(e.LanguageSupport* A_0)
+	{
+		FreeHandle((h*)A_0);
+	}
+
+	[DebuggerStepThrough]
+	internal static unsafe h* AllocHandle(h* A_0)
+	{
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
+		*(void**)A_0 = intPtr.ToPointer();
+		return A_0;
+	}
+
+	[DebuggerStepThrough]
+	internal static unsafe void FreeHandle(h* A_0)
+	{
+		IntPtr intPtr = new IntPtr(*(int*)A_0);
+		((GCHandle)intPtr).Free();
+		*(int*)A_0 = 0;
+	}
+
+	[DebuggerStepThrough]
+	internal static unsafe h* SetHandleTarget(h* A_0, string t)
+	{
+		IntPtr intPtr = new IntPtr(*(int*)A_0);
+		GCHandle handle = (GCHandle)intPtr;
+		handle.Target = t;
+		return A_0;
+	}
+
+	internal static unsafe string GetHandleTarget(h* A_0)
+	{
+		IntPtr intPtr = new IntPtr(*(int*)A_0);
+		return (string)((GCHandle)intPtr).Target;
+	}
+
+	internal static unsafe void RegisterAppDomainExit()
+	{
+		_atexit_m_appdomain(&uo);
+	}
+
+	[DebuggerStepThrough]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool EnsureExitLockInitialized()
+	{
+		if (!um())
+		{
+			ul();
+		}
+		return um();
+	}
+
+	[DebuggerStepThrough]
+	internal static unsafe int _initatexit_m()
+	{
+		int result = 0;
+		if (EnsureExitLockInitialized() == true)
+		{
+			IntPtr intPtr = Marshal.AllocHGlobal(128);
+			ed = (delegate*<void>*)intPtr.ToPointer();
+			ec = ed;
+			eb = 32u;
+			result = 1;
+		}
+		return result;
+	}
+
+	[DebuggerStepThrough]
+	internal static unsafe int _initatexit_app_domain()
+	{
+		if (EnsureExitLockInitialized() == true)
+		{
+			IntPtr intPtr = Marshal.AllocHGlobal(128);
+			__onexitbegin_app_domain = (delegate*<void>*)intPtr.ToPointer();
+			__onexitend_app_domain = __onexitbegin_app_domain;
+			__exit_list_size_app_domain = 32u;
+		}
+		return 1;
+	}
+
+	[DebuggerStepThrough]
+	internal static unsafe ValueType GetLockHandle(e.o* A_0)
+	{
+		uint num = (uint)(*(int*)A_0);
+		if (num != 0)
+		{
+			IntPtr intPtr = new IntPtr(num);
+			return (ValueType)GCHandle.FromIntPtr(intPtr);
+		}
+		return null;
+	}
+
+	[DebuggerStepThrough]
+	internal static ModuleHandle GetModuleHandle()
+	{
+		return typeof(e.ThisModule).Module.ModuleHandle;
+	}
+
+	[DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void _CxxThrowException(void* param0, _s__ThrowInfo* param1);
+
+	[DebuggerStepThrough]
+	internal static unsafe delegate*<void*> ResolveMethod(delegate*<void*> methodToken)
+	{
+		ModuleHandle mh = GetModuleHandle();
+		IntPtr fp = mh.ResolveMethodHandle((int)methodToken).GetFunctionPointer();
+		return (delegate*<void*>)fp.ToPointer();
+	}
+
+	internal static unsafe void* AllocateFrom(uint sz, Elveno.ImcAllocator* pa, int __unnamed002)
+	{
+		return AllocatorAlloc(pa, sz);
+	}
+
+	internal static unsafe ak* InitDoubleBuffer(ak* A_0, uint n)
+	{
+		uint num = ((n <= 536870911) ? (n * 8) : uint.MaxValue);
+		*(void**)A_0 = AllocateMemory(num);
+		return A_0;
+	}
+
+	internal static unsafe void FreeDoubleBuffer(ak* A_0)
+	{
+		FreeMemory(*(void**)A_0);
+	}
+
+	internal static unsafe double* DoubleBufferData(ak* A_0)
+	{
+		return *(double**)A_0;
+	}
+
+	internal static unsafe double* DoubleBufferAt(ak* A_0, int i)
+	{
+		return *(double**)A_0 + i;
+	}
+
+	internal static unsafe double* MinPtr(double* _Left, double* _Right)
+	{
+		double* result;
+		if (*_Right < *_Left)
+		{
+			result = _Right;
+		}
+		else
+		{
+			result = _Left;
+		}
+		return result;
+	}
+
+	internal static unsafe double* MaxPtr(double* _Left, double* _Right)
+	{
+		double* result;
+		if (*_Left < *_Right)
+		{
+			result = _Right;
+		}
+		else
+		{
+			result = _Left;
+		}
+		return result;
+	}
+
+	internal static int CheckInteger(double a)
+	{
+		if (a > 2147483647.0)
+		{
+			return 2;
+		}
+		if (a < -2147483648.0)
+		{
+			return 3;
+		}
+		if ((int)Math.Floor(Math.Abs(a)) == 0 && a != 0.0)
+		{
+			return 1;
+		}
+		if (Math.Abs(a - Math.Floor(a + 0.1)) > 1E-10)
+		{
+			return 1;
+		}
+		return 0;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool TryGetReal(object v, double* ret)
+	{
+		NumVal numVal = v as NumVal;
+		if (numVal == null)
+		{
+			return false;
+		}
+		if (numVal.IsReal == 0)
+		{
+			return false;
+		}
+		if (_isnan(numVal.Data.rp) != 0)
+		{
+			return false;
+		}
+		if (ret != null)
+		{
+			*ret = numVal.asReal();
+		}
+		return true;
+	}
+
+	internal static void RaiseError(string msg, uint param)
+	{
+		AppException.Raise(msg, param);
+	}
+
+	internal static unsafe double RealPart(Elveno.Managed.mcComplex* A_0)
+	{
+		return *(double*)A_0;
+	}
+
+	internal static unsafe double ImagPart(Elveno.Managed.mcComplex* A_0)
+	{
+		return *(double*)((nint)A_0 + 8);
+	}
+
+	internal static unsafe void ReleaseFrom(void* A_0, Elveno.ImcAllocator* pa, int __unnamed002)
+	{
+	}
+
+	internal static unsafe int GetRows(Elveno.array_val* A_0)
+	{
+		return *(int*)((nint)A_0 + 8);
+	}
+
+	internal static unsafe double* GetRealData(Elveno.array_val* A_0)
+	{
+		return *(double**)((nint)A_0 + 16);
+	}
+
+	internal static unsafe Elveno.aMatrix* CreateMatrix(Elveno.ImcAllocator* A_0, uint r, uint c, double* rv, double* iv)
+	{
+		Elveno.ImcAllocator* top = (Elveno.ImcAllocator*)((nint)A_0 + 96);
+		*(int*)top = *(int*)top - 24;
+		if ((uint)(*(int*)top) < (uint)(*(int*)((nint)A_0 + 100)))
+		{
+			AllocatorGrow(A_0, 24u);
+		}
+		Elveno.array_val* block = *(Elveno.array_val**)top;
+		bool constructed = false;
+		Elveno.array_val* result;
+		try
+		{
+			if (block != null)
+			{
+				*(int*)block = (int)r;
+				*(int*)((nint)block + 4) = 2146697216;
+				*(int*)((nint)block + 8) = (int)r;
+				*(int*)((nint)block + 12) = (int)c;
+				*(double**)((nint)block + 16) = rv;
+				*(double**)((nint)block + 20) = iv;
+				result = block;
+			}
+			else
+			{
+				result = null;
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				ReleaseFrom(block, A_0, 1);
+			}
+		}
+		return (Elveno.aMatrix*)result;
+	}
+
+	internal static unsafe Elveno.aRealMatrix* CreateRealMatrix(Elveno.ImcAllocator* A_0, uint rows, uint cols, double* rp)
+	{
+		return (Elveno.aRealMatrix*)CreateMatrix(A_0, rows, cols, rp, null);
+	}
+
+	internal static unsafe int IsScalar(Elveno.Anyval* A_0)
+	{
+		int num;
+		if ((*(int*)((nint)A_0 + 4) & 2147221504) == 2146697216)
+		{
+			num = 0;
+		}
+		else
+		{
+			num = 1;
+		}
+		return num;
+	}
+
+	internal static unsafe void ReleaseContext(Elveno.ElvenoCallContext* A_0)
+	{
+		AllocatorRelease((Elveno.ImcAllocator*)A_0);
+	}
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern unsafe int memmove_s(void* param0, uint param1, void* param2, uint param3);
+
+	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern unsafe void AllocatorGrow(Elveno.ImcAllocator* param0, uint param1);
+
+	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern unsafe void AllocatorRelease(Elveno.ImcAllocator* param0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern int __CxxQueryExceptionSize();
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern unsafe int __CxxDetectRethrow(void* param0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern unsafe void __CxxUnregisterExceptionObject(void* param0, int param1);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern unsafe int __CxxExceptionFilter(void* param0, void* param1, int param2, void* param3);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern unsafe int __CxxRegisterExceptionObject(void* param0, void* param1);
+
+	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern unsafe NativeBuffer* NativeBufferCopy(NativeBuffer* param0, sbyte* param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe Elveno.aRealMatrix* relax(Elveno.ElvenoCallContext* param0, Elveno.aRealMatrix* param1, Elveno.aRealMatrix* param2, Elveno.aRealMatrix* param3, Elveno.aRealMatrix* param4, Elveno.aRealMatrix* param5, Elveno.aRealMatrix* param6, Elveno.aRealMatrix* param7, double param8);
+
+	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe std.exception* ConstructException(std.exception* param0, std.exception* param1);
+
+	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe std.exception* ConstructException(std.exception* param0, sbyte** param1);
+
+	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe std.exception* ConstructException(std.exception* param0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern unsafe void* @new(uint param0);
+
+	internal static Mcd.NumVal RequireNumber(object v, uint param, string msg)
+	{
+		NumVal numVal = v as NumVal;
+		if (numVal == null)
+		{
+			AppException.Raise(msg, param);
+		}
+		return numVal;
+	}
+
+	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern unsafe void DestroyException(std.exception* param0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe Elveno.aRealMatrix* multigrid(Elveno.ElvenoCallContext* param0, Elveno.aRealMatrix* param1, uint param2);
+
+	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern unsafe sbyte* ExceptionMessage(std.exception* param0);
+
+	internal static Mcd.MatVal RequireVector(object v, uint param, string msg)
+	{
+		MatVal matVal = v as MatVal;
+		if (matVal == null || matVal.Cols != 1)
+		{
+			AppException.Raise(msg, param);
+		}
+		return matVal;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool TryGetInt(object v, int* ret)
+	{
+		NumVal numVal = v as NumVal;
+		if (numVal == null)
+		{
+			return false;
+		}
+		if (numVal.Data.ip != 0.0)
+		{
+			return false;
+		}
+		if (CheckInteger(numVal.Data.rp) != 0)
+		{
+			return false;
+		}
+		if (ret != null)
+		{
+			*(int*)ret = NumVal.asInt(v);
+		}
+		return true;
+	}
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool pure_real(Elveno.aMatrix* param0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern int _isnan(double param0);
+
+	[DebuggerStepThrough]
+	internal static unsafe void FreeFunctionHandle(bg* A_0)
+	{
+		IntPtr intPtr = new IntPtr(*(int*)A_0);
+		((GCHandle)intPtr).Free();
+		*(int*)A_0 = 0;
+	}
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void MCADToNRdvector(double* param0, int param1, int param2, Elveno.aMatrix* param3, _MCADGetPrototypeTag* param4);
+
+	internal static unsafe holdOnToFuncWrap*** CopyFuncWraps(holdOnToFuncWrap*** _First, holdOnToFuncWrap*** _Last, holdOnToFuncWrap*** _Dest, std.bk* _Al)
+	{
+		uint num = (uint)(((nint)_Last - (nint)_First) >> 2);
+		int num2 = (int)num * 4;
+		nint num3 = num2 + (nint)_Dest;
+		if (num > 0)
+		{
+			memmove_s(_Dest, (uint)num2, _First, (uint)num2);
+		}
+		return (holdOnToFuncWrap***)num3;
+	}
+
+	internal static Mcd.MatVal RequireRealMatrix(object v, uint param, string msg)
+	{
+		MatVal matVal = v as MatVal;
+		if (matVal == null || !matVal.IsRealMatrix)
+		{
+			AppException.Raise(msg, param);
+		}
+		return matVal;
+	}
+
+	[FixedAddressValueType]
+	internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void NRdvectorToMCAD(double* param0, int param1, int param2, Elveno.aMatrix* param3);
+
+	[FixedAddressValueType]
+	internal static unsafe delegate*<void>* __onexitend_app_domain;
+
+	[FixedAddressValueType]
+	internal static uint __exit_list_size_app_domain;
+
+	internal static unsafe Elveno.Error.aj* InitLimit(Elveno.Error.aj* A_0, int lim, [MarshalAs(UnmanagedType.U1)] bool incl)
+	{
+		*(int*)A_0 = lim;
+		*(bool*)((nint)A_0 + 4) = incl;
+		return A_0;
+	}
+
+	internal static unsafe bw* InitPointerBuffer(bw* A_0, uint n)
+	{
+		uint num = ((n <= 1073741823) ? (n * 4) : uint.MaxValue);
+		*(void**)A_0 = AllocateMemory(num);
+		return A_0;
+	}
+
+	internal static unsafe void FreePointerBuffer(bw* A_0)
+	{
+		FreeMemory(*(void**)A_0);
+	}
+
+	internal static unsafe Elveno.Error.ai* InitMatrixTest(Elveno.Error.ai* A_0)
+	{
+		*(int*)A_0 = 2;
+		*(int*)((nint)A_0 + 4) = 1;
+		return A_0;
+	}
+
+	internal static unsafe Mcd.MatVal RequireMatrix(object v, uint param, string msg, Elveno.Error.ai* test)
+	{
+		MatVal result = null;
+		if (!xa(v, test, ref result))
+		{
+			AppException.Raise(msg, param);
+		}
+		return result;
+	}
+
+	internal static unsafe ushort GetOptionBits(pdeOptions* A_0)
+	{
+		return (ushort)(((uint)(*(int*)A_0) >> 0) & 0x1F);
+	}
+
+	internal static unsafe cf* BindSolver(cf* A_0, PdaeSolver1d* s, int _n)
+	{
+		*(PdaeSolver1d**)A_0 = s;
+		*(int*)((nint)A_0 + 4) = _n;
+		return A_0;
+	}
+
+	internal static unsafe cg* BindSolver(cg* A_0, PdaeSolver1d* s, int _n)
+	{
+		*(PdaeSolver1d**)A_0 = s;
+		*(int*)((nint)A_0 + 4) = _n;
+		return A_0;
+	}
+
+	internal static unsafe ci* BindSolver(ci* A_0, PdaeSolver1d* s)
+	{
+		*(PdaeSolver1d**)A_0 = s;
+		return A_0;
+	}
+
+	internal static unsafe double* Transpose(int rows, int cols, double* @in, double* @out)
+	{
+		double* source = @in;
+		double* targetColumn = @out;
+		for (int row = 0; row < rows; row++)
+		{
+			double* target = targetColumn;
+			for (int col = 0; col < cols; col++)
+			{
+				*target = source[col];
+				target += rows;
+			}
+			source += cols;
+			targetColumn++;
+		}
+		return @out;
+	}
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void MCADToNRdmatrix(double** param0, int param1, int param2, int param3, int param4, Elveno.aMatrix* param5, _MCADGetPrototypeTag* param6);
+
+	internal static unsafe void SetIdentityMass(RadauWrapperBase* A_0)
+	{
+		int num = 0;
+		int num2 = *(int*)((nint)A_0 + 696);
+		if (0 < num2)
+		{
+			int num3;
+			do
+			{
+				num3 = 0;
+				if (0 < num2)
+				{
+					Radau5Base* solver = (Radau5Base*)((nint)A_0 + 8);
+					do
+					{
+						if (num == num3 && num < *(int*)((nint)A_0 + 700))
+						{
+							RadauSetMassEntry(solver, num, num3, 1.0);
+						}
+						else
+						{
+							RadauSetMassEntry(solver, num, num3, 0.0);
+						}
+						num3++;
+					}
+					while (num3 < *(int*)((nint)A_0 + 696));
+				}
+				num++;
+				num2 = *(int*)((nint)A_0 + 696);
+			}
+			while (num < num2);
+		}
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool HasMassMatrix(RadauWrapperBase* A_0)
+	{
+		return true;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool IsWithinLimit(RadauWrapper* A_0)
+	{
+		int num;
+		if (*(int*)((nint)A_0 + 716) <= *(int*)((nint)A_0 + 720))
+		{
+			num = 1;
+		}
+		else
+		{
+			num = 0;
+		}
+		return num != 0;
+	}
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void PdaeGetFlags(PdaeSolver1d* param0, bool* param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeGetMatrixA(PdaeSolver1d* param0, double** param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeGetMatrixB(PdaeSolver1d* param0, double** param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeGetMatrixC(PdaeSolver1d* param0, double** param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeGetMatrixD(PdaeSolver1d* param0, double** param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeGetValueA(PdaeSolver1d* param0, double* param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeGetValueB(PdaeSolver1d* param0, double* param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void PdaeGetCountA(PdaeSolver1d* param0, int* param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void PdaeGetCountB(PdaeSolver1d* param0, int* param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void PdaeGetCountC(PdaeSolver1d* param0, int* param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void PdaeGetCountD(PdaeSolver1d* param0, int* param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void PdaeGetCountE(PdaeSolver1d* param0, int* param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeGetStatus(PdaeSolver1d* param0, int* param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeSolve(PdaeSolver1d* param0, double* param1, double** param2, double*** param3, int* param4, int* param5);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeSetIntA(PdaeSolver1d* param0, int param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeSetIntB(PdaeSolver1d* param0, int param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeSetIntC(PdaeSolver1d* param0, int param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeSetIntD(PdaeSolver1d* param0, int param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeSetPairA(PdaeSolver1d* param0, int param1, int param2);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeSetPairB(PdaeSolver1d* param0, int param1, int param2);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeSetIntE(PdaeSolver1d* param0, int param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeSetPairC(PdaeSolver1d* param0, int param1, int param2);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeSetIndexedReal(PdaeSolver1d* param0, int param1, double param2);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeSetRange(PdaeSolver1d* param0, int param1, int param2, int param3, int param4);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeSetRealA(PdaeSolver1d* param0, double param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeSetRealB(PdaeSolver1d* param0, double param1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	public static extern unsafe int PdaeSetRealC(PdaeSolver1d* param0, double param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeSetIntF(PdaeSolver1d* param0, int param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeSetArrayA(PdaeSolver1d* param0, double* param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeSetRealD(PdaeSolver1d* param0, double param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeSetArrayB(PdaeSolver1d* param0, double* param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeSetArrayC(PdaeSolver1d* param0, double* param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeSetArrayD(PdaeSolver1d* param0, double* param1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	public static extern unsafe int PdaeSetArrayE(PdaeSolver1d* param0, double* param1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	public static extern unsafe void PdaeSetSwitch(PdaeSolver1d* param0, [MarshalAs(UnmanagedType.U1)] bool param1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	public static extern unsafe int PdaeSetRealE(PdaeSolver1d* param0, double param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe PdaeSolver1d* PdaeConstruct(PdaeSolver1d* param0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void PdaeDestroy(PdaeSolver1d* param0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int PdaeRun(PdaeSolver1d* param0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void RadauDestroy(Radau5Base* param0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	public static extern unsafe Radau5Base* RadauConstruct(Radau5Base* param0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int RadauIntegrate(Radau5Base* param0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	public static extern unsafe int RadauSetSwitch(Radau5Base* param0, [MarshalAs(UnmanagedType.U1)] bool param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int RadauSetMassEntry(Radau5Base* param0, int param1, int param2, double param3);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	public static extern unsafe int RadauSetIndexedRealA(Radau5Base* param0, int param1, double param2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	public static extern unsafe int RadauSetRealA(Radau5Base* param0, double param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int RadauSetRealB(Radau5Base* param0, double param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int RadauSetIndexedRealB(Radau5Base* param0, int param1, double param2);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int RadauGetArray(Radau5Base* param0, double** param1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	public static extern unsafe void RadauGetCounts(Radau5Base* param0, int* param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int RadauSetArray(Radau5Base* param0, double* param1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	public static extern unsafe int RadauSetArrays(Radau5Base* param0, double* param1, double* param2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	public static extern unsafe int RadauDenseOutput(Radau5Base* param0, double param1, double** param2);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int RadauSetIntA(Radau5Base* param0, int param1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	public static extern unsafe int RadauSetRealC(Radau5Base* param0, double param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int RadauSetIndexedRealC(Radau5Base* param0, int param1, double param2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	public static extern unsafe int RadauSetIndexedRealD(Radau5Base* param0, int param1, double param2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	public static extern unsafe int RadauSetIntB(Radau5Base* param0, int param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int RadauSetIntC(Radau5Base* param0, int param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int RadauSetIntD(Radau5Base* param0, int param1);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern int _purecall();
+
+	[DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern unsafe void DeleteCriticalSection(_RTL_CRITICAL_SECTION* param0);
+
+	[DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	public static extern unsafe void InitializeCriticalSection(_RTL_CRITICAL_SECTION* param0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void lubksb(double** param0, int param1, int* param2, double* param3);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void ludcmp(Elveno.ElvenoCallContext* param0, double** param1, int param2, int* param3, double* param4);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void cblas_dgemv(int param0, int param1, int param2, int param3, double param4, double* param5, int param6, double* param7, int param8, double param9, double* param10, int param11);
+
+	[DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void EnterCriticalSection(_RTL_CRITICAL_SECTION* param0);
+
+	[DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* param0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void cblas_daxpy(int param0, double param1, double* param2, int param3, double* param4, int param5);
+
+	[DebuggerStepThrough]
+	internal static unsafe void FreeCallbackHandle(cm* A_0)
+	{
+		IntPtr intPtr = new IntPtr(*(int*)A_0);
+		((GCHandle)intPtr).Free();
+		*(int*)A_0 = 0;
+	}
+
+	internal static unsafe void ClearVector(std.cn* A_0)
+	{
+		uint num = (uint)(*(int*)((nint)A_0 + 4));
+		if (num != 0)
+		{
+			delete((void*)num);
+		}
+		*(uint*)((nint)A_0 + 4) = 0;
+		*(uint*)((nint)A_0 + 8) = 0;
+		*(uint*)((nint)A_0 + 12) = 0;
+	}
+
+	internal static unsafe uint VectorSize(std.cn* A_0)
+	{
+		uint num = (uint)(*(int*)((nint)A_0 + 4));
+		int num2;
+		if (num == 0)
+		{
+			num2 = 0;
+		}
+		else
+		{
+			num2 = (int)(*(int*)((nint)A_0 + 8) - (int)num) >> 3;
+		}
+		return (uint)num2;
+	}
+
+	internal static unsafe double* FillDoubles(std.cn* A_0, double* _Ptr, uint _Count, double* _Val)
+	{
+		uint num = _Count;
+		double* ptr = _Ptr;
+		if (0u < _Count)
+		{
+			do
+			{
+				*(double*)ptr = *(double*)_Val;
+				num--;
+				ptr++;
+			}
+			while (num > 0);
+		}
+		return (double*)((nint)_Ptr + (int)(_Count * 8u));
+	}
+
+	internal static unsafe void DeallocateDoubles(NativeRecord* A_0, double* _Ptr, uint __unnamed001)
+	{
+		delete(_Ptr);
+	}
+
+	internal static unsafe double* CopyDoubles(std.cn* A_0, double* _First, double* _Last, double* _Ptr)
+	{
+		uint num = (uint)(((nint)_Last - (nint)_First) >> 3);
+		int num2 = (int)num * 8;
+		nint num3 = num2 + (nint)_Ptr;
+		if (num > 0)
+		{
+			memmove_s(_Ptr, (uint)num2, _First, (uint)num2);
+		}
+		return (double*)num3;
+	}
+
+	internal static unsafe double* CopyDoublesBackward(double* _First, double* _Last, double* _Dest)
+	{
+		int num = (int)(((nint)_Last - (nint)_First) >> 3);
+		int num2 = num * 8;
+		double* ptr = (double*)((nint)_Dest - num2);
+		if (num > 0)
+		{
+			memmove_s((void*)ptr, (uint)num2, (void*)_First, (uint)num2);
+		}
+		return ptr;
+	}
+
+	internal static unsafe void RegisterProcessExit()
+	{
+		_atexit_m(&yq);
+	}
+
+	internal static unsafe int stspjac_(int* neq, double* t, double* y, int* ml, int* mu, double* pd, int* nrowpd)
+	{
+		return 0;
+	}
+
+	internal static unsafe double* ElementAt(Elveno.array_val* A_0, int i, int j)
+	{
+		return *(double**)((nint)A_0 + 16) + (*(int*)A_0 * j + i);
+	}
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	public static extern unsafe double contr5_(int* param0, double* param1, double* param2, int* param3);
+}

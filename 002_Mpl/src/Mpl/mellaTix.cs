@@ -1,0 +1,414 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Text;
+using Microsoft.VisualC;
+using Mpl;
+using Mpl.Run;
+using Mcd;
+
+#nullable disable
+namespace Mpl
+  {
+    internal struct Global
+    {
+      public static Encoding current;
+      public static Encoding utf8 = (Encoding) new UTF8Encoding();
+    }
+  }
+
+internal class DiffEqBase
+  {
+    public enum FuncEnum
+    {
+      SHOOTF = 5,
+      SHOOT = 4,
+      RKQS = 3,
+      BSSTEP = 2,
+      STIFBS = 1,
+      STIFF = 0,
+    }
+
+    private Function m_DerivsFunction;
+    private Function m_JacobnFunction;
+    private Function m_LoadFunction;
+    private Function m_Load1Function;
+    private Function m_Load2Function;
+    private Function m_ScoreFunction;
+    private DiffEqDelegate m_DerivsDelegate;
+    private DiffEqDelegate m_JacobnDelegate;
+    private DiffEqDelegate m_LoadDelegate;
+    private DiffEqDelegate m_Load1Delegate;
+    private DiffEqDelegate m_Load2Delegate;
+    private DiffEqDelegate m_ScoreDelegate;
+    private int mm_NvarDims;
+    private int mm_N1Dims;
+    private int mm_N2Dims;
+    private int m_ScoreReturnDims;
+    private int m_nvar;
+    private double m_x1;
+    private double m_x2;
+    public int error_param_no;
+
+    private int m_NvarDims
+    {
+      get
+      {
+        return this.mm_NvarDims;
+      }
+      set
+      {
+        this.mm_NvarDims = value;
+        Function scoreFunction;
+        Function m_JacobnFunction1 = this.m_DerivsFunction;
+        if (m_JacobnFunction1 != null)
+          this.m_DerivsDelegate = DiffEqFunc.Delegate(m_JacobnFunction1, value);
+        Function m_DerivsFunction1 = this.m_JacobnFunction;
+        if (m_DerivsFunction1 != null)
+          this.m_JacobnDelegate = DiffEqFunc.Delegate(m_DerivsFunction1, value);
+        scoreFunction = this.m_ScoreFunction;
+        if (scoreFunction == null)
+          return;
+        this.m_ScoreDelegate = DiffEqFunc.Delegate(scoreFunction, value);
+      }
+    }
+
+    private int m_N1Dims
+    {
+      get
+      {
+        return this.mm_N1Dims;
+      }
+      set
+      {
+        this.mm_N1Dims = value;
+        Function load2Function = this.m_Load2Function;
+        if (load2Function == null)
+          return;
+        this.m_Load2Delegate = DiffEqFunc.Delegate(load2Function, value);
+      }
+    }
+
+    private int m_N2Dims
+    {
+      get
+      {
+        return this.mm_N2Dims;
+      }
+      set
+      {
+        this.mm_N2Dims = value;
+        Function load1Function;
+        Function loadFunction1 = this.m_LoadFunction;
+        if (loadFunction1 != null)
+          this.m_LoadDelegate = DiffEqFunc.Delegate(loadFunction1, value);
+        load1Function = this.m_Load1Function;
+        if (load1Function == null)
+          return;
+        this.m_Load1Delegate = DiffEqFunc.Delegate(load1Function, value);
+      }
+    }
+
+    public DiffEqBase(
+      Function DerivsFunction,
+      Function JacobnFunction,
+      Function LoadFunction,
+      Function Load1Function,
+      Function Load2Function,
+      Function ScoreFunction)
+    {
+      this.m_DerivsFunction = DerivsFunction;
+      this.m_JacobnFunction = JacobnFunction;
+      this.m_LoadFunction = LoadFunction;
+      this.m_Load1Function = Load1Function;
+      this.m_Load2Function = Load2Function;
+      this.m_ScoreFunction = ScoreFunction;
+      this.mm_NvarDims = -1;
+      this.mm_N1Dims = -1;
+      this.mm_N2Dims = -1;
+      this.m_ScoreReturnDims = -1;
+      this.m_nvar = -1;
+      this.m_x1 = -1.0;
+      this.m_x2 = -1.0;
+      this.error_param_no = 0;
+    }
+  }
+
+  internal class ODEFuncWrap
+  {
+    public Function m_M;
+    public Function m_f;
+    public Function m_jac;
+    public NumVal m_t;
+    public double[] m_rarr;
+    public double[] m_rarr2;
+    public MatVal m_y;
+    public MatVal m_dydt;
+    public MatVal m_MM;
+
+    public object invoke(Function func)
+    {
+      return func.Call((object) this.m_t, (object) this.m_y);
+    }
+
+    public object invokeM()
+    {
+      return this.m_jac.Call((object) this.m_t, (object) this.m_y, (object) this.m_dydt);
+    }
+
+    public void reset()
+    {
+      this.m_M = (Function) null;
+      this.m_f = (Function) null;
+      this.m_jac = (Function) null;
+      this.m_t = (NumVal) null;
+      this.m_rarr = (double[]) null;
+      this.m_rarr2 = (double[]) null;
+      this.m_y = (MatVal) null;
+      this.m_dydt = (MatVal) null;
+      this.m_MM = (MatVal) null;
+    }
+  }
+
+  namespace Elveno
+  {
+    public partial struct DiffEq
+    {
+      public static object _dlsoda(
+        double tout,
+        object y,
+        object t,
+        object rtol,
+        object atol,
+        Function fcn)
+      {
+        object[] optional = new object[1]
+        {
+          (object) new NumVal(tout)
+        };
+        return dlsoda(y, t, rtol, atol, fcn, optional);
+      }
+
+      public static object adams(
+        object y,
+        object t,
+        object h,
+        object tol,
+        Function derivs,
+        object a)
+      {
+        return Module1.xc(y, t, h, tol, derivs, (Function) null, a, 0);
+      }
+
+      public static object odepackM(
+        object y,
+        object t,
+        object h,
+        object tol,
+        object mflag,
+        Function derivs,
+        Function jacobn,
+        object a)
+      {
+        return Module1.odepackmj(y, t, h, tol, mflag, derivs, jacobn, (Function) null, a);
+      }
+
+      public static object odepackMJ(
+        object y,
+        object t,
+        object h,
+        object tol,
+        object mflag,
+        Function derivs,
+        Function jacobn,
+        Function jacobnm,
+        object a)
+      {
+        return Module1.odepackmj(y, t, h, tol, mflag, derivs, jacobn, jacobnm, a);
+      }
+
+      public static object pdeinterp(object x1, object x2, object y1, object y2, object grid, object x, object y)
+      {
+        double rp1 = ((NumVal) x).Data.rp;
+        double rp2 = ((NumVal) y).Data.rp;
+        double rp3 = ((NumVal) x1).Data.rp;
+        double rp4 = ((NumVal) x2).Data.rp;
+        double rp5 = ((NumVal) y2).Data.rp;
+        double rp6 = ((NumVal) y1).Data.rp;
+        MatVal matVal = (MatVal) grid;
+        int num1 = matVal.Rows - 1;
+        int num2 = matVal.Cols - 1;
+        double num3 = (rp4 - rp3) / (double) num1;
+        double num4 = (rp5 - rp6) / (double) num2;
+        double num5 = (rp1 - rp3) / num3;
+        int num6 = (int) num5;
+        int num7 = num1 - 1;
+        int index1;
+        if (num6 < 0)
+        {
+          index1 = 0;
+        }
+        else
+        {
+          if (num6 > num7)
+            num6 = num7;
+          index1 = num6;
+        }
+        double num8 = (rp2 - rp6) / num4;
+        int num9 = (int) num8;
+        int num10 = num2 - 1;
+        int index2;
+        if (num9 < 0)
+        {
+          index2 = 0;
+        }
+        else
+        {
+          if (num9 > num10)
+            num9 = num10;
+          index2 = num9;
+        }
+        int num11 = index1 + 1;
+        int num12 = index2 + 1;
+        double num13 = num5 - (double) index1;
+        double num14 = num8 - (double) index2;
+        double num15 = 1.0 - num14;
+        double num16 = 1.0 - num13;
+        return (object) new NumVal(matVal.m_rarr[matVal.Anr * num12 + matVal.m_offset + index1] * (num16 * num14) + (matVal.m_rarr[matVal.Anr * num12 + matVal.m_offset + num11] * (num14 * num13) + (matVal.m_rarr[matVal.Anr * index2 + matVal.m_offset + num11] * (num15 * num13) + matVal.m_rarr[matVal.Anr * index2 + matVal.m_offset + index1] * (num16 * num15))));
+      }
+    }
+  }
+
+  internal partial class DiffEqFunc
+  {
+    private Function m_f;
+    private MatVal m_mat;
+    private double[] m_vec;
+    private NumVal m_num;
+    private int m_siz;
+
+    private unsafe DiffEqFunc(Function f, int vcount)
+    {
+      this.m_f = f;
+      this.m_siz = vcount * 8;
+      MatVal matVal = new MatVal(vcount);
+      this.m_mat = matVal;
+      this.m_vec = matVal.m_rarr;
+      this.m_num = new NumVal();
+    }
+
+    public static unsafe DiffEqDelegate Delegate(Function f, int vcount)
+    {
+      return new DiffEqFunc(f, vcount).Invoke;
+    }
+  }
+
+  internal partial class eval_bc
+  {
+    private Function m_bfunc_left;
+    private Function m_bfunc_right;
+    private NumVal m_arg1;
+    private MatVal m_arg2;
+    private double[] m_vec;
+    private int m_len;
+
+    private unsafe eval_bc(Function left, Function right)
+    {
+      this.m_bfunc_left = left;
+      this.m_bfunc_right = right;
+      this.m_len = -1;
+      this.m_arg1 = new NumVal();
+    }
+
+    public static unsafe bc_delegate dirichlet(Function left, Function right)
+    {
+      return new eval_bc(left, right).eval_dirichlet_bc;
+    }
+
+    public static unsafe bc_delegate neumann(Function left, Function right)
+    {
+      return new eval_bc(left, right).eval_neumann_bc;
+    }
+  }
+
+  internal partial class eval_rhs
+  {
+    private Function m_func;
+    private bool m_2ndOrderExists;
+    private NumVal m_arg0;
+    private NumVal m_arg1;
+    private MatVal m_arg2;
+    private double[] m_vec2;
+    private MatVal m_arg3;
+    private double[] m_vec3;
+    private MatVal m_arg4;
+    private double[] m_vec4;
+    private MatVal m_arg5;
+    private double[] m_vec5;
+    private int m_npdae;
+    private int m_ncodae;
+
+    private unsafe eval_rhs(Function pfunc, [MarshalAs(UnmanagedType.U1)] bool exists_2_order)
+    {
+      this.m_func = pfunc;
+      this.m_2ndOrderExists = exists_2_order;
+      this.m_arg0 = new NumVal();
+      this.m_arg1 = new NumVal();
+      this.m_npdae = -1;
+      this.m_ncodae = -1;
+    }
+
+    public static unsafe bc_delegate pdae(
+      Function func,
+      [MarshalAs(UnmanagedType.U1)] bool exists_2_order)
+    {
+      return new eval_rhs(func, exists_2_order).eval_rhs_pdae;
+    }
+
+    public static unsafe bc_delegate codae(
+      Function func,
+      [MarshalAs(UnmanagedType.U1)] bool exists_2_order)
+    {
+      return new eval_rhs(func, exists_2_order).eval_rhs_codae;
+    }
+  }
+
+namespace std
+{
+  [NativeCppClass]
+  [DebugInfoInPDB]
+  [MiscellaneousBits(64)]
+  [StructLayout(LayoutKind.Sequential, Size = 28)]
+  internal struct NativeBuffer
+  {
+    [SpecialName]
+    public static unsafe void CopyTo(NativeBuffer* source, NativeBuffer* destination)
+    {
+      Module1.zb(source, destination);
+    }
+
+    [SpecialName]
+    public static unsafe void Release(NativeBuffer* buffer)
+    {
+      Module1.zc(buffer);
+    }
+  }
+}
+
+namespace std
+{
+  [NativeCppClass]
+  [DebugInfoInPDB]
+  [MiscellaneousBits(64)]
+  internal struct NativeRecord
+  {
+    [SpecialName]
+    public static unsafe void Relocate(NativeRecord* source, NativeRecord* destination)
+    {
+    }
+  }
+}
+
+internal unsafe delegate object DiffEqDelegate(double x, double* values);
+
+internal unsafe delegate void bc_delegate(PdaeSolver1d* solver);

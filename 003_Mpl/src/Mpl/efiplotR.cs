@@ -1,0 +1,216 @@
+using System;
+using System.Text;
+using Microsoft.VisualC;
+using Mcd;
+using Mpl;
+using Mpl.Run;
+namespace Mpl {
+    struct Global {
+        public static System.Text.Encoding current;
+        public static Encoding Utf8Encoding = new System.Text.UTF8Encoding();
+    }
+}
+namespace Elveno {
+    public struct Plot {
+        public static Object maketrace(int kind, Object argument, Function lambdaX, Function lambdaY, int tagX, int tagY) { Object[] trace = new Object[6]; trace[0] = (Object)kind; trace[1] = (Object)argument; trace[2] = (Object)lambdaX; trace[3] = (Object)lambdaY; trace[4] = (Object)tagX; trace[5] = (Object)tagY; return (Object)trace; }
+        public static double scale_factor(String signature) { Mcd.Type.Product product; object parsed = Mcd.Type.Parse(signature); double factor;  product = parsed as Mcd.Type.Product; if ((object)product != null && !product.IsDimensionless) { factor = Mcd.RuntimeOptions.the_unit_system.Normalize(product).Magnitude; } else { factor = 1.0; }  return factor; }
+        public static  double[] scale_factors(String signature) { Mcd.Type.Product first, second; object parsed; double[] factors;  parsed = Mcd.Type.Parse(signature); double firstFactor, secondFactor;  Mcd.Type.Application application = (parsed as Mcd.Type.Application); factors= new double[2]; first = application.Operands[0] as Mcd.Type.Product; if ((object)first != null && !first.IsDimensionless) { firstFactor = Mcd.RuntimeOptions.the_unit_system.Normalize(first).Magnitude; } else { firstFactor = 1.0; }  factors[0] = firstFactor;  second = application.Operands[1] as Mcd.Type.Product; if ((object)second != null && !second.IsDimensionless) { secondFactor = Mcd.RuntimeOptions.the_unit_system.Normalize(second).Magnitude; } else { secondFactor = 1.0; }  factors[1] = secondFactor;  return factors; }
+    }
+}
+abstract internal partial class TraceInfo {
+    public abstract VectorTrace castToVector();
+    public abstract RangeTrace castToRange();
+    public abstract QuickTrace castToQuick();
+    protected Object[] theinfo;
+    protected uint count;
+    protected Function lambdaX;
+    protected Function lambdaY;
+    protected int tagX;
+    protected int tagY;
+    public uint size() { return count; }
+    public Function LambdaX() { return lambdaX; }
+    public Function LambdaY() { return lambdaY; }
+    public int TagX() { return tagX; }
+    public int TagY() { return tagY; }
+    public static NumVal vNegMarker = new NumVal(-2e307);
+}
+internal class VectorTrace : TraceInfo {
+    public override VectorTrace castToVector() { return this; }
+    public override RangeTrace castToRange() { return null; }
+    public override QuickTrace castToQuick() { return null; }
+    public Object  GetArgument() { return theinfo[1]; }
+}
+internal class RangeTrace : TraceInfo {
+    public class MultiRangeIter{
+        private class RangeIter {
+            public Range range;
+            public int step;
+            public RangeIter(Range r)
+            {
+                range = r;
+                step = 0;
+            }
+            public bool next()
+            {
+                int nextStep;
+                nextStep = step + 1;
+                step = nextStep;
+                return nextStep < (range.Field3);
+            }
+            public void reset()
+            {
+                step = 0;
+            }
+            public int size()
+            {
+                return range.Field3;
+            }
+            public double value()
+            {
+                Range current;
+                current = range;
+                return ((step * (current.Field2)) + (current.Field1));
+            }
+        }
+        private RangeIter[] ranges;
+        public MultiRangeIter(Object[]  ranges){
+            RangeIter[]  iters;
+
+            iters= new RangeIter[ranges.Length];
+            this.ranges = iters;
+            if (0 < iters.Length)
+            {
+                int index;
+                index = 0;
+                do
+                {
+                    Range range;
+                    range = ranges[index] as Range;
+                    this.ranges[index] = new RangeIter(range);
+                    index = index + 1;
+                }
+                while (index < this.ranges.Length);
+            }
+        }
+
+        public Boolean next ( )
+            {
+            for (int index = ranges.Length - 1;
+                index >= 0; index = index - 1)
+            {
+                if (ranges[index].next() == true)
+                    return true;
+                ranges[index].reset();
+            }
+            return false;
+        }
+
+        public void reset( )
+            {
+            RangeIter[]  iters;
+            int index;
+            iters = ranges;
+            index = 0;
+            if (0 < iters.Length)
+            {
+                do
+                {
+                    iters[index].reset();
+                    index = index + 1;
+                    iters = ranges;
+                }
+                while (index < iters.Length);
+            }
+        }
+
+        public int size( )
+            {
+            int total, index;
+            RangeIter[]  iters;
+            total = 1;
+            index = 0;
+            for (iters = ranges; 0 < iters.Length; )
+            {
+                total = iters[index].size() * total;
+                index = index + 1;
+                iters = ranges;
+                if (index >= iters.Length)
+                    break;
+            }
+            return total;
+        }
+
+        public Object[]  value( )
+            {
+            Object[]  values;
+            RangeIter[]  iters;
+            int index;
+            iters = ranges;
+            values= new Object[iters.Length];
+            index = 0;
+            if (0 < iters.Length)
+            {
+                do
+                {
+                    values[index] = new NumVal(iters[index].value());
+                    index = index + 1;
+                    iters = ranges;
+                }
+                while (index < iters.Length);
+            }
+            return values;
+        }
+    }
+    protected MultiRangeIter iter;
+
+    public RangeTrace(Object[] v
+    ) : base(v) { MultiRangeIter multi = new MultiRangeIter(v[1] as Object[]); iter = multi; count = (uint)multi.size(); }
+
+    public override VectorTrace castToVector() { return null; }
+
+    public override RangeTrace castToRange() { return this; }
+
+    public override QuickTrace castToQuick() { return null; }
+
+    public MultiRangeIter iterator() { return iter; }
+
+}
+internal class QuickTrace : TraceInfo {
+    public const uint QUICK_PLOT_POINTS = (uint)1001;
+
+    public QuickTrace(Object[] v
+    ) : base(v) { count = QUICK_PLOT_POINTS; }
+
+    public String Name() { return theinfo[1] as String; }
+
+    public override QuickTrace castToQuick() { return this; }
+
+    public override VectorTrace castToVector() { return null; }
+
+    public override RangeTrace castToRange() { return null; }
+
+}
+internal partial class  PlotInfo {
+    public const uint MAX_PLOT_POINTS = (uint)500000;
+    public TraceInfo[] traces;
+    public unsafe PlotInfo( Object[]  traces, PlotOptions * options) {
+        uint index, total;
+        total= (uint)traces.Length;
+        this.traces= new TraceInfo[total];	index = 0;
+        if (0 < total)
+        {
+            do
+            {
+                this.traces[index] = MakeTrace(traces[index], options);
+                index = index + 1;
+            }
+            while (index < total);
+        }
+        
+    }
+
+    public  uint NumTraces( ) { return (uint)traces.Length; }
+
+    public  uint NumPoints( ) { uint index; uint points; TraceInfo[] list; points = 0;  index = 0;  for (list = traces; index < list.Length; ) { if (points > 500000) break;  if (list[index] != null) points += list[index].size();  index = index + 1;  list = traces;  if (index >= list.Length) break; } return points; }
+
+}

@@ -1,0 +1,33 @@
+using System.Collections;
+using System.Runtime.InteropServices;
+
+namespace Engine
+{
+    public class Notify : FunctionBase
+    {
+        private ArrayList m_hwnds = new ArrayList();
+        private uint m_threadId = GetCurrentThreadId();
+
+        [DllImport("kernel32.dll")]
+        private static extern uint GetCurrentThreadId();
+
+        public Notify()
+        {
+        }
+
+        // add window to notification list
+        public void Add(int hwnd)
+        {
+            if (!m_hwnds.Contains(hwnd))
+            {
+                m_hwnds.Add(hwnd);
+            }
+        }
+
+        // remove window from notification list
+        public void Remove(int hwnd)
+        {
+            if (m_hwnds.Contains(hwnd)) m_hwnds.Remove(hwnd);
+        }
+    }
+}

@@ -1,0 +1,7 @@
+/*
+ * Parameterless delegate for plain notification events.
+ */
+namespace VALBEZA.XmcdDiff
+{
+    public delegate void NoArgsEventHandler();
+}

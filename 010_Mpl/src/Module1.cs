@@ -1,0 +1,117 @@
+using Mcd;
+using Mpl.Run;
+using System;
+using System.Collections;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+	internal static MatVal Pack3Array(double[] X, double[] Y, double[] Z, int rows, int cols)
+	{
+		MatVal matVal;
+		MatVal matVal2;
+		MatVal matVal3;
+		MatVal matVal4;
+		MatVal result = new MatVal(X, null, rows, cols, rows);
+		matVal2 = new MatVal(Y, null, rows, cols, rows);
+		matVal3 = new MatVal(Z, null, rows, cols, rows);
+		matVal = new MatVal(3);
+		matVal.set___n6b86b273ff34fce19d6b804e(0, result);
+		matVal.set___n6b86b273ff34fce19d6b804e(1, matVal2);
+		matVal.set___n6b86b273ff34fce19d6b804e(2, matVal3);
+		matVal4 = new MatVal(1);
+		matVal4.mcd_set_1(0, matVal);
+		return matVal4;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool TryGetInt(object v, int* ret)
+	{
+		NumVal numVal = v as NumVal;
+		if (numVal == null)
+		{
+			return false;
+		}
+		if (numVal.Data.ip != 0.0)
+		{
+			return false;
+		}
+		if (ClassifyDouble(numVal.Data.rp) != 0)
+		{
+			return false;
+		}
+		if (ret != null)
+		{
+			*ret = NumVal.asInt(v);
+		}
+		return true;
+	}
+
+	internal static int ClassifyDouble(double v)
+	{
+		if (v > 2147483647.0)
+		{
+			return 2;
+		}
+		if (v < -2147483648.0)
+		{
+			return 3;
+		}
+		if ((int)Math.Floor(Math.Abs(v)) == 0 && v != 0.0)
+		{
+			return 1;
+		}
+		if (Math.Abs(v - Math.Floor(v + 0.1)) > 1E-10)
+		{
+			return 1;
+		}
+		return 0;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool TryGetReal(object v, double* ret)
+	{
+		NumVal numVal = v as NumVal;
+		if (numVal == null)
+		{
+			return false;
+		}
+		if (numVal.IsReal == 0)
+		{
+			return false;
+		}
+		if (double.IsNaN(numVal.Data.rp))
+		{
+			return false;
+		}
+		if (ret != null)
+		{
+			*ret = numVal.asReal();
+		}
+		return true;
+	}
+
+	internal static Function Fmap(short fmap)
+	{
+		switch (fmap)
+		{
+		case 1:
+			return ElvenoGraphicsLoader.SphereToXyz;
+		case 2:
+			return ElvenoGraphicsLoader.CylinderToXyz;
+		default:
+			return null;
+		}
+	}
+
+	internal unsafe static object[] ProcessSurfaceList(object executive, object[] inputs, short* surface)
+	{
+		int i;
+		ArrayList arrayList = new ArrayList(inputs.Length);
+		for (i = 0; i < inputs.Length; i = i + 1)
+		{
+			ProcessSurface(executive, inputs[i], surface, arrayList);
+		}
+		return (object[])arrayList.ToArray();
+	}
+}
