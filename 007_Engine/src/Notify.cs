@@ -6,10 +6,7 @@ namespace Engine
     public class Notify : FunctionBase
     {
         private ArrayList m_hwnds = new ArrayList();
-        private uint m_threadId = GetCurrentThreadId();
-
-        [DllImport("kernel32.dll")]
-        private static extern uint GetCurrentThreadId();
+        private uint m_threadId = (uint)System.Environment.CurrentManagedThreadId;
 
         public Notify()
         {
