@@ -218,8 +218,6 @@ namespace efiio_csharp
                     }
 
                     m_Dimension = d;
-                    m_Width = m_Right - m_Left + 1;
-                    m_Height = m_Bottom - m_Top + 1;
 
                     if (m_Left > m_Right)
                     {
@@ -232,6 +230,9 @@ namespace efiio_csharp
                         this.swap<int>(ref m_Top, ref m_Bottom);
                         this.swap<string>(ref top, ref bottom);
                     }
+
+                    m_Width = m_Right - m_Left + 1;
+                    m_Height = m_Bottom - m_Top + 1;
                 }
             }
         }

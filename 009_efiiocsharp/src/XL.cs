@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Xml;
 using System.IO.Packaging;
 using System.Globalization;
-using Mcd = csmatrix;
 
 using System.Resources;
 using System.IO.IsolatedStorage;
@@ -75,6 +74,7 @@ namespace efiio_csharp {
           int i = -1;
           for (XmlNode siNode = context.stringTableNode.FirstChild; siNode != null; siNode = siNode.NextSibling) {
             context.sharedStrings_IntToString[i += 1] = siNode.InnerText;
+            context.sharedStrings_StringToInt[siNode.InnerText] = i;
           }
 
           try {
@@ -95,13 +95,14 @@ namespace efiio_csharp {
         AppException.Raise("GetSharedStringId called when s_UseSharedStrings is false.");
       }
 
+      LoadStringDocIfNeeded(context);
       context.sharedStringRunningTotalCount += 1;
 
       if (context.sharedStrings_StringToInt.ContainsKey(s)) {
         return context.sharedStrings_StringToInt[s];
       }
 
-      int stringCount = context.sharedStrings_StringToInt.Count;
+      int stringCount = context.sharedStrings_IntToString.Count;
       context.sharedStrings_StringToInt[s] = stringCount;
       context.sharedStrings_IntToString[stringCount] = s;
       return stringCount;
@@ -598,7 +599,7 @@ namespace efiio_csharp {
         context.stringTableNode.RemoveAll();
 
         // set the unique attribute
-        XmlAttribute countAttr = context.stringDoc.CreateAttribute("unique");
+        XmlAttribute countAttr = context.stringDoc.CreateAttribute("uniqueCount");
         int count = context.sharedStrings_IntToString.Count;
         countAttr.Value = count.ToString();
         context.stringTableNode.Attributes.Append(countAttr);
