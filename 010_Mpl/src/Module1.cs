@@ -114,4 +114,32 @@ internal partial class Module1
 		}
 		return (object[])arrayList.ToArray();
 	}
+
+	// One surface: a matrix of heights Z over its row and column numbers, or a nested {X, Y, Z} of
+	// same-sized matrices. Each point (a 3-vector) goes through the coordinate map *surface selects, if
+	// any; the packed grids join the list.
+	internal unsafe static void ProcessSurface(object executive, object input, short* surface, ArrayList list)
+	{
+		MatVal m = (MatVal)input;
+		MatVal[] xyz = m.get(0) is MatVal ? new[] { (MatVal)m.get(0), (MatVal)m.get(1), (MatVal)m.get(2) } : new[] { null, null, m };
+		int rows = xyz[2].Rows, cols = xyz[2].Cols;
+		double[][] grid = { new double[rows * cols], new double[rows * cols], new double[rows * cols] };
+		Function map = Fmap(*surface);
+		for (int k = 0; k < rows * cols; k++)
+		{
+			double[] p = { k % rows, k / rows, double.NaN };
+			for (int i = 0; i < 3; i++)
+			{
+				double v = double.NaN;
+				if (xyz[i] != null) p[i] = TryGetReal(xyz[i].get(k % rows, k / rows), &v) ? v : double.NaN;
+			}
+			if (map != null)
+			{
+				MatVal q = (MatVal)map.Apply1(new MatVal(p));
+				p = new[] { q.get_real(0), q.get_real(1), q.get_real(2) };
+			}
+			for (int i = 0; i < 3; i++) grid[i][k] = p[i];
+		}
+		list.Add(Pack3Array(grid[0], grid[1], grid[2], rows, cols));
+	}
 }

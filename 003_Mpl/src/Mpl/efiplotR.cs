@@ -38,6 +38,7 @@ internal class VectorTrace : TraceInfo {
     public override VectorTrace castToVector() { return this; }
     public override RangeTrace castToRange() { return null; }
     public override QuickTrace castToQuick() { return null; }
+    public VectorTrace(Object[] v) : base(v) { MatVal data = (MatVal)v[1]; count = (uint)(data.Rows * data.Cols); }
     public Object  GetArgument() { return theinfo[1]; }
 }
 internal class RangeTrace : TraceInfo {
