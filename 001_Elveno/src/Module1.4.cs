@@ -8,7 +8,7 @@
 /// raises "must be a scalar or a vector", and some mixed number-and-matrix pairings also require a
 /// single-column matrix and raise "must be vector" otherwise.
 /// </summary>
-internal class Module1
+internal partial class Module1
 {
     /// <summary>
     /// Applies one of gv, gx, gw or gy to every cell of source with the same arg, choosing the
