@@ -119,7 +119,7 @@ internal sealed class OdeSystem
 		}
 		for (double[] k2 = new double[n]; t != tout;)
 		{
-			double s = Step(t, tout, h), e = 0;
+			double s = Step(t, tout, h);
 			Matrix<double> a = mass == null ? Matrix<double>.Build.DenseIdentity(n) : mass(t, y);
 			double t0 = t;
 			Matrix<double> j = jac != null ? jac(t, y) : Diff(v => f(t0, v), y);
