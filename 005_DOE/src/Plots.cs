@@ -114,7 +114,7 @@ namespace DOE {
         }
 
         public MatVal GraphEffects(MatVal Data) {
-            MatVal effects = Data.SubMatrix(1, (uint)(Data.Rows), 1, 2);
+            MatVal effects = Data.SubMatrix(1, (uint)(Data.Rows), 1, 3);
             int n = effects.Rows * 3;
             double[] xv = new double[n];
             double[] yv = new double[n];

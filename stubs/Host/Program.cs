@@ -60,6 +60,7 @@ static class Program
 			{
 				if (i < values.Length) ok = Convert(values[i], ps[i].ParameterType, out call[i]);
 				else if (ps[i].HasDefaultValue) call[i] = ps[i].DefaultValue;
+				else if (ps[i].ParameterType == typeof(object)) call[i] = null; // an omitted optional argument
 				else if (ps[i].GetCustomAttribute<ParamArrayAttribute>() != null) call[i] = Array.CreateInstance(ps[i].ParameterType.GetElementType(), 0);
 				else ok = false;
 			}

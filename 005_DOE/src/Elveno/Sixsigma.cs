@@ -180,8 +180,8 @@ namespace Elveno
                 if (gen_.Equals(""))
                     AppException.Raise("invalid argument", 1);
                 mat _ff; //full fact design matrix
-                FractFact ff = new FractFact(gen_);
-                ff.getDesignMatrix(out _ff);
+                FractFact f = new FractFact(gen_);
+                f.getDesignMatrix(out _ff);
                 return _ff;
             }
             int nfactors = (int)Utl.as_pint(arg1, 1, "must be positive integer or string");
