@@ -164,7 +164,7 @@ namespace DOE
             if (m_sse < 0)
                 AppException.Raise("Anova can not be computed. Unsupported design or insufficient resolution", (uint)SERROR.CalculationNotPossible);
 
-            for (int i = 1; i < m_T.Rows - 2; i++)
+            for (int i = 1; i < m_T.Rows - (m_nblocks > 1 ? 3 : 2); i++)
             {
                 double msbi = (m_T[i, 3] as NumVal).Data.rp;
                 double dfi = (m_T[i, 2] as NumVal).Data.rp;
@@ -483,7 +483,7 @@ namespace DOE
             double sum = 0;
             for (int i = 0; i < m_nblocks; i++)
             {
-                sum = (m_blockmean[i] - m_gavg) * (m_blockmean[i] - m_gavg);
+                sum += (m_blockmean[i] - m_gavg) * (m_blockmean[i] - m_gavg);
             }
             m_blocks_ssb *= sum;
             m_blocks_msb = m_blocks_ssb / m_blocks_df;

@@ -507,6 +507,7 @@ namespace DOE
                 }
                 avg = avg / ((int)ndp);
                 ret.set___n6b86b273ff34fce19d6b804e(xlate[(int)duplist[0]], avg);
+                crossed[(int)duplist[0]] = true;
             }
             for (int i = 0; i < Yij.Rows; i++)
             {

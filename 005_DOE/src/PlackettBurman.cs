@@ -42,6 +42,22 @@ namespace DOE
                 special_28();
                 return m_pb28;
             }
+            if (m_nruns == 40)
+            {
+                // the 20-run design doubled: [H20 H20; H20 -H20] without its constant column
+                double[,] h = new PlackettBurman(20).getDesignMatrix();
+                double[,] pb40 = new double[40, 39];
+                for (int i = 0; i < 40; i++)
+                {
+                    pb40[i, 19] = i < 20 ? 1 : -1;
+                    for (int j = 0; j < 19; j++)
+                    {
+                        pb40[i, j] = h[i % 20, j];
+                        pb40[i, j + 20] = pb40[i, 19] * h[i % 20, j];
+                    }
+                }
+                return pb40;
+            }
 
             int[] vec = m_genvecs[m_nruns];
             double[,] pb = new double[m_nruns, m_nfacts];
@@ -85,9 +101,6 @@ namespace DOE
 
             gvec = new int[] { -1, 1, -1, 1, 1, 1, -1, -1, -1, 1, 1, 1, 1, 1, -1, 1, 1, 1, -1, -1, 1, -1, -1, -1, -1, 1, -1, 1, -1, 1, 1, -1, -1, 1, -1 };
             m_genvecs.Add(36, gvec); //8
-
-            gvec = new int[] { 1, 1, -1, -1, 1, 1, 1, 1, -1, 1, -1, 1, -1, -1, -1, -1, 1, 1, -1, -1, 1, 1, -1, -1, 1, 1, 1, 1, -1, 1, -1, 1, -1, -1, -1, -1, 1, 1, -1 };
-            m_genvecs.Add(40, gvec); //9
 
             gvec = new int[] { 1, 1, -1, -1, 1, -1, 1, -1, -1, 1, 1, 1, -1, 1, 1, 1, 1, 1, -1, -1, -1, 1, -1, 1, 1, 1, -1, -1, -1, -1, -1, 1, -1, -1, -1, 1, 1, -1, 1, -1, 1, 1, -1 };
             m_genvecs.Add(44, gvec); //10

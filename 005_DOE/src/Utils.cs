@@ -357,12 +357,14 @@ namespace DOE
             return ((n == 0) ? 1 : recProduct(1, n));
         }
 
-        // combination equation :  n! / (n-k)!k!
+        // combination equation :  n! / (n-k)!k!, built up one factor at a time
         // Restrictions : n > 0 and k <= n
         public static int combination(int n, int k)
         {
             if (k <= 0 || k > n) throw new ArgumentOutOfRangeException("k");
-            return factorial(n) / (factorial(n - k) * factorial(k));
+            long c = 1;
+            for (int i = 1; i <= k; i++) c = c * (n - k + i) / i;
+            return (int)c;
         }
 
         // gets the indices out of the gen. Basically we go from string to character and then map the characters to integers.

@@ -208,10 +208,10 @@ namespace DOE {
 				bf[f] = m_utils.icharMap[f];
 			}
 			Combinations cc = new Combinations(bf.GetEnumerator());
-			int idxh = 1;
+			int idxh = 1, round = 0;
 			string[] vcc;
 			while (idxh < m_q) {
-				cc.k = m_nfacts - m_q - idxh;
+				cc.k = m_nfacts - m_q - ++round;
 				cc.Reset();
 				while (cc.MoveNext() && (idxh < m_q)) {
 					vcc = (string[])cc.Current;
@@ -269,13 +269,14 @@ namespace DOE {
 				m_defRel = getDefiningRelation();
 			}
 			foreach(string defrel in m_defRel) {
-				if (m_sdefRel.ContainsKey(defrel.Length)) {
-					List<string> lsc = m_sdefRel[defrel.Length];
+				int len = defrel.TrimStart('-').Length;
+				if (m_sdefRel.ContainsKey(len)) {
+					List<string> lsc = m_sdefRel[len];
 					lsc.Add(defrel);
 				} else {
 					List<string> lsc = new List<string>();
 					lsc.Add(defrel);
-					m_sdefRel[defrel.Length] = lsc;
+					m_sdefRel[len] = lsc;
 				}
 			}
 			for (int f = 2; f < m_sdefRel.Count; f++) {
@@ -425,7 +426,7 @@ namespace DOE {
 				if(aw != "") {
 					if(order > 0) {
 						// check multiplicity of the aliased effect
-						if (aw.Length != order) {
+						if (aw.TrimStart('-').Length != order) {
 							continue;
 						} else {
 							if (aliases.Contains(aw)) {

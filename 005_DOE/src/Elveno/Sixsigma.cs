@@ -285,7 +285,7 @@ namespace Elveno
             else if (arg3 is NumVal)
                 res = (int)Utl.as_pint(arg3, 3);
             else
-                AppException.Raise("invalid argument", 2);
+                AppException.Raise("invalid argument", 3);
             str gen_ = (arg1 as str);
             if (gen_.Equals(""))
                 AppException.Raise("invalid argument", 1);
@@ -678,7 +678,7 @@ namespace Elveno
             if (effect.HasImag)
                 AppException.Raise("must be real", 1);
             if (effect.Cols != 2)
-                AppException.Raise("must be matrix of 2 columns", 2);
+                AppException.Raise("must be matrix of 2 columns", 1);
             Utl.as_rmatrix(effect.Column(1), 1, "values in 2nd column must be positive");
             Plots plot = new Plots();
             return plot.ParetoPlot(effect);
