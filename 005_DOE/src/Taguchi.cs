@@ -1,7 +1,7 @@
 /*
  * Taguchi orthogonal arrays. Taguchi(d, i): i factors at d levels (d = 2, 3, 4 or 5) in the
- * smallest array L(d^n) with at least i columns and at most 81 runs (L4, L8, L16, L32, L64, L9,
- * L27, L81, L16(4^5), L64(4^21), L25). Column c of L(d^n) holds the sum over GF(d) of c_k * x_k,
+ * smallest array L(d^n) with at least i columns and at most 81 runs, up to 52 factors (L4, L8,
+ * L16, L32, L64, L9, L27, L81, L16(4^5), L64(4^21), L25). Column c of L(d^n) holds the sum over GF(d) of c_k * x_k,
  * where x is the run in base d (first digit slowest) and c a non-zero vector whose last non-zero
  * entry is 1, so the first columns are the base factors and their interactions in standard order.
  * Taguchi(d2, d3, i2, i3): i2 factors at d2 levels and i3 at d3 levels; the mixed arrays are
@@ -27,7 +27,7 @@ namespace DOE
             int n = 2;
             while (((int)Math.Pow(d, n) - 1) / (d - 1) < i)
                 n++;
-            if (Math.Pow(d, n) > 81)
+            if (Math.Pow(d, n) > 81 || i > 52)
                 AppException.Raise("too many factors", 2);
             m_nruns = (int)Math.Pow(d, n);
             m_nfacts = i;
