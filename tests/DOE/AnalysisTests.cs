@@ -113,6 +113,10 @@ namespace Tests.DOE
 			// a user model: the same coefficients from the term string and from the power matrix
 			Near(new[] { 1, 1.0 }, H.Col(Sixsigma.Polyfitc(1e-6, H.M("0;1;2;3;4"), H.M("1;2;5;10;17"), "AA", null), 1), 1e-9);
 			Near(new[] { 1, 1.0 }, H.Col(Sixsigma.Polyfitc(1e-6, H.M("0;1;2;3;4"), H.M("1;2;5;10;17"), H.M("1,0;1,2"), null), 1), 1e-9);
+			// AA and BB alike: the normal matrix is singular, so only the coefficients are given
+			t = Sixsigma.Polyfitc(1e-6, X, Y, H.N(2), null);
+			Near(new[] { 1, 1.975, 3.025, -0.125, 0.0125, 0.0125 }, H.Col(t, 1), 1e-9);
+			Assert.IsNaN(t.get_real(2, 2));
 			H.Raises("invalid term", 3, () => Sixsigma.Polyfitc(1e-6, X, Y, "AC", null));
 			H.Raises("must have same number of runs", 2, () => Sixsigma.Polyfitc(1e-6, X, H.M("1;2"), H.N(1), null));
 		}
@@ -161,7 +165,7 @@ namespace Tests.DOE
 		[Test]
 		public void BoxplotStatisticsAndDrawing()
 		{
-			MatVal d = H.M("1;2;3;4;5;6;7;8;9;10;100");
+			MatVal d = H.M("1;2;3;NaN;4;5;6;7;8;9;10;100");
 			MatVal s = Sixsigma.boxplot(d);
 			Near(new[] { 3.5, 6, 8.5, 1, 10, 100 }, Enumerable.Range(0, 6).Select(r => s.get_real(r, 0)).ToArray(), 1e-12);
 			MatVal g = Sixsigma.boxplotGraph(d), x = (MatVal)g[0], y = (MatVal)g[1];

@@ -95,7 +95,7 @@ namespace Tests.DOE
 		{
 			H.Raises("generators out of order", 1, () => Sixsigma.fractfact("A,B,C,E=ABC", null));
 			H.Raises("invalid design", 2, () => Sixsigma.fractfact(H.N(4), H.N(4)));
-			H.Raises("use fullfact for complete factorial", 2, () => new Doe::DOE.FractFact(4, 0));
+			H.Raises("Aliased factors must be defined last", 1, () => Sixsigma.fractfact("A,D=AB,B,C", null));
 			H.Raises("argument not allowed", 2, () => Sixsigma.fractfact("A,B", H.N(1)));
 			H.Raises("must be string", 1, () => Sixsigma.fractresoln(H.N(3)));
 		}

@@ -96,7 +96,12 @@ namespace Elveno
     {
         public static object PF(object x, object d1, object d2) { return new NumVal(FisherSnedecor.CDF(Utl.as_real(d1, 2), Utl.as_real(d2, 3), Utl.as_real(x, 1))); }
         public static object Pt(object x, object df) { return new NumVal(StudentT.CDF(0, 1, Utl.as_real(df, 2), Utl.as_real(x, 1))); }
-        public static object Qt(object p, object df) { return new NumVal(StudentT.InvCDF(0, 1, Utl.as_real(df, 2), Utl.as_real(p, 1))); }
+        public static object Qt(object p, object df)
+        {
+            double q = Utl.as_real(p, 1);
+            if (!(q > 0 && q < 1)) AppException.Raise("must be between 0 and 1", 1);
+            return new NumVal(StudentT.InvCDF(0, 1, Utl.as_real(df, 2), q));
+        }
     }
 
     public static class StatisticsExports
@@ -147,17 +152,18 @@ namespace Elveno
                 for (int j = 0; j < m.Cols; j++) r.set(i, j, m.get(order[i], j));
             return r;
         }
-        public static object max(params object[] a) { return new NumVal(a.SelectMany(x => Utl.values(Utl.as_rmatrix(x, 1))).Max()); }
-        public static object min(params object[] a) { return new NumVal(a.SelectMany(x => Utl.values(Utl.as_rmatrix(x, 1))).Min()); }
+        // Largest and smallest element of all the arguments; NaN (missing data) is passed over.
+        static double[] all(object[] a) { return a.SelectMany(x => Utl.values(Utl.as_rmatrix(x, 1))).Where(v => !double.IsNaN(v)).ToArray(); }
+        public static object max(params object[] a) { return new NumVal(all(a).Max()); }
+        public static object min(params object[] a) { return new NumVal(all(a).Min()); }
     }
 
     public static class IntelMKL
     {
-        // Least-squares solution of A x = b.
+        // Least-squares solution of A x = b, the shortest one when A is rank deficient.
         public static object lsolve(object A, MatVal b)
         {
-            var a = Utl.dense(A);
-            var x = a.Rank() < a.ColumnCount ? a.Svd().Solve(Utl.dense(b, 2)) : a.QR().Solve(Utl.dense(b, 2));
+            var x = Utl.dense(A).PseudoInverse() * Utl.dense(b, 2);
             return new MatVal(x.ToColumnMajorArray(), null, x.RowCount, x.ColumnCount);
         }
     }
