@@ -6,7 +6,7 @@
  * entry is 1, so the first columns are the base factors and their interactions in standard order.
  * Taguchi(d2, d3, i2, i3): i2 factors at d2 levels and i3 at d3 levels; the mixed arrays are
  * L18(2^1 3^7) and L54(2^1 3^25), developed from the difference scheme D(6,6,3) (and its sum with
- * the GF(3) multiplication table for 54 runs). Only the first i (i2 + i3) columns are returned.
+ * the GF(3) multiplication table for 54 runs). Only the first i (1 + i3) columns are returned.
  * Levels are coded -1/+1 when every factor has two levels, 0 .. d-1 otherwise; one block.
  */
 using System;
