@@ -75,8 +75,8 @@ namespace Tests.XmcdDiffEngine
             XmcdDiffModel model = Compare(Asset("left.xmcd"), Asset("right.xmcd"));
             XmcdDiffResults results = model.DiffResults;
             Assert.AreEqual(new[] { 2, 1, 1 }, new[] { results.ChangeCount, results.RemoveCount, results.AddCount });
-            Assert.AreEqual("||DiffChanged|DiffRemoved|||DiffChanged|-", Classes(model.SourceXhtml, "source"));
-            Assert.AreEqual("||DiffChanged|-|||DiffChanged|DiffAdded", Classes(model.TargetXhtml, "target"));
+            Assert.AreEqual("||DiffChanged|DiffRemoved|DiffChanged||DiffChanged|-", Classes(model.SourceXhtml, "source"));
+            Assert.AreEqual("||DiffChanged|-|DiffChanged||DiffChanged|DiffAdded", Classes(model.TargetXhtml, "target"));
             Assert.AreEqual(SampleList, model.RegionListArray);
             StringAssert.StartsWith("<div id=\"TransformContent\"><div region-id=\"mc-region-1-source\" id=\"sync_id_0_source\" class=\"\"><p>Beam check</p></div>", model.SourceXhtml);
             StringAssert.Contains("<p>w := 3.0</p>", model.TargetXhtml);
@@ -105,12 +105,13 @@ namespace Tests.XmcdDiffEngine
         [Test]
         public void ChangedNestedRegionMarksParent()
         {
+            // Only the target side holds a marked nested region, so the parent must carry the mark itself.
             XmcdDiffModel model = Compare(File("n1.xmcd", Ws(Area("5", R("6", "x") + R("7", "y")))),
-                File("n2.xmcd", Ws(Area("5", R("6", "x") + R("9", "new")))));
-            Assert.AreEqual("5:5:Unchanged", Pairs(model.DiffResults));
+                File("n2.xmcd", Ws(Area("5", R("6", "x") + R("7", "y") + R("9", "new")))));
+            Assert.AreEqual("5:5:Changed", Pairs(model.DiffResults));
             Assert.AreEqual(new[] { 1, 0, 0 }, new[] { model.DiffResults.ChangeCount, model.DiffResults.RemoveCount, model.DiffResults.AddCount });
-            Assert.AreEqual("||DiffRemoved|-", Classes(model.SourceXhtml, "source", "5 6 7 9"));
-            Assert.AreEqual("||-|DiffAdded", Classes(model.TargetXhtml, "target", "5 6 7 9"));
+            Assert.AreEqual("DiffChanged|||-", Classes(model.SourceXhtml, "source", "5 6 7 9"));
+            Assert.AreEqual("DiffChanged|||DiffAdded", Classes(model.TargetXhtml, "target", "5 6 7 9"));
             Assert.AreEqual("new Array(new Array(1,1,'change'))", model.RegionListArray);
         }
 

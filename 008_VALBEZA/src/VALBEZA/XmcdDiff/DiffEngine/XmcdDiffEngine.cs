@@ -1,7 +1,8 @@
 /*
  * Compares two worksheets region by region. Top-level regions are paired by region id first, then
- * the rest by equal content; a pair is unchanged when both regions hold the same content, nested
- * regions left aside, and the nested regions of every pair are paired the same way. The pairs come
+ * the rest by equal content. The nested regions of every pair are paired the same way, and a pair
+ * is unchanged when both regions hold the same content, nested regions aside, and all of their
+ * nested pairs are unchanged. The pairs come
  * in merged document order: the target's order, with each region found only in the source placed
  * before the next pair that follows it there. Both streams are read from their start and left open.
  */
@@ -103,9 +104,11 @@ namespace VALBEZA.XmcdDiff.DiffEngine
                 diff.DiffType = XmcdDiffNode.XmcdDiffType.Deleted;
             else
             {
-                diff.DiffType = OwnContent(source) == OwnContent(target)
-                    ? XmcdDiffNode.XmcdDiffType.Unchanged : XmcdDiffNode.XmcdDiffType.Changed;
+                // A change inside a nested region marks its parent too, on both sides alike.
                 diff.NestedDiffs.AddRange(Pair(Regions(source, NestedRegions), Regions(target, NestedRegions)));
+                diff.DiffType = OwnContent(source) == OwnContent(target)
+                    && diff.NestedDiffs.TrueForAll(d => d.DiffType == XmcdDiffNode.XmcdDiffType.Unchanged)
+                    ? XmcdDiffNode.XmcdDiffType.Unchanged : XmcdDiffNode.XmcdDiffType.Changed;
             }
             return diff;
         }

@@ -1,7 +1,6 @@
 /*
  * The outcome of one comparison: the region pairs in merged document order, unchanged pairs
- * included, and the counts the legend shows. A top-level pair counts as changed when its own
- * content or any of its nested regions differs.
+ * included, and the counts of changed, removed and added top-level regions that the legend shows.
  */
 using System.Collections.Generic;
 
@@ -11,7 +10,7 @@ namespace VALBEZA.XmcdDiff.DiffEngine
     {
         public int ChangeCount
         {
-            get { return FindAll(d => d.SourceRegionId != null && d.TargetRegionId != null && d.IsChanged).Count; }
+            get { return FindAll(d => d.DiffType == XmcdDiffNode.XmcdDiffType.Changed).Count; }
         }
 
         public int RemoveCount
@@ -51,9 +50,6 @@ namespace VALBEZA.XmcdDiff.DiffEngine
             get { return _targetRegionId; }
         }
 
-        /// <summary>
-        /// How the region's own content compares, nested regions left aside.
-        /// </summary>
         public XmcdDiffNode.XmcdDiffType DiffType
         {
             get { return _diffType; }
@@ -63,11 +59,6 @@ namespace VALBEZA.XmcdDiff.DiffEngine
         public List<XmcdRegionDiff> NestedDiffs
         {
             get { return _nestedDiffs; }
-        }
-
-        public bool IsChanged
-        {
-            get { return _diffType != XmcdDiffNode.XmcdDiffType.Unchanged || _nestedDiffs.Exists(d => d.IsChanged); }
         }
     }
 }
