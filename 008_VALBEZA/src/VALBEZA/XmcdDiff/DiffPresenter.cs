@@ -40,7 +40,9 @@ namespace VALBEZA.XmcdDiff
 			// Must be set before OnViewInitialized, which reads the model's paths.
 			_model = model;
 
-			this.OnViewInitialized();
+			// The page calls need the browser's Document, which exists once the view's blank
+			// page has loaded and the view raises Initialized.
+			_view.Initialized += OnViewInitialized;
 		}
 
 		/// <summary>
@@ -60,8 +62,8 @@ namespace VALBEZA.XmcdDiff
 
 		private void ShowDefaultView()
 		{
-			// Runs on the UI thread during construction, so a missing script file throws out of
-			// the constructor here instead of becoming an error page.
+			// Runs on the UI thread when the view is initialized, so a missing script file throws
+			// here instead of becoming an error page.
 			_view.DisplayDiff(GetTransformedText());
 			
 			// Don't want the default view to look like we're still waiting on a signal ...
@@ -264,6 +266,8 @@ namespace VALBEZA.XmcdDiff
 				// The target pane is blanked only when a different file, compared
 				// case-insensitively, replaces a previous one, so re-picking the same file keeps
 				// the shown result.
+				if (!File.Exists(path))
+					throw new FileNotFoundException(string.Format("File not found: {0}", path), path);
 				if (this._model.RightFilePath != null)
 					if (!_model.RightFilePath.Equals(path, StringComparison.CurrentCultureIgnoreCase))
 						this._view.SetDivContents("diff_target", "");   // different file: blank the div
@@ -287,6 +291,8 @@ namespace VALBEZA.XmcdDiff
 		{
 			try
 			{
+				if (!File.Exists(path))
+					throw new FileNotFoundException(string.Format("File not found: {0}", path), path);
 				if (this._model.LeftFilePath != null)
 					if (!_model.LeftFilePath.Equals(path, StringComparison.CurrentCultureIgnoreCase))
 						this._view.SetDivContents("diff_source", "");	// different file: blank the div

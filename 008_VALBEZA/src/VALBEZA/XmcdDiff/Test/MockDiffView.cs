@@ -7,7 +7,7 @@ namespace VALBEZA.XmcdDiff.Test
     {
         private string _rightTitle;
         private string _leftTitle;
-        private CultureInfo _uiCulture;
+        private CultureInfo _uiCulture = CultureInfo.InvariantCulture;
 
         public event VALBEZA.XmcdDiff.DiffViewFileSelectedHandler LeftFileSelected;
         public event VALBEZA.XmcdDiff.DiffViewFileSelectedHandler RightFileSelected;
@@ -47,7 +47,6 @@ namespace VALBEZA.XmcdDiff.Test
 
         public CultureInfo UICulture
         {
-            // Nothing assigns _uiCulture, so this reads null.
             get { return _uiCulture; }
         }
 
@@ -90,7 +89,6 @@ namespace VALBEZA.XmcdDiff.Test
 
         public void SetDivTooltipText(string divName, string text)
         {
-            throw new Exception("The method or operation is not implemented.");
         }
 
         #endregion
@@ -100,12 +98,11 @@ namespace VALBEZA.XmcdDiff.Test
 
         public string backgroundColorAsString
         {
-            get { throw new Exception("The method or operation is not implemented."); }
+            get { return "#ffffff"; }
         }
 
         public void AdjustVericalSize()
         {
-            throw new Exception("The method or operation is not implemented.");
         }
 
         #endregion
