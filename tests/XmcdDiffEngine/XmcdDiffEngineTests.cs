@@ -59,9 +59,20 @@ namespace Tests.XmcdDiffEngine
         static string Pairs(XmcdDiffResults results) =>
             string.Join(" ", results.Select(d => $"{d.SourceRegionId ?? "-"}:{d.TargetRegionId ?? "-"}:{d.DiffType}"));
 
+        // The page stylesheet ships beside the program, not beside the tests (DiffModelFixture
+        // checks that): these tests deploy it for their own run.
+        static readonly string Stylesheet = Path.Combine(Path.GetDirectoryName(typeof(XmcdDiffEngineTests).Assembly.Location), "XmcdDiff.xslt");
+
+        [TestFixtureSetUp]
+        public void DeployStylesheet()
+        {
+            System.IO.File.Copy(Path.Combine(Path.GetDirectoryName(Stylesheet), "..", "XmcdDiff", "XmcdDiff.xslt"), Stylesheet, true);
+        }
+
         [TestFixtureTearDown]
         public void RemoveTemp()
         {
+            System.IO.File.Delete(Stylesheet);
             if (Directory.Exists(Temp))
                 Directory.Delete(Temp, true);
         }

@@ -1,14 +1,15 @@
 /*
- * Renders one side of a comparison as markup for the page: a TransformContent div holding one div
- * per top-level region, nested regions as divs inside it. Each region div carries region-id
- * "mc-region-{id}-source" or "-target", an id and the class of its diff kind (DiffChanged,
- * DiffRemoved, DiffAdded, or "" when unchanged), and shows the region's text. Worksheet images are
- * stored through the image cache and linked; without a cache they are left out.
+ * Renders one side of a comparison as markup for the page through the stylesheet XmcdDiff.xslt, which
+ * ships beside the program: a TransformContent div holding one div per top-level region, nested
+ * regions as divs inside it, each with its region-id, id and the class of its diff kind
+ * (DiffChanged, DiffRemoved, DiffAdded, or "" when unchanged), showing the region's text. Worksheet
+ * images are stored through the image cache and linked; without a cache they are left out.
  */
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Xml;
+using System.Xml.Xsl;
 using XmcdDiff;
 
 namespace VALBEZA.XmcdDiff.DiffEngine
@@ -17,9 +18,16 @@ namespace VALBEZA.XmcdDiff.DiffEngine
     {
         private IImageCache _imageCache;
 
+        private XslCompiledTransform _transform = new XslCompiledTransform();
+
         public DiffXhtmlGenerator(IImageCache imageCache)
         {
             _imageCache = imageCache;
+            using (Stream stylesheet = Utils.ReadAppRelativeFile("XmcdDiff.xslt"))
+            using (XmlReader reader = XmlReader.Create(stylesheet))
+            {
+                _transform.Load(reader);
+            }
         }
 
         public XmlDocument GetSourceXhtml(Stream source, XmcdDiffResults results)
@@ -34,14 +42,20 @@ namespace VALBEZA.XmcdDiff.DiffEngine
 
         private XmlDocument GetXhtml(Stream stream, XmcdDiffResults results, string side)
         {
-            Dictionary<string, string> classes = new Dictionary<string, string>();
-            AddClasses(classes, results, side == "source");
+            Extension diff = new Extension(_imageCache);
+            AddClasses(diff.Classes, results, side == "source");
+            XsltArgumentList args = new XsltArgumentList();
+            args.AddParam("side", "", side);
+            args.AddExtensionObject("urn:xmcddiff", diff);
 
             XmlDocument xhtml = new XmlDocument();
-            XmlElement content = AppendDiv(xhtml, xhtml);
-            content.SetAttribute("id", "TransformContent");
-            foreach (XmlElement region in XmcdDiffEngine.Regions(XmcdDiffEngine.LoadWorksheet(stream), XmcdDiffEngine.TopRegions))
-                Render(region, content, classes, side);
+            using (XmlWriter writer = xhtml.CreateNavigator().AppendChild())
+            {
+                _transform.Transform(XmcdDiffEngine.LoadWorksheet(stream), args, writer);
+            }
+            // Written as <div ...></div>: the page is parsed as HTML, where <div/> stays open.
+            foreach (XmlElement div in xhtml.GetElementsByTagName("div"))
+                div.IsEmpty = false;
             return xhtml;
         }
 
@@ -60,45 +74,29 @@ namespace VALBEZA.XmcdDiff.DiffEngine
             }
         }
 
-        private static XmlElement AppendDiv(XmlDocument xhtml, XmlNode parent)
+        /// <summary>
+        /// The stylesheet's diff:Class and diff:Image.
+        /// </summary>
+        public class Extension
         {
-            XmlElement div = xhtml.CreateElement("div");
-            // Written as <div ...></div>: the page is parsed as HTML, where <div/> stays open.
-            div.IsEmpty = false;
-            return (XmlElement)parent.AppendChild(div);
-        }
+            internal Dictionary<string, string> Classes = new Dictionary<string, string>();
+            private IImageCache _imageCache;
 
-        private void Render(XmlNode node, XmlElement parent, Dictionary<string, string> classes, string side)
-        {
-            XmlDocument xhtml = parent.OwnerDocument;
-            if (XmcdDiffEngine.IsRegion(node))
+            internal Extension(IImageCache imageCache)
             {
-                string id = ((XmlElement)node).GetAttribute("region-id");
-                string regionId = string.Format("mc-region-{0}-{1}", id, side);
+                _imageCache = imageCache;
+            }
+
+            public string Class(string regionId)
+            {
                 string diffClass;
-                parent = AppendDiv(xhtml, parent);
-                parent.SetAttribute("region-id", regionId);
-                parent.SetAttribute("id", regionId);
-                parent.SetAttribute("class", classes.TryGetValue(id, out diffClass) ? diffClass : "");
-            }
-            else if (node.LocalName == "image" && node.NamespaceURI == Utils.XMLNS_WORKSHEET20)
-            {
-                if (_imageCache != null)
-                {
-                    XmlElement img = (XmlElement)parent.AppendChild(xhtml.CreateElement("img"));
-                    img.SetAttribute("src", _imageCache.StoreImage(Convert.FromBase64String(node.InnerText),
-                        "." + ((XmlElement)node).GetAttribute("format")));
-                }
-                return;
-            }
-            else if (node is XmlText || node is XmlCDataSection)
-            {
-                parent.AppendChild(xhtml.CreateElement("p")).AppendChild(xhtml.CreateTextNode(node.Value.Trim()));
-                return;
+                return Classes.TryGetValue(regionId, out diffClass) ? diffClass : "";
             }
 
-            foreach (XmlNode child in node.ChildNodes)
-                Render(child, parent, classes, side);
+            public string Image(string base64, string format)
+            {
+                return _imageCache == null ? "" : _imageCache.StoreImage(Convert.FromBase64String(base64), "." + format);
+            }
         }
     }
 }

@@ -10,7 +10,7 @@ namespace VALBEZA.XmcdDiff.Test
 	public class DiffModelFixture : XmcdDiffTestBase
 	{
 		[ExpectedException(typeof(System.IO.FileNotFoundException))]
-		[Test, Ignore("Passes only where the asset worksheets are missing; with them deployed Compare succeeds (Tests.XmcdDiffEngine)")]
+		[Test]
 		public void LoadTemplateFails()
 		{
 			XmcdDiffModel model = new XmcdDiffModel();
