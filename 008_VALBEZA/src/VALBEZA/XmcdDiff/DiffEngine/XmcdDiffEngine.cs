@@ -51,11 +51,6 @@ namespace VALBEZA.XmcdDiff.DiffEngine
             return regions;
         }
 
-        internal static bool IsRegion(XmlNode node)
-        {
-            return node.LocalName == "region" && node.NamespaceURI == Utils.XMLNS_WORKSHEET20;
-        }
-
         private static string Id(XmlElement region)
         {
             return region == null ? null : region.GetAttribute("region-id");
