@@ -46,6 +46,7 @@ namespace VALBEZA.XmcdDiff.DiffEngine
             AddClasses(diff.Classes, results, side == "source");
             XsltArgumentList args = new XsltArgumentList();
             args.AddParam("side", "", side);
+            args.AddParam("ws", "", Utils.XMLNS_WORKSHEET20);
             args.AddExtensionObject("urn:xmcddiff", diff);
 
             XmlDocument xhtml = new XmlDocument();

@@ -2,18 +2,20 @@
 <!-- Renders one side of a comparison: a TransformContent div holding one div per top-level region,
      nested regions as divs inside it. Each region div carries region-id "mc-region-{id}-{side}", the
      same id and the class of its diff kind (diff:Class), and shows the region's text; images are
-     linked through diff:Image, which gives "" when there is no image cache. -->
+     linked through diff:Image, which gives "" when there is no image cache. $ws is the worksheet
+     namespace (XmcdDiff.Utils). -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform"
-    xmlns:ws="http://schemas.mathsoft.com/worksheet20" xmlns:diff="urn:xmcddiff" exclude-result-prefixes="ws diff">
+    xmlns:diff="urn:xmcddiff" exclude-result-prefixes="diff">
   <xsl:param name="side"/>
+  <xsl:param name="ws"/>
   <xsl:template match="/">
-    <div id="TransformContent"><xsl:apply-templates select="ws:worksheet/ws:regions/ws:region"/></div>
+    <div id="TransformContent"><xsl:apply-templates select="*[local-name()='worksheet' and namespace-uri()=$ws]/*[local-name()='regions']/*[local-name()='region']"/></div>
   </xsl:template>
-  <xsl:template match="ws:region">
+  <xsl:template match="*[local-name()='region']">
     <xsl:variable name="id" select="concat('mc-region-', @region-id, '-', $side)"/>
     <div region-id="{$id}" id="{$id}" class="{diff:Class(string(@region-id))}"><xsl:apply-templates/></div>
   </xsl:template>
-  <xsl:template match="ws:image">
+  <xsl:template match="*[local-name()='image']">
     <xsl:variable name="src" select="diff:Image(string(.), string(@format))"/>
     <xsl:if test="$src != ''"><img src="{$src}"/></xsl:if>
   </xsl:template>
