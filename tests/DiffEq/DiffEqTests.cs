@@ -119,11 +119,13 @@ namespace Tests.DiffEq
 			Assert.AreEqual(2, Fault(() => Elveno.DiffEq._dlsoda(1, new MatVal(1, 2), N(0), N(1e-6), N(1e-6), osc)));
 			Assert.AreEqual(4, Fault(() => Elveno.DiffEq._dlsoda(1, y, N(0), V(1e-6, 0), N(1e-6), osc)));
 			Assert.AreEqual(5, Fault(() => Elveno.DiffEq._dlsoda(1, y, N(0), N(1e-6), N(-1), osc)));
+			Assert.AreEqual(6, Fault(() => Elveno.DiffEq._dlsoda(1, y, N(0), N(1e-6), N(1e-6), null)));
 			Assert.AreEqual(4, Fault(() => Elveno.DiffEq.adams(y, t, N(0.1), N(0), osc, N(1))));
 			Assert.AreEqual(3, Fault(() => Elveno.DiffEq.adams(y, t, N(-0.1), N(1e-6), osc, N(1))));
 			Assert.AreEqual(5, Fault(() => Elveno.DiffEq.adams(y, t, N(0.1), N(1e-6), one, N(1))));
 			Assert.AreEqual(6, Fault(() => Elveno.DiffEq.adams(y, t, N(0.1), N(1e-6), osc, new MatVal(3, 3))));
 			Assert.AreEqual(5, Fault(() => Elveno.DiffEq.odepackM(y, t, N(0.1), N(1e-6), N(0.5), osc, null, N(1))));
+			Assert.AreEqual(6, Fault(() => Elveno.DiffEq.odepackM(y, t, N(0.1), N(1e-6), N(0), null, null, N(1))));
 			Assert.AreEqual(7, Fault(() => Elveno.DiffEq.odepackM(y, t, N(0.1), N(1e-6), N(0), osc, osc, N(1))));
 			Assert.AreEqual(9, Fault(() => Elveno.DiffEq.odepackMJ(y, t, N(0.1), N(1e-6), N(1), osc, null, osc, "A")));
 		}
