@@ -1,6 +1,7 @@
 /*
- * 008's comparison engine: the whole compare through XmcdDiffModel on the sample pair, then the
- * engine's rules (pairing, moves, nested regions, images, compressed input, bad paths).
+ * 008's comparison engine: the whole compare of the sample pair as the window runs it, through
+ * DiffPresenter and XmcdDiffModel, then the engine's rules (pairing, moves, nested regions, images,
+ * compressed input, bad paths).
  */
 using System;
 using System.IO;
@@ -83,9 +84,16 @@ namespace Tests.XmcdDiffEngine
         [Test]
         public void ComparesSamplePair()
         {
-            XmcdDiffModel model = Compare(Asset("left.xmcd"), Asset("right.xmcd"));
-            XmcdDiffResults results = model.DiffResults;
-            Assert.AreEqual(new[] { 2, 1, 1 }, new[] { results.ChangeCount, results.RemoveCount, results.AddCount });
+            XmcdDiffModel model = new XmcdDiffModel();
+            model.LeftFilePath = Asset("left.xmcd");
+            model.RightFilePath = Asset("right.xmcd");
+            Tests.XmcdDiff.RecordingView view = new Tests.XmcdDiff.RecordingView();
+            new DiffPresenter(view, model);
+            view.Init();                        // both paths given: compared at once on the worker
+            Assert.IsTrue(view.Completed.WaitOne(10000));
+            string page = view.Pages[0];
+            foreach (string part in new[] { ">Changed: 2<", ">Removed: 1<", ">Added: 1<", model.SourceXhtml, model.TargetXhtml })
+                StringAssert.Contains(part, page);
             Assert.AreEqual("||DiffChanged|DiffRemoved|DiffChanged||DiffChanged|-", Classes(model.SourceXhtml, "source"));
             Assert.AreEqual("||DiffChanged|-|DiffChanged||DiffChanged|DiffAdded", Classes(model.TargetXhtml, "target"));
             Assert.AreEqual(SampleList, model.RegionListArray);

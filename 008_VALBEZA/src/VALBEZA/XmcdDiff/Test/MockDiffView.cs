@@ -7,7 +7,7 @@ namespace VALBEZA.XmcdDiff.Test
     {
         private string _rightTitle;
         private string _leftTitle;
-        private CultureInfo _uiCulture = CultureInfo.InvariantCulture;
+        private CultureInfo _uiCulture;
 
         public event VALBEZA.XmcdDiff.DiffViewFileSelectedHandler LeftFileSelected;
         public event VALBEZA.XmcdDiff.DiffViewFileSelectedHandler RightFileSelected;
@@ -47,6 +47,7 @@ namespace VALBEZA.XmcdDiff.Test
 
         public CultureInfo UICulture
         {
+            // Nothing assigns _uiCulture, so this reads null.
             get { return _uiCulture; }
         }
 
@@ -89,6 +90,7 @@ namespace VALBEZA.XmcdDiff.Test
 
         public void SetDivTooltipText(string divName, string text)
         {
+            throw new Exception("The method or operation is not implemented.");
         }
 
         #endregion
@@ -98,11 +100,12 @@ namespace VALBEZA.XmcdDiff.Test
 
         public string backgroundColorAsString
         {
-            get { return "#ffffff"; }
+            get { throw new Exception("The method or operation is not implemented."); }
         }
 
         public void AdjustVericalSize()
         {
+            throw new Exception("The method or operation is not implemented.");
         }
 
         #endregion
