@@ -394,7 +394,7 @@ namespace DOE
                 for (int k = 0; k < effect.Length; k++)
                 {
                     FactorAnova factorData = m_factorInfo.GetValue(effect[k]) as FactorAnova;
-                    y[i] *= factorData.m_levels[factorData.m_runlev[i]];
+                    y[i] *= 2 * factorData.m_runlev[i] - 1; // -1/+1 contrast of the level
                 }
             }
             effactor.m_name = "";
@@ -474,12 +474,7 @@ namespace DOE
                 return false;
             }
             // blocks anova
-            m_blocks_ssb = 1;
-            for (int i = 0; i < m_nfacts; i++)
-            {
-                FactorAnova factorData = m_factorInfo.GetValue(i) as FactorAnova;
-                m_blocks_ssb *= factorData.m_nlevels;
-            }
+            m_blocks_ssb = m_blocksz * m_nYdups; // observations in a block
             double sum = 0;
             for (int i = 0; i < m_nblocks; i++)
             {

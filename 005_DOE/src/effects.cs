@@ -10,11 +10,16 @@ namespace DOE {
 		 *       replicates by calling the DoeAnlyz class                  *
 		 *******************************************************************/
 		public Effects(Mcd.MatVal A, Mcd.MatVal Y) {
-			System.Collections.ArrayList dList = FindDuplicates(A);
-			m_A = removeDuplicateRuns(A, dList);
+			System.Collections.ArrayList dList = FindDuplicates(A.SubMatrix(1, (uint)A.Rows, 2, (uint)A.Cols));
 			m_Y = averageDuplicateRuns(Y, dList, out m_nobsrv);
+			foreach (System.Collections.Generic.List<int> d in dList) {
+				for (int k = 0; k < d.Count; k++) {
+					d[k]++; // run k is row k + 1 of A, below the labels
+				}
+			}
+			m_A = removeDuplicateRuns(A, dList);
 			m_nfacts = A.Cols - 2;
-			m_nruns = A.Rows - 1;
+			m_nruns = m_A.Rows - 1;
 			if (! analyzeObservations(out _)) {
 				AppException.Raise("must have at least one observation per run", 2);
 			}

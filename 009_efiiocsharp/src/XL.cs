@@ -450,12 +450,15 @@ namespace efiio_csharp {
       return V.Rows * V.Cols > 10000;
     }
 
-    public void writeExcelInnerFromInstance(string file, string descriptor, Mcd.MatVal V, string cwd, bool create_directories, bool overwrite_files) {
+    public void writeExcelInnerFromInstance(string file, string descriptor, Mcd.MatVal V, string cwd, bool create_directories, bool overwrite_files, bool enabled, bool keep_old, bool use_shared_strings) {
 
       if (domain_name == null) {
         return;
       }
 
+      s_WriteExcelEnabled = enabled;
+      s_WriteExcelKeepOld = keep_old;
+      s_UseSharedStrings = use_shared_strings;
       writeExcelInner(file, descriptor, V, cwd, create_directories, overwrite_files);
     }
 
@@ -478,7 +481,7 @@ namespace efiio_csharp {
       XL objectInstance = (XL)newDomain.CreateInstanceAndUnwrap(typeof(XL).Assembly.FullName, typeof(XL).FullName);
 
       try {
-        objectInstance.writeExcelInnerFromInstance(file, descriptor, V, cwd, create_directories, overwrite_files);
+        objectInstance.writeExcelInnerFromInstance(file, descriptor, V, cwd, create_directories, overwrite_files, s_WriteExcelEnabled, s_WriteExcelKeepOld, s_UseSharedStrings);
       } catch {
         throw;
       } finally {

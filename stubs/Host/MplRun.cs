@@ -2,6 +2,7 @@
 // functions (namespace Mpl.Run). Called members only.
 using System;
 using System.Reflection;
+using System.Runtime.Serialization;
 
 namespace Mpl.Run
 {
@@ -13,6 +14,13 @@ namespace Mpl.Run
 		public uint Param { get; }
 
 		public AppException(string message, uint param) : base(message) { Param = param; }
+		protected AppException(SerializationInfo info, StreamingContext context) : base(info, context) { Param = info.GetUInt32(nameof(Param)); }
+
+		public override void GetObjectData(SerializationInfo info, StreamingContext context)
+		{
+			base.GetObjectData(info, context);
+			info.AddValue(nameof(Param), Param);
+		}
 
 		public static void Raise(string msg) { throw new AppException(msg, uint.MaxValue); }
 		public static void Raise(string msg, uint param) { throw new AppException(msg, param); }
@@ -43,6 +51,7 @@ namespace Mpl.Run
 		{
 			if (args.Length != m_nargs) AppException.Raise("wrong number of arguments", uint.MaxValue);
 			try { return m_del.DynamicInvoke(args); }
+			catch (ArgumentException) { throw new AppException("invalid argument", uint.MaxValue); } // an argument of a type the function does not take
 			catch (TargetInvocationException e) when (e.InnerException != null)
 			{
 				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();

@@ -84,6 +84,7 @@ static class Program
 			if (t == typeof(double)) { r = n.Real; return true; }
 			if (t == typeof(int) && n.IsInt != 0) { r = (int)n.Real; return true; }
 			if (t == typeof(uint) && n.IsInt != 0 && n.Real >= 0) { r = (uint)n.Real; return true; }
+			if (t == typeof(byte) && n.IsInt != 0 && n.Real >= 0 && n.Real <= 255) { r = (byte)n.Real; return true; }
 			if (t == typeof(bool)) { r = n.Real != 0; return true; }
 		}
 		return false;

@@ -1,7 +1,5 @@
 extern alias Doe;
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Linq;
 using Doe::Elveno;
 using Mcd;
@@ -36,6 +34,10 @@ namespace Tests.DOE
 			Near(new double[] { 1, 1, 1, 8, 11 }, H.Col(t, 2));
 			Assert.AreEqual(53.19, t.get_real(1, 4), 0.01);
 			Assert.AreEqual(8.44e-5, t.get_real(1, 5), 1e-7);
+			// the same table whatever two numbers label each factor's levels
+			MatVal l = Sixsigma.Anova(Sixsigma.DoeLabel(FF2, H.M("T,150,200;P,10,20")), Y2, "A B AB");
+			Near(H.Col(t, 1), H.Col(l, 1));
+			Near(H.Col(t, 4).Take(3).ToArray(), H.Col(l, 4).Take(3).ToArray());
 			t = Sixsigma.Anova(FF2, Y2, null);
 			Assert.AreEqual(39.667, t.get_real(3, 1), 1e-3);
 			Assert.AreEqual(9, t.get_real(3, 2));
@@ -49,11 +51,12 @@ namespace Tests.DOE
 			// 2 x 3 levels, two replicates: hand two-way ANOVA
 			MatVal t = Sixsigma.Anova(Sixsigma.fullfact(H.N(2), H.M("2;3")), H.M("1,2;3,4;5,7;2,2;4,3;6,9"), H.N(2));
 			Near(new[] { 1.333, 51.5, 1.167, 8, 62 }, H.Col(t, 1));
-			// two blocks of a 2^3: the Blocks row sums over both blocks and carries no F or P
+			// two blocks of a 2^3, three replicates: 12 observations a block times the squared
+			// deviations of the block means (2, 4) from the grand mean; no F or P
 			MatVal b = Sixsigma.Block(Sixsigma.fullfact(H.N(3), null), H.N(2));
-			t = Sixsigma.Anova(b, H.M("1,2;1,2;1,2;1,2;3,4;3,4;3,4;3,4"), null);
+			t = Sixsigma.Anova(b, H.M("1,2,3;1,2,3;1,2,3;1,2,3;3,4,5;3,4,5;3,4,5;3,4,5"), null);
 			Assert.AreEqual("Blocks", t[4, 0]);
-			Assert.AreEqual(16, t.get_real(4, 1), 1e-9);
+			Assert.AreEqual(24, t.get_real(4, 1), 1e-9);
 			Assert.IsNaN(t.get_real(4, 4));
 			Assert.IsNaN(t.get_real(4, 5));
 		}
@@ -65,6 +68,9 @@ namespace Tests.DOE
 			Near(new[] { 23.333, 31.667, 8.333 }, Row(t, 1, 1, 4));
 			Near(new[] { 30, 25, -5.0 }, Row(t, 2, 1, 4));
 			Near(new[] { 26.667, 28.333, 1.667 }, Row(t, 3, 1, 4));
+			// runs 4 and 5 are one treatment: their responses are pooled
+			t = Sixsigma.QuickScreen(H.M("Run,Block,A,B;1,1,-1,-1;2,1,-1,1;3,1,1,-1;4,1,1,1;5,1,1,1"), H.M("10;4;14;13;11"), null);
+			Near(new[] { 7, 13, 6.0 }, Row(t, 1, 1, 4), 1e-12);
 			// 15 factors: all 105 two-factor interactions
 			MatVal pb = Sixsigma.PlackettBurman(H.N(16));
 			Assert.AreEqual(1 + 15 + 105, Sixsigma.QuickScreen(pb, new MatVal(Enumerable.Range(0, 16).Select(i => (double)i).ToArray()), H.N(2)).Rows);
@@ -81,15 +87,10 @@ namespace Tests.DOE
 			Near(new[] { -1, -4.1667, 1, 4.1667 }, new[] { a.get_real(1, 0), a.get_real(1, 1), a.get_real(2, 0), a.get_real(2, 1) });
 			Near(new[] { 2.5, -2.5 }, new[] { b.get_real(1, 1), b.get_real(2, 1) });
 			H.Raises("invalid or non unique effect", 3, () => Sixsigma.Effects(FF2, Y2, "A A"));
-		}
-
-		[Test]
-		public void DuplicateRunsPoolEveryValueOfTheirGroup()
-		{
-			var dups = new ArrayList { new List<int> { 0, 2 } };
-			MatVal m = new Doe::DOE.Effects().averageDuplicateRuns(H.M("3,5;1,1;6,NaN"), dups, out int n);
-			Near(new[] { 14 / 3.0, 1 }, new[] { m.get_real(0), m.get_real(1) }, 1e-12);
-			Assert.AreEqual(5, n);
+			// the design stacked twice, run numbers repeated: each treatment pools all its values
+			MatVal twice = H.M("Run,Block,A,B;1,1,-1,-1;2,1,-1,1;3,1,1,-1;4,1,1,1;1,1,-1,-1;2,1,-1,1;3,1,1,-1;4,1,1,1");
+			a = (MatVal)Sixsigma.Effects(twice, H.M("10,NaN;4,4;14,14;13,13;11,11;5,5;15,15;12,12"), null)[1, 1];
+			Near(new[] { -71 / 24.0, 71 / 24.0 }, new[] { a.get_real(1, 1), a.get_real(2, 1) }, 1e-12);
 		}
 
 		[Test]

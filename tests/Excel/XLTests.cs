@@ -198,6 +198,12 @@ namespace Tests.Excel
 			Assert.IsTrue(XL.UsesIsolatedStorage(v));
 			XL.writeExcel("big.xlsx", "", v, dir);
 			Assert.AreEqual(Show(v), Show(XL.readExcel("big.xlsx", "Sheet1!", dir, null)));
+			// the second domain honours the settings of this one
+			XL.WriteExcelKeepOld = true;
+			XL.writeExcel("big.xlsx", "", v, dir);
+			Assert.IsTrue(File.Exists(Path.Combine(dir, "big.xOLD")));
+			XL.WriteExcelEnabled = false;
+			Assert.Throws<AppException>(() => XL.writeExcel("big.xlsx", "", v, dir));
 		}
 	}
 }
