@@ -492,6 +492,10 @@ internal partial class Module1
 
 	internal static int CheckInteger(double a)
 	{
+		if (double.IsNaN(a))
+		{
+			return 1;
+		}
 		if (a > 2147483647.0)
 		{
 			return 2;

@@ -199,6 +199,9 @@ internal partial class Module1 {
         *(int*)((nint)vector + 12) = 0;
     }
     internal static int ClassifyDouble(double value) {
+        if (double.IsNaN(value)) {
+            return 1;
+        }
         if (value > 2.147483647e+09) {
             return 2;
         }

@@ -14,7 +14,7 @@ namespace Engine {
             string str = get_str(t);
             int len = str.Length;
             
-            if (len <= 10) {
+            if (len > 0 && len <= 10) {
                 char ch = str[0];
                 char lc = str[len - 1];
                 
@@ -90,7 +90,7 @@ namespace Engine {
             { var m = new ReaderMacro(read_list, true);
                 m_macro_places['('] = 1;
                 m_macro_table.Add((int)'(', m); }
-            { var m = new ReaderMacro(null, true);
+            { var m = new ReaderMacro((r, t, ch) => throw new System.Exception("unexpected )"), true);
                 m_macro_places[')'] = 1;
                 m_macro_table.Add((int)')', m); }
         }
@@ -137,6 +137,8 @@ namespace Engine {
             ch = r.eat_white(t);
             if (ch != ')') {
                 for (; ch != ')'; ch = r.eat_white(t)) {
+                    if (ch == -1)
+                        throw new System.Exception("unterminated list");
                     t.Unread(ch);
                     l = new PCons(r.read(t), l);
                 }

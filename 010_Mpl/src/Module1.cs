@@ -49,6 +49,10 @@ internal partial class Module1
 
 	internal static int ClassifyDouble(double v)
 	{
+		if (double.IsNaN(v))
+		{
+			return 1;
+		}
 		if (v > 2147483647.0)
 		{
 			return 2;

@@ -125,6 +125,7 @@ namespace Tests.DiffEq
 			Assert.AreEqual(5, Fault(() => Elveno.DiffEq.adams(y, t, N(0.1), N(1e-6), one, N(1))));
 			Assert.AreEqual(6, Fault(() => Elveno.DiffEq.adams(y, t, N(0.1), N(1e-6), osc, new MatVal(3, 3))));
 			Assert.AreEqual(5, Fault(() => Elveno.DiffEq.odepackM(y, t, N(0.1), N(1e-6), N(0.5), osc, null, N(1))));
+			Assert.AreEqual(5, Fault(() => Elveno.DiffEq.odepackM(y, t, N(0.1), N(1e-6), N(double.NaN), osc, null, N(1))));
 			Assert.AreEqual(6, Fault(() => Elveno.DiffEq.odepackM(y, t, N(0.1), N(1e-6), N(0), null, null, N(1))));
 			Assert.AreEqual(7, Fault(() => Elveno.DiffEq.odepackM(y, t, N(0.1), N(1e-6), N(0), osc, osc, N(1))));
 			Assert.AreEqual(9, Fault(() => Elveno.DiffEq.odepackMJ(y, t, N(0.1), N(1e-6), N(1), osc, null, osc, "A")));

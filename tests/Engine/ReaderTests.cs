@@ -61,7 +61,7 @@ namespace Tests.Engine
 			else Assert.AreSame(syms[text], o);
 		}
 
-		[Test]
+		[Test, Timeout(10000)]
 		public void StringsKeepEscapesAndEndAtEndOfInput()
 		{
 			var t = In("\"a\\\"b c\"");
@@ -69,6 +69,7 @@ namespace Tests.Engine
 			Assert.IsNull(reader.read(t));
 			var ex = Assert.Throws<Exception>(() => reader.read(In("\"open")));
 			Assert.AreEqual("unterminated string", ex.Message);
+			Assert.AreEqual("unterminated list", Assert.Throws<Exception>(() => reader.read(In("(a (b"))).Message);
 		}
 
 		[Test]
@@ -77,6 +78,7 @@ namespace Tests.Engine
 			var t = In("\"abc\":foo rest");
 			Assert.AreSame(Intern("\"abc\":foo"), reader.read(t));
 			Assert.AreSame(Intern("rest"), reader.read(t));
+			Assert.AreEqual("(\"abc\": x)", reader.read(In("(\"abc\": x)")).ToString());
 		}
 
 		[Test]

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Threading;
+using System.Windows.Forms;
 using NUnit.Framework;
 using PublicDomain.Utility;
 using VALBEZA.XmcdDiff;
@@ -34,6 +35,7 @@ namespace Tests.XmcdDiff
 		public void Init() { Initialized(); }
 		public void PickLeft(string path) { LeftFileSelected(path); }
 		public void PickRight(string path) { RightFileSelected(path); }
+		public void CloseProgress() { DiffProgressDlgClosing(); }
 	}
 
 	[TestFixture]
@@ -113,6 +115,7 @@ namespace Tests.XmcdDiff
 			model.RightFilePath = MakeFile("right.txt");
 			new DiffPresenter(view, model);
 			view.Init();						// both paths given: the comparison starts at once
+			view.CloseProgress();				// a cancel request while it runs
 			Assert.IsTrue(view.Completed.WaitOne(10000));
 
 			Assert.IsTrue(view.ProgressShown);
@@ -123,6 +126,23 @@ namespace Tests.XmcdDiff
 			Assert.AreEqual("... " + model.LeftFilePath.Substring(model.LeftFilePath.Length - 45), view.Divs["title_source"]);
 			Assert.AreEqual(model.LeftFilePath, view.Tooltips["title_source"]);
 			Assert.AreEqual(model.RightFilePath, view.Tooltips["title_target"]);
+		}
+
+		[Test]
+		public void CancelButtonOfTheProgressDialogCallsBack()
+		{
+			int cancels = 0;
+			SynchronizationContext context = SynchronizationContext.Current;
+			using (Form owner = new Form())
+			using (DiffProgressDlg dlg = new DiffProgressDlg(() => cancels++))
+			{
+				owner.Show();
+				dlg.ShowWindow(owner);
+				foreach (Control c in dlg.Controls)
+					if (c is Button) ((Button)c).PerformClick();
+			}
+			SynchronizationContext.SetSynchronizationContext(context);	// the forms put in their own
+			Assert.AreEqual(1, cancels);
 		}
 
 		[Test]
@@ -142,6 +162,8 @@ namespace Tests.XmcdDiff
 			Assert.AreEqual("de-DE", args["locale"]);
 			Assert.AreEqual("1", args["nochangefiles"]);
 			Assert.AreEqual(1, args.PositionalArgCount);
+
+			Assert.AreEqual("C:\\a=b.xmcd", new CommandLineArguments(new[] { "-in", "C:\\a=b.xmcd" })["in"]);
 		}
 	}
 }

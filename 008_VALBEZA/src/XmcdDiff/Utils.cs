@@ -35,13 +35,14 @@ namespace XmcdDiff
 					XmlReaderSettings settings = new XmlReaderSettings();
 					settings.ProhibitDtd = false;
 					settings.XmlResolver = null;
+					settings.CloseInput = true;
 
 					_worksheetSchemas = new XmlSchemaSet();
-					_worksheetSchemas.Add(XMLNS_WORKSHEET20, XmlReader.Create(ReadAppRelativeFile(@"Schema\worksheet20.xsd"), settings));
-					_worksheetSchemas.Add(XMLNS_MATH20, XmlReader.Create(ReadAppRelativeFile(@"Schema\math20.xsd"), settings));
-					_worksheetSchemas.Add(XMLNS_UNITS10, XmlReader.Create(ReadAppRelativeFile(@"Schema\units10.xsd"), settings));
-					_worksheetSchemas.Add(XMLNS_PROVENANCE10, XmlReader.Create(ReadAppRelativeFile(@"Schema\provenance10.xsd"), settings));
-					_worksheetSchemas.Add(XMLNS_XML, XmlReader.Create(ReadAppRelativeFile(@"Schema\w3c-copyof-xml.xsd"), settings));
+					using (XmlReader reader = XmlReader.Create(ReadAppRelativeFile(@"Schema\worksheet20.xsd"), settings)) _worksheetSchemas.Add(XMLNS_WORKSHEET20, reader);
+					using (XmlReader reader = XmlReader.Create(ReadAppRelativeFile(@"Schema\math20.xsd"), settings)) _worksheetSchemas.Add(XMLNS_MATH20, reader);
+					using (XmlReader reader = XmlReader.Create(ReadAppRelativeFile(@"Schema\units10.xsd"), settings)) _worksheetSchemas.Add(XMLNS_UNITS10, reader);
+					using (XmlReader reader = XmlReader.Create(ReadAppRelativeFile(@"Schema\provenance10.xsd"), settings)) _worksheetSchemas.Add(XMLNS_PROVENANCE10, reader);
+					using (XmlReader reader = XmlReader.Create(ReadAppRelativeFile(@"Schema\w3c-copyof-xml.xsd"), settings)) _worksheetSchemas.Add(XMLNS_XML, reader);
 
 					// Compile validates the added schemas together so references between the
 					// namespaces resolve; it runs once, on first access.

@@ -1,8 +1,8 @@
 /*
  * Splits raw arguments into named switches and positional values, taking them in order. A plain
  * value with no switch pending becomes positional. Otherwise the argument is split into prefix,
- * name and value, and a name without a value waits for the next argument. A pending name that
- * never gets a value is stored as "true".
+ * name and value, and a name without a value waits for the next argument, which is taken whole
+ * unless it is another switch. A pending name that never gets a value is stored as "true".
  */
 using System;
 using System.Collections;
@@ -60,8 +60,9 @@ namespace PublicDomain.Utility
 
 				// Examples: "-locale" splits into "" and "locale"; "--locale=en-US" into "",
 				// "locale" and "en-US"; "en-US" has no separator and stays one part. The limit of
-				// three keeps later colons in the value, so "/in:C:\a" yields the value "C:\a".
-				string[] parts = splitter.Split(arg, 3);
+				// three keeps later colons in the value, so "/in:C:\a" yields the value "C:\a". The
+				// value of a pending name, such as "C:\a" or "-5" after "/in", is taken whole.
+				string[] parts = paramName != null && (!arg.StartsWith("-") && !arg.StartsWith("/") || Regex.IsMatch(arg, @"^-\d")) ? new string[] { arg } : splitter.Split(arg, 3);
 				switch(parts.Length)
 				{
 					case 1:

@@ -34,6 +34,7 @@ namespace VALBEZA.XmcdDiff
 			_view.RequestDisplayDiff += View_OnDisplayDiff;
 			_view.DiffProgressDlgClosing += View_DiffProgressDlgClosing;
 			_backgroundWorker = new BackgroundWorker();
+			_backgroundWorker.WorkerSupportsCancellation = true;
 			_backgroundWorker.DoWork += this.BackgroundCompare;
 			_backgroundWorker.RunWorkerCompleted += this.CompareCompleted;
 
@@ -251,8 +252,8 @@ namespace VALBEZA.XmcdDiff
 			// The manifest name is the default namespace plus folder and file name; if it does not
 			// match, the stream is null and the StreamReader constructor throws.
 			myStream = thisAssembly.GetManifestResourceStream("VALBEZA.XmcdDiff.Resources.XmcdDiffTemplate.html");
-			StreamReader sr = new StreamReader(myStream, Encoding.UTF8);
-			return sr.ReadToEnd();
+			using (StreamReader sr = new StreamReader(myStream, Encoding.UTF8))
+				return sr.ReadToEnd();
 		}
 
 		/// <summary>

@@ -61,7 +61,7 @@ namespace VALBEZA.XmcdDiff
 		private event NoArgsEventHandler CancelHandler;
 
 		/// <summary>
-		/// User clicked on the X or cancel button...
+		/// User clicked on the cancel button...
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
@@ -99,12 +99,18 @@ namespace VALBEZA.XmcdDiff
 		protected internal System.Windows.Forms.Label _inProgressMsg;
 
 		/// <summary>
+		/// Asks the running comparison to stop
+		/// </summary>
+		private System.Windows.Forms.Button _btnCancel;
+
+		/// <summary>
 		/// Initializes all controls; automatically called by constructor
 		/// </summary>
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DiffProgressDlg));
 			this._inProgressMsg = new System.Windows.Forms.Label();
+			this._btnCancel = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			// 
 			// _inProgressMsg
@@ -112,12 +118,19 @@ namespace VALBEZA.XmcdDiff
 			resources.ApplyResources(this._inProgressMsg, "_inProgressMsg");
 			this._inProgressMsg.Name = "_inProgressMsg";
 			// 
+			// _btnCancel
+			// 
+			resources.ApplyResources(this._btnCancel, "_btnCancel");
+			this._btnCancel.Name = "_btnCancel";
+			this._btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+			// 
 			// DiffProgressDlg
 			// 
 			resources.ApplyResources(this, "$this");
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ControlBox = false;
 			this.Controls.Add(this._inProgressMsg);
+			this.Controls.Add(this._btnCancel);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.Name = "DiffProgressDlg";
 			this.ShowInTaskbar = false;
