@@ -120,6 +120,7 @@ public class Combinations: IEnumerator
 	public Array getAllCombinations()
 	{
 		Array ret = Array.CreateInstance(typeof(Array), m_n);
+		int keep = m_k;
 		for(m_k = 1; m_k <= m_n; m_k++)
 		{
 			initK();
@@ -136,6 +137,8 @@ public class Combinations: IEnumerator
 			}
 			ret.SetValue(Ck, m_k-1);
 		}
+		m_k = keep; // back to the caller's k, at its first combination
+		initK();
 		return ret;
 	}
 }

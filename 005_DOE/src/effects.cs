@@ -137,9 +137,10 @@ namespace DOE {
 			}
 			setupFactor(v, fi, true);
 			double[] r = new double[3];
-			r[0] = fi.m_avgRlev[0];
-			r[1] = fi.m_avgRlev[1];
-			r[2] = fi.m_avgRlev[1] - fi.m_avgRlev[0];
+			// an interaction aliased with the mean takes one sign only: the other has no runs
+			r[0] = fi.m_levels[0] < 0 ? fi.m_avgRlev[0] : Double.NaN;
+			r[1] = fi.m_levels[fi.m_nlevels - 1] > 0 ? fi.m_avgRlev[fi.m_nlevels - 1] : Double.NaN;
+			r[2] = r[1] - r[0];
 			return r;
 		}
 

@@ -28,7 +28,7 @@ namespace DOE {
 
 			m_nfacts = nfacts;
 			m_nruns = 1 << (nfacts - q);
-			if(m_nruns < nfacts) {
+			if(m_nruns <= nfacts) {
 				AppException.Raise("invalid design", 2);
 			}
 			m_q = q;
@@ -268,8 +268,10 @@ namespace DOE {
 			if(m_defRel.Count==0) {
 				m_defRel = getDefiningRelation();
 			}
+			int maxlen = 0;
 			foreach(string defrel in m_defRel) {
 				int len = defrel.TrimStart('-').Length;
+				maxlen = Math.Max(maxlen, len);
 				if (m_sdefRel.ContainsKey(len)) {
 					List<string> lsc = m_sdefRel[len];
 					lsc.Add(defrel);
@@ -279,7 +281,7 @@ namespace DOE {
 					m_sdefRel[len] = lsc;
 				}
 			}
-			for (int f = 2; f < m_sdefRel.Count; f++) {
+			for (int f = 2; f <= maxlen; f++) {
 				if (m_sdefRel.ContainsKey(f)) {
 					List<string> ndefrel = m_sdefRel[f];
 					Utils.StringComparer stringComparison = new Utils.StringComparer();
@@ -308,6 +310,7 @@ namespace DOE {
 			for (int k = 2; k < m_gens.Length; k++) {
 				count += Utils.combination(m_gens.Length, k);
 			}
+			m_defRel.Clear();
 			m_defRel.Capacity = count;
 			for (int f = 0; f < m_gens.Length; f++) {
 					int gidx = m_nfacts - m_gens.Length + f;

@@ -124,6 +124,7 @@ namespace DOE
             {
                 MatVal rhs = m_polymat.Column(0);
                 UnScale();
+                m_IsScaleOn = false; // the coefficients now take the raw factor values
                 for (int n = 0; n < m_polymat.Rows; n++)
                 {
                     double dbl = m_polymat.get_real(n, 0);
@@ -256,9 +257,8 @@ namespace DOE
             verify_unique_gens();
 
             // if the number of specified terms is equal to the full polynomial
-            // then we automatically apply coded factors
-            if (m_nterms == NumCumulativeMonomials(m_nfacts, m_hpwr))
-                m_IsScaleOn = true;
+            // then we automatically apply coded factors, else none
+            m_IsScaleOn = m_nterms == NumCumulativeMonomials(m_nfacts, m_hpwr);
 
             // do the fitting afterwards, in case we need to define a scale first
             dofitting(ftyp);
@@ -301,9 +301,8 @@ namespace DOE
             verify_unique_gens();
 
             // if the number of specified terms is equal to the full polynomial
-            // then we automatically apply coded factors
-            if (m_nterms == NumCumulativeMonomials(m_nfacts, m_hpwr))
-                m_IsScaleOn = true;
+            // then we automatically apply coded factors, else none
+            m_IsScaleOn = m_nterms == NumCumulativeMonomials(m_nfacts, m_hpwr);
 
             // do the fitting afterwards, so we can choose proper scale
             dofitting(ftyp);
@@ -849,7 +848,7 @@ namespace DOE
             {
                 double SE = Math.Pow(Coeff_OLD.get_real(j, j) * sigma2hat, 0.5);
                 double tStar = Betahat.get_real(j) / SE;
-                double Pval = 1.0 - (Cstat.Pt(new NumVal(Math.Abs(tStar)), new NumVal(df_e)) as NumVal).asReal();
+                double Pval = 2 * (1.0 - (Cstat.Pt(new NumVal(Math.Abs(tStar)), new NumVal(df_e)) as NumVal).asReal()); // two-sided, as the interval
                 double bj = Betahat.get_real(j);
                 double var_lo = bj - t_val * SE;
                 double var_hi = bj + t_val * SE;

@@ -71,6 +71,10 @@ namespace Tests.DOE
 			// runs 4 and 5 are one treatment: their responses are pooled
 			t = Sixsigma.QuickScreen(H.M("Run,Block,A,B;1,1,-1,-1;2,1,-1,1;3,1,1,-1;4,1,1,1;5,1,1,1"), H.M("10;4;14;13;11"), null);
 			Near(new[] { 7, 13, 6.0 }, Row(t, 1, 1, 4), 1e-12);
+			// ABC is +1 on every run of C=AB: no (-) average
+			t = Sixsigma.QuickScreen(Sixsigma.fractfact("A,B,C=AB", null), H.M("1;2;3;4"), "ABC");
+			Assert.IsNaN(t.get_real(1, 1));
+			Assert.AreEqual(2.5, t.get_real(1, 2));
 			// 15 factors: all 105 two-factor interactions
 			MatVal pb = Sixsigma.PlackettBurman(H.N(16));
 			Assert.AreEqual(1 + 15 + 105, Sixsigma.QuickScreen(pb, new MatVal(Enumerable.Range(0, 16).Select(i => (double)i).ToArray()), H.N(2)).Rows);
@@ -110,6 +114,16 @@ namespace Tests.DOE
 			Near(new[] { 1.014286, 1.975, 3.025 }, H.Col(t, 1), 1e-6);
 			Near(new[] { 0.05463, 0.07227, 0.07227 }, H.Col(t, 2), 1e-5);
 			Near(new[] { -13.9857, 0.395, 0.0605 }, H.Col(Sixsigma.Polyfitc(1e-6, X2, Y, H.N(1), null), 1), 1e-4);
+			// unscaled once: asked for again, and the model evaluated after, they hold
+			var pf = new Doe::DOE.Polyfit(X2, Y);
+			pf.scaling = true;
+			pf.fitfull(1, Doe::DOE.Polyfit.m_fittype.LS);
+			pf.getFitStatistics(0.95, true);
+			Near(new[] { -13.9857, 0.395, 0.0605 }, H.Col(pf.getFitStatistics(0.95, true), 1), 1e-4);
+			Assert.AreEqual(1.0142857, pf.evalPoly(H.M("15;150")).Real, 1e-6);
+			// slope 0.27, t = 3 on 3 df: two-sided P 0.0577, as the 95% interval holds 0
+			t = Sixsigma.Polyfitc(1e-6, H.M("0;1;2;3;4"), H.M("1;1.2;1.9;1.5;2.2"), H.N(1), null);
+			Assert.AreEqual(0.0576689, t.get_real(2, 7), 1e-6);
 			Near(new[] { 1, 0, 1.0 }, H.Col(Sixsigma.Polyfitc(1e-6, H.M("0;1;2;3;4"), H.M("1;2;5;10;17"), H.N(2), null), 1), 1e-9);
 			// a user model: the same coefficients from the term string and from the power matrix
 			Near(new[] { 1, 1.0 }, H.Col(Sixsigma.Polyfitc(1e-6, H.M("0;1;2;3;4"), H.M("1;2;5;10;17"), "AA", null), 1), 1e-9);

@@ -88,6 +88,12 @@ namespace Tests.DOE
 			Assert.AreEqual(33, m.Rows);
 			Assert.AreEqual("N=ABE", m[0, 15]);
 			H.Orthogonal(m);
+			// listing every combination leaves the object at its own k
+			var cc = new Doe::DOE.Combinations("A,B,C", 2);
+			cc.getAllCombinations();
+			Assert.AreEqual(2, cc.k);
+			Assert.IsTrue(cc.MoveNext());
+			CollectionAssert.AreEqual(new[] { "A", "B" }, (string[])cc.Current);
 		}
 
 		[Test]
@@ -95,6 +101,7 @@ namespace Tests.DOE
 		{
 			H.Raises("generators out of order", 1, () => Sixsigma.fractfact("A,B,C,E=ABC", null));
 			H.Raises("invalid design", 2, () => Sixsigma.fractfact(H.N(4), H.N(4)));
+			H.Raises("invalid design", 2, () => Sixsigma.fractfact(H.N(8), H.N(5))); // 8 runs hold 7 factors
 			H.Raises("Aliased factors must be defined last", 1, () => Sixsigma.fractfact("A,D=AB,B,C", null));
 			H.Raises("argument not allowed", 2, () => Sixsigma.fractfact("A,B", H.N(1)));
 			H.Raises("must be string", 1, () => Sixsigma.fractresoln(H.N(3)));
@@ -107,6 +114,10 @@ namespace Tests.DOE
 			Assert.AreEqual(3.0, Sixsigma.fractresoln("A,B,C,D=AB,E=AC").Real);
 			Assert.AreEqual(4.0, Sixsigma.fractresoln("A,B,C,D=-ABC").Real);
 			Assert.AreEqual(8.0, Sixsigma.fractruns("A,B,C,D=AB,E=AC").Real);
+			var ff = new Doe::DOE.FractFact("A,B,C,D=AB,E=AC");
+			ff.getDefiningRelation();
+			ff.getDefiningRelation();
+			CollectionAssert.AreEqual(new[] { "ABD", "ACE", "BCDE" }, ff.getDefiningRelation());
 		}
 
 		[Test]
@@ -248,6 +259,14 @@ namespace Tests.DOE
 				Assert.AreEqual(r <= 4 ? 1 : 2, m.get_real(r, 1));
 			for (int r = 1; r <= 4; r++)
 				Assert.AreEqual(-1, m.get_real(r, 2) * m.get_real(r, 3) * m.get_real(r, 4));
+			// nine factors in 64 runs, four blocks by the table's ABF and ACI
+			m = Sixsigma.Block(Sixsigma.fractfact(H.N(9), H.N(3)), H.N(4));
+			for (int r = 1; r < m.Rows; r++)
+			{
+				Assert.AreEqual((r - 1) / 16 + 1, m.get_real(r, 1));
+				int r0 = (r - 1) / 16 * 16 + 1;
+				Assert.AreEqual(m.get_real(r0, 2) * m.get_real(r0, 4) * m.get_real(r0, 10), m.get_real(r, 2) * m.get_real(r, 4) * m.get_real(r, 10));
+			}
 			m = Sixsigma.Block(FF3, "AB,AC");
 			CollectionAssert.AreEqual(new double[] { 1, 1, 2, 2, 3, 3, 4, 4 }, H.Col(m, 1));
 			H.Raises("invalid number of blocks", uint.MaxValue, () => Sixsigma.Block(FF3, H.N(3)));
