@@ -218,6 +218,7 @@ namespace efiio_csharp
                     }
 
                     m_Dimension = d;
+                    m_A1ref = m_R1C1ref = null;
 
                     if (m_Left > m_Right)
                     {

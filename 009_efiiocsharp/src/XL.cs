@@ -38,8 +38,8 @@ namespace efiio_csharp {
       public XmlDocument stringDoc;
       public PackagePart stringPart;
       public XmlNode stringTableNode;
-      public Dictionary<int, string> sharedStrings_IntToString;
-      public Dictionary<string, int> sharedStrings_StringToInt;
+      public Dictionary<int, string> sharedStrings_IntToString = new Dictionary<int, string>();
+      public Dictionary<string, int> sharedStrings_StringToInt = new Dictionary<string, int>();
       public int sharedStringInitialTotalCount;
       public int sharedStringRunningTotalCount;
 
@@ -68,7 +68,9 @@ namespace efiio_csharp {
             break;
           }
 
-          context.stringDoc.Load(stringPart.GetStream());
+          using (Stream stringStream = stringPart.GetStream()) {
+            context.stringDoc.Load(stringStream);
+          }
           context.stringTableNode = context.stringDoc.SelectSingleNode("//s:sst", context.nsManager);
 
           int i = -1;
@@ -137,9 +139,9 @@ namespace efiio_csharp {
           valueNode = cellNode.SelectSingleNode("w:v", context.nsManager);
           if (valueNode != null) {
             cellVal = valueNode.InnerText;
+            LoadStringDocIfNeeded(context);
+            cellVal = GetSharedString(Convert.ToInt32(cellVal), context);
           }
-          LoadStringDocIfNeeded(context);
-          cellVal = GetSharedString(Convert.ToInt32(cellVal), context);
           break;
 
         case "inlineStr":
@@ -344,7 +346,9 @@ namespace efiio_csharp {
       }
 
       XmlDocument docPart = new XmlDocument();
-      docPart.Load(context.documentPart.GetStream());
+      using (Stream docStream = context.documentPart.GetStream()) {
+        docPart.Load(docStream);
+      }
 
       context.nt = docPart.NameTable;
       context.nsManager = new XmlNamespaceManager(context.nt);
@@ -371,8 +375,9 @@ namespace efiio_csharp {
 
       sheetDoc = new XmlDocument();
       context.sheetDoc = sheetDoc;
-      Stream sheetStream = context.sheetPart.GetStream();
-      sheetDoc.Load(sheetStream);
+      using (Stream sheetStream = context.sheetPart.GetStream()) {
+        sheetDoc.Load(sheetStream);
+      }
     }
 
     public static Mcd.MatVal readExcel(string file, string descriptor, string cwd, object fill) {
@@ -594,6 +599,7 @@ namespace efiio_csharp {
 
     public static void updateStringTable(DocumentContext context) {
       if (s_UseSharedStrings) {
+        LoadStringDocIfNeeded(context);
         if (context.stringPart == null) {
           AppException.Raise("Missing shared string table.");
         }
@@ -617,8 +623,9 @@ namespace efiio_csharp {
           tNode.InnerText = GetSharedString(k, context);
         }
 
-        Stream sio = context.stringPart.GetStream(FileMode.Create, FileAccess.Write);
-        context.stringDoc.Save(sio);
+        using (Stream sio = context.stringPart.GetStream(FileMode.Create, FileAccess.Write)) {
+          context.stringDoc.Save(sio);
+        }
       }
     }
 

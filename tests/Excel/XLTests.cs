@@ -155,6 +155,16 @@ namespace Tests.Excel
 		}
 
 		[Test]
+		public void SharedStringsWriteWithoutStringCellsAndRaiseWithoutTable()
+		{
+			XL.s_UseSharedStrings = true;
+			XL.writeExcel("n.xlsx", "Sheet1!A1", Mat(1, 1, 7.0), dir);
+			Assert.AreEqual("7", Show(XL.readExcel("n.xlsx", "Sheet1!", dir, null)));
+			Book(Path.Combine(dir, "b.xlsx"), null, "S", "<dimension ref='A1'/><sheetData/>");
+			Assert.AreEqual("Missing shared string table.", Assert.Throws<AppException>(() => XL.writeExcel("b.xlsx", "S!A1", Mat(1, 1, "x"), dir)).Message);
+		}
+
+		[Test]
 		public void WriteCanBeDisabled()
 		{
 			XL.WriteExcelEnabled = false;
