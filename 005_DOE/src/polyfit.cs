@@ -257,8 +257,9 @@ namespace DOE
             verify_unique_gens();
 
             // if the number of specified terms is equal to the full polynomial
-            // then we automatically apply coded factors, else none
-            m_IsScaleOn = m_nterms == NumCumulativeMonomials(m_nfacts, m_hpwr);
+            // then we automatically apply coded factors
+            if (m_nterms == NumCumulativeMonomials(m_nfacts, m_hpwr))
+                m_IsScaleOn = true;
 
             // do the fitting afterwards, in case we need to define a scale first
             dofitting(ftyp);
@@ -301,8 +302,9 @@ namespace DOE
             verify_unique_gens();
 
             // if the number of specified terms is equal to the full polynomial
-            // then we automatically apply coded factors, else none
-            m_IsScaleOn = m_nterms == NumCumulativeMonomials(m_nfacts, m_hpwr);
+            // then we automatically apply coded factors
+            if (m_nterms == NumCumulativeMonomials(m_nfacts, m_hpwr))
+                m_IsScaleOn = true;
 
             // do the fitting afterwards, so we can choose proper scale
             dofitting(ftyp);
