@@ -25,13 +25,13 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void string_copy_from(std.__string* __return_storage_ptr__, std.__string* _Right);
+	public static extern unsafe void string_copy_from(std.__string* target, std.__string* _Right);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void string_destroy(std.__string* __return_storage_ptr__);
+	public static extern unsafe void string_destroy(std.__string* target);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void wstring_copy_from(std.__wstring* __return_storage_ptr__, std.__wstring* _Right);
+	public static extern unsafe void wstring_copy_from(std.__wstring* target, std.__wstring* _Right);
 }
