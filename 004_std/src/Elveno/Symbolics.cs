@@ -8,8 +8,7 @@ public struct Symbolics {
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	public static bool is_number(string s) {
-		char[] t = "0123456789.+-e".ToCharArray();
-		return s.Trim(t).Length == 0;
+		return s.Trim("0123456789.+-e".ToCharArray()).Length == 0;
 	}
 
 	public static int current_thread_id() {
@@ -105,8 +104,7 @@ public struct Symbolics {
 		Mcd.MatVal ret = new Mcd.MatVal(r2, c2);
 		for (int i=0; i<r2; i++) {
 			for (int j=0; j<c2; j++) {
-				object s = (i<rr && j<cc) ? m[i,j] : _default;
-				ret[i,j] = s;
+				ret[i,j] = (i<rr && j<cc) ? m[i,j] : _default;
 			}
 		}
 		return ret;
