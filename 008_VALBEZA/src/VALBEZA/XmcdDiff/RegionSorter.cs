@@ -23,7 +23,7 @@ namespace VALBEZA.XmcdDiff
         /// Counter behind the sync ids. It starts at 0 in every sorter, so ids restart with each
         /// comparison.
         /// </summary>
-        private int _changeRegionCount;
+        private int _nextSyncId;
 
         /// <summary>
         /// Create an instance of the RegionSorter class.
@@ -83,11 +83,11 @@ namespace VALBEZA.XmcdDiff
                 // only on the right, at position 4, gives "new Array(-1,4,'change'),".
                 if (sourceNode == null)
                 {
-                    _regionIdList.Append(GetRegionId(-1, targetNode.Position, "change"));
+                    _regionIdList.Append(GetRegionListEntry(-1, targetNode.Position, "change"));
                 }
                 else if (targetNode == null)
                 {
-                    _regionIdList.Append(GetRegionId(sourceNode.Position, -1, "change"));
+                    _regionIdList.Append(GetRegionListEntry(sourceNode.Position, -1, "change"));
                 }
                 else if (sourceNode.DiffType == targetNode.DiffType)
                 {
@@ -97,7 +97,7 @@ namespace VALBEZA.XmcdDiff
                         ? "unchanged" : "change";
 
                     _regionIdList.Append(
-                        GetRegionId(sourceNode.Position, targetNode.Position, diffType));
+                        GetRegionListEntry(sourceNode.Position, targetNode.Position, diffType));
                         
                     SetSyncId(sourceNode, targetNode);
                 }
@@ -163,15 +163,15 @@ namespace VALBEZA.XmcdDiff
             // already carry one. Both sides share the counter value; for example, the first pair
             // becomes sync_id_0_source and sync_id_0_target.
             sourceNode.RegionNode.Attributes["id"].Value =
-                string.Format("sync_id_{0}_source", _changeRegionCount);
+                string.Format("sync_id_{0}_source", _nextSyncId);
 
             targetNode.RegionNode.Attributes["id"].Value =
-                string.Format("sync_id_{0}_target", _changeRegionCount);
+                string.Format("sync_id_{0}_target", _nextSyncId);
 
-            _changeRegionCount++;
+            _nextSyncId++;
         }
 
-        private string GetRegionId(int sourcePosition, int targetPosition, string diffType)
+        private string GetRegionListEntry(int sourcePosition, int targetPosition, string diffType)
         {
             return string.Format("new Array({0},{1},'{2}'),", sourcePosition, targetPosition, diffType);
         }
