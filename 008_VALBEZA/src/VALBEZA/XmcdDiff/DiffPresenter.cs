@@ -122,9 +122,9 @@ namespace VALBEZA.XmcdDiff
 			// catches its own exceptions; the page is written before the title divs it contains
 			// are filled.
 			_view.DisplayDiff(_compareXhtml);
-			string fileTitle = ChopFilePath(_model.LeftFilePath);
+			string leftFileTitle = ChopFilePath(_model.LeftFilePath);
 			string rightFileTitle = ChopFilePath(_model.RightFilePath);
-			this._view.SetDivContents("title_source", fileTitle);
+			this._view.SetDivContents("title_source", leftFileTitle);
 			this._view.SetDivContents("title_target", rightFileTitle);
 			this._view.SetDivTooltipText("title_source", _model.LeftFilePath);
 			this._view.SetDivTooltipText("title_target", _model.RightFilePath);

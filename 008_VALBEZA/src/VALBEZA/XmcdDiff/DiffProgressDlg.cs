@@ -30,7 +30,7 @@ namespace VALBEZA.XmcdDiff
 
 			// Center our window on the parent
 			// Executes when the form is loaded
-			EventHandler Show = delegate
+			EventHandler centerOnParent = delegate
 			{
 				Point parentCenter = CenterPoint(_parentWindow.TopLevelControl.Bounds);
 				Point ourCenter = CenterPoint(this.Bounds);
@@ -41,7 +41,7 @@ namespace VALBEZA.XmcdDiff
 				desiredLocation.Offset(parentCenter.X - ourCenter.X, parentCenter.Y - ourCenter.Y);
 				this.Location = desiredLocation;
 			};
-			this.Load += Show;
+			this.Load += centerOnParent;
 		}
 
 		/// <summary>
