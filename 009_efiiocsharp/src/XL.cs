@@ -546,7 +546,7 @@ namespace efiio_csharp {
         File.Copy(fileName, fileNameNEW, true);
       }
 
-      bool keepOldFile = false;
+      bool commitNewFile = false;
       try {
         using (Package xlPackage = Package.Open(fileNameNEW, FileMode.Open, FileAccess.ReadWrite)) {
           XmlDocument sheetDoc;
@@ -571,15 +571,15 @@ namespace efiio_csharp {
           updateStringTable(context);
 
           xlPackage.Close();
-          keepOldFile = true;
+          commitNewFile = true;
 
           return V;
         }
       } finally {
-        if (keepOldFile) {
-          bool b = File.Exists(fileName);
+        if (commitNewFile) {
+          bool targetExisted = File.Exists(fileName);
 
-          if (b) {
+          if (targetExisted) {
             if (File.Exists(fileNameOLD)) {
               File.Delete(fileNameOLD);
             }
@@ -588,7 +588,7 @@ namespace efiio_csharp {
 
           File.Move(fileNameNEW, fileName);
 
-          if (b && !s_WriteExcelKeepOld) {
+          if (targetExisted && !s_WriteExcelKeepOld) {
             File.Delete(fileNameOLD);
           }
         } else if (File.Exists(fileNameNEW)) {
