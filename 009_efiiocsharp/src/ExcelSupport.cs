@@ -105,7 +105,7 @@ namespace efiio_csharp
         }
 
         // This is here primarily for debugging... Call with:
-        // TestCols(nn) - test from [A..Z] to a col that's nn deep.
+        // testColumns(nn) - test from [A..Z] to a col that's nn deep.
         public static object testColumns() { return testColumns(1000000); }
         public static object testColumns(int z)
         {
