@@ -161,8 +161,7 @@ namespace efiio_csharp {
     }
 
     private static int rowNumber(XmlNode rowNode) {
-      int rn = int.Parse(rowNode.Attributes["r"].Value);
-      return rn;
+      return int.Parse(rowNode.Attributes["r"].Value);
     }
 
     private static int columnNumber(XmlNode cellNode) {
@@ -183,8 +182,7 @@ namespace efiio_csharp {
 
     public static XmlNode FindSheet(string sheetName, XmlDocument doc, DocumentContext context) {
       if (sheetName == null) {
-        XmlNodeList nl0 = doc.SelectNodes("//w:sheet", context.nsManager);
-        return nl0[0];
+        return doc.SelectNodes("//w:sheet", context.nsManager)[0];
       } else {
         foreach (XmlNode sheet in doc.SelectNodes("//w:sheet", context.nsManager)) {
           XmlAttribute nameAttr = sheet.Attributes["name"];
@@ -320,8 +318,7 @@ namespace efiio_csharp {
       XmlNode cn = sheetDoc.CreateElement("c", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
       XmlAttribute rAttr = sheetDoc.CreateAttribute("r");
       cn.Attributes.Append(rAttr);
-      string cell = Descriptor.MakeA1Reference(row, col);
-      rAttr.Value = cell;
+      rAttr.Value = Descriptor.MakeA1Reference(row, col);
 
       XmlNode vn = sheetDoc.CreateElement("v", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
       cn.AppendChild(vn);
@@ -741,8 +738,7 @@ namespace efiio_csharp {
       // update dimensions
       XmlNode dimNode = sheetDoc.SelectSingleNode("//w:dimension", context.nsManager);
       XmlAttribute refAttr = dimNode.Attributes["ref"];
-      string dim = Descriptor.MakeA1Dimension(1, 1, rows, cols);
-      refAttr.Value = dim;
+      refAttr.Value = Descriptor.MakeA1Dimension(1, 1, rows, cols);
     }
 
     public static void setTypedCellContents(Descriptor desc, string cellType, string cellValue) {
