@@ -1,16 +1,16 @@
 internal partial class Module1 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ResourceHandle* AssignResourceHandle(std.ResourceHandle* p0, std.ResourceHandle* p1);
+    public static extern unsafe std.basic_string* AssignString(std.basic_string* target, std.basic_string* source);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern int _isnan(double p0);
+    public static extern int _isnan(double value);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void delete(void* p0);
+    public static extern unsafe void delete(void* pointer);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void FreeBlock(void* p0);
+    public static extern unsafe void FreeBlock(void* block);
     internal static unsafe PlotPoint* ZeroPlotPoint(PlotPoint* point) {
         *(double*)point = 0d;
         *(double*)((nint)point + 8) = 0d;
@@ -99,7 +99,7 @@ internal partial class Module1 {
         TraceData* first = (TraceData*)*(int*)((nint)traces + 4);
         if (first != null) {
             std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-            hw(first, (TraceData*)*(int*)((nint)traces + 8), (std.EmptyBlock*)traces, tag);
+            DestroyTraceRange(first, (TraceData*)*(int*)((nint)traces + 8), (std.TraceAllocator*)traces, tag);
             delete((void*)*(int*)((nint)traces + 4));
         }
         *(int*)((nint)traces + 4) = 0;
@@ -132,7 +132,7 @@ internal partial class Module1 {
         TraceData* first = (TraceData*)*(int*)((nint)traces + 4);
         if (first != null) {
             std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-            hw(first, (TraceData*)*(int*)((nint)traces + 8), (std.EmptyBlock*)traces, tag);
+            DestroyTraceRange(first, (TraceData*)*(int*)((nint)traces + 8), (std.TraceAllocator*)traces, tag);
             delete((void*)*(int*)((nint)traces + 4));
         }
         *(int*)((nint)traces + 4) = 0;
@@ -153,7 +153,7 @@ internal partial class Module1 {
     internal static unsafe PlotPoint* GetPointFirst(std.PointIterator* iterator) {
         return (PlotPoint*)*(int*)iterator;
     }
-    internal static unsafe void DeallocatePoint(std.CopyableBlock* block, PlotPoint* _Ptr, uint count) {
+    internal static unsafe void DeallocatePoint(std.PointAllocator* allocator, PlotPoint* _Ptr, uint count) {
         delete((void*)_Ptr);
     }
     internal static unsafe uint GetTraceCount(std.TraceVector* traces) {
@@ -168,9 +168,9 @@ internal partial class Module1 {
     }
     internal static unsafe void AssignTraceRange(std.TraceVector* traces, TraceData* _First, TraceData* _Last) {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        hw(_First, _Last, (std.EmptyBlock*)traces, tag);
+        DestroyTraceRange(_First, _Last, (std.TraceAllocator*)traces, tag);
     }
-    internal static unsafe void DeallocateTrace(std.EmptyBlock* block, TraceData* _Ptr, uint count) {
+    internal static unsafe void DeallocateTrace(std.TraceAllocator* allocator, TraceData* _Ptr, uint count) {
         delete((void*)_Ptr);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -178,7 +178,7 @@ internal partial class Module1 {
         return *(int*)left != *(int*)_Right;
     }
     internal static unsafe PlotPoint* UninitializedCopyPoints(std.PointVector* vector, std.PointIterator _First, std.PointIterator _Last, PlotPoint* _Ptr) {
-        return hu(_First, _Last, _Ptr, (std.CopyableBlock*)vector);
+        return UninitializedCopyIteratorRange(_First, _Last, _Ptr, (std.PointAllocator*)vector);
     }
     internal static unsafe void ResetPointVector(std.PointVector* vector) {
         uint first = (uint)(*(int*)((nint)vector + 4));
@@ -384,9 +384,9 @@ internal partial class Module1 {
             return false;
         }
         if (268435455u < _Capacity) {
-            hg();
+            ThrowPointVectorTooLong();
         }
-        PlotPoint* storage = hi((std.CopyableBlock*)vector, _Capacity);
+        PlotPoint* storage = AllocatePoints((std.PointAllocator*)vector, _Capacity);
         *(int*)((nint)vector + 4) = (int)storage;
         *(int*)((nint)vector + 8) = (int)storage;
         *(int*)((nint)vector + 12) = (int)((int)_Capacity * 16 + (nint)storage);
@@ -399,7 +399,7 @@ internal partial class Module1 {
             int offset = (int)((nint)_First - (nint)_Dest);
             do {
                 AssignPointVector((std.PointVector*)target, (std.PointVector*)source);
-                AssignResourceHandle((std.ResourceHandle*)((nint)target + 16), (std.ResourceHandle*)((nint)target + offset + 16));
+                AssignString((std.basic_string*)((nint)target + 16), (std.basic_string*)((nint)target + offset + 16));
                 target = (TraceData*)((nint)target + 44);
                 source = (TraceData*)((nint)source + 44);
             } while ((nint)source != (nint)_Last);
@@ -409,10 +409,10 @@ internal partial class Module1 {
     internal static unsafe void FillTraceRange(TraceData* _First, TraceData* _Last, TraceData* _Val) {
         TraceData* target = _First;
         if ((nint)_First != (nint)_Last) {
-            std.ResourceHandle* name = (std.ResourceHandle*)((nint)_Val + 16);
+            std.basic_string* name = (std.basic_string*)((nint)_Val + 16);
             do {
                 AssignPointVector((std.PointVector*)target, (std.PointVector*)_Val);
-                AssignResourceHandle((std.ResourceHandle*)((nint)target + 16), name);
+                AssignString((std.basic_string*)((nint)target + 16), name);
                 target = (TraceData*)((nint)target + 44);
             } while ((nint)target != (nint)_Last);
         }
@@ -426,7 +426,7 @@ internal partial class Module1 {
                 source = (TraceData*)((nint)source - 44);
                 target = (TraceData*)((nint)target - 44);
                 AssignPointVector((std.PointVector*)target, (std.PointVector*)source);
-                AssignResourceHandle((std.ResourceHandle*)((nint)target + 16), (std.ResourceHandle*)((nint)target + offset + 16));
+                AssignString((std.basic_string*)((nint)target + 16), (std.basic_string*)((nint)target + offset + 16));
             } while ((nint)source != (nint)_First);
         }
         return target;
@@ -443,7 +443,7 @@ internal partial class Module1 {
             count = (int)sourceLast - (int)sourceFirst >> 4;
         }
         if (count == 0) {
-            je(vector);
+            ClearPoints(vector);
             return vector;
         }
         PlotPoint* ownFirst = (PlotPoint*)*(int*)((nint)vector + 4);
@@ -454,7 +454,7 @@ internal partial class Module1 {
             size = *(int*)((nint)vector + 8) - (int)ownFirst >> 4;
         }
         if ((uint)count <= (uint)size) {
-            ht(sourceFirst, sourceLast, ownFirst);
+            CopyPoints(sourceFirst, sourceLast, ownFirst);
             uint rightFirst = (uint)(*(int*)((nint)_Right + 4));
             int copied;
             if (rightFirst == 0u) {
@@ -472,14 +472,14 @@ internal partial class Module1 {
             }
             if ((uint)count <= (uint)capacity) {
                 PlotPoint* middle = (PlotPoint*)(GetPointVectorCount(vector) * 16u + (uint)sourceFirst);
-                ht(sourceFirst, middle, ownFirst);
-                *(int*)((nint)vector + 8) = (int)jg(vector, middle, (PlotPoint*)*(int*)((nint)_Right + 8), (PlotPoint*)*(int*)((nint)vector + 8));
+                CopyPoints(sourceFirst, middle, ownFirst);
+                *(int*)((nint)vector + 8) = (int)UninitializedCopyPointRange(vector, middle, (PlotPoint*)*(int*)((nint)_Right + 8), (PlotPoint*)*(int*)((nint)vector + 8));
             } else {
                 if (ownFirst != null) {
                     delete((void*)ownFirst);
                 }
                 if (ReservePoints(vector, GetPointVectorCount(_Right))) {
-                    *(int*)((nint)vector + 8) = (int)jg(vector, (PlotPoint*)*(int*)((nint)_Right + 4), (PlotPoint*)*(int*)((nint)_Right + 8), (PlotPoint*)*(int*)((nint)vector + 4));
+                    *(int*)((nint)vector + 8) = (int)UninitializedCopyPointRange(vector, (PlotPoint*)*(int*)((nint)_Right + 4), (PlotPoint*)*(int*)((nint)_Right + 8), (PlotPoint*)*(int*)((nint)vector + 4));
                 }
             }
         }

@@ -14,13 +14,13 @@ using Mpl.Run;
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct NativeBuffer { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct OwnedBuffer { }
 namespace std {
-    [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct ResourceHandle { }
+    [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct basic_string { }
     [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct PointVector { }
     [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct TraceVector { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct PointIterator { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct NativeComparable { }
-    internal struct EmptyBlock { }
-    internal struct CopyableBlock { }
+    internal struct TraceAllocator { }
+    internal struct PointAllocator { }
     internal struct _Nonscalar_ptr_iterator_tag { }
 }
 namespace Elveno {
@@ -43,13 +43,13 @@ internal partial class PlotInfo {
     }
 }
 internal partial class Module1 {
-    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity] public static extern void hg();
-    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity] public static extern unsafe PlotPoint* hi(std.CopyableBlock* p0, uint p1);
-    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity] public static extern unsafe void je(std.PointVector* p0);
-    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity] public static extern unsafe PlotPoint* ht(PlotPoint* p0, PlotPoint* p1, PlotPoint* p2);
-    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity] public static extern unsafe PlotPoint* jg(std.PointVector* p0, PlotPoint* p1, PlotPoint* p2, PlotPoint* p3);
-    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity] public static extern unsafe void hw(TraceData* p0, TraceData* p1, std.EmptyBlock* p2, std._Nonscalar_ptr_iterator_tag p3);
-    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity] public static extern unsafe PlotPoint* hu(std.PointIterator p0, std.PointIterator p1, PlotPoint* p2, std.CopyableBlock* p3);
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity] public static extern void ThrowPointVectorTooLong();
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity] public static extern unsafe PlotPoint* AllocatePoints(std.PointAllocator* allocator, uint count);
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity] public static extern unsafe void ClearPoints(std.PointVector* vector);
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity] public static extern unsafe PlotPoint* CopyPoints(PlotPoint* first, PlotPoint* last, PlotPoint* dest);
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity] public static extern unsafe PlotPoint* UninitializedCopyPointRange(std.PointVector* vector, PlotPoint* first, PlotPoint* last, PlotPoint* dest);
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity] public static extern unsafe void DestroyTraceRange(TraceData* first, TraceData* last, std.TraceAllocator* allocator, std._Nonscalar_ptr_iterator_tag tag);
+    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity] public static extern unsafe PlotPoint* UninitializedCopyIteratorRange(std.PointIterator first, std.PointIterator last, PlotPoint* dest, std.PointAllocator* allocator);
     internal static bool ISFINITE(double value) {
         return !double.IsNaN(value) && !double.IsInfinity(value);
     }
