@@ -166,7 +166,7 @@ internal partial class Module1 {
         }
         return (uint)count;
     }
-    internal static unsafe void AssignTraceRange(std.TraceVector* traces, TraceData* _First, TraceData* _Last) {
+    internal static unsafe void DestroyTraces(std.TraceVector* traces, TraceData* _First, TraceData* _Last) {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         DestroyTraceRange(_First, _Last, (std.TraceAllocator*)traces, tag);
     }
@@ -363,7 +363,7 @@ internal partial class Module1 {
         return changed;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool HasMixedSigns(double first, double second) {
+    internal static bool HaveSameSign(double first, double second) {
         if (first == 0d || second == 0d) {
             return true;
         }

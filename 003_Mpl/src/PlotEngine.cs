@@ -108,7 +108,7 @@ internal partial class Module1 {
         if (!topFixed) {
             top = log ? Math.Pow(10d, Math.Ceiling(Round(Math.Log10(top), 1e-06))) : Math.Ceiling(Round(top / step, 1e-06)) * step;
         }
-        if (square && !HasMixedSigns(bottom, top)) {
+        if (square && !HaveSameSign(bottom, top)) {
             top = Math.Max(top, -bottom);
             bottom = -top;
         }
