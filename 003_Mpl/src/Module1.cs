@@ -98,8 +98,7 @@ internal partial class Module1 {
         std.TraceVector* traces = (std.TraceVector*)((nint)data + 232);
         TraceData* first = (TraceData*)*(int*)((nint)traces + 4);
         if (first != null) {
-            std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-            DestroyTraceRange(first, (TraceData*)*(int*)((nint)traces + 8), (std.TraceAllocator*)traces, tag);
+            DestroyTraceRange(first, (TraceData*)*(int*)((nint)traces + 8), (std.TraceAllocator*)traces, default(std._Nonscalar_ptr_iterator_tag));
             delete((void*)*(int*)((nint)traces + 4));
         }
         *(int*)((nint)traces + 4) = 0;
@@ -131,8 +130,7 @@ internal partial class Module1 {
     internal static unsafe void ClearTraces(std.TraceVector* traces) {
         TraceData* first = (TraceData*)*(int*)((nint)traces + 4);
         if (first != null) {
-            std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-            DestroyTraceRange(first, (TraceData*)*(int*)((nint)traces + 8), (std.TraceAllocator*)traces, tag);
+            DestroyTraceRange(first, (TraceData*)*(int*)((nint)traces + 8), (std.TraceAllocator*)traces, default(std._Nonscalar_ptr_iterator_tag));
             delete((void*)*(int*)((nint)traces + 4));
         }
         *(int*)((nint)traces + 4) = 0;
@@ -167,8 +165,7 @@ internal partial class Module1 {
         return (uint)count;
     }
     internal static unsafe void DestroyTraces(std.TraceVector* traces, TraceData* _First, TraceData* _Last) {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        DestroyTraceRange(_First, _Last, (std.TraceAllocator*)traces, tag);
+        DestroyTraceRange(_First, _Last, (std.TraceAllocator*)traces, default(std._Nonscalar_ptr_iterator_tag));
     }
     internal static unsafe void DeallocateTrace(std.TraceAllocator* allocator, TraceData* _Ptr, uint count) {
         delete((void*)_Ptr);
@@ -302,8 +299,7 @@ internal partial class Module1 {
         if (imag == 0d) {
             return true;
         }
-        Mcd.num_val magnitude;
-        magnitude = default(Mcd.num_val);
+        Mcd.num_val magnitude = default(Mcd.num_val);
         Elveno.CoreExports.mcabs(ref magnitude, ref num.Data);
         return System.Math.Abs(imag) / magnitude.rp <= 1e-10;
     }

@@ -40,10 +40,8 @@ internal class RangeTrace : TraceInfo {
             }
             public bool next()
             {
-                int nextStep;
-                nextStep = step + 1;
-                step = nextStep;
-                return nextStep < (range.Field3);
+                step = step + 1;
+                return step < range.Field3;
             }
             public void reset()
             {
@@ -55,26 +53,19 @@ internal class RangeTrace : TraceInfo {
             }
             public double value()
             {
-                Range current;
-                current = range;
-                return ((step * (current.Field2)) + (current.Field1));
+                return step * range.Field2 + range.Field1;
             }
         }
         private RangeIter[] ranges;
         public MultiRangeIter(Object[]  ranges){
-            RangeIter[]  iters;
-
-            iters= new RangeIter[ranges.Length];
-            this.ranges = iters;
-            if (0 < iters.Length)
+            this.ranges = new RangeIter[ranges.Length];
+            if (0 < this.ranges.Length)
             {
                 int index;
                 index = 0;
                 do
                 {
-                    Range range;
-                    range = ranges[index] as Range;
-                    this.ranges[index] = new RangeIter(range);
+                    this.ranges[index] = new RangeIter(ranges[index] as Range);
                     index = index + 1;
                 }
                 while (index < this.ranges.Length);
@@ -152,7 +143,7 @@ internal class RangeTrace : TraceInfo {
     protected MultiRangeIter iter;
 
     public RangeTrace(Object[] v
-    ) : base(v) { MultiRangeIter multi = new MultiRangeIter(v[1] as Object[]); iter = multi; count = (uint)multi.size(); }
+    ) : base(v) { iter = new MultiRangeIter(v[1] as Object[]); count = (uint)iter.size(); }
 
     public override VectorTrace castToVector() { return null; }
 
@@ -164,7 +155,7 @@ internal class RangeTrace : TraceInfo {
 
 }
 internal class QuickTrace : TraceInfo {
-    public const uint QUICK_PLOT_POINTS = (uint)1001;
+    public const uint QUICK_PLOT_POINTS = 1001;
 
     public QuickTrace(Object[] v
     ) : base(v) { count = QUICK_PLOT_POINTS; }
@@ -179,7 +170,7 @@ internal class QuickTrace : TraceInfo {
 
 }
 internal partial class  PlotInfo {
-    public const uint MAX_PLOT_POINTS = (uint)500000;
+    public const uint MAX_PLOT_POINTS = 500000;
     public TraceInfo[] traces;
     public unsafe PlotInfo( Object[]  traces, PlotOptions * options) {
         uint index, total;
@@ -199,6 +190,6 @@ internal partial class  PlotInfo {
 
     public  uint NumTraces( ) { return (uint)traces.Length; }
 
-    public  uint NumPoints( ) { uint index; uint points; TraceInfo[] list; points = 0;  index = 0;  for (list = traces; index < list.Length; ) { if (points > 500000) break;  if (list[index] != null) points += list[index].size();  index = index + 1;  list = traces;  if (index >= list.Length) break; } return points; }
+    public  uint NumPoints( ) { uint index; uint points; TraceInfo[] list; points = 0;  index = 0;  for (list = traces; index < list.Length; ) { if (points > MAX_PLOT_POINTS) break;  if (list[index] != null) points += list[index].size();  index = index + 1;  list = traces;  if (index >= list.Length) break; } return points; }
 
 }
