@@ -86,34 +86,29 @@ internal class RangeTrace : TraceInfo {
 
         public void reset( )
             {
-            RangeIter[]  iters;
             int index;
-            iters = ranges;
             index = 0;
-            if (0 < iters.Length)
+            if (0 < ranges.Length)
             {
                 do
                 {
-                    iters[index].reset();
+                    ranges[index].reset();
                     index = index + 1;
-                    iters = ranges;
                 }
-                while (index < iters.Length);
+                while (index < ranges.Length);
             }
         }
 
         public int size( )
             {
             int total, index;
-            RangeIter[]  iters;
             total = 1;
             index = 0;
-            for (iters = ranges; 0 < iters.Length; )
+            while (0 < ranges.Length)
             {
-                total = iters[index].size() * total;
+                total = ranges[index].size() * total;
                 index = index + 1;
-                iters = ranges;
-                if (index >= iters.Length)
+                if (index >= ranges.Length)
                     break;
             }
             return total;
@@ -122,20 +117,17 @@ internal class RangeTrace : TraceInfo {
         public Object[]  value( )
             {
             Object[]  values;
-            RangeIter[]  iters;
             int index;
-            iters = ranges;
-            values= new Object[iters.Length];
+            values= new Object[ranges.Length];
             index = 0;
-            if (0 < iters.Length)
+            if (0 < ranges.Length)
             {
                 do
                 {
-                    values[index] = new NumVal(iters[index].value());
+                    values[index] = new NumVal(ranges[index].value());
                     index = index + 1;
-                    iters = ranges;
                 }
-                while (index < iters.Length);
+                while (index < ranges.Length);
             }
             return values;
         }
@@ -190,6 +182,6 @@ internal partial class  PlotInfo {
 
     public  uint NumTraces( ) { return (uint)traces.Length; }
 
-    public  uint NumPoints( ) { uint index; uint points; TraceInfo[] list; points = 0;  index = 0;  for (list = traces; index < list.Length; ) { if (points > MAX_PLOT_POINTS) break;  if (list[index] != null) points += list[index].size();  index = index + 1;  list = traces;  if (index >= list.Length) break; } return points; }
+    public  uint NumPoints( ) { uint index; uint points; points = 0;  index = 0;  while (index < traces.Length) { if (points > MAX_PLOT_POINTS) break;  if (traces[index] != null) points += traces[index].size();  index = index + 1;  if (index >= traces.Length) break; } return points; }
 
 }
