@@ -9,16 +9,16 @@ internal class ElvenoGraphicsLoader
 	public static Function SphereToXyz, CylinderToXyz;
 	public static Function createMesh3, createSpace3;
 
-	public static Assembly GetAssembly(string nm){
-		foreach(Assembly aa in AppDomain.CurrentDomain.GetAssemblies()){
-			if(aa.GetName().Name.Equals(nm))return aa;
+	public static Assembly GetAssembly(string name){
+		foreach(Assembly assembly in AppDomain.CurrentDomain.GetAssemblies()){
+			if(assembly.GetName().Name.Equals(name))return assembly;
 	    }
 		return null;
 	}
 	
 	public static Type GetValues(string assemblyName){
-    	Assembly a = GetAssembly(assemblyName);
-    	if(a==null)return null;
-    	return a.GetType(assemblyName+".values", false, ignoreCase:false);
+    	Assembly assembly = GetAssembly(assemblyName);
+    	if(assembly==null)return null;
+    	return assembly.GetType(assemblyName+".values", false, ignoreCase:false);
     }
 }

@@ -8,20 +8,16 @@ internal partial class Module1
 {
 	internal static MatVal Pack3Array(double[] X, double[] Y, double[] Z, int rows, int cols)
 	{
-		MatVal matVal;
-		MatVal matVal2;
-		MatVal matVal3;
-		MatVal matVal4;
-		MatVal result = new MatVal(X, null, rows, cols, rows);
-		matVal2 = new MatVal(Y, null, rows, cols, rows);
-		matVal3 = new MatVal(Z, null, rows, cols, rows);
-		matVal = new MatVal(3);
-		matVal.set___n6b86b273ff34fce19d6b804e(0, result);
-		matVal.set___n6b86b273ff34fce19d6b804e(1, matVal2);
-		matVal.set___n6b86b273ff34fce19d6b804e(2, matVal3);
-		matVal4 = new MatVal(1);
-		matVal4.mcd_set_1(0, matVal);
-		return matVal4;
+		MatVal xMatrix = new MatVal(X, null, rows, cols, rows);
+		MatVal yMatrix = new MatVal(Y, null, rows, cols, rows);
+		MatVal zMatrix = new MatVal(Z, null, rows, cols, rows);
+		MatVal xyz = new MatVal(3);
+		xyz.set___n6b86b273ff34fce19d6b804e(0, xMatrix);
+		xyz.set___n6b86b273ff34fce19d6b804e(1, yMatrix);
+		xyz.set___n6b86b273ff34fce19d6b804e(2, zMatrix);
+		MatVal packed = new MatVal(1);
+		packed.mcd_set_1(0, xyz);
+		return packed;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -116,7 +112,7 @@ internal partial class Module1
 		{
 			ProcessSurface(executive, inputs[i], surface, arrayList);
 		}
-		return (object[])arrayList.ToArray();
+		return arrayList.ToArray();
 	}
 
 	// One surface: a matrix of heights Z over its row and column numbers, or a nested {X, Y, Z} of
