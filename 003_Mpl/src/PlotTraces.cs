@@ -4,19 +4,6 @@ using Microsoft.VisualC;
 using Mcd;
 using Mpl;
 using Mpl.Run;
-namespace Mpl {
-    struct Global {
-        public static System.Text.Encoding current;
-        public static Encoding Utf8Encoding = new System.Text.UTF8Encoding();
-    }
-}
-namespace Elveno {
-    public struct Plot {
-        public static Object maketrace(int kind, Object argument, Function lambdaX, Function lambdaY, int tagX, int tagY) { Object[] trace = new Object[6]; trace[0] = (Object)kind; trace[1] = (Object)argument; trace[2] = (Object)lambdaX; trace[3] = (Object)lambdaY; trace[4] = (Object)tagX; trace[5] = (Object)tagY; return (Object)trace; }
-        public static double scale_factor(String signature) { Mcd.Type.Product product; object parsed = Mcd.Type.Parse(signature); double factor;  product = parsed as Mcd.Type.Product; if ((object)product != null && !product.IsDimensionless) { factor = Mcd.RuntimeOptions.the_unit_system.Normalize(product).Magnitude; } else { factor = 1.0; }  return factor; }
-        public static  double[] scale_factors(String signature) { Mcd.Type.Product first, second; object parsed; double[] factors;  parsed = Mcd.Type.Parse(signature); double firstFactor, secondFactor;  Mcd.Type.Application application = (parsed as Mcd.Type.Application); factors= new double[2]; first = application.Operands[0] as Mcd.Type.Product; if ((object)first != null && !first.IsDimensionless) { firstFactor = Mcd.RuntimeOptions.the_unit_system.Normalize(first).Magnitude; } else { firstFactor = 1.0; }  factors[0] = firstFactor;  second = application.Operands[1] as Mcd.Type.Product; if ((object)second != null && !second.IsDimensionless) { secondFactor = Mcd.RuntimeOptions.the_unit_system.Normalize(second).Magnitude; } else { secondFactor = 1.0; }  factors[1] = secondFactor;  return factors; }
-    }
-}
 abstract internal partial class TraceInfo {
     public abstract VectorTrace castToVector();
     public abstract RangeTrace castToRange();
@@ -53,10 +40,8 @@ internal class RangeTrace : TraceInfo {
             }
             public bool next()
             {
-                int nextStep;
-                nextStep = step + 1;
-                step = nextStep;
-                return nextStep < (range.Field3);
+                step = step + 1;
+                return step < range.Field3;
             }
             public void reset()
             {
@@ -68,26 +53,19 @@ internal class RangeTrace : TraceInfo {
             }
             public double value()
             {
-                Range current;
-                current = range;
-                return ((step * (current.Field2)) + (current.Field1));
+                return step * range.Field2 + range.Field1;
             }
         }
         private RangeIter[] ranges;
         public MultiRangeIter(Object[]  ranges){
-            RangeIter[]  iters;
-
-            iters= new RangeIter[ranges.Length];
-            this.ranges = iters;
-            if (0 < iters.Length)
+            this.ranges = new RangeIter[ranges.Length];
+            if (0 < this.ranges.Length)
             {
                 int index;
                 index = 0;
                 do
                 {
-                    Range range;
-                    range = ranges[index] as Range;
-                    this.ranges[index] = new RangeIter(range);
+                    this.ranges[index] = new RangeIter(ranges[index] as Range);
                     index = index + 1;
                 }
                 while (index < this.ranges.Length);
@@ -108,34 +86,29 @@ internal class RangeTrace : TraceInfo {
 
         public void reset( )
             {
-            RangeIter[]  iters;
             int index;
-            iters = ranges;
             index = 0;
-            if (0 < iters.Length)
+            if (0 < ranges.Length)
             {
                 do
                 {
-                    iters[index].reset();
+                    ranges[index].reset();
                     index = index + 1;
-                    iters = ranges;
                 }
-                while (index < iters.Length);
+                while (index < ranges.Length);
             }
         }
 
         public int size( )
             {
             int total, index;
-            RangeIter[]  iters;
             total = 1;
             index = 0;
-            for (iters = ranges; 0 < iters.Length; )
+            while (0 < ranges.Length)
             {
-                total = iters[index].size() * total;
+                total = ranges[index].size() * total;
                 index = index + 1;
-                iters = ranges;
-                if (index >= iters.Length)
+                if (index >= ranges.Length)
                     break;
             }
             return total;
@@ -144,20 +117,17 @@ internal class RangeTrace : TraceInfo {
         public Object[]  value( )
             {
             Object[]  values;
-            RangeIter[]  iters;
             int index;
-            iters = ranges;
-            values= new Object[iters.Length];
+            values= new Object[ranges.Length];
             index = 0;
-            if (0 < iters.Length)
+            if (0 < ranges.Length)
             {
                 do
                 {
-                    values[index] = new NumVal(iters[index].value());
+                    values[index] = new NumVal(ranges[index].value());
                     index = index + 1;
-                    iters = ranges;
                 }
-                while (index < iters.Length);
+                while (index < ranges.Length);
             }
             return values;
         }
@@ -165,7 +135,7 @@ internal class RangeTrace : TraceInfo {
     protected MultiRangeIter iter;
 
     public RangeTrace(Object[] v
-    ) : base(v) { MultiRangeIter multi = new MultiRangeIter(v[1] as Object[]); iter = multi; count = (uint)multi.size(); }
+    ) : base(v) { iter = new MultiRangeIter(v[1] as Object[]); count = (uint)iter.size(); }
 
     public override VectorTrace castToVector() { return null; }
 
@@ -177,7 +147,7 @@ internal class RangeTrace : TraceInfo {
 
 }
 internal class QuickTrace : TraceInfo {
-    public const uint QUICK_PLOT_POINTS = (uint)1001;
+    public const uint QUICK_PLOT_POINTS = 1001;
 
     public QuickTrace(Object[] v
     ) : base(v) { count = QUICK_PLOT_POINTS; }
@@ -192,7 +162,7 @@ internal class QuickTrace : TraceInfo {
 
 }
 internal partial class  PlotInfo {
-    public const uint MAX_PLOT_POINTS = (uint)500000;
+    public const uint MAX_PLOT_POINTS = 500000;
     public TraceInfo[] traces;
     public unsafe PlotInfo( Object[]  traces, PlotOptions * options) {
         uint index, total;
@@ -212,6 +182,6 @@ internal partial class  PlotInfo {
 
     public  uint NumTraces( ) { return (uint)traces.Length; }
 
-    public  uint NumPoints( ) { uint index; uint points; TraceInfo[] list; points = 0;  index = 0;  for (list = traces; index < list.Length; ) { if (points > 500000) break;  if (list[index] != null) points += list[index].size();  index = index + 1;  list = traces;  if (index >= list.Length) break; } return points; }
+    public  uint NumPoints( ) { uint index; uint points; points = 0;  index = 0;  while (index < traces.Length) { if (points > MAX_PLOT_POINTS) break;  if (traces[index] != null) points += traces[index].size();  index = index + 1;  if (index >= traces.Length) break; } return points; }
 
 }
