@@ -381,7 +381,7 @@ namespace DOE
             }
             double ssb = effect_ssb(effect);
             double msb = ssb / df;
-            return new double[] { ssb, (double)df, msb };
+            return new double[] { ssb, df, msb };
         }
         private double[] anovaEffect(int[] effect) // given effect is ascending
         {
@@ -580,7 +580,7 @@ namespace DOE
             }
             size *= nruns * m_nYdups;
             double msb = size / df;
-            return new double[] { size, (double)df, msb, 0.0, 0.0 };
+            return new double[] { size, df, msb, 0.0, 0.0 };
         }
     }
 }

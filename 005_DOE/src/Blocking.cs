@@ -66,7 +66,7 @@ namespace DOE
                 m_bgens[i++] = bg.ToUpper();
             m_nblocks = 1 << m_bgens.Length;
             init();
-            if (!m_utils.verifyGens((int)m_nfacts, m_bgens))
+            if (!m_utils.verifyGens(m_nfacts, m_bgens))
                 AppException.Raise("invalid block generators", 2);
         }
 

@@ -95,7 +95,7 @@ namespace DOE {
         }
 
         internal override double[,] getDesignMatrix () {
-            double[,] x = new double[m_nruns, (int)m_nfacts];
+            double[,] x = new double[m_nruns, m_nfacts];
             if (m_fract == 0) {
                 Permutations p = new Permutations (m_nfacts);
                 double [,] allperms = p.getAllPermutations ();

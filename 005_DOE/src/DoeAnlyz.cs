@@ -107,7 +107,7 @@ namespace DOE
                             i + 2)  as string;
                         if (effect.m_str2idx.ContainsKey(str))
                         {
-                            fvals[j] = (int)(effect.m_str2idx[str]);
+                            fvals[j] = effect.m_str2idx[str];
                         }
                         else
                         {
@@ -416,7 +416,7 @@ namespace DOE
                 // Starting at 1 keeps the first row of each group and marks the rest for removal.
                 for (int j = 1; j < duplist.Count; j++)
                 {
-                    crossed[(int)duplist[j]] = true;
+                    crossed[duplist[j]] = true;
                 }
             }
             // Rows kept = all rows minus grouped rows plus one per group. With 6 rows and groups
@@ -456,7 +456,7 @@ namespace DOE
                 idx += duplist.Count;
                 for (int j = 1; j < duplist.Count; j++)
                 {
-                    crossed[(int)duplist[j]] = true;
+                    crossed[duplist[j]] = true;
                 }
             }
             int dimCols = Yij.Rows - idx + dups.Count;
@@ -505,9 +505,9 @@ namespace DOE
                 {
                     AppException.Raise("nan", 2u);
                 }
-                avg = avg / ((int)ndp);
-                ret.set___n6b86b273ff34fce19d6b804e(xlate[(int)duplist[0]], avg);
-                crossed[(int)duplist[0]] = true;
+                avg = avg / ndp;
+                ret.set___n6b86b273ff34fce19d6b804e(xlate[duplist[0]], avg);
+                crossed[duplist[0]] = true;
             }
             for (int i = 0; i < Yij.Rows; i++)
             {
@@ -529,7 +529,7 @@ namespace DOE
                     {
                         AppException.Raise("nan", 2u);
                     }
-                    avg = avg / ((int)ndp);
+                    avg = avg / ndp;
                     ret.set___n6b86b273ff34fce19d6b804e(xlate[i], avg);
                 }
             }

@@ -11,12 +11,12 @@ namespace DOE {
             for (int col = 0; col < data.Cols; ++col) {
                 MatVal vec = data.Column(col);
                 vec = stripVector(vec);
-                double q1 = ((NumVal)Elveno.Data.percentile(vec, new NumVal((double)(0.25)))).asReal();
-                double median = ((NumVal)Elveno.Data.percentile(vec, new NumVal((double)(0.5)))).asReal();
-                double q3 = ((NumVal)Elveno.Data.percentile(vec, new NumVal((double)(0.75)))).asReal();
+                double q1 = ((NumVal)Elveno.Data.percentile(vec, new NumVal(0.25))).asReal();
+                double median = ((NumVal)Elveno.Data.percentile(vec, new NumVal(0.5))).asReal();
+                double q3 = ((NumVal)Elveno.Data.percentile(vec, new NumVal(0.75))).asReal();
                 double iqr = q3 - q1;
-                double lowerFence = q1 - ((double)(1.5)) * iqr;
-                double upperFence = q3 + ((double)(1.5)) * iqr;
+                double lowerFence = q1 - 1.5 * iqr;
+                double upperFence = q3 + 1.5 * iqr;
                 int[] index = new int[vec.Rows];
                 double[] outliers = new double[vec.Rows];
                 int nOutliers = 0;
@@ -85,7 +85,7 @@ namespace DOE {
                 object item = v.get(i);
                 if (item is NumVal) {
                     NumVal num = (item as NumVal);
-                    if (!double.IsNaN((double)num.Data.rp)) result.set(count++, v.get_real(i));
+                    if (!double.IsNaN(num.Data.rp)) result.set(count++, v.get_real(i));
                 }
                 else if (!(item is string)) AppException.Raise("invalid argument", 1);
             }

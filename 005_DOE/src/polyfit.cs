@@ -201,7 +201,7 @@ namespace DOE
                     if (m_IsScaleOn)
                         getScaling();
                     constructLHS();
-                    MatVal coef = Elveno.IntelMKL.lsolve((object)m_LHS, m_RHS) as MatVal;
+                    MatVal coef = Elveno.IntelMKL.lsolve(m_LHS, m_RHS) as MatVal;
                     // plug the results back into the polymat, some extra thing to keep
                     // the offset in mind
                     int offset = coef.m_offset;
@@ -522,7 +522,7 @@ namespace DOE
                 for (k = 0; k < m_nruns; k++)
                 {
                     val[k] = m_A[k, m] as NumVal;
-                    if (val[k] as NumVal == null)
+                    if (val[k] == null)
                         AppException.Raise("must be real matrix", 1);
                     mean += val[k].Data.rp;
                 }
@@ -722,7 +722,7 @@ namespace DOE
                         m_TermLabel[i] = m_TermLabelTemp;
                         for (int k = 0; k < P.Cols; k++)
                         {
-                            Object temp = (object)P[i, k]; 
+                            Object temp = P[i, k]; 
                             P[i, k] = P[r, k];
                             P[r, k] = temp;
                         } 
@@ -883,7 +883,7 @@ namespace DOE
                     }
                         
                     MatVal x_j = m_LHS_ns.Column(j);
-                    MatVal Coef_j = Elveno.IntelMKL.lsolve((object)reduced_Mat, x_j) as MatVal;
+                    MatVal Coef_j = Elveno.IntelMKL.lsolve(reduced_Mat, x_j) as MatVal;
                     MatVal Coef_j_T = Coef_j.Transpose();
                     MatVal x_j_T = x_j.Transpose();
                     MatVal Mat_T = Cmat.transpose(reduced_Mat) as MatVal;
@@ -954,7 +954,7 @@ namespace DOE
                         Ji = Cmat.augment(Ji_lo, Ji_hi) as MatVal;
                     }
                     // compute the ANOVA row of this term from the reduced model
-                    MatVal XiInv = Elveno.IntelMKL.lsolve((object)Ji, m_RHS) as MatVal;
+                    MatVal XiInv = Elveno.IntelMKL.lsolve(Ji, m_RHS) as MatVal;
                     MatVal XiInv_T = XiInv.Transpose();
                     MatVal Ji_T = Ji.Transpose();
                     double sx = (Cmat.mult(Cmat.mult(XiInv_T, Ji_T), m_RHS) as NumVal).asReal();

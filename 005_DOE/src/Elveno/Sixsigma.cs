@@ -139,14 +139,14 @@ namespace Elveno
         /// </summary>
         public static mat fullfact(object arg1, object arg2)
         {
-            int nfactors = (int)Utl.as_pint(arg1, 1);
+            int nfactors = Utl.as_pint(arg1, 1);
             mat ff; //full fact design matrix
             if (arg2 != null)
             {
                 int[] levels = new int[nfactors];
                 if (arg2 is NumVal)
                 {
-                    int _nlevels = (int)Utl.as_pint(arg2, 2);
+                    int _nlevels = Utl.as_pint(arg2, 2);
                     for (int j = 0; j < nfactors; ++j)
                         levels[j] = _nlevels;
                 }
@@ -184,8 +184,8 @@ namespace Elveno
                 f.getDesignMatrix(out _ff);
                 return _ff;
             }
-            int nfactors = (int)Utl.as_pint(arg1, 1, "must be positive integer or string");
-            int res = (int)Utl.as_pint(arg2, 2);
+            int nfactors = Utl.as_pint(arg1, 1, "must be positive integer or string");
+            int res = Utl.as_pint(arg2, 2);
             FractFact _ff_ = new FractFact(nfactors, res);
             mat ff; //full fact design matrix
             _ff_.getDesignMatrix(out ff);
@@ -283,7 +283,7 @@ namespace Elveno
             if (arg3 == null)
                 res = -1;
             else if (arg3 is NumVal)
-                res = (int)Utl.as_pint(arg3, 3);
+                res = Utl.as_pint(arg3, 3);
             else
                 AppException.Raise("invalid argument", 3);
             str gen_ = (arg1 as str);
@@ -306,7 +306,7 @@ namespace Elveno
         }
         public static mat BoxBehnken(object arg1)
         {
-            int nfactors = (int)Utl.as_pint(arg1, 1);
+            int nfactors = Utl.as_pint(arg1, 1);
             BoxBehnken bb = new BoxBehnken(nfactors);
             mat design;
             bb.getDesignMatrix(out design);
@@ -322,7 +322,7 @@ namespace Elveno
         {
             if (!(arg1 is NumVal))
                 AppException.Raise("must be positive integer", 1);
-            int nfactors = (int)Utl.as_pint(arg1, 1);
+            int nfactors = Utl.as_pint(arg1, 1);
             if (nfactors < 2)
                 AppException.Raise("must have at least 2 factors", 1);
             if (arg2 == null && arg3 == null) {
@@ -332,7 +332,7 @@ namespace Elveno
                 return design;
             }
             if (arg2 is NumVal && arg3 is NumVal) {
-                int ncenter = (int)Utl.as_pint(arg2, 2);
+                int ncenter = Utl.as_pint(arg2, 2);
                 double gamma = Utl.as_real(arg3, 3);
                 BoxWilson bw = new BoxWilson(nfactors, ncenter, gamma);
                 mat design;
@@ -344,7 +344,7 @@ namespace Elveno
         }
         public static mat PlackettBurman(object arg1)
         {
-            int nfactors = (int)Utl.as_pint(arg1, 1);
+            int nfactors = Utl.as_pint(arg1, 1);
             mat design = new mat();
             PlackettBurman pb = new PlackettBurman(nfactors);
             pb.getDesignMatrix(out design);
@@ -381,8 +381,8 @@ namespace Elveno
         }
         public static mat Taguchi(object arg1, object arg2)
         {
-            int d = (int)Utl.as_pint(arg1, 1);
-            int i = (int)Utl.as_pint(arg2, 2);
+            int d = Utl.as_pint(arg1, 1);
+            int i = Utl.as_pint(arg2, 2);
             Taguchi t = new Taguchi(d, i);
             mat oa;
             t.getDesignMatrix(out oa);
@@ -390,10 +390,10 @@ namespace Elveno
         }
         public static mat MixedTaguchi(object arg1, object arg2, object arg3, object arg4)
         {
-            int d2 = (int)Utl.as_pint(arg1, 1);
-            int d3 = (int)Utl.as_pint(arg2, 2);
-            int i2 = (int)Utl.as_pint(arg3, 3);
-            int i3 = (int)Utl.as_pint(arg4, 4);
+            int d2 = Utl.as_pint(arg1, 1);
+            int d3 = Utl.as_pint(arg2, 2);
+            int i2 = Utl.as_pint(arg3, 3);
+            int i3 = Utl.as_pint(arg4, 4);
             Taguchi t = new Taguchi(d2, d3, i2, i3);
             mat oa;
             t.getDesignMatrix(out oa);
@@ -415,7 +415,7 @@ namespace Elveno
                 anova.anovaTable(out anovatbl, -1);
             else if (arg3 is NumVal)
             {
-                int modidx = (int)Utl.as_pint(arg3, 3);
+                int modidx = Utl.as_pint(arg3, 3);
                 anova.anovaTable(out anovatbl, modidx);
             }
             else if (arg3 is str)
@@ -442,7 +442,7 @@ namespace Elveno
                 effects.effectsTable(out gefftbl, -1);
             else if (arg3 is NumVal)
             {
-                int modidx = (int)Utl.as_pint(arg3, 3);
+                int modidx = Utl.as_pint(arg3, 3);
                 effects.effectsTable(out gefftbl, modidx);
             }
             else if (arg3 is str)
@@ -468,7 +468,7 @@ namespace Elveno
                 return effects.get_general_effect(1);
             else if (arg3 is NumVal)
             {
-                int modidx = (int)Utl.as_pint(arg3, 3);
+                int modidx = Utl.as_pint(arg3, 3);
                 return effects.get_general_effect(modidx);
             }
             else if (arg3 is str)
@@ -498,7 +498,7 @@ namespace Elveno
             pf.scaling = true;
             if (arg3 is NumVal)
             {
-                int order = (int)Utl.as_pint(arg3, 3);
+                int order = Utl.as_pint(arg3, 3);
                 pf.fitfull(order, DOE.Polyfit.m_fittype.LS);
             }
             else if (arg3 is MatVal)
@@ -531,7 +531,7 @@ namespace Elveno
             if (arg3 is NumVal)
             {
                 pf.scaling = true;
-                int order = (int)Utl.as_pint(arg3, 3);
+                int order = Utl.as_pint(arg3, 3);
                 pf.fitfull(order, DOE.Polyfit.m_fittype.LS);
             }
             else if (arg3 is MatVal)
@@ -567,7 +567,7 @@ namespace Elveno
             if (arg3 is NumVal)
             {
                 pf.scaling = true;
-                int order = (int)Utl.as_pint(arg3, 3);
+                int order = Utl.as_pint(arg3, 3);
                 pf.fitfull(order, DOE.Polyfit.m_fittype.LS);
             }
             else if (arg3 is MatVal)
@@ -614,7 +614,7 @@ namespace Elveno
             Function fcomp = arg1 as Function;
             if (fcomp == null)
                 AppException.Raise("must be function", 1);
-            int popsize  = (int)Utl.as_pint(arg2, 2);
+            int popsize  = Utl.as_pint(arg2, 2);
             rmat bounds = Utl.as_matrix(arg3, 3);
             if (bounds.HasImag)
                 AppException.Raise("must be real", 3);
@@ -644,7 +644,7 @@ namespace Elveno
             }
             if (arg2 is NumVal)
             {
-                int lreq = (int)Utl.as_pint(arg2, 2);
+                int lreq = Utl.as_pint(arg2, 2);
                 Blocking bl = new Blocking(design, lreq);
                 mat A_;
                 bl.getBlockMatrix(out A_);
