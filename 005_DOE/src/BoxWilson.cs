@@ -18,8 +18,7 @@ namespace DOE {
         public BoxWilson (int nfacts) {
             // Up to 4 factors use the full factorial, 5 to 7 a half fraction and 8 or 9 a quarter
             // fraction; any other count is reported through AppException.Raise.
-            int p = nfacts;
-            switch (p) {
+            switch (nfacts) {
                 case 2:
                 case 3:
                 case 4:
@@ -59,10 +58,9 @@ namespace DOE {
         public BoxWilson (int nfacts, int fract, int nc, double alpha) {
             if (nfacts < 2 || nfacts > 9)
                 AppException.Raise ("factors are limited to 9", 1u);
-            int p = fract;
             // Only 0, 1 and 2 are accepted; a half fraction needs at least 5 factors and a quarter
             // fraction at least 8.
-            switch (p) {
+            switch (fract) {
                 case 1:
                     if (nfacts < 5)
                         AppException.Raise ("impractical design", 2u);

@@ -173,8 +173,7 @@ namespace DOE {
 					string[] lcc2 = (string[])cce2.Current;
 					string name = m_utils.getName(lcc2);
 					m_utils.getGenIndices(name, out vals);
-					double[] e2 = null;
-					e2 = interactionEffect(vals);
+					double[] e2 = interactionEffect(vals);
 					m_T[ref_t, 0] = string.Copy(name);
 					m_T[ref_t, 1] = e2[0];
 					m_T[ref_t, 2] = e2[1];
@@ -192,8 +191,7 @@ namespace DOE {
 			int ref_t = 1;
 			foreach (string s in effects) {
 				m_utils.getGenIndices(s, out var vals);
-				double[] e2 = null;
-				e2 = interactionEffect(vals);
+				double[] e2 = interactionEffect(vals);
 				m_T[ref_t, 0] = string.Copy(s);
 				m_T[ref_t, 1] = e2[0];
 				m_T[ref_t, 2] = e2[1];
@@ -240,9 +238,8 @@ namespace DOE {
 			rm[0, 0] = "Block";
 			rm[0, 1] = "Effect";
 			for (int i = 0; i < m_nblocks; i++) {
-				double z = m_blockmean[i] - m_gavg;
 				rm[i + 1, 0] = (double)(i + 1);
-				rm[i + 1, 1] = (double)z;
+				rm[i + 1, 1] = m_blockmean[i] - m_gavg;
 			}
 			return rm;
 		}
@@ -261,11 +258,9 @@ namespace DOE {
 					me[c + 1, 0] = string.Copy(fi.m_idx2str[c]);
 				}
 				else {
-					double mey = (double)(fi.m_levels[c]);
-					me[c + 1, 0] = (double)(mey);
+					me[c + 1, 0] = fi.m_levels[c];
 				}
-				double mez = fi.m_avgRlev[c] - m_gavg;
-				me[c + 1, 1] = (double)(mez);
+				me[c + 1, 1] = fi.m_avgRlev[c] - m_gavg;
 			}
 			return me;
 		}
@@ -336,8 +331,7 @@ namespace DOE {
 						me[i + 1 - remov, k] = string.Copy(fi.m_idx2str[var[k]]);
 					}
 					else {
-						double lvy = fi.m_levels[var[k]];
-						me[i + 1 - remov, k] = (double)(lvy);
+						me[i + 1 - remov, k] = fi.m_levels[var[k]];
 					}
 				}
 			}

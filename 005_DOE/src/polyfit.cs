@@ -670,8 +670,7 @@ namespace DOE
             {
                 AppException.Raise("function eval not pure real", 4);
             }
-            MatVal retval = Elveno.Fitting.multidfit(m_tol, m_A, m_RHS, P, F);
-            return retval;
+            return Elveno.Fitting.multidfit(m_tol, m_A, m_RHS, P, F);
         }
 
         void sortPolyMat(MatVal P)

@@ -345,7 +345,7 @@ namespace Elveno
         public static mat PlackettBurman(object arg1)
         {
             int nfactors = Utl.as_pint(arg1, 1);
-            mat design = new mat();
+            mat design;
             PlackettBurman pb = new PlackettBurman(nfactors);
             pb.getDesignMatrix(out design);
             return design;
