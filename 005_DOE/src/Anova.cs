@@ -63,7 +63,7 @@ namespace DOE
             if (missing)
             { AppException.Raise("missing observations not supported", (uint)SERROR.Unknown); }
             setupMainFactors(true);
-            analizeDesignMarix();
+            analyzeDesignMatrix();
             BlocksInfo();
 
         }
@@ -81,7 +81,7 @@ namespace DOE
                 m_factorInfo.SetValue(factorData, i);
             }
         }
-        private void analizeDesignMarix()
+        private void analyzeDesignMatrix()
         {
             m_is_2level = true;
             m_is_fullfact = true;

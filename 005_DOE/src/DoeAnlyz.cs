@@ -422,8 +422,8 @@ namespace DOE
             // Rows kept = all rows minus grouped rows plus one per group. With 6 rows and groups
             // [0, 2, 5] and [1, 3] that is 6 - 5 + 2 = 3, namely rows 0, 1 and 4 in their original
             // order.
-            int dimCols = A.Rows - idx + dups.Count;
-            MatVal ret = new MatVal(dimCols, A.Cols);
+            int nkept = A.Rows - idx + dups.Count;
+            MatVal ret = new MatVal(nkept, A.Cols);
             int c = 0;
             for (int i = 0; i < A.Rows; i++)
             {
@@ -459,8 +459,8 @@ namespace DOE
                     crossed[duplist[j]] = true;
                 }
             }
-            int dimCols = Yij.Rows - idx + dups.Count;
-            MatVal ret = new MatVal(dimCols);
+            int nkept = Yij.Rows - idx + dups.Count;
+            MatVal ret = new MatVal(nkept);
             int[] xlate = new int[Yij.Rows];
             //xlate is the mapping from old to new indexes to be used in looking up
             //after new averages have been calculated. Note that xlate for 

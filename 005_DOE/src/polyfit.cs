@@ -176,9 +176,9 @@ namespace DOE
                 AppException.Raise("must have same number of runs", 2);
 
             m_Y = Y;
-            bool IsUnrepl;
+            bool hasNaN;
 
-            if (!analyzeObservations(out IsUnrepl))
+            if (!analyzeObservations(out hasNaN))
                 AppException.Raise("must have at least one observation per run", 2);
 
             // create RHS vector from Y
@@ -778,10 +778,10 @@ namespace DOE
 
             MatVal temp_LHS = Cmat.transpose(m_LHS_ns) as MatVal;
 
-            MatVal Coeff_OLD = null;       
+            MatVal XtX_inv = null;       
             try
             {
-                Coeff_OLD = Cmat.inv(Cmat.mult(temp_LHS, m_LHS_ns) as MatVal) as MatVal;
+                XtX_inv = Cmat.inv(Cmat.mult(temp_LHS, m_LHS_ns) as MatVal) as MatVal;
             }
             catch (AppException)
             {
@@ -847,7 +847,7 @@ namespace DOE
 
             for (int j = 0; j < m_nterms; j++)
             {
-                double SE = Math.Pow(Coeff_OLD.get_real(j, j) * sigma2hat, 0.5);
+                double SE = Math.Pow(XtX_inv.get_real(j, j) * sigma2hat, 0.5);
                 double tStar = Betahat.get_real(j) / SE;
                 double Pval = 2 * (1.0 - (Cstat.Pt(new NumVal(Math.Abs(tStar)), new NumVal(df_e)) as NumVal).asReal()); // two-sided, as the interval
                 double bj = Betahat.get_real(j);
@@ -1035,7 +1035,7 @@ namespace DOE
             double PRESS = 0.0;                   // prediction error sum of squares
             double DW_sse = 0.0;                  // sum of sqares for durbin-watson stat
             double res_ss = 0.0;                  // sum of squared residuals
-            MatVal hat = Cmat.mult(m_LHS_ns, Coeff_OLD) as MatVal;
+            MatVal hat = Cmat.mult(m_LHS_ns, XtX_inv) as MatVal;
             hat = Cmat.mult(hat, temp_LHS) as MatVal;
             double s_res = Math.Pow(sigma2hat, .5);
             double DW_stat = 0.0;

@@ -185,8 +185,8 @@ namespace Elveno
                 return _ff;
             }
             int nfactors = Utl.as_pint(arg1, 1, "must be positive integer or string");
-            int res = Utl.as_pint(arg2, 2);
-            FractFact _ff_ = new FractFact(nfactors, res);
+            int q = Utl.as_pint(arg2, 2);
+            FractFact _ff_ = new FractFact(nfactors, q);
             mat ff; //full fact design matrix
             _ff_.getDesignMatrix(out ff);
             return ff;
@@ -279,11 +279,11 @@ namespace Elveno
                 AppException.Raise("must be string", 1);
             if (!(arg2 is str))
                 AppException.Raise("must be string", 2);
-            int res = 0;
+            int order = 0;
             if (arg3 == null)
-                res = -1;
+                order = -1;
             else if (arg3 is NumVal)
-                res = Utl.as_pint(arg3, 3);
+                order = Utl.as_pint(arg3, 3);
             else
                 AppException.Raise("invalid argument", 3);
             str gen_ = (arg1 as str);
@@ -298,7 +298,7 @@ namespace Elveno
             mat aliasing = new mat(gens.Length, 2);
             for (int i = 0; i < gens.Length; ++i)
             {
-                str al = ff.getAliasing(gens[i].ToUpper(), res);
+                str al = ff.getAliasing(gens[i].ToUpper(), order);
                 aliasing.set(i, 0, String.Copy(gens[i]));
                 aliasing.set(i, 1, String.Copy(al));
             }
@@ -344,9 +344,9 @@ namespace Elveno
         }
         public static mat PlackettBurman(object arg1)
         {
-            int nfactors = Utl.as_pint(arg1, 1);
+            int nruns = Utl.as_pint(arg1, 1);
             mat design;
-            PlackettBurman pb = new PlackettBurman(nfactors);
+            PlackettBurman pb = new PlackettBurman(nruns);
             pb.getDesignMatrix(out design);
             return design;
         }
