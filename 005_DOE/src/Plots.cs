@@ -57,10 +57,10 @@ namespace DOE {
                 }
                 columns.SetValue(stats, col);
             }
-            return csResult(columns);
+            return stackColumns(columns);
         }
 
-        MatVal csResult(Array rvecs) {
+        MatVal stackColumns(Array rvecs) {
             int maxLen = 0;
             for (int i = 0; i < rvecs.Length; ++i) {
                 maxLen = System.Math.Max(maxLen, (rvecs.GetValue(i) as double[]).Length);
@@ -188,13 +188,13 @@ namespace DOE {
         }
 
         void GraphBoxPlot(MatVal data, ref double[] xv, ref double[] yv, ref int n, int xshift, double scale) {
-            double fisl = data.get_real(0);
-            double fislm = data.get_real(1);
-            double fislu = data.get_real(2);
-            double iqr = fislu - fisl;
+            double q1 = data.get_real(0);
+            double median = data.get_real(1);
+            double q3 = data.get_real(2);
+            double iqr = q3 - q1;
             double whiskerLow = data.get_real(3);
             double whiskerHigh = data.get_real(4);
-            if (whiskerLow >= fisl) {
+            if (whiskerLow >= q1) {
                 xv[n] = 1.25 + xshift;
                 yv[n++] = double.NaN;
                 xv[n] = 1.75 + xshift;
@@ -218,35 +218,35 @@ namespace DOE {
                 xv[n] = 1.5 + xshift;
                 yv[n++] = whiskerLow;
                 xv[n] = 1.5 + xshift;
-                yv[n++] = fisl;
+                yv[n++] = q1;
                 xv[n] = double.NaN;
                 yv[n++] = double.NaN;
             }
             xv[n] = 1 + xshift;
-            yv[n++] = fisl;
+            yv[n++] = q1;
             xv[n] = 2 + xshift;
-            yv[n++] = fisl;
+            yv[n++] = q1;
             xv[n] = 2 + xshift;
-            yv[n++] = fisl;
+            yv[n++] = q1;
             xv[n] = 2 + xshift;
-            yv[n++] = fislu;
+            yv[n++] = q3;
             xv[n] = 2 + xshift;
-            yv[n++] = fislu;
+            yv[n++] = q3;
             xv[n] = 1 + xshift;
-            yv[n++] = fislu;
+            yv[n++] = q3;
             xv[n] = 1 + xshift;
-            yv[n++] = fislu;
+            yv[n++] = q3;
             xv[n] = 1 + xshift;
-            yv[n++] = fisl;
+            yv[n++] = q1;
             xv[n] = double.NaN;
             yv[n++] = double.NaN;
             xv[n] = 1 + xshift;
-            yv[n++] = fislm;
+            yv[n++] = median;
             xv[n] = 2 + xshift;
-            yv[n++] = fislm;
+            yv[n++] = median;
             xv[n] = double.NaN;
             yv[n++] = double.NaN;
-            if (whiskerHigh <= fislu) {
+            if (whiskerHigh <= q3) {
                 xv[n] = 1.5 + xshift;
                 yv[n++] = double.NaN;
                 xv[n] = 1.5 + xshift;
@@ -262,7 +262,7 @@ namespace DOE {
             }
             else {
                 xv[n] = 1.5 + xshift;
-                yv[n++] = fislu;
+                yv[n++] = q3;
                 xv[n] = 1.5 + xshift;
                 yv[n++] = whiskerHigh;
                 xv[n] = double.NaN;
