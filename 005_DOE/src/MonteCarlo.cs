@@ -289,10 +289,10 @@ namespace DOE
                 return StatisticsExports.normal();
             }
         }
-        public MatVal Sample_()
+        public MatVal SampleAll()
         {
             if (m_G_num)
-                return Sample1_special();
+                return SampleAllScalar();
 
             // One vector is allocated and passed in args to every call; its entries are
             // overwritten in place before each evaluation.
@@ -339,10 +339,10 @@ namespace DOE
         }
 
         /// <summary>
-        /// Same loop as Sample_, but the single input variable is passed as a scalar: one NumVal is
+        /// Same loop as SampleAll, but the single input variable is passed as a scalar: one NumVal is
         /// reused and its real part is overwritten before each call.
         /// </summary>
-        public MatVal Sample1_special()
+        public MatVal SampleAllScalar()
         {
             NumVal A = new NumVal();
             double tmp;

@@ -197,12 +197,12 @@ namespace Elveno
         {
             mat A = verify2LCodedDMatrix(arg1);
             int nfactors = A.Cols - 2;
-            int ruds = A.Rows - 1;
-            double pex = Math.Pow(2.0, (double)nfactors);
-            double _op = (Math.Log(pex/ruds))/(Math.Log(2.0));
-            int p1 = (1 << (nfactors-((int)_op)));
-            int p2 = (1 << (nfactors-((int)(_op+0.5))));
-            if (_op == 0.0 || (ruds != p1 && ruds != p2))
+            int nruns = A.Rows - 1;
+            double nfull = Math.Pow(2.0, nfactors);
+            double q = (Math.Log(nfull/nruns))/(Math.Log(2.0));
+            int p1 = (1 << (nfactors-((int)q)));
+            int p2 = (1 << (nfactors-((int)(q+0.5))));
+            if (q == 0.0 || (nruns != p1 && nruns != p2))
                 AppException.Raise("must be a fractional factorial design", 1);
             int[] block = verifyBlocking(A);
             if (block[0] != 1)
@@ -239,16 +239,16 @@ namespace Elveno
             for (int i = 1; i < A.Rows; ++i)
             {
                 B.m_rarr[i] = i;
-                B.m_rarr[i+ruds] = i + ruds;
+                B.m_rarr[i+nruns] = i + nruns;
                 B.m_rarr[i + B.Anr] = 1.0;
-                B.m_rarr[i + ruds + B.Anr] = 2.0;
+                B.m_rarr[i + nruns + B.Anr] = 2.0;
             }
             for (int j = 2; j < A.Cols; ++j)
             {
                 for (int i = 1; i < A.Rows; ++i)
                 {
                     B.m_rarr[i + j*B.Anr] = A.get_real(i, j);
-                    B.m_rarr[i + ruds + j*B.Anr] = gen[j-2]*B.m_rarr[i + j*B.Anr];
+                    B.m_rarr[i + nruns + j*B.Anr] = gen[j-2]*B.m_rarr[i + j*B.Anr];
                 }
             }
             return B;
@@ -627,7 +627,7 @@ namespace Elveno
                 mc = new MonteCarlo(fcomp, popsize, bounds, Utl.as_matrix(arg4, 4));
             else
                 mc = new MonteCarlo(fcomp, popsize, bounds, Utl.as_matrix(arg4, 4), Utl.as_vector(arg5, 5));
-            return mc.Sample_();
+            return mc.SampleAll();
         }
         public static Mcd.MatVal Block(object arg1, object arg2)
         {
