@@ -371,7 +371,7 @@ namespace DOE
                 m_effectSS.Add(effect, size);
             return size;
         }
-        private double[] anova_effect(int[] effect) // given effect is ascending
+        private double[] anovaEffectGeneral(int[] effect) // given effect is ascending
         {
             int df = 1;
             for (int k = 0; k < effect.Length; k++)
@@ -383,7 +383,7 @@ namespace DOE
             double msb = ssb / df;
             return new double[] { ssb, df, msb };
         }
-        private double[] anovaEffect(int[] effect) // given effect is ascending
+        private double[] anovaEffect2Level(int[] effect) // given effect is ascending
         {
             FactorAnova effactor = new FactorAnova();
 
@@ -428,11 +428,11 @@ namespace DOE
                     double[] v = null;
                     if (m_is_2level)
                     {
-                        v = anovaEffect(irow);
+                        v = anovaEffect2Level(irow);
                     }
                     else
                     {
-                        v = anova_effect(irow);
+                        v = anovaEffectGeneral(irow);
                     }
                     m_T[jrow, 0] = string.Copy(gname);
                     m_T[jrow, 1] = v[0]; m_T[jrow, 2] = v[1]; m_T[jrow, 3] = v[2];
@@ -452,11 +452,11 @@ namespace DOE
                 double[] v = null;
                 if (m_is_2level)
                 {
-                    v = anovaEffect(irow);
+                    v = anovaEffect2Level(irow);
                 }
                 else
                 {
-                    v = anova_effect(irow);
+                    v = anovaEffectGeneral(irow);
                 }
                 m_T[jrow, 0] = string.Copy(ename);
                 m_T[jrow, 1] = v[0]; m_T[jrow, 2] = v[1]; m_T[jrow, 3] = v[2];
@@ -537,7 +537,7 @@ namespace DOE
             return size;
         }
 
-        private double[] anova_effect_(int[] effect)
+        private double[] anovaEffectFromEstimates(int[] effect)
         {
             int[] rlevels = new int[effect.Length];
             int df = 1;

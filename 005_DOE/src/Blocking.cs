@@ -161,9 +161,9 @@ namespace DOE
                 blockCounter[i] = 0;
             for (int i = 0; i < m_nruns; i++)    //iterate the rows
             {
-                int qtr = m_blocksz * blocking[i];
+                int blockStart = m_blocksz * blocking[i];
                 int j = blockCounter[blocking[i]]++;
-                int id = qtr + j;
+                int id = blockStart + j;
                 dmat.m_rarr[dmat.Anr + id + 1 + dmat.m_offset] = blocking[i] + 1;
 
                 for (int k = 0; k < m_nfacts; k++)    //iterate the factors

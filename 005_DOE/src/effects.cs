@@ -161,9 +161,9 @@ namespace DOE {
 			for (int f = 0; f < m_nfacts; f++) {
 				vals[f] = f;
 			}
-			string rrr = "";
-			m_utils.getGenName(vals, out rrr);
-			Combinations cc = new Combinations(rrr.GetEnumerator());
+			string allFactors = "";
+			m_utils.getGenName(vals, out allFactors);
+			Combinations cc = new Combinations(allFactors.GetEnumerator());
 			Array c2 = cc.getAllCombinations();
 			int ref_t = m_nfacts + 1;
 			for (int i = 1; i < order; i++) {
@@ -392,9 +392,9 @@ namespace DOE {
 			for (int f = 0; f < m_nfacts; f++) {
 				vals[f] = f;
 			}
-			string rrr = "";
-			m_utils.getGenName(vals, out rrr);
-			Combinations cc = new Combinations(rrr.GetEnumerator());
+			string allFactors = "";
+			m_utils.getGenName(vals, out allFactors);
+			Combinations cc = new Combinations(allFactors.GetEnumerator());
 			Array c2 = cc.getAllCombinations();
 			int ncellsselected = 0;
 			for (int f = 1; f <= order; f++) {
