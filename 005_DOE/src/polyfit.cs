@@ -93,7 +93,7 @@ namespace DOE
             }
 
         }
-        public enum m_fittype {LS, LM};
+        public enum FitType {LS, LM};
 
         int m_nterms;
         int m_hpwr;
@@ -191,13 +191,13 @@ namespace DOE
             m_RHS = new MatVal(avg);
         }
 
-        void dofitting(m_fittype ftyp)
+        void dofitting(FitType ftyp)
         {
             sortPolyMat(m_polymat);
             
             switch (ftyp)
             {
-                case m_fittype.LS:
+                case FitType.LS:
                     if (m_IsScaleOn)
                         getScaling();
                     constructLHS();
@@ -210,7 +210,7 @@ namespace DOE
                         m_polymat[k, 0] = new NumVal(coef.m_rarr[k+offset]);
                     }
                     break;
-                case m_fittype.LM:
+                case FitType.LM:
                     break;
             }       
         }
@@ -234,7 +234,7 @@ namespace DOE
 
         #region fitting
 
-        public void fituser(MatVal P, m_fittype ftyp)
+        public void fituser(MatVal P, FitType ftyp)
         {
             // will provide scaling if possible...
             m_polymat = P;
@@ -264,7 +264,7 @@ namespace DOE
             // do the fitting afterwards, in case we need to define a scale first
             dofitting(ftyp);
         }
-        public void fituser(string polyterms, m_fittype ftyp)
+        public void fituser(string polyterms, FitType ftyp)
         {
             string[] termStrs = polyterms.Split(new char[] { ' ', ',', '\t', ':', ';' }, 
                 StringSplitOptions.RemoveEmptyEntries);
@@ -344,7 +344,7 @@ namespace DOE
         /// construct a complete polynomial model
         /// </summary>
         /// <param name="degree">specify the highest order the p-factors can have</param>
-        public void fitfull(int degree, m_fittype ftyp)
+        public void fitfull(int degree, FitType ftyp)
         {
             m_nterms = NumCumulativeMonomials(m_nfacts, degree);
             m_hpwr = degree;

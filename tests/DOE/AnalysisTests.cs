@@ -117,7 +117,7 @@ namespace Tests.DOE
 			// unscaled once: asked for again, and the model evaluated after, they hold
 			var pf = new Doe::DOE.Polyfit(X2, Y);
 			pf.scaling = true;
-			pf.fitfull(1, Doe::DOE.Polyfit.m_fittype.LS);
+			pf.fitfull(1, Doe::DOE.Polyfit.FitType.LS);
 			pf.getFitStatistics(0.95, true);
 			Near(new[] { -13.9857, 0.395, 0.0605 }, H.Col(pf.getFitStatistics(0.95, true), 1), 1e-4);
 			Assert.AreEqual(1.0142857, pf.evalPoly(H.M("15;150")).Real, 1e-6);

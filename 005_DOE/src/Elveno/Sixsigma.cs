@@ -499,18 +499,18 @@ namespace Elveno
             if (arg3 is NumVal)
             {
                 int order = Utl.as_pint(arg3, 3);
-                pf.fitfull(order, DOE.Polyfit.m_fittype.LS);
+                pf.fitfull(order, DOE.Polyfit.FitType.LS);
             }
             else if (arg3 is MatVal)
             {
-                pf.fituser(arg3 as rmat, DOE.Polyfit.m_fittype.LS);
+                pf.fituser(arg3 as rmat, DOE.Polyfit.FitType.LS);
             }
             else if (arg3 is str)
             {
                 str eqparse = arg3 as string;
                 if (eqparse.Equals(""))
                     AppException.Raise("invalid argument", 3);
-                pf.fituser(eqparse, DOE.Polyfit.m_fittype.LS);
+                pf.fituser(eqparse, DOE.Polyfit.FitType.LS);
             }
             else
                 AppException.Raise("invalid argument", 3);
@@ -532,12 +532,12 @@ namespace Elveno
             {
                 pf.scaling = true;
                 int order = Utl.as_pint(arg3, 3);
-                pf.fitfull(order, DOE.Polyfit.m_fittype.LS);
+                pf.fitfull(order, DOE.Polyfit.FitType.LS);
             }
             else if (arg3 is MatVal)
             {
                 pf.scaling = false;
-                pf.fituser(arg3 as rmat, DOE.Polyfit.m_fittype.LS);
+                pf.fituser(arg3 as rmat, DOE.Polyfit.FitType.LS);
             }
             else if (arg3 is str)
             {
@@ -545,7 +545,7 @@ namespace Elveno
                 str eqparse = arg3 as string;
                 if (eqparse.Equals(""))
                     AppException.Raise("invalid argument", 3);
-                pf.fituser(eqparse, DOE.Polyfit.m_fittype.LS);
+                pf.fituser(eqparse, DOE.Polyfit.FitType.LS);
             }
             else
                 AppException.Raise("invalid argument", 3);
@@ -568,12 +568,12 @@ namespace Elveno
             {
                 pf.scaling = true;
                 int order = Utl.as_pint(arg3, 3);
-                pf.fitfull(order, DOE.Polyfit.m_fittype.LS);
+                pf.fitfull(order, DOE.Polyfit.FitType.LS);
             }
             else if (arg3 is MatVal)
             {
                 pf.scaling = false;
-                pf.fituser(arg3 as rmat, DOE.Polyfit.m_fittype.LS);
+                pf.fituser(arg3 as rmat, DOE.Polyfit.FitType.LS);
             }
             else if (arg3 is str)
             {
@@ -581,7 +581,7 @@ namespace Elveno
                 str eqparse = arg3 as string;
                 if (eqparse.Equals(""))
                     AppException.Raise("invalid argument", 3);
-                pf.fituser(eqparse, DOE.Polyfit.m_fittype.LS);
+                pf.fituser(eqparse, DOE.Polyfit.FitType.LS);
             }
             else
                 AppException.Raise("invalid argument", 3);
