@@ -63,7 +63,7 @@ namespace DOE
             if (missing)
             { AppException.Raise("missing observations not supported", (uint)SERROR.Unknown); }
             setupMainFactors(true);
-            analizeDesignMarix();
+            analyzeDesignMatrix();
             BlocksInfo();
 
         }
@@ -81,7 +81,7 @@ namespace DOE
                 m_factorInfo.SetValue(factorData, i);
             }
         }
-        private void analizeDesignMarix()
+        private void analyzeDesignMatrix()
         {
             m_is_2level = true;
             m_is_fullfact = true;
@@ -371,7 +371,7 @@ namespace DOE
                 m_effectSS.Add(effect, size);
             return size;
         }
-        private double[] anova_effect(int[] effect) // given effect is ascending
+        private double[] anovaEffectGeneral(int[] effect) // given effect is ascending
         {
             int df = 1;
             for (int k = 0; k < effect.Length; k++)
@@ -381,9 +381,9 @@ namespace DOE
             }
             double ssb = effect_ssb(effect);
             double msb = ssb / df;
-            return new double[] { ssb, (double)df, msb };
+            return new double[] { ssb, df, msb };
         }
-        private double[] anovaEffect(int[] effect) // given effect is ascending
+        private double[] anovaEffect2Level(int[] effect) // given effect is ascending
         {
             FactorAnova effactor = new FactorAnova();
 
@@ -428,11 +428,11 @@ namespace DOE
                     double[] v = null;
                     if (m_is_2level)
                     {
-                        v = anovaEffect(irow);
+                        v = anovaEffect2Level(irow);
                     }
                     else
                     {
-                        v = anova_effect(irow);
+                        v = anovaEffectGeneral(irow);
                     }
                     m_T[jrow, 0] = string.Copy(gname);
                     m_T[jrow, 1] = v[0]; m_T[jrow, 2] = v[1]; m_T[jrow, 3] = v[2];
@@ -452,11 +452,11 @@ namespace DOE
                 double[] v = null;
                 if (m_is_2level)
                 {
-                    v = anovaEffect(irow);
+                    v = anovaEffect2Level(irow);
                 }
                 else
                 {
-                    v = anova_effect(irow);
+                    v = anovaEffectGeneral(irow);
                 }
                 m_T[jrow, 0] = string.Copy(ename);
                 m_T[jrow, 1] = v[0]; m_T[jrow, 2] = v[1]; m_T[jrow, 3] = v[2];
@@ -537,7 +537,7 @@ namespace DOE
             return size;
         }
 
-        private double[] anova_effect_(int[] effect)
+        private double[] anovaEffectFromEstimates(int[] effect)
         {
             int[] rlevels = new int[effect.Length];
             int df = 1;
@@ -580,7 +580,7 @@ namespace DOE
             }
             size *= nruns * m_nYdups;
             double msb = size / df;
-            return new double[] { size, (double)df, msb, 0.0, 0.0 };
+            return new double[] { size, df, msb, 0.0, 0.0 };
         }
     }
 }

@@ -107,7 +107,7 @@ namespace DOE
                             i + 2)  as string;
                         if (effect.m_str2idx.ContainsKey(str))
                         {
-                            fvals[j] = (int)(effect.m_str2idx[str]);
+                            fvals[j] = effect.m_str2idx[str];
                         }
                         else
                         {
@@ -416,14 +416,14 @@ namespace DOE
                 // Starting at 1 keeps the first row of each group and marks the rest for removal.
                 for (int j = 1; j < duplist.Count; j++)
                 {
-                    crossed[(int)duplist[j]] = true;
+                    crossed[duplist[j]] = true;
                 }
             }
             // Rows kept = all rows minus grouped rows plus one per group. With 6 rows and groups
             // [0, 2, 5] and [1, 3] that is 6 - 5 + 2 = 3, namely rows 0, 1 and 4 in their original
             // order.
-            int dimCols = A.Rows - idx + dups.Count;
-            MatVal ret = new MatVal(dimCols, A.Cols);
+            int nkept = A.Rows - idx + dups.Count;
+            MatVal ret = new MatVal(nkept, A.Cols);
             int c = 0;
             for (int i = 0; i < A.Rows; i++)
             {
@@ -456,11 +456,11 @@ namespace DOE
                 idx += duplist.Count;
                 for (int j = 1; j < duplist.Count; j++)
                 {
-                    crossed[(int)duplist[j]] = true;
+                    crossed[duplist[j]] = true;
                 }
             }
-            int dimCols = Yij.Rows - idx + dups.Count;
-            MatVal ret = new MatVal(dimCols);
+            int nkept = Yij.Rows - idx + dups.Count;
+            MatVal ret = new MatVal(nkept);
             int[] xlate = new int[Yij.Rows];
             //xlate is the mapping from old to new indexes to be used in looking up
             //after new averages have been calculated. Note that xlate for 
@@ -505,9 +505,9 @@ namespace DOE
                 {
                     AppException.Raise("nan", 2u);
                 }
-                avg = avg / ((int)ndp);
-                ret.set___n6b86b273ff34fce19d6b804e(xlate[(int)duplist[0]], avg);
-                crossed[(int)duplist[0]] = true;
+                avg = avg / ndp;
+                ret.set___n6b86b273ff34fce19d6b804e(xlate[duplist[0]], avg);
+                crossed[duplist[0]] = true;
             }
             for (int i = 0; i < Yij.Rows; i++)
             {
@@ -529,7 +529,7 @@ namespace DOE
                     {
                         AppException.Raise("nan", 2u);
                     }
-                    avg = avg / ((int)ndp);
+                    avg = avg / ndp;
                     ret.set___n6b86b273ff34fce19d6b804e(xlate[i], avg);
                 }
             }

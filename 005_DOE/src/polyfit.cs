@@ -93,7 +93,7 @@ namespace DOE
             }
 
         }
-        public enum m_fittype {LS, LM};
+        public enum FitType {LS, LM};
 
         int m_nterms;
         int m_hpwr;
@@ -176,9 +176,9 @@ namespace DOE
                 AppException.Raise("must have same number of runs", 2);
 
             m_Y = Y;
-            bool IsUnrepl;
+            bool hasNaN;
 
-            if (!analyzeObservations(out IsUnrepl))
+            if (!analyzeObservations(out hasNaN))
                 AppException.Raise("must have at least one observation per run", 2);
 
             // create RHS vector from Y
@@ -191,17 +191,17 @@ namespace DOE
             m_RHS = new MatVal(avg);
         }
 
-        void dofitting(m_fittype ftyp)
+        void dofitting(FitType ftyp)
         {
             sortPolyMat(m_polymat);
             
             switch (ftyp)
             {
-                case m_fittype.LS:
+                case FitType.LS:
                     if (m_IsScaleOn)
                         getScaling();
                     constructLHS();
-                    MatVal coef = Elveno.IntelMKL.lsolve((object)m_LHS, m_RHS) as MatVal;
+                    MatVal coef = Elveno.IntelMKL.lsolve(m_LHS, m_RHS) as MatVal;
                     // plug the results back into the polymat, some extra thing to keep
                     // the offset in mind
                     int offset = coef.m_offset;
@@ -210,7 +210,7 @@ namespace DOE
                         m_polymat[k, 0] = new NumVal(coef.m_rarr[k+offset]);
                     }
                     break;
-                case m_fittype.LM:
+                case FitType.LM:
                     break;
             }       
         }
@@ -234,7 +234,7 @@ namespace DOE
 
         #region fitting
 
-        public void fituser(MatVal P, m_fittype ftyp)
+        public void fituser(MatVal P, FitType ftyp)
         {
             // will provide scaling if possible...
             m_polymat = P;
@@ -264,7 +264,7 @@ namespace DOE
             // do the fitting afterwards, in case we need to define a scale first
             dofitting(ftyp);
         }
-        public void fituser(string polyterms, m_fittype ftyp)
+        public void fituser(string polyterms, FitType ftyp)
         {
             string[] termStrs = polyterms.Split(new char[] { ' ', ',', '\t', ':', ';' }, 
                 StringSplitOptions.RemoveEmptyEntries);
@@ -344,7 +344,7 @@ namespace DOE
         /// construct a complete polynomial model
         /// </summary>
         /// <param name="degree">specify the highest order the p-factors can have</param>
-        public void fitfull(int degree, m_fittype ftyp)
+        public void fitfull(int degree, FitType ftyp)
         {
             m_nterms = NumCumulativeMonomials(m_nfacts, degree);
             m_hpwr = degree;
@@ -522,7 +522,7 @@ namespace DOE
                 for (k = 0; k < m_nruns; k++)
                 {
                     val[k] = m_A[k, m] as NumVal;
-                    if (val[k] as NumVal == null)
+                    if (val[k] == null)
                         AppException.Raise("must be real matrix", 1);
                     mean += val[k].Data.rp;
                 }
@@ -670,8 +670,7 @@ namespace DOE
             {
                 AppException.Raise("function eval not pure real", 4);
             }
-            MatVal retval = Elveno.Fitting.multidfit(m_tol, m_A, m_RHS, P, F);
-            return retval;
+            return Elveno.Fitting.multidfit(m_tol, m_A, m_RHS, P, F);
         }
 
         void sortPolyMat(MatVal P)
@@ -722,7 +721,7 @@ namespace DOE
                         m_TermLabel[i] = m_TermLabelTemp;
                         for (int k = 0; k < P.Cols; k++)
                         {
-                            Object temp = (object)P[i, k]; 
+                            Object temp = P[i, k]; 
                             P[i, k] = P[r, k];
                             P[r, k] = temp;
                         } 
@@ -779,10 +778,10 @@ namespace DOE
 
             MatVal temp_LHS = Cmat.transpose(m_LHS_ns) as MatVal;
 
-            MatVal Coeff_OLD = null;       
+            MatVal XtX_inv = null;       
             try
             {
-                Coeff_OLD = Cmat.inv(Cmat.mult(temp_LHS, m_LHS_ns) as MatVal) as MatVal;
+                XtX_inv = Cmat.inv(Cmat.mult(temp_LHS, m_LHS_ns) as MatVal) as MatVal;
             }
             catch (AppException)
             {
@@ -848,7 +847,7 @@ namespace DOE
 
             for (int j = 0; j < m_nterms; j++)
             {
-                double SE = Math.Pow(Coeff_OLD.get_real(j, j) * sigma2hat, 0.5);
+                double SE = Math.Pow(XtX_inv.get_real(j, j) * sigma2hat, 0.5);
                 double tStar = Betahat.get_real(j) / SE;
                 double Pval = 2 * (1.0 - (Cstat.Pt(new NumVal(Math.Abs(tStar)), new NumVal(df_e)) as NumVal).asReal()); // two-sided, as the interval
                 double bj = Betahat.get_real(j);
@@ -883,7 +882,7 @@ namespace DOE
                     }
                         
                     MatVal x_j = m_LHS_ns.Column(j);
-                    MatVal Coef_j = Elveno.IntelMKL.lsolve((object)reduced_Mat, x_j) as MatVal;
+                    MatVal Coef_j = Elveno.IntelMKL.lsolve(reduced_Mat, x_j) as MatVal;
                     MatVal Coef_j_T = Coef_j.Transpose();
                     MatVal x_j_T = x_j.Transpose();
                     MatVal Mat_T = Cmat.transpose(reduced_Mat) as MatVal;
@@ -954,7 +953,7 @@ namespace DOE
                         Ji = Cmat.augment(Ji_lo, Ji_hi) as MatVal;
                     }
                     // compute the ANOVA row of this term from the reduced model
-                    MatVal XiInv = Elveno.IntelMKL.lsolve((object)Ji, m_RHS) as MatVal;
+                    MatVal XiInv = Elveno.IntelMKL.lsolve(Ji, m_RHS) as MatVal;
                     MatVal XiInv_T = XiInv.Transpose();
                     MatVal Ji_T = Ji.Transpose();
                     double sx = (Cmat.mult(Cmat.mult(XiInv_T, Ji_T), m_RHS) as NumVal).asReal();
@@ -1036,7 +1035,7 @@ namespace DOE
             double PRESS = 0.0;                   // prediction error sum of squares
             double DW_sse = 0.0;                  // sum of sqares for durbin-watson stat
             double res_ss = 0.0;                  // sum of squared residuals
-            MatVal hat = Cmat.mult(m_LHS_ns, Coeff_OLD) as MatVal;
+            MatVal hat = Cmat.mult(m_LHS_ns, XtX_inv) as MatVal;
             hat = Cmat.mult(hat, temp_LHS) as MatVal;
             double s_res = Math.Pow(sigma2hat, .5);
             double DW_stat = 0.0;

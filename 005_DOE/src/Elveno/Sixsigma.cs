@@ -139,14 +139,14 @@ namespace Elveno
         /// </summary>
         public static mat fullfact(object arg1, object arg2)
         {
-            int nfactors = (int)Utl.as_pint(arg1, 1);
+            int nfactors = Utl.as_pint(arg1, 1);
             mat ff; //full fact design matrix
             if (arg2 != null)
             {
                 int[] levels = new int[nfactors];
                 if (arg2 is NumVal)
                 {
-                    int _nlevels = (int)Utl.as_pint(arg2, 2);
+                    int _nlevels = Utl.as_pint(arg2, 2);
                     for (int j = 0; j < nfactors; ++j)
                         levels[j] = _nlevels;
                 }
@@ -184,9 +184,9 @@ namespace Elveno
                 f.getDesignMatrix(out _ff);
                 return _ff;
             }
-            int nfactors = (int)Utl.as_pint(arg1, 1, "must be positive integer or string");
-            int res = (int)Utl.as_pint(arg2, 2);
-            FractFact _ff_ = new FractFact(nfactors, res);
+            int nfactors = Utl.as_pint(arg1, 1, "must be positive integer or string");
+            int q = Utl.as_pint(arg2, 2);
+            FractFact _ff_ = new FractFact(nfactors, q);
             mat ff; //full fact design matrix
             _ff_.getDesignMatrix(out ff);
             return ff;
@@ -197,12 +197,12 @@ namespace Elveno
         {
             mat A = verify2LCodedDMatrix(arg1);
             int nfactors = A.Cols - 2;
-            int ruds = A.Rows - 1;
-            double pex = Math.Pow(2.0, (double)nfactors);
-            double _op = (Math.Log(pex/ruds))/(Math.Log(2.0));
-            int p1 = (1 << (nfactors-((int)_op)));
-            int p2 = (1 << (nfactors-((int)(_op+0.5))));
-            if (_op == 0.0 || (ruds != p1 && ruds != p2))
+            int nruns = A.Rows - 1;
+            double nfull = Math.Pow(2.0, nfactors);
+            double q = (Math.Log(nfull/nruns))/(Math.Log(2.0));
+            int p1 = (1 << (nfactors-((int)q)));
+            int p2 = (1 << (nfactors-((int)(q+0.5))));
+            if (q == 0.0 || (nruns != p1 && nruns != p2))
                 AppException.Raise("must be a fractional factorial design", 1);
             int[] block = verifyBlocking(A);
             if (block[0] != 1)
@@ -239,16 +239,16 @@ namespace Elveno
             for (int i = 1; i < A.Rows; ++i)
             {
                 B.m_rarr[i] = i;
-                B.m_rarr[i+ruds] = i + ruds;
+                B.m_rarr[i+nruns] = i + nruns;
                 B.m_rarr[i + B.Anr] = 1.0;
-                B.m_rarr[i + ruds + B.Anr] = 2.0;
+                B.m_rarr[i + nruns + B.Anr] = 2.0;
             }
             for (int j = 2; j < A.Cols; ++j)
             {
                 for (int i = 1; i < A.Rows; ++i)
                 {
                     B.m_rarr[i + j*B.Anr] = A.get_real(i, j);
-                    B.m_rarr[i + ruds + j*B.Anr] = gen[j-2]*B.m_rarr[i + j*B.Anr];
+                    B.m_rarr[i + nruns + j*B.Anr] = gen[j-2]*B.m_rarr[i + j*B.Anr];
                 }
             }
             return B;
@@ -279,11 +279,11 @@ namespace Elveno
                 AppException.Raise("must be string", 1);
             if (!(arg2 is str))
                 AppException.Raise("must be string", 2);
-            int res = 0;
+            int order = 0;
             if (arg3 == null)
-                res = -1;
+                order = -1;
             else if (arg3 is NumVal)
-                res = (int)Utl.as_pint(arg3, 3);
+                order = Utl.as_pint(arg3, 3);
             else
                 AppException.Raise("invalid argument", 3);
             str gen_ = (arg1 as str);
@@ -298,7 +298,7 @@ namespace Elveno
             mat aliasing = new mat(gens.Length, 2);
             for (int i = 0; i < gens.Length; ++i)
             {
-                str al = ff.getAliasing(gens[i].ToUpper(), res);
+                str al = ff.getAliasing(gens[i].ToUpper(), order);
                 aliasing.set(i, 0, String.Copy(gens[i]));
                 aliasing.set(i, 1, String.Copy(al));
             }
@@ -306,7 +306,7 @@ namespace Elveno
         }
         public static mat BoxBehnken(object arg1)
         {
-            int nfactors = (int)Utl.as_pint(arg1, 1);
+            int nfactors = Utl.as_pint(arg1, 1);
             BoxBehnken bb = new BoxBehnken(nfactors);
             mat design;
             bb.getDesignMatrix(out design);
@@ -322,7 +322,7 @@ namespace Elveno
         {
             if (!(arg1 is NumVal))
                 AppException.Raise("must be positive integer", 1);
-            int nfactors = (int)Utl.as_pint(arg1, 1);
+            int nfactors = Utl.as_pint(arg1, 1);
             if (nfactors < 2)
                 AppException.Raise("must have at least 2 factors", 1);
             if (arg2 == null && arg3 == null) {
@@ -332,7 +332,7 @@ namespace Elveno
                 return design;
             }
             if (arg2 is NumVal && arg3 is NumVal) {
-                int ncenter = (int)Utl.as_pint(arg2, 2);
+                int ncenter = Utl.as_pint(arg2, 2);
                 double gamma = Utl.as_real(arg3, 3);
                 BoxWilson bw = new BoxWilson(nfactors, ncenter, gamma);
                 mat design;
@@ -344,9 +344,9 @@ namespace Elveno
         }
         public static mat PlackettBurman(object arg1)
         {
-            int nfactors = (int)Utl.as_pint(arg1, 1);
-            mat design = new mat();
-            PlackettBurman pb = new PlackettBurman(nfactors);
+            int nruns = Utl.as_pint(arg1, 1);
+            mat design;
+            PlackettBurman pb = new PlackettBurman(nruns);
             pb.getDesignMatrix(out design);
             return design;
         }
@@ -381,8 +381,8 @@ namespace Elveno
         }
         public static mat Taguchi(object arg1, object arg2)
         {
-            int d = (int)Utl.as_pint(arg1, 1);
-            int i = (int)Utl.as_pint(arg2, 2);
+            int d = Utl.as_pint(arg1, 1);
+            int i = Utl.as_pint(arg2, 2);
             Taguchi t = new Taguchi(d, i);
             mat oa;
             t.getDesignMatrix(out oa);
@@ -390,10 +390,10 @@ namespace Elveno
         }
         public static mat MixedTaguchi(object arg1, object arg2, object arg3, object arg4)
         {
-            int d2 = (int)Utl.as_pint(arg1, 1);
-            int d3 = (int)Utl.as_pint(arg2, 2);
-            int i2 = (int)Utl.as_pint(arg3, 3);
-            int i3 = (int)Utl.as_pint(arg4, 4);
+            int d2 = Utl.as_pint(arg1, 1);
+            int d3 = Utl.as_pint(arg2, 2);
+            int i2 = Utl.as_pint(arg3, 3);
+            int i3 = Utl.as_pint(arg4, 4);
             Taguchi t = new Taguchi(d2, d3, i2, i3);
             mat oa;
             t.getDesignMatrix(out oa);
@@ -415,7 +415,7 @@ namespace Elveno
                 anova.anovaTable(out anovatbl, -1);
             else if (arg3 is NumVal)
             {
-                int modidx = (int)Utl.as_pint(arg3, 3);
+                int modidx = Utl.as_pint(arg3, 3);
                 anova.anovaTable(out anovatbl, modidx);
             }
             else if (arg3 is str)
@@ -442,7 +442,7 @@ namespace Elveno
                 effects.effectsTable(out gefftbl, -1);
             else if (arg3 is NumVal)
             {
-                int modidx = (int)Utl.as_pint(arg3, 3);
+                int modidx = Utl.as_pint(arg3, 3);
                 effects.effectsTable(out gefftbl, modidx);
             }
             else if (arg3 is str)
@@ -468,7 +468,7 @@ namespace Elveno
                 return effects.get_general_effect(1);
             else if (arg3 is NumVal)
             {
-                int modidx = (int)Utl.as_pint(arg3, 3);
+                int modidx = Utl.as_pint(arg3, 3);
                 return effects.get_general_effect(modidx);
             }
             else if (arg3 is str)
@@ -498,19 +498,19 @@ namespace Elveno
             pf.scaling = true;
             if (arg3 is NumVal)
             {
-                int order = (int)Utl.as_pint(arg3, 3);
-                pf.fitfull(order, DOE.Polyfit.m_fittype.LS);
+                int order = Utl.as_pint(arg3, 3);
+                pf.fitfull(order, DOE.Polyfit.FitType.LS);
             }
             else if (arg3 is MatVal)
             {
-                pf.fituser(arg3 as rmat, DOE.Polyfit.m_fittype.LS);
+                pf.fituser(arg3 as rmat, DOE.Polyfit.FitType.LS);
             }
             else if (arg3 is str)
             {
                 str eqparse = arg3 as string;
                 if (eqparse.Equals(""))
                     AppException.Raise("invalid argument", 3);
-                pf.fituser(eqparse, DOE.Polyfit.m_fittype.LS);
+                pf.fituser(eqparse, DOE.Polyfit.FitType.LS);
             }
             else
                 AppException.Raise("invalid argument", 3);
@@ -531,13 +531,13 @@ namespace Elveno
             if (arg3 is NumVal)
             {
                 pf.scaling = true;
-                int order = (int)Utl.as_pint(arg3, 3);
-                pf.fitfull(order, DOE.Polyfit.m_fittype.LS);
+                int order = Utl.as_pint(arg3, 3);
+                pf.fitfull(order, DOE.Polyfit.FitType.LS);
             }
             else if (arg3 is MatVal)
             {
                 pf.scaling = false;
-                pf.fituser(arg3 as rmat, DOE.Polyfit.m_fittype.LS);
+                pf.fituser(arg3 as rmat, DOE.Polyfit.FitType.LS);
             }
             else if (arg3 is str)
             {
@@ -545,7 +545,7 @@ namespace Elveno
                 str eqparse = arg3 as string;
                 if (eqparse.Equals(""))
                     AppException.Raise("invalid argument", 3);
-                pf.fituser(eqparse, DOE.Polyfit.m_fittype.LS);
+                pf.fituser(eqparse, DOE.Polyfit.FitType.LS);
             }
             else
                 AppException.Raise("invalid argument", 3);
@@ -567,13 +567,13 @@ namespace Elveno
             if (arg3 is NumVal)
             {
                 pf.scaling = true;
-                int order = (int)Utl.as_pint(arg3, 3);
-                pf.fitfull(order, DOE.Polyfit.m_fittype.LS);
+                int order = Utl.as_pint(arg3, 3);
+                pf.fitfull(order, DOE.Polyfit.FitType.LS);
             }
             else if (arg3 is MatVal)
             {
                 pf.scaling = false;
-                pf.fituser(arg3 as rmat, DOE.Polyfit.m_fittype.LS);
+                pf.fituser(arg3 as rmat, DOE.Polyfit.FitType.LS);
             }
             else if (arg3 is str)
             {
@@ -581,7 +581,7 @@ namespace Elveno
                 str eqparse = arg3 as string;
                 if (eqparse.Equals(""))
                     AppException.Raise("invalid argument", 3);
-                pf.fituser(eqparse, DOE.Polyfit.m_fittype.LS);
+                pf.fituser(eqparse, DOE.Polyfit.FitType.LS);
             }
             else
                 AppException.Raise("invalid argument", 3);
@@ -614,7 +614,7 @@ namespace Elveno
             Function fcomp = arg1 as Function;
             if (fcomp == null)
                 AppException.Raise("must be function", 1);
-            int popsize  = (int)Utl.as_pint(arg2, 2);
+            int popsize  = Utl.as_pint(arg2, 2);
             rmat bounds = Utl.as_matrix(arg3, 3);
             if (bounds.HasImag)
                 AppException.Raise("must be real", 3);
@@ -627,7 +627,7 @@ namespace Elveno
                 mc = new MonteCarlo(fcomp, popsize, bounds, Utl.as_matrix(arg4, 4));
             else
                 mc = new MonteCarlo(fcomp, popsize, bounds, Utl.as_matrix(arg4, 4), Utl.as_vector(arg5, 5));
-            return mc.Sample_();
+            return mc.SampleAll();
         }
         public static Mcd.MatVal Block(object arg1, object arg2)
         {
@@ -644,7 +644,7 @@ namespace Elveno
             }
             if (arg2 is NumVal)
             {
-                int lreq = (int)Utl.as_pint(arg2, 2);
+                int lreq = Utl.as_pint(arg2, 2);
                 Blocking bl = new Blocking(design, lreq);
                 mat A_;
                 bl.getBlockMatrix(out A_);
