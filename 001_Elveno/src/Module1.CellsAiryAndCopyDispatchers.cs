@@ -32,7 +32,7 @@ internal partial class Module1
 							numArg = right as NumVal;
 							if (numArg!=null)
 							{
-								value = iv(numCell,numArg);
+								value = ZH2ScalarScalar(numCell,numArg);
 							}
 							else
 							{
@@ -43,7 +43,7 @@ internal partial class Module1
 									AppException.Raise("must be a scalar or a vector",2);
 									return result;
 								}
-								value = ix(matArg,numCell);
+								value = ZH2ScalarVector(matArg,numCell);
 							}
 						}
 						else
@@ -59,7 +59,7 @@ internal partial class Module1
 							numArg = right as NumVal;
 							if (numArg!=null)
 							{
-								value = iw(matCell,numArg);
+								value = ZH2VectorScalar(matCell,numArg);
 							}
 							else
 							{
@@ -70,7 +70,7 @@ internal partial class Module1
 									AppException.Raise("must be a scalar or a vector",2);
 									return result;
 								}
-								value = iy(matCell,matArg);
+								value = ZH2VectorVector(matCell,matArg);
 							}
 						}
 						result.set___nd4735e3a265e16eee03f5971(row,col,value);
@@ -146,7 +146,7 @@ internal partial class Module1
 							numArg = right as NumVal;
 							if (numArg!=null)
 							{
-								value = ix(matCell,numArg);
+								value = ZH2ScalarVector(matCell,numArg);
 							}
 							else
 							{
@@ -201,7 +201,7 @@ internal partial class Module1
 							numRight = rightCell as NumVal;
 							if (numRight!=null)
 							{
-								value = iv(numLeft,numRight);
+								value = ZH2ScalarScalar(numLeft,numRight);
 							}
 							else
 							{
@@ -249,7 +249,7 @@ internal partial class Module1
 									AppException.Raise("must be a scalar or a vector",2);
 									return result;
 								}
-								value = iy(matLeft,matRight);
+								value = ZH2VectorVector(matLeft,matRight);
 							}
 						}
 						result.set___nd4735e3a265e16eee03f5971(row,col,value);
@@ -288,7 +288,7 @@ internal partial class Module1
 						numCell = cell as NumVal;
 						if (numCell!=null)
 						{
-							value = iz(numCell);
+							value = ZAiScalar(numCell);
 						}
 						else
 						{
@@ -299,7 +299,7 @@ internal partial class Module1
 								AppException.Raise("must be a scalar or a vector",1);
 								return result;
 							}
-							value = ja(matCell);
+							value = ZAiVector(matCell);
 						}
 						result.set___nd4735e3a265e16eee03f5971(row,col,value);
 						row = row+1;
@@ -337,7 +337,7 @@ internal partial class Module1
 						numCell = cell as NumVal;
 						if (numCell!=null)
 						{
-							value = jb(numCell);
+							value = ZdAiScalar(numCell);
 						}
 						else
 						{
@@ -348,7 +348,7 @@ internal partial class Module1
 								AppException.Raise("must be a scalar or a vector",1);
 								return result;
 							}
-							value = jc(matCell);
+							value = ZdAiVector(matCell);
 						}
 						result.set___nd4735e3a265e16eee03f5971(row,col,value);
 						row = row+1;
@@ -386,7 +386,7 @@ internal partial class Module1
 						numCell = cell as NumVal;
 						if (numCell!=null)
 						{
-							value = jd(numCell);
+							value = EZAiScalar(numCell);
 						}
 						else
 						{
@@ -397,7 +397,7 @@ internal partial class Module1
 								AppException.Raise("must be a scalar or a vector",1);
 								return result;
 							}
-							value = je(matCell);
+							value = EZAiVector(matCell);
 						}
 						result.set___nd4735e3a265e16eee03f5971(row,col,value);
 						row = row+1;
@@ -435,7 +435,7 @@ internal partial class Module1
 						numCell = cell as NumVal;
 						if (numCell!=null)
 						{
-							value = jf(numCell);
+							value = EZdAiScalar(numCell);
 						}
 						else
 						{
@@ -446,7 +446,7 @@ internal partial class Module1
 								AppException.Raise("must be a scalar or a vector",1);
 								return result;
 							}
-							value = jg(matCell);
+							value = EZdAiVector(matCell);
 						}
 						result.set___nd4735e3a265e16eee03f5971(row,col,value);
 						row = row+1;
@@ -484,7 +484,7 @@ internal partial class Module1
 						numCell = cell as NumVal;
 						if (numCell!=null)
 						{
-							value = jh(numCell);
+							value = ZBiScalar(numCell);
 						}
 						else
 						{
@@ -495,7 +495,7 @@ internal partial class Module1
 								AppException.Raise("must be a scalar or a vector",1);
 								return result;
 							}
-							value = ji(matCell);
+							value = ZBiVector(matCell);
 						}
 						result.set___nd4735e3a265e16eee03f5971(row,col,value);
 						row = row+1;
@@ -533,7 +533,7 @@ internal partial class Module1
 						numCell = cell as NumVal;
 						if (numCell!=null)
 						{
-							value = jj(numCell);
+							value = ZdBiScalar(numCell);
 						}
 						else
 						{
@@ -544,7 +544,7 @@ internal partial class Module1
 								AppException.Raise("must be a scalar or a vector",1);
 								return result;
 							}
-							value = jk(matCell);
+							value = ZdBiVector(matCell);
 						}
 						result.set___nd4735e3a265e16eee03f5971(row,col,value);
 						row = row+1;
@@ -582,7 +582,7 @@ internal partial class Module1
 						numCell = cell as NumVal;
 						if (numCell!=null)
 						{
-							value = jl(numCell);
+							value = EZBiScalar(numCell);
 						}
 						else
 						{
@@ -593,7 +593,7 @@ internal partial class Module1
 								AppException.Raise("must be a scalar or a vector",1);
 								return result;
 							}
-							value = jm(matCell);
+							value = EZBiVector(matCell);
 						}
 						result.set___nd4735e3a265e16eee03f5971(row,col,value);
 						row = row+1;
@@ -631,7 +631,7 @@ internal partial class Module1
 						numCell = cell as NumVal;
 						if (numCell!=null)
 						{
-							value = jn(numCell);
+							value = EZdBiScalar(numCell);
 						}
 						else
 						{
@@ -642,7 +642,7 @@ internal partial class Module1
 								AppException.Raise("must be a scalar or a vector",1);
 								return result;
 							}
-							value = jo(matCell);
+							value = EZdBiVector(matCell);
 						}
 						result.set___nd4735e3a265e16eee03f5971(row,col,value);
 						row = row+1;

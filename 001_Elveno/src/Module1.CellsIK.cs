@@ -11,7 +11,7 @@
 internal partial class Module1
 {
     /// <summary>
-    /// Applies one of gv, gx, gw or gy to every cell of source with the same arg, choosing the
+    /// Applies one of ZysScalarScalar, ZysScalarVector, ZysVectorScalar or ZysVectorVector to every cell of source with the same arg, choosing the
     /// helper by whether the cell and arg are numbers or matrices.
     /// </summary>
     internal static Mcd.MatVal nu(Mcd.MatVal source, Mcd.NumVal arg)
@@ -51,21 +51,21 @@ internal partial class Module1
                         if(!((Mcd.NumVal)null==itemNum))
                         {
                             argNum=arg as Mcd.NumVal;
-                            if(!((Mcd.NumVal)null==argNum)){result=gv(itemNum, argNum);}
+                            if(!((Mcd.NumVal)null==argNum)){result=ZysScalarScalar(itemNum, argNum);}
                             else
                             {
                                 // Casting through object first lets the MatVal test compile
                                 // however NumVal and MatVal are related. A null result raises
-                                // before gx is reached.
+                                // before ZysScalarVector is reached.
                                 argMat=(object)arg as Mcd.MatVal;
                                 if((Mcd.MatVal)null==argMat){
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                                 }
-                                // The matrix operand goes first, so gx receives arg's matrix ahead
-                                // of the numeric cell. nx calls the same gx with the cell's matrix
-                                // first, so any change to gx affects both methods.
-                                result=gx(argMat, itemNum);
+                                // The matrix operand goes first, so ZysScalarVector receives arg's matrix ahead
+                                // of the numeric cell. nx calls the same ZysScalarVector with the cell's matrix
+                                // first, so any change to ZysScalarVector affects both methods.
+                                result=ZysScalarVector(argMat, itemNum);
                             }
                         }
                         else
@@ -78,9 +78,9 @@ internal partial class Module1
                                 Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
                             }
                             argNum2=arg as Mcd.NumVal;
-                            // A matrix cell with a numeric arg goes to gw. No shape check is made
+                            // A matrix cell with a numeric arg goes to ZysVectorScalar. No shape check is made
                             // here, so a matrix of any size reaches it.
-                            if(!((Mcd.NumVal)null==argNum2)){result=gw(itemMat, argNum2);}
+                            if(!((Mcd.NumVal)null==argNum2)){result=ZysVectorScalar(itemMat, argNum2);}
                             else
                             {
                                 argMat2=(object)arg as Mcd.MatVal;
@@ -88,9 +88,9 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                                 }
-                                // When the cell and arg are both matrices, gy is called with the
-                                // cell first. oa calls the same gy for two matrix cells.
-                                result=gy(itemMat, argMat2);
+                                // When the cell and arg are both matrices, ZysVectorVector is called with the
+                                // cell first. oa calls the same ZysVectorVector for two matrix cells.
+                                result=ZysVectorVector(itemMat, argMat2);
                             }
                         }
                         // The helper's result, whether number or matrix, is stored at the cell's
@@ -107,7 +107,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Follows the same cell walk as nu but with helpers vs, xd, gx and vu. It also requires a
+    /// Follows the same cell walk as nu but with helpers vs, xd, ZysScalarVector and vu. It also requires a
     /// single-column matrix arg whenever a numeric cell is paired with a matrix arg.
     /// </summary>
     internal static Mcd.MatVal nx(Mcd.MatVal source, Mcd.NumVal arg)
@@ -171,10 +171,10 @@ internal partial class Module1
                                 Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                             }
                             argNum2=arg as Mcd.NumVal;
-                            // A matrix cell with a numeric arg reuses gx. nu calls gx when arg is
+                            // A matrix cell with a numeric arg reuses ZysScalarVector. nu calls ZysScalarVector when arg is
                             // the matrix and the cell the number, so both methods depend on its
                             // behavior.
-                            if(!((Mcd.NumVal)null==argNum2)){result=gx(itemMat, argNum2);}
+                            if(!((Mcd.NumVal)null==argNum2)){result=ZysScalarVector(itemMat, argNum2);}
                             else
                             {
                                 argMat2=(object)arg as Mcd.MatVal;
@@ -237,9 +237,9 @@ internal partial class Module1
                         if(!((Mcd.NumVal)null==leftNum))
                         {
                             rightNum=rightItem as Mcd.NumVal;
-                            // Two numeric cells reuse gv, the helper nu applies to a numeric cell
+                            // Two numeric cells reuse ZysScalarScalar, the helper nu applies to a numeric cell
                             // with a numeric arg.
-                            if(!((Mcd.NumVal)null==rightNum)){result=gv(leftNum, rightNum);}
+                            if(!((Mcd.NumVal)null==rightNum)){result=ZysScalarScalar(leftNum, rightNum);}
                             else
                             {
                                 rightMat=rightItem as Mcd.MatVal;
@@ -285,9 +285,9 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                                 }
-                                // Two matrix cells go to gy with no column check, the same helper
+                                // Two matrix cells go to ZysVectorVector with no column check, the same helper
                                 // nu uses for a matrix cell with a matrix arg.
-                                result=gy(leftMat, rightMat2);
+                                result=ZysVectorVector(leftMat, rightMat2);
                             }
                         }
                         // The result is placed at the shared (row, col), so the output has left's
@@ -302,7 +302,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Single-operand version of the walk: numeric cells go to gz and matrix cells to ha, with the
+    /// Single-operand version of the walk: numeric cells go to EZI0Scalar and matrix cells to EZI0Vector, with the
     /// same shape rule and visiting order as the two-operand methods.
     /// </summary>
     internal static Mcd.MatVal oe(Mcd.MatVal source)
@@ -317,7 +317,7 @@ internal partial class Module1
         Mcd.NumVal itemNum;
         object item;
         Mcd.MatVal output=new Mcd.MatVal(rows, cols);
-        // An empty source skips both loops and returns an empty matrix without calling gz or ha.
+        // An empty source skips both loops and returns an empty matrix without calling EZI0Scalar or EZI0Vector.
         col=0;if(0<cols)
         {
             do
@@ -328,19 +328,19 @@ internal partial class Module1
                     {
                         item=source.get___nd4735e3a265e16eee03f5971(row, col);
                         itemNum=item as Mcd.NumVal;
-                        // A numeric cell goes directly to gz; there is no second operand to check.
-                        if(!((Mcd.NumVal)null==itemNum)){result=gz(itemNum);}
+                        // A numeric cell goes directly to EZI0Scalar; there is no second operand to check.
+                        if(!((Mcd.NumVal)null==itemNum)){result=EZI0Scalar(itemNum);}
                         else
                         {
                             itemMat=item as Mcd.MatVal;
-                            // A cell that is neither NumVal nor MatVal raises before ha is called.
+                            // A cell that is neither NumVal nor MatVal raises before EZI0Vector is called.
                             if((Mcd.MatVal)null==itemMat){
 
                                 Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
                             }
-                            // ha receives the matrix cell of any shape, since no column check is
+                            // EZI0Vector receives the matrix cell of any shape, since no column check is
                             // made.
-                            result=ha(itemMat);
+                            result=EZI0Vector(itemMat);
                         }
                         // Each result goes back to its original position, so a 3x1 source yields a
                         // 3x1 output.
@@ -354,7 +354,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Same single-operand walk as oe: numbers go to hb and matrices to hc, and the output has
+    /// Same single-operand walk as oe: numbers go to EZI1Scalar and matrices to EZI1Vector, and the output has
     /// source's dimensions.
     /// </summary>
     internal static Mcd.MatVal og(Mcd.MatVal source)
@@ -379,8 +379,8 @@ internal partial class Module1
                     {
                         item=source.get___nd4735e3a265e16eee03f5971(row, col);
                         itemNum=item as Mcd.NumVal;
-                        // A numeric cell is handed to hb.
-                        if(!((Mcd.NumVal)null==itemNum)){result=hb(itemNum);}
+                        // A numeric cell is handed to EZI1Scalar.
+                        if(!((Mcd.NumVal)null==itemNum)){result=EZI1Scalar(itemNum);}
                         else
                         {
                             itemMat=item as Mcd.MatVal;
@@ -390,8 +390,8 @@ internal partial class Module1
 
                                 Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
                             }
-                            // A matrix cell reaches hc without any column check.
-                            result=hc(itemMat);
+                            // A matrix cell reaches EZI1Vector without any column check.
+                            result=EZI1Vector(itemMat);
                         }
                         // The result is stored column by column in visiting order, matching
                         // source's positions.
@@ -405,7 +405,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Same structure as nu with helpers hd, hf, he and hg. No column check is made on arg in any
+    /// Same structure as nu with helpers EZInScalarScalar, EZInScalarVector, EZInVectorScalar and EZInVectorVector. No column check is made on arg in any
     /// branch.
     /// </summary>
     internal static Mcd.MatVal oi(Mcd.MatVal source, Mcd.NumVal arg)
@@ -437,8 +437,8 @@ internal partial class Module1
                         if(!((Mcd.NumVal)null==itemNum))
                         {
                             argNum=arg as Mcd.NumVal;
-                            // Two numbers go to hd, which op also uses for two numeric cells.
-                            if(!((Mcd.NumVal)null==argNum)){result=hd(itemNum, argNum);}
+                            // Two numbers go to EZInScalarScalar, which op also uses for two numeric cells.
+                            if(!((Mcd.NumVal)null==argNum)){result=EZInScalarScalar(itemNum, argNum);}
                             else
                             {
                                 argMat=(object)arg as Mcd.MatVal;
@@ -446,10 +446,10 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                                 }
-                                // hf receives arg's matrix first and the numeric cell second. ol
-                                // calls the same hf with a matrix cell and a numeric arg, so both
+                                // EZInScalarVector receives arg's matrix first and the numeric cell second. ol
+                                // calls the same EZInScalarVector with a matrix cell and a numeric arg, so both
                                 // paths share it.
-                                result=hf(argMat, itemNum);
+                                result=EZInScalarVector(argMat, itemNum);
                             }
                         }
                         else
@@ -460,8 +460,8 @@ internal partial class Module1
                                 Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
                             }
                             argNum2=arg as Mcd.NumVal;
-                            // A matrix cell with a numeric arg goes to he, matrix first.
-                            if(!((Mcd.NumVal)null==argNum2)){result=he(itemMat, argNum2);}
+                            // A matrix cell with a numeric arg goes to EZInVectorScalar, matrix first.
+                            if(!((Mcd.NumVal)null==argNum2)){result=EZInVectorScalar(itemMat, argNum2);}
                             else
                             {
                                 argMat2=(object)arg as Mcd.MatVal;
@@ -469,9 +469,9 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                                 }
-                                // A matrix cell with a matrix arg goes to hg, the same helper op
+                                // A matrix cell with a matrix arg goes to EZInVectorVector, the same helper op
                                 // uses for two matrix cells.
-                                result=hg(itemMat, argMat2);
+                                result=EZInVectorVector(itemMat, argMat2);
                             }
                         }
                         // The result is written at the cell's own position in output.
@@ -485,7 +485,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Same structure as nx with helpers vv, xf, hf and vx, including the one-column rule on a
+    /// Same structure as nx with helpers vv, xf, EZInScalarVector and vx, including the one-column rule on a
     /// matrix arg paired with a numeric cell.
     /// </summary>
     internal static Mcd.MatVal ol(Mcd.MatVal source, Mcd.NumVal arg)
@@ -543,9 +543,9 @@ internal partial class Module1
                                 Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                             }
                             argNum2=arg as Mcd.NumVal;
-                            // A matrix cell with a numeric arg reuses hf, which oi calls with
+                            // A matrix cell with a numeric arg reuses EZInScalarVector, which oi calls with
                             // arg's matrix and a numeric cell.
-                            if(!((Mcd.NumVal)null==argNum2)){result=hf(itemMat, argNum2);}
+                            if(!((Mcd.NumVal)null==argNum2)){result=EZInScalarVector(itemMat, argNum2);}
                             else
                             {
                                 argMat2=(object)arg as Mcd.MatVal;
@@ -568,7 +568,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Two-matrix counterpart of oi, as oa is of nu. It reuses hd and hg, adds ki and kh for the
+    /// Two-matrix counterpart of oi, as oa is of nu. It reuses EZInScalarScalar and EZInVectorVector, adds ki and kh for the
     /// mixed pairings, and follows oa's dimension and column rules.
     /// </summary>
     internal static Mcd.MatVal op(Mcd.MatVal left, Mcd.MatVal right)
@@ -604,9 +604,9 @@ internal partial class Module1
                         if(!((Mcd.NumVal)null==leftNum))
                         {
                             rightNum=rightItem as Mcd.NumVal;
-                            // Two numeric cells go to hd, the helper oi uses for a numeric cell
+                            // Two numeric cells go to EZInScalarScalar, the helper oi uses for a numeric cell
                             // with a numeric arg.
-                            if(!((Mcd.NumVal)null==rightNum)){result=hd(leftNum, rightNum);}
+                            if(!((Mcd.NumVal)null==rightNum)){result=EZInScalarScalar(leftNum, rightNum);}
                             else
                             {
                                 rightMat=rightItem as Mcd.MatVal;
@@ -649,8 +649,8 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                                 }
-                                // Two matrix cells go to hg with no column check.
-                                result=hg(leftMat, rightMat2);
+                                // Two matrix cells go to EZInVectorVector with no column check.
+                                result=EZInVectorVector(leftMat, rightMat2);
                             }
                         }
                         // The output keeps left's shape.
@@ -664,7 +664,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Same structure as nu with helpers hh, hj, hi and hk. No column check is made on arg in any
+    /// Same structure as nu with helpers ZInScalarScalar, ZInScalarVector, ZInVectorScalar and ZInVectorVector. No column check is made on arg in any
     /// branch.
     /// </summary>
     internal static Mcd.MatVal ou(Mcd.MatVal source, Mcd.NumVal arg)
@@ -696,8 +696,8 @@ internal partial class Module1
                         if(!((Mcd.NumVal)null==itemNum))
                         {
                             argNum=arg as Mcd.NumVal;
-                            // Two numbers go to hh, which pa also uses for two numeric cells.
-                            if(!((Mcd.NumVal)null==argNum)){result=hh(itemNum, argNum);}
+                            // Two numbers go to ZInScalarScalar, which pa also uses for two numeric cells.
+                            if(!((Mcd.NumVal)null==argNum)){result=ZInScalarScalar(itemNum, argNum);}
                             else
                             {
                                 argMat=(object)arg as Mcd.MatVal;
@@ -705,9 +705,9 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                                 }
-                                // hj receives arg's matrix and the numeric cell. ox calls the same
-                                // hj with a matrix cell and a numeric arg.
-                                result=hj(argMat, itemNum);
+                                // ZInScalarVector receives arg's matrix and the numeric cell. ox calls the same
+                                // ZInScalarVector with a matrix cell and a numeric arg.
+                                result=ZInScalarVector(argMat, itemNum);
                             }
                         }
                         else
@@ -718,8 +718,8 @@ internal partial class Module1
                                 Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
                             }
                             argNum2=arg as Mcd.NumVal;
-                            // A matrix cell with a numeric arg goes to hi, matrix first.
-                            if(!((Mcd.NumVal)null==argNum2)){result=hi(itemMat, argNum2);}
+                            // A matrix cell with a numeric arg goes to ZInVectorScalar, matrix first.
+                            if(!((Mcd.NumVal)null==argNum2)){result=ZInVectorScalar(itemMat, argNum2);}
                             else
                             {
                                 argMat2=(object)arg as Mcd.MatVal;
@@ -727,8 +727,8 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                                 }
-                                // Two matrices go to hk, shared with pa for two matrix cells.
-                                result=hk(itemMat, argMat2);
+                                // Two matrices go to ZInVectorVector, shared with pa for two matrix cells.
+                                result=ZInVectorVector(itemMat, argMat2);
                             }
                         }
                         // Each result is stored where its cell came from.
@@ -742,7 +742,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Same structure as nx with helpers vy, xh, hj and wa, keeping the one-column rule on a matrix
+    /// Same structure as nx with helpers vy, xh, ZInScalarVector and wa, keeping the one-column rule on a matrix
     /// arg paired with a numeric cell.
     /// </summary>
     internal static Mcd.MatVal ox(Mcd.MatVal source, Mcd.NumVal arg)
@@ -799,9 +799,9 @@ internal partial class Module1
                                 Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                             }
                             argNum2=arg as Mcd.NumVal;
-                            // A matrix cell with a numeric arg reuses hj, which ou calls with
+                            // A matrix cell with a numeric arg reuses ZInScalarVector, which ou calls with
                             // arg's matrix and a numeric cell.
-                            if(!((Mcd.NumVal)null==argNum2)){result=hj(itemMat, argNum2);}
+                            if(!((Mcd.NumVal)null==argNum2)){result=ZInScalarVector(itemMat, argNum2);}
                             else
                             {
                                 argMat2=(object)arg as Mcd.MatVal;
@@ -823,7 +823,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Two-matrix counterpart of ou: hh and hk are reused, kl and kk handle the mixed pairings, and
+    /// Two-matrix counterpart of ou: ZInScalarScalar and ZInVectorVector are reused, kl and kk handle the mixed pairings, and
     /// the dimension and column rules match oa.
     /// </summary>
     internal static Mcd.MatVal pa(Mcd.MatVal left, Mcd.MatVal right)
@@ -857,9 +857,9 @@ internal partial class Module1
                         if(!((Mcd.NumVal)null==leftNum))
                         {
                             rightNum=rightItem as Mcd.NumVal;
-                            // Two numeric cells go to hh, the helper ou uses for a numeric cell
+                            // Two numeric cells go to ZInScalarScalar, the helper ou uses for a numeric cell
                             // with a numeric arg.
-                            if(!((Mcd.NumVal)null==rightNum)){result=hh(leftNum, rightNum);}
+                            if(!((Mcd.NumVal)null==rightNum)){result=ZInScalarScalar(leftNum, rightNum);}
                             else
                             {
                                 rightMat=rightItem as Mcd.MatVal;
@@ -901,8 +901,8 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                                 }
-                                // Two matrix cells go to hk with no column check.
-                                result=hk(leftMat, rightMat2);
+                                // Two matrix cells go to ZInVectorVector with no column check.
+                                result=ZInVectorVector(leftMat, rightMat2);
                             }
                         }
                         output.set___nd4735e3a265e16eee03f5971(row, col, result);
@@ -915,7 +915,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Single-operand walk that sends numbers to hl and matrices to hm.
+    /// Single-operand walk that sends numbers to ZI0Scalar and matrices to ZI0Vector.
     /// </summary>
     internal static Mcd.MatVal pe(Mcd.MatVal source)
     {
@@ -939,8 +939,8 @@ internal partial class Module1
                     {
                         item=source.get___nd4735e3a265e16eee03f5971(row, col);
                         itemNum=item as Mcd.NumVal;
-                        // A numeric cell is handed to hl.
-                        if(!((Mcd.NumVal)null==itemNum)){result=hl(itemNum);}
+                        // A numeric cell is handed to ZI0Scalar.
+                        if(!((Mcd.NumVal)null==itemNum)){result=ZI0Scalar(itemNum);}
                         else
                         {
                             itemMat=item as Mcd.MatVal;
@@ -948,8 +948,8 @@ internal partial class Module1
 
                                 Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
                             }
-                            // A matrix cell of any shape goes to hm.
-                            result=hm(itemMat);
+                            // A matrix cell of any shape goes to ZI0Vector.
+                            result=ZI0Vector(itemMat);
                         }
                         output.set___nd4735e3a265e16eee03f5971(row, col, result);
                         row=row+1;
@@ -961,7 +961,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Single-operand walk that sends numbers to hn and matrices to ho.
+    /// Single-operand walk that sends numbers to ZI1Scalar and matrices to ZI1Vector.
     /// </summary>
     internal static Mcd.MatVal pg(Mcd.MatVal source)
     {
@@ -985,8 +985,8 @@ internal partial class Module1
                     {
                         item=source.get___nd4735e3a265e16eee03f5971(row, col);
                         itemNum=item as Mcd.NumVal;
-                        // A numeric cell is handed to hn.
-                        if(!((Mcd.NumVal)null==itemNum)){result=hn(itemNum);}
+                        // A numeric cell is handed to ZI1Scalar.
+                        if(!((Mcd.NumVal)null==itemNum)){result=ZI1Scalar(itemNum);}
                         else
                         {
                             itemMat=item as Mcd.MatVal;
@@ -994,8 +994,8 @@ internal partial class Module1
 
                                 Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
                             }
-                            // A matrix cell of any shape goes to ho.
-                            result=ho(itemMat);
+                            // A matrix cell of any shape goes to ZI1Vector.
+                            result=ZI1Vector(itemMat);
                         }
                         output.set___nd4735e3a265e16eee03f5971(row, col, result);
                         row=row+1;
@@ -1007,7 +1007,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Single-operand walk that sends numbers to hp and matrices to hq.
+    /// Single-operand walk that sends numbers to EZK0Scalar and matrices to EZK0Vector.
     /// </summary>
     internal static Mcd.MatVal pi(Mcd.MatVal source)
     {
@@ -1031,8 +1031,8 @@ internal partial class Module1
                     {
                         item=source.get___nd4735e3a265e16eee03f5971(row, col);
                         itemNum=item as Mcd.NumVal;
-                        // A numeric cell is handed to hp.
-                        if(!((Mcd.NumVal)null==itemNum)){result=hp(itemNum);}
+                        // A numeric cell is handed to EZK0Scalar.
+                        if(!((Mcd.NumVal)null==itemNum)){result=EZK0Scalar(itemNum);}
                         else
                         {
                             itemMat=item as Mcd.MatVal;
@@ -1040,8 +1040,8 @@ internal partial class Module1
 
                                 Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
                             }
-                            // A matrix cell of any shape goes to hq.
-                            result=hq(itemMat);
+                            // A matrix cell of any shape goes to EZK0Vector.
+                            result=EZK0Vector(itemMat);
                         }
                         output.set___nd4735e3a265e16eee03f5971(row, col, result);
                         row=row+1;
@@ -1053,7 +1053,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Single-operand walk that sends numbers to hr and matrices to hs.
+    /// Single-operand walk that sends numbers to EZK1Scalar and matrices to EZK1Vector.
     /// </summary>
     internal static Mcd.MatVal pk(Mcd.MatVal source)
     {
@@ -1077,8 +1077,8 @@ internal partial class Module1
                     {
                         item=source.get___nd4735e3a265e16eee03f5971(row, col);
                         itemNum=item as Mcd.NumVal;
-                        // A numeric cell is handed to hr.
-                        if(!((Mcd.NumVal)null==itemNum)){result=hr(itemNum);}
+                        // A numeric cell is handed to EZK1Scalar.
+                        if(!((Mcd.NumVal)null==itemNum)){result=EZK1Scalar(itemNum);}
                         else
                         {
                             itemMat=item as Mcd.MatVal;
@@ -1086,8 +1086,8 @@ internal partial class Module1
 
                                 Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
                             }
-                            // A matrix cell of any shape goes to hs.
-                            result=hs(itemMat);
+                            // A matrix cell of any shape goes to EZK1Vector.
+                            result=EZK1Vector(itemMat);
                         }
                         output.set___nd4735e3a265e16eee03f5971(row, col, result);
                         row=row+1;
@@ -1099,7 +1099,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Same structure as nu with helpers ht, hv, hu and hw. No column check is made on arg in any
+    /// Same structure as nu with helpers EZKnScalarScalar, EZKnScalarVector, EZKnVectorScalar and EZKnVectorVector. No column check is made on arg in any
     /// branch.
     /// </summary>
     internal static Mcd.MatVal pm(Mcd.MatVal source, Mcd.NumVal arg)
@@ -1131,7 +1131,7 @@ internal partial class Module1
                         if(!((Mcd.NumVal)null==itemNum))
                         {
                             argNum=arg as Mcd.NumVal;
-                            if(!((Mcd.NumVal)null==argNum)){result=ht(itemNum, argNum);}
+                            if(!((Mcd.NumVal)null==argNum)){result=EZKnScalarScalar(itemNum, argNum);}
                             else
                             {
                                 argMat=(object)arg as Mcd.MatVal;
@@ -1139,9 +1139,9 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                                 }
-                                // hv receives arg's matrix first and the numeric cell second. pp
-                                // calls the same hv with a matrix cell and a numeric arg.
-                                result=hv(argMat, itemNum);
+                                // EZKnScalarVector receives arg's matrix first and the numeric cell second. pp
+                                // calls the same EZKnScalarVector with a matrix cell and a numeric arg.
+                                result=EZKnScalarVector(argMat, itemNum);
                             }
                         }
                         else
@@ -1152,8 +1152,8 @@ internal partial class Module1
                                 Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
                             }
                             argNum2=arg as Mcd.NumVal;
-                            // A matrix cell with a numeric arg goes to hu, matrix first.
-                            if(!((Mcd.NumVal)null==argNum2)){result=hu(itemMat, argNum2);}
+                            // A matrix cell with a numeric arg goes to EZKnVectorScalar, matrix first.
+                            if(!((Mcd.NumVal)null==argNum2)){result=EZKnVectorScalar(itemMat, argNum2);}
                             else
                             {
                                 argMat2=(object)arg as Mcd.MatVal;
@@ -1161,8 +1161,8 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                                 }
-                                // Two matrices go to hw without any shape check.
-                                result=hw(itemMat, argMat2);
+                                // Two matrices go to EZKnVectorVector without any shape check.
+                                result=EZKnVectorVector(itemMat, argMat2);
                             }
                         }
                         output.set___nd4735e3a265e16eee03f5971(row, col, result);
@@ -1175,7 +1175,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Same structure as nx with helpers wb, xj, hv and wd, including the one-column rule on a
+    /// Same structure as nx with helpers wb, xj, EZKnScalarVector and wd, including the one-column rule on a
     /// matrix arg paired with a numeric cell.
     /// </summary>
     internal static Mcd.MatVal pp(Mcd.MatVal source, Mcd.NumVal arg)
@@ -1233,10 +1233,10 @@ internal partial class Module1
                                 Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                             }
                             argNum2=arg as Mcd.NumVal;
-                            // A matrix cell with a numeric arg reuses hv, which pm calls with
-                            // arg's matrix and a numeric cell, so a change to hv affects both
+                            // A matrix cell with a numeric arg reuses EZKnScalarVector, which pm calls with
+                            // arg's matrix and a numeric cell, so a change to EZKnScalarVector affects both
                             // methods.
-                            if(!((Mcd.NumVal)null==argNum2)){result=hv(itemMat, argNum2);}
+                            if(!((Mcd.NumVal)null==argNum2)){result=EZKnScalarVector(itemMat, argNum2);}
                             else
                             {
                                 argMat2=(object)arg as Mcd.MatVal;

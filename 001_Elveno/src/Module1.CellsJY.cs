@@ -13,7 +13,7 @@ internal partial class Module1
 {
  /// <summary>
  /// Combines every cell of a with the single number b: a number cell goes to vg and a nested-matrix
- /// cell goes to fv, each with b. The result has a's shape, and b is the same for every cell. b is
+ /// cell goes to ZJnScalarVector, each with b. The result has a's shape, and b is the same for every cell. b is
  /// held in an object-typed local so the same as-casts used for cells can be applied to it.
  /// </summary>
  internal static Mcd.MatVal lw(Mcd.MatVal a,Mcd.NumVal b)
@@ -79,11 +79,11 @@ internal partial class Module1
       AppException.Raise("must be a scalar or a vector",2u);
       return ret;
      }
-     // A matrix cell with a scalar operand goes to fv with no column-count check, unlike the
+     // A matrix cell with a scalar operand goes to ZJnScalarVector with no column-count check, unlike the
      // number-cell path above.
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = fv(mat,scalar);
+      value = ZJnScalarVector(mat,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -103,7 +103,7 @@ internal partial class Module1
  }
  /// <summary>
  /// Pairs a and b position by position: the cell at (row,col) of a meets the cell at the same place
- /// in b. The helper is ft, jt, js or fw, depending on which of the two cells are numbers. Only a's
+ /// in b. The helper is ZJnScalarScalar, jt, js or ZJnVectorVector, depending on which of the two cells are numbers. Only a's
  /// dimensions drive the loops, so b is read at every position of a.
  /// </summary>
  internal static Mcd.MatVal lz(Mcd.MatVal a,Mcd.MatVal b)
@@ -133,7 +133,7 @@ internal partial class Module1
     {
      otherNum = other as Mcd.NumVal;
      if (otherNum != null)
-      value = ft(num,otherNum);
+      value = ZJnScalarScalar(num,otherNum);
      else
      {
       // A cell of b that is neither a number nor a matrix raises with code 2u, here and in the
@@ -182,8 +182,8 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      // Two matrix cells reach fw with no column-count check on either one.
-      value = fw(mat,otherMat);
+      // Two matrix cells reach ZJnVectorVector with no column-count check on either one.
+      value = ZJnVectorVector(mat,otherMat);
      }
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
@@ -191,7 +191,7 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Single-matrix walk: each number cell goes to fx and each nested-matrix cell goes to fy, with no
+ /// Single-matrix walk: each number cell goes to ZJ0Scalar and each nested-matrix cell goes to ZJ0Vector, with no
  /// column-count check. Any other cell, null included, raises with code 1u.
  /// </summary>
  internal static Mcd.MatVal md(Mcd.MatVal x)
@@ -213,7 +213,7 @@ internal partial class Module1
     element = x.get___nd4735e3a265e16eee03f5971(row,col);
     num = element as Mcd.NumVal;
     if (num != null)
-     value = fx(num);
+     value = ZJ0Scalar(num);
     else
     {
      mat = element as Mcd.MatVal;
@@ -222,14 +222,14 @@ internal partial class Module1
       AppException.Raise("must be a scalar or a vector",1u);
       return ret;
      }
-     value = fy(mat);
+     value = ZJ0Vector(mat);
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
    }
   return ret;
  }
  /// <summary>
- /// Same walk as md, with fz for number cells and ga for nested-matrix cells.
+ /// Same walk as md, with ZJ1Scalar for number cells and ZJ1Vector for nested-matrix cells.
  /// </summary>
  internal static Mcd.MatVal mf(Mcd.MatVal x)
  {
@@ -249,7 +249,7 @@ internal partial class Module1
     element = x.get___nd4735e3a265e16eee03f5971(row,col);
     num = element as Mcd.NumVal;
     if (num != null)
-     value = fz(num);
+     value = ZJ1Scalar(num);
     else
     {
      mat = element as Mcd.MatVal;
@@ -258,16 +258,16 @@ internal partial class Module1
       AppException.Raise("must be a scalar or a vector",1u);
       return ret;
      }
-     // ga receives the whole nested matrix, whatever its shape, since no column count is checked
+     // ZJ1Vector receives the whole nested matrix, whatever its shape, since no column count is checked
      // here.
-     value = ga(mat);
+     value = ZJ1Vector(mat);
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
    }
   return ret;
  }
  /// <summary>
- /// Same walk as md, with gb for number cells and gc for nested-matrix cells.
+ /// Same walk as md, with EZY0Scalar for number cells and EZY0Vector for nested-matrix cells.
  /// </summary>
  internal static Mcd.MatVal mh(Mcd.MatVal x)
  {
@@ -287,7 +287,7 @@ internal partial class Module1
     element = x.get___nd4735e3a265e16eee03f5971(row,col);
     num = element as Mcd.NumVal;
     if (num != null)
-     value = gb(num);
+     value = EZY0Scalar(num);
     else
     {
      mat = element as Mcd.MatVal;
@@ -296,7 +296,7 @@ internal partial class Module1
       AppException.Raise("must be a scalar or a vector",1u);
       return ret;
      }
-     value = gc(mat);
+     value = EZY0Vector(mat);
     }
     // Each result cell holds whatever the chosen helper returned, so the result may mix numbers
     // and matrices just as the input does.
@@ -305,7 +305,7 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Same walk as md, with gd for number cells and ge for nested-matrix cells.
+ /// Same walk as md, with EZY1Scalar for number cells and EZY1Vector for nested-matrix cells.
  /// </summary>
  internal static Mcd.MatVal mj(Mcd.MatVal x)
  {
@@ -325,7 +325,7 @@ internal partial class Module1
     element = x.get___nd4735e3a265e16eee03f5971(row,col);
     num = element as Mcd.NumVal;
     if (num != null)
-     value = gd(num);
+     value = EZY1Scalar(num);
     else
     {
      mat = element as Mcd.MatVal;
@@ -334,14 +334,14 @@ internal partial class Module1
       AppException.Raise("must be a scalar or a vector",1u);
       return ret;
      }
-     value = ge(mat);
+     value = EZY1Vector(mat);
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
    }
   return ret;
  }
  /// <summary>
- /// Scalar variant that uses gf for a number cell and gg for a matrix cell. The gf choice matches
+ /// Scalar variant that uses EZYnScalarScalar for a number cell and EZYnVectorScalar for a matrix cell. The EZYnScalarScalar choice matches
  /// mr's two-number case. No branch here checks a matrix's column count, unlike lw and mo.
  /// </summary>
  internal static Mcd.MatVal ml(Mcd.MatVal a,Mcd.NumVal b)
@@ -369,7 +369,7 @@ internal partial class Module1
     {
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = gf(num,scalar);
+      value = EZYnScalarScalar(num,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -378,9 +378,9 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      // gh gets the operand matrix first and the cell's number second. mo calls the same gh with a
-      // matrix cell and the scalar, so gh sees a matrix and a number arriving from either side.
-      value = gh(vector,num);
+      // EZYnScalarVector gets the operand matrix first and the cell's number second. mo calls the same EZYnScalarVector with a
+      // matrix cell and the scalar, so EZYnScalarVector sees a matrix and a number arriving from either side.
+      value = EZYnScalarVector(vector,num);
      }
     }
     else
@@ -393,7 +393,7 @@ internal partial class Module1
      }
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = gg(mat,scalar);
+      value = EZYnVectorScalar(mat,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -402,8 +402,8 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      // gi is also mr's helper for two matrix cells.
-      value = gi(mat,vector);
+      // EZYnVectorVector is also mr's helper for two matrix cells.
+      value = EZYnVectorVector(mat,vector);
      }
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
@@ -411,7 +411,7 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Scalar variant using vj for number cells and gh for matrix cells. Only the path where the cell
+ /// Scalar variant using vj for number cells and EZYnScalarVector for matrix cells. Only the path where the cell
  /// is a number and the operand a matrix demands a single column.
  /// </summary>
  internal static Mcd.MatVal mo(Mcd.MatVal a,Mcd.NumVal b)
@@ -467,9 +467,9 @@ internal partial class Module1
       return ret;
      }
      scalar = operand as Mcd.NumVal;
-     // This is the same gh that ml uses with the operand matrix and a number cell.
+     // This is the same EZYnScalarVector that ml uses with the operand matrix and a number cell.
      if (scalar != null)
-      value = gh(mat,scalar);
+      value = EZYnScalarVector(mat,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -486,7 +486,7 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Two-matrix counterpart of ml. gf for two numbers and gi for two matrices match ml's choices,
+ /// Two-matrix counterpart of ml. EZYnScalarScalar for two numbers and EZYnVectorVector for two matrices match ml's choices,
  /// while jw and jv handle the mixed cases. In each mixed case the matrix side must be exactly one
  /// column wide.
  /// </summary>
@@ -517,7 +517,7 @@ internal partial class Module1
     {
      otherNum = other as Mcd.NumVal;
      if (otherNum != null)
-      value = gf(num,otherNum);
+      value = EZYnScalarScalar(num,otherNum);
      else
      {
       otherMat = other as Mcd.MatVal;
@@ -562,8 +562,8 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      // Two matrix cells go to gi unchecked, as they do in ml.
-      value = gi(mat,otherMat);
+      // Two matrix cells go to EZYnVectorVector unchecked, as they do in ml.
+      value = EZYnVectorVector(mat,otherMat);
      }
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
@@ -571,8 +571,8 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Scalar variant whose helpers overlap with nc (gj for two numbers, gm for two matrices). It also
- /// shares gl with mz. No matrix width is checked here.
+ /// Scalar variant whose helpers overlap with nc (ZYnScalarScalar for two numbers, ZYnVectorVector for two matrices). It also
+ /// shares ZYnScalarVector with mz. No matrix width is checked here.
  /// </summary>
  internal static Mcd.MatVal mv(Mcd.MatVal a,Mcd.NumVal b)
  {
@@ -599,7 +599,7 @@ internal partial class Module1
     {
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = gj(num,scalar);
+      value = ZYnScalarScalar(num,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -608,9 +608,9 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      // gl receives the operand matrix first and the cell's number second. mz passes a matrix cell
-      // and the scalar to the same gl.
-      value = gl(vector,num);
+      // ZYnScalarVector receives the operand matrix first and the cell's number second. mz passes a matrix cell
+      // and the scalar to the same ZYnScalarVector.
+      value = ZYnScalarVector(vector,num);
      }
     }
     else
@@ -623,7 +623,7 @@ internal partial class Module1
      }
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = gk(mat,scalar);
+      value = ZYnVectorScalar(mat,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -632,7 +632,7 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      value = gm(mat,vector);
+      value = ZYnVectorVector(mat,vector);
      }
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
@@ -640,7 +640,7 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Scalar variant using vm for number cells and gl for matrix cells. A single column is required
+ /// Scalar variant using vm for number cells and ZYnScalarVector for matrix cells. A single column is required
  /// only on the path where the operand is a matrix and the cell a number.
  /// </summary>
  internal static Mcd.MatVal mz(Mcd.MatVal a,Mcd.NumVal b)
@@ -696,7 +696,7 @@ internal partial class Module1
      }
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = gl(mat,scalar);
+      value = ZYnScalarVector(mat,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -713,7 +713,7 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Two-matrix counterpart of mv, sharing gj for two numbers and gm for two matrices. jz and jy
+ /// Two-matrix counterpart of mv, sharing ZYnScalarScalar for two numbers and ZYnVectorVector for two matrices. jz and jy
  /// handle the mixed cases, and each requires the matrix side to be one column wide.
  /// </summary>
  internal static Mcd.MatVal nc(Mcd.MatVal a,Mcd.MatVal b)
@@ -741,7 +741,7 @@ internal partial class Module1
     {
      otherNum = other as Mcd.NumVal;
      if (otherNum != null)
-      value = gj(num,otherNum);
+      value = ZYnScalarScalar(num,otherNum);
      else
      {
       otherMat = other as Mcd.MatVal;
@@ -786,7 +786,7 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      value = gm(mat,otherMat);
+      value = ZYnVectorVector(mat,otherMat);
      }
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
@@ -794,7 +794,7 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Same walk as md, with gn for number cells and go for nested-matrix cells.
+ /// Same walk as md, with ZY0Scalar for number cells and ZY0Vector for nested-matrix cells.
  /// </summary>
  internal static Mcd.MatVal ng(Mcd.MatVal x)
  {
@@ -814,7 +814,7 @@ internal partial class Module1
     element = x.get___nd4735e3a265e16eee03f5971(row,col);
     num = element as Mcd.NumVal;
     if (num != null)
-     value = gn(num);
+     value = ZY0Scalar(num);
     else
     {
      mat = element as Mcd.MatVal;
@@ -823,14 +823,14 @@ internal partial class Module1
       AppException.Raise("must be a scalar or a vector",1u);
       return ret;
      }
-     value = go(mat);
+     value = ZY0Vector(mat);
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
    }
   return ret;
  }
  /// <summary>
- /// Same walk as md, with gp for number cells and gq for nested-matrix cells.
+ /// Same walk as md, with ZY1Scalar for number cells and ZY1Vector for nested-matrix cells.
  /// </summary>
  internal static Mcd.MatVal ni(Mcd.MatVal x)
  {
@@ -850,7 +850,7 @@ internal partial class Module1
     element = x.get___nd4735e3a265e16eee03f5971(row,col);
     num = element as Mcd.NumVal;
     if (num != null)
-     value = gp(num);
+     value = ZY1Scalar(num);
     else
     {
      mat = element as Mcd.MatVal;
@@ -859,14 +859,14 @@ internal partial class Module1
       AppException.Raise("must be a scalar or a vector",1u);
       return ret;
      }
-     value = gq(mat);
+     value = ZY1Vector(mat);
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
    }
   return ret;
  }
  /// <summary>
- /// Scalar variant sharing gr (two numbers) and gu (two matrices) with nq, and gt with nn. No
+ /// Scalar variant sharing ZjsScalarScalar (two numbers) and ZjsVectorVector (two matrices) with nq, and ZjsScalarVector with nn. No
  /// matrix width is checked here.
  /// </summary>
  internal static Mcd.MatVal nk(Mcd.MatVal a,Mcd.NumVal b)
@@ -894,7 +894,7 @@ internal partial class Module1
     {
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = gr(num,scalar);
+      value = ZjsScalarScalar(num,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -903,9 +903,9 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      // gt gets the operand matrix first and the cell's number. nn passes a matrix cell and the
-      // scalar to the same gt.
-      value = gt(vector,num);
+      // ZjsScalarVector gets the operand matrix first and the cell's number. nn passes a matrix cell and the
+      // scalar to the same ZjsScalarVector.
+      value = ZjsScalarVector(vector,num);
      }
     }
     else
@@ -918,7 +918,7 @@ internal partial class Module1
      }
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = gs(mat,scalar);
+      value = ZjsVectorScalar(mat,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -927,7 +927,7 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      value = gu(mat,vector);
+      value = ZjsVectorVector(mat,vector);
      }
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
@@ -935,7 +935,7 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Scalar variant using vp for number cells and gt for matrix cells. The single-column rule
+ /// Scalar variant using vp for number cells and ZjsScalarVector for matrix cells. The single-column rule
  /// applies only on the path where the operand is a matrix and the cell a number.
  /// </summary>
  internal static Mcd.MatVal nn(Mcd.MatVal a,Mcd.NumVal b)
@@ -991,7 +991,7 @@ internal partial class Module1
      }
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = gt(mat,scalar);
+      value = ZjsScalarVector(mat,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -1008,7 +1008,7 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Two-matrix counterpart of nk, sharing gr for two numbers and gu for two matrices. kc and kb
+ /// Two-matrix counterpart of nk, sharing ZjsScalarScalar for two numbers and ZjsVectorVector for two matrices. kc and kb
  /// handle the mixed cases, and each requires the matrix side to be a single column.
  /// </summary>
  internal static Mcd.MatVal nq(Mcd.MatVal a,Mcd.MatVal b)
@@ -1036,7 +1036,7 @@ internal partial class Module1
     {
      otherNum = other as Mcd.NumVal;
      if (otherNum != null)
-      value = gr(num,otherNum);
+      value = ZjsScalarScalar(num,otherNum);
      else
      {
       otherMat = other as Mcd.MatVal;
@@ -1081,7 +1081,7 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      value = gu(mat,otherMat);
+      value = ZjsVectorVector(mat,otherMat);
      }
     }
     // After the last cell is written, ret holds one helper result per position of a.

@@ -3,8 +3,8 @@ internal partial class Module1
   /// <summary>
   /// Builds a matrix the size of left by pairing each cell of left with the cell of right at the
   /// same (row, col) and picking a helper by what the two cells hold. Scalar with scalar goes to
-  /// ht. Scalar with column vector goes to ko, and column vector with scalar goes to kn. Matrix
-  /// with matrix goes to hw. Any other cell raises an error. The shape comes only from left, so
+  /// EZKnScalarScalar. Scalar with column vector goes to ko, and column vector with scalar goes to kn. Matrix
+  /// with matrix goes to EZKnVectorVector. Any other cell raises an error. The shape comes only from left, so
   /// right is read at left's positions with no size check in this method.
   /// </summary>
   internal static Mcd.MatVal ps(Mcd.MatVal left, Mcd.MatVal right)
@@ -37,8 +37,8 @@ internal partial class Module1
           if (!ReferenceEquals(rightNum, null))
           {
             // Both cells are scalars, so no shape check is needed and the pair goes straight to
-            // ht.
-            value = ht(leftNum, rightNum);
+            // EZKnScalarScalar.
+            value = EZKnScalarScalar(leftNum, rightNum);
           }
           else
           {
@@ -93,8 +93,8 @@ internal partial class Module1
               return result;
             }
             // When both cells are matrices, neither column count is checked here, so whatever
-            // shapes they have are handed to hw unchanged.
-            value = hw(leftMat, rightMat);
+            // shapes they have are handed to EZKnVectorVector unchanged.
+            value = EZKnVectorVector(leftMat, rightMat);
           }
         }
         // The helper's result is stored as a plain object, so a cell of the result may hold a
@@ -105,7 +105,7 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Applies one scalar to every cell of matrix. Scalar cells go to hx and matrix cells go to hy,
+  /// Applies one scalar to every cell of matrix. Scalar cells go to ZKnScalarScalar and matrix cells go to ZKnVectorScalar,
   /// and any other cell raises an error. Matrix cells have no single-column check here, unlike the
   /// scalar pairings in ps.
   /// </summary>
@@ -130,9 +130,9 @@ internal partial class Module1
             Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
             return result;
           }
-          // hx is the same helper that qc uses for a scalar-and-scalar pair, so each pw cell and
+          // ZKnScalarScalar is the same helper that qc uses for a scalar-and-scalar pair, so each pw cell and
           // each qc scalar pair pass through the same call.
-          value = hx(itemNum, scalar);
+          value = ZKnScalarScalar(itemNum, scalar);
         }
         else
         {
@@ -149,7 +149,7 @@ internal partial class Module1
             Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
             return result;
           }
-          value = hy(itemMat, scalar);
+          value = ZKnVectorScalar(itemMat, scalar);
         }
         result.set___nd4735e3a265e16eee03f5971(row, col, value);
       }
@@ -157,7 +157,7 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Has the same shape as pw but calls we and hz. Here the error codes are the other way round: a
+  /// Has the same shape as pw but calls we and ZKnScalarVector. Here the error codes are the other way round: a
   /// null scalar raises with 1u, and a cell that is neither scalar nor matrix raises with 2u.
   /// </summary>
   internal static Mcd.MatVal pz(Mcd.MatVal matrix, Mcd.NumVal scalar)
@@ -196,7 +196,7 @@ internal partial class Module1
             Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
             return result;
           }
-          value = hz(itemMat, scalar);
+          value = ZKnScalarVector(itemMat, scalar);
         }
         result.set___nd4735e3a265e16eee03f5971(row, col, value);
       }
@@ -205,8 +205,8 @@ internal partial class Module1
   }
   /// <summary>
   /// Follows the same dispatch and checks as ps but uses its own helpers. Scalar with scalar goes
-  /// to hx, scalar with column vector goes to kr, column vector with scalar goes to kq, and matrix
-  /// with matrix goes to ia. The result again takes its shape only from left.
+  /// to ZKnScalarScalar, scalar with column vector goes to kr, column vector with scalar goes to kq, and matrix
+  /// with matrix goes to ZKnVectorVector. The result again takes its shape only from left.
   /// </summary>
   internal static Mcd.MatVal qc(Mcd.MatVal left, Mcd.MatVal right)
   {
@@ -226,7 +226,7 @@ internal partial class Module1
           Mcd.NumVal rightNum = rightItem as Mcd.NumVal;
           if (!ReferenceEquals(rightNum, null))
           {
-            value = hx(leftNum, rightNum);
+            value = ZKnScalarScalar(leftNum, rightNum);
           }
           else
           {
@@ -274,8 +274,8 @@ internal partial class Module1
               Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
               return result;
             }
-            // No column check is made on either matrix before ia.
-            value = ia(leftMat, rightMat);
+            // No column check is made on either matrix before ZKnVectorVector.
+            value = ZKnVectorVector(leftMat, rightMat);
           }
         }
         result.set___nd4735e3a265e16eee03f5971(row, col, value);
@@ -284,7 +284,7 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Maps a single matrix cell by cell, sending scalar cells to ib and matrix cells to ic. There is
+  /// Maps a single matrix cell by cell, sending scalar cells to ZK0Scalar and matrix cells to ZK0Vector. There is
   /// no second operand, so the only error is a cell of another type, raised with 1u. Matrix cells
   /// of any shape are accepted.
   /// </summary>
@@ -302,7 +302,7 @@ internal partial class Module1
         Mcd.NumVal itemNum = item as Mcd.NumVal;
         if (!ReferenceEquals(itemNum, null))
         {
-          value = ib(itemNum);
+          value = ZK0Scalar(itemNum);
         }
         else
         {
@@ -314,7 +314,7 @@ internal partial class Module1
             Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
             return result;
           }
-          value = ic(itemMat);
+          value = ZK0Vector(itemMat);
         }
         result.set___nd4735e3a265e16eee03f5971(row, col, value);
       }
@@ -322,7 +322,7 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Works the same way as qg but uses id for scalar cells and ie for matrix cells. Its one error
+  /// Works the same way as qg but uses ZK1Scalar for scalar cells and ZK1Vector for matrix cells. Its one error
   /// case is likewise raised with 1u.
   /// </summary>
   internal static Mcd.MatVal qi(Mcd.MatVal matrix)
@@ -339,7 +339,7 @@ internal partial class Module1
         Mcd.NumVal itemNum = item as Mcd.NumVal;
         if (!ReferenceEquals(itemNum, null))
         {
-          value = id(itemNum);
+          value = ZK1Scalar(itemNum);
         }
         else
         {
@@ -349,7 +349,7 @@ internal partial class Module1
             Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
             return result;
           }
-          value = ie(itemMat);
+          value = ZK1Vector(itemMat);
         }
         result.set___nd4735e3a265e16eee03f5971(row, col, value);
       }
@@ -357,7 +357,7 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Has the same shape as pw but uses ig for scalar cells and ih for matrix cells. A bad cell
+  /// Has the same shape as pw but uses EZH1ScalarScalar for scalar cells and EZH1VectorScalar for matrix cells. A bad cell
   /// raises with 1u and a null scalar with 2u.
   /// </summary>
   internal static Mcd.MatVal qk(Mcd.MatVal matrix, Mcd.NumVal scalar)
@@ -379,9 +379,9 @@ internal partial class Module1
             Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
             return result;
           }
-          // ig is also the scalar-and-scalar helper in qq, so qk's scalar cells and qq's scalar
+          // EZH1ScalarScalar is also the scalar-and-scalar helper in qq, so qk's scalar cells and qq's scalar
           // pairs both go through the same call.
-          value = ig(itemNum, scalar);
+          value = EZH1ScalarScalar(itemNum, scalar);
         }
         else
         {
@@ -396,7 +396,7 @@ internal partial class Module1
             Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
             return result;
           }
-          value = ih(itemMat, scalar);
+          value = EZH1VectorScalar(itemMat, scalar);
         }
         result.set___nd4735e3a265e16eee03f5971(row, col, value);
       }
@@ -405,7 +405,7 @@ internal partial class Module1
   }
   /// <summary>
   /// Has the same layout as pz, with the codes the other way round from pw: a null scalar raises
-  /// with 1u and a bad cell with 2u. Scalar cells go to wh and matrix cells go to ii.
+  /// with 1u and a bad cell with 2u. Scalar cells go to wh and matrix cells go to EZH1ScalarVector.
   /// </summary>
   internal static Mcd.MatVal qn(Mcd.MatVal matrix, Mcd.NumVal scalar)
   {
@@ -441,7 +441,7 @@ internal partial class Module1
             Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
             return result;
           }
-          value = ii(itemMat, scalar);
+          value = EZH1ScalarVector(itemMat, scalar);
         }
         result.set___nd4735e3a265e16eee03f5971(row, col, value);
       }
@@ -449,7 +449,7 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Uses the same two-matrix dispatch as ps, with ig, ku, kt and ij as the helpers. Only a
+  /// Uses the same two-matrix dispatch as ps, with EZH1ScalarScalar, ku, kt and EZH1VectorVector as the helpers. Only a
   /// scalar-with-matrix pairing forces the matrix to have one column.
   /// </summary>
   internal static Mcd.MatVal qq(Mcd.MatVal left, Mcd.MatVal right)
@@ -470,7 +470,7 @@ internal partial class Module1
           Mcd.NumVal rightNum = rightItem as Mcd.NumVal;
           if (!ReferenceEquals(rightNum, null))
           {
-            value = ig(leftNum, rightNum);
+            value = EZH1ScalarScalar(leftNum, rightNum);
           }
           else
           {
@@ -515,8 +515,8 @@ internal partial class Module1
               Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
               return result;
             }
-            // When both cells are matrices, ij receives them with no shape checks.
-            value = ij(leftMat, rightMat);
+            // When both cells are matrices, EZH1VectorVector receives them with no shape checks.
+            value = EZH1VectorVector(leftMat, rightMat);
           }
         }
         result.set___nd4735e3a265e16eee03f5971(row, col, value);
@@ -525,7 +525,7 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Has the same structure as pw, with ik for scalar cells and il for matrix cells. A bad cell
+  /// Has the same structure as pw, with ZH1ScalarScalar for scalar cells and ZH1VectorScalar for matrix cells. A bad cell
   /// raises with 1u and a null scalar with 2u.
   /// </summary>
   internal static Mcd.MatVal qu(Mcd.MatVal matrix, Mcd.NumVal scalar)
@@ -547,8 +547,8 @@ internal partial class Module1
             Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
             return result;
           }
-          // ik is also the scalar-and-scalar helper in ra.
-          value = ik(itemNum, scalar);
+          // ZH1ScalarScalar is also the scalar-and-scalar helper in ra.
+          value = ZH1ScalarScalar(itemNum, scalar);
         }
         else
         {
@@ -563,7 +563,7 @@ internal partial class Module1
             Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
             return result;
           }
-          value = il(itemMat, scalar);
+          value = ZH1VectorScalar(itemMat, scalar);
         }
         result.set___nd4735e3a265e16eee03f5971(row, col, value);
       }
@@ -571,7 +571,7 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Follows the pz pattern with wk and im. A null scalar raises with 1u and a bad cell with 2u,
+  /// Follows the pz pattern with wk and ZH1ScalarVector. A null scalar raises with 1u and a bad cell with 2u,
   /// and because the cell is checked first, a bad cell wins when both are wrong.
   /// </summary>
   internal static Mcd.MatVal qx(Mcd.MatVal matrix, Mcd.NumVal scalar)
@@ -608,7 +608,7 @@ internal partial class Module1
             Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
             return result;
           }
-          value = im(itemMat, scalar);
+          value = ZH1ScalarVector(itemMat, scalar);
         }
         result.set___nd4735e3a265e16eee03f5971(row, col, value);
       }
@@ -616,7 +616,7 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Uses the same two-matrix dispatch as ps, with ik, kx, kw and io. Cells are visited column by
+  /// Uses the same two-matrix dispatch as ps, with ZH1ScalarScalar, kx, kw and ZH1VectorVector. Cells are visited column by
   /// column across left's shape, and right is read at the same positions.
   /// </summary>
   internal static Mcd.MatVal ra(Mcd.MatVal left, Mcd.MatVal right)
@@ -637,7 +637,7 @@ internal partial class Module1
           Mcd.NumVal rightNum = rightItem as Mcd.NumVal;
           if (!ReferenceEquals(rightNum, null))
           {
-            value = ik(leftNum, rightNum);
+            value = ZH1ScalarScalar(leftNum, rightNum);
           }
           else
           {
@@ -683,8 +683,8 @@ internal partial class Module1
               Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
               return result;
             }
-            // io receives both matrix cells unchecked.
-            value = io(leftMat, rightMat);
+            // ZH1VectorVector receives both matrix cells unchecked.
+            value = ZH1VectorVector(leftMat, rightMat);
           }
         }
         result.set___nd4735e3a265e16eee03f5971(row, col, value);
@@ -693,7 +693,7 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Follows the pw pattern with iq for scalar cells and ir for matrix cells. It has the same 1u
+  /// Follows the pw pattern with EZH2ScalarScalar for scalar cells and EZH2VectorScalar for matrix cells. It has the same 1u
   /// for a bad cell and 2u for a null scalar, and an empty matrix skips the null check entirely.
   /// </summary>
   internal static Mcd.MatVal re(Mcd.MatVal matrix, Mcd.NumVal scalar)
@@ -715,8 +715,8 @@ internal partial class Module1
             Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
             return result;
           }
-          // iq is also the scalar-and-scalar helper in rk.
-          value = iq(itemNum, scalar);
+          // EZH2ScalarScalar is also the scalar-and-scalar helper in rk.
+          value = EZH2ScalarScalar(itemNum, scalar);
         }
         else
         {
@@ -731,7 +731,7 @@ internal partial class Module1
             Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
             return result;
           }
-          value = ir(itemMat, scalar);
+          value = EZH2VectorScalar(itemMat, scalar);
         }
         result.set___nd4735e3a265e16eee03f5971(row, col, value);
       }
@@ -739,7 +739,7 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Follows the pz pattern with wn and it, using 1u for a null scalar and 2u for a cell that is
+  /// Follows the pz pattern with wn and EZH2ScalarVector, using 1u for a null scalar and 2u for a cell that is
   /// neither scalar nor matrix.
   /// </summary>
   internal static Mcd.MatVal rh(Mcd.MatVal matrix, Mcd.NumVal scalar)
@@ -776,7 +776,7 @@ internal partial class Module1
             Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
             return result;
           }
-          value = it(itemMat, scalar);
+          value = EZH2ScalarVector(itemMat, scalar);
         }
         result.set___nd4735e3a265e16eee03f5971(row, col, value);
       }
@@ -784,7 +784,7 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Uses the same two-matrix dispatch as ps, with iq, la, kz and iu. Its checks, error codes and
+  /// Uses the same two-matrix dispatch as ps, with EZH2ScalarScalar, la, kz and EZH2VectorVector. Its checks, error codes and
   /// column-major order match ps exactly.
   /// </summary>
   internal static Mcd.MatVal rk(Mcd.MatVal left, Mcd.MatVal right)
@@ -805,7 +805,7 @@ internal partial class Module1
           Mcd.NumVal rightNum = rightItem as Mcd.NumVal;
           if (!ReferenceEquals(rightNum, null))
           {
-            value = iq(leftNum, rightNum);
+            value = EZH2ScalarScalar(leftNum, rightNum);
           }
           else
           {
@@ -851,9 +851,9 @@ internal partial class Module1
               Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
               return result;
             }
-            // When both cells are matrices, iu receives them with no column check. Only the mixed
+            // When both cells are matrices, EZH2VectorVector receives them with no column check. Only the mixed
             // scalar cases demand a single-column matrix.
-            value = iu(leftMat, rightMat);
+            value = EZH2VectorVector(leftMat, rightMat);
           }
         }
         result.set___nd4735e3a265e16eee03f5971(row, col, value);

@@ -38,7 +38,7 @@ internal partial class Module1 {
 					}
 					else if (b0 is MatVal) {
 						// When only b's cell is a grid, that grid is passed first and a's number
-						// second. Calling vt here rather than gx is what records which side the
+						// second. Calling vt here rather than ZysScalarVector is what records which side the
 						// number came from.
 						elem_op = vt((MatVal)b0, an);
 					}
@@ -55,7 +55,7 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						elem_op = gx(am, (NumVal)b0);
+						elem_op = ZysScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = vu(am, (MatVal)b0);
@@ -102,7 +102,7 @@ internal partial class Module1 {
 						elem_op = acp(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = hf((MatVal)b0, an);
+						elem_op = EZInScalarVector((MatVal)b0, an);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -142,7 +142,7 @@ internal partial class Module1 {
 
 	/// <summary>
 	/// Two-grid partner of zl. Number–number cells go to vv and grid–grid cells to vx. The mixed
-	/// cases reuse vw and hf, which zl also names.
+	/// cases reuse vw and EZInScalarVector, which zl also names.
 	/// </summary>
 	internal static MatVal zo(MatVal a, MatVal b) {
 		int rows = a.Data.m_rows;
@@ -173,9 +173,9 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						// a's grid and b's number reach hf in that order. zl names hf in its
+						// a's grid and b's number reach EZInScalarVector in that order. zl names EZInScalarVector in its
 						// branch for a grid b.
-						elem_op = hf(am, (NumVal)b0);
+						elem_op = EZInScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = vx(am, (MatVal)b0);
@@ -215,7 +215,7 @@ internal partial class Module1 {
 						elem_op = acr(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = hj((MatVal)b0, an);
+						elem_op = ZInScalarVector((MatVal)b0, an);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -251,8 +251,8 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Grid form paired with zs. vz and hj cross over between the two: here vz gets b's grid when a
-	/// holds the number, and hj gets a's grid when b holds the number.
+	/// Grid form paired with zs. vz and ZInScalarVector cross over between the two: here vz gets b's grid when a
+	/// holds the number, and ZInScalarVector gets a's grid when b holds the number.
 	/// </summary>
 	internal static MatVal zv(MatVal a, MatVal b) {
 		int rows = a.Data.m_rows;
@@ -283,7 +283,7 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						elem_op = hj(am, (NumVal)b0);
+						elem_op = ZInScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = wa(am, (MatVal)b0);
@@ -323,7 +323,7 @@ internal partial class Module1 {
 						elem_op = act(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = hv((MatVal)b0, an);
+						elem_op = EZKnScalarVector((MatVal)b0, an);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -358,7 +358,7 @@ internal partial class Module1 {
 
 	/// <summary>
 	/// Grid form paired with zz. Example: a one-row a = [1, G] with b = [H, 2] calls wc(H, 1) for
-	/// cell (0,0) and hv(G, 2) for cell (0,1). Two numbers would go to wb and two grids to wd.
+	/// cell (0,0) and EZKnScalarVector(G, 2) for cell (0,1). Two numbers would go to wb and two grids to wd.
 	/// </summary>
 	internal static MatVal aac(MatVal a, MatVal b) {
 		int rows = a.Data.m_rows;
@@ -387,7 +387,7 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						elem_op = hv(am, (NumVal)b0);
+						elem_op = EZKnScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = wd(am, (MatVal)b0);
@@ -427,7 +427,7 @@ internal partial class Module1 {
 						elem_op = acv(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = hz((MatVal)b0, an);
+						elem_op = ZKnScalarVector((MatVal)b0, an);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -462,7 +462,7 @@ internal partial class Module1 {
 
 	/// <summary>
 	/// Grid form paired with aag. we handles two numbers and wg two grids. The mixed cases go to wf
-	/// or hz, always with the grid argument first.
+	/// or ZKnScalarVector, always with the grid argument first.
 	/// </summary>
 	internal static MatVal aaj(MatVal a, MatVal b) {
 		int rows = a.Data.m_rows;
@@ -491,7 +491,7 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						elem_op = hz(am, (NumVal)b0);
+						elem_op = ZKnScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = wg(am, (MatVal)b0);
@@ -532,7 +532,7 @@ internal partial class Module1 {
 						elem_op = acx(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = ii((MatVal)b0, an);
+						elem_op = EZH1ScalarVector((MatVal)b0, an);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -569,7 +569,7 @@ internal partial class Module1 {
 
 	/// <summary>
 	/// Grid form paired with aan. A number 5 in a against a grid K in b calls wi(K, 5), while grid
-	/// K in a against 5 in b calls ii(K, 5). The same two values reach different helpers depending
+	/// K in a against 5 in b calls EZH1ScalarVector(K, 5). The same two values reach different helpers depending
 	/// on the side.
 	/// </summary>
 	internal static MatVal aaq(MatVal a, MatVal b) {
@@ -599,7 +599,7 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						elem_op = ii(am, (NumVal)b0);
+						elem_op = EZH1ScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = wj(am, (MatVal)b0);
@@ -639,7 +639,7 @@ internal partial class Module1 {
 						elem_op = acz(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = im((MatVal)b0, an);
+						elem_op = ZH1ScalarVector((MatVal)b0, an);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -676,7 +676,7 @@ internal partial class Module1 {
 
 	/// <summary>
 	/// Grid form paired with aau. wk handles two numbers and wm two grids. The mixed cases use wl
-	/// when a holds the number and im when b does.
+	/// when a holds the number and ZH1ScalarVector when b does.
 	/// </summary>
 	internal static MatVal aax(MatVal a, MatVal b) {
 		int rows = a.Data.m_rows;
@@ -705,7 +705,7 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						elem_op = im(am, (NumVal)b0);
+						elem_op = ZH1ScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = wm(am, (MatVal)b0);
@@ -745,7 +745,7 @@ internal partial class Module1 {
 						elem_op = adb(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = it((MatVal)b0, an);
+						elem_op = EZH2ScalarVector((MatVal)b0, an);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -780,7 +780,7 @@ internal partial class Module1 {
 
 	/// <summary>
 	/// Grid form paired with abb. wn handles two numbers and wp two grids. The mixed cases use wo
-	/// when a holds the number and it when b does, with the grid always passed first.
+	/// when a holds the number and EZH2ScalarVector when b does, with the grid always passed first.
 	/// </summary>
 	internal static MatVal abe(MatVal a, MatVal b) {
 		int rows = a.Data.m_rows;
@@ -811,7 +811,7 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						elem_op = it(am, (NumVal)b0);
+						elem_op = EZH2ScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = wp(am, (MatVal)b0);

@@ -293,7 +293,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.fr(otherMat, elementNum);
+						value = Module1.EZJnScalarVector(otherMat, elementNum);
 					}
 				} else {
 					Mcd.MatVal elementMat = element as Mcd.MatVal;
@@ -349,7 +349,7 @@ internal partial class Module1 {
 					}
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.fr(elementMat, otherNum);
+						value = Module1.EZJnScalarVector(elementMat, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -385,7 +385,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.fv(otherMat, elementNum);
+						value = Module1.ZJnScalarVector(otherMat, elementNum);
 					}
 				} else {
 					Mcd.MatVal elementMat = element as Mcd.MatVal;
@@ -441,7 +441,7 @@ internal partial class Module1 {
 					}
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.fv(elementMat, otherNum);
+						value = Module1.ZJnScalarVector(elementMat, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -477,7 +477,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.gh(otherMat, elementNum);
+						value = Module1.EZYnScalarVector(otherMat, elementNum);
 					}
 				} else {
 					Mcd.MatVal elementMat = element as Mcd.MatVal;
@@ -533,7 +533,7 @@ internal partial class Module1 {
 					}
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.gh(elementMat, otherNum);
+						value = Module1.EZYnScalarVector(elementMat, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -569,7 +569,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.gl(otherMat, elementNum);
+						value = Module1.ZYnScalarVector(otherMat, elementNum);
 					}
 				} else {
 					Mcd.MatVal elementMat = element as Mcd.MatVal;
@@ -625,7 +625,7 @@ internal partial class Module1 {
 					}
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.gl(elementMat, otherNum);
+						value = Module1.ZYnScalarVector(elementMat, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -661,7 +661,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.gt(otherMat, elementNum);
+						value = Module1.ZjsScalarVector(otherMat, elementNum);
 					}
 				} else {
 					Mcd.MatVal elementMat = element as Mcd.MatVal;
@@ -717,7 +717,7 @@ internal partial class Module1 {
 					}
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.gt(elementMat, otherNum);
+						value = Module1.ZjsScalarVector(elementMat, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -753,7 +753,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.gx(otherMat, elementNum);
+						value = Module1.ZysScalarVector(otherMat, elementNum);
 					}
 				} else {
 					Mcd.MatVal elementMat = element as Mcd.MatVal;

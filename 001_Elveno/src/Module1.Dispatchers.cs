@@ -559,7 +559,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Applies fl to each numeric cell of x and fm to each matrix cell, and returns a new matrix of
+	/// Applies EZJ0Scalar to each numeric cell of x and EZJ0Vector to each matrix cell, and returns a new matrix of
 	/// the same size. Cells are visited column by column, so for a 2x2 x the order is (0,0), (1,0),
 	/// (0,1), (1,1). A cell of any other type raises an error for argument 1. The result is then
 	/// returned filled only up to that cell.
@@ -590,11 +590,11 @@ internal partial class Module1
 				// the error.
 				if ((number = element as Mcd.NumVal) != null)
 				{
-					n.set___nd4735e3a265e16eee03f5971(r, c, fl(number));
+					n.set___nd4735e3a265e16eee03f5971(r, c, EZJ0Scalar(number));
 				}
 				else if ((matrix = element as Mcd.MatVal) != null)
 				{
-					n.set___nd4735e3a265e16eee03f5971(r, c, fm(matrix));
+					n.set___nd4735e3a265e16eee03f5971(r, c, EZJ0Vector(matrix));
 				}
 				else
 				{
@@ -609,7 +609,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Walks cells the same way as lf, using fn for numeric cells and fo for matrix cells, with the
+	/// Walks cells the same way as lf, using EZJ1Scalar for numeric cells and EZJ1Vector for matrix cells, with the
 	/// same error for argument 1.
 	/// </summary>
 	internal static Mcd.MatVal lh(Mcd.MatVal x)
@@ -634,11 +634,11 @@ internal partial class Module1
 				element = x.get___nd4735e3a265e16eee03f5971(r, c);
 				if ((number = element as Mcd.NumVal) != null)
 				{
-					n.set___nd4735e3a265e16eee03f5971(r, c, fn(number));
+					n.set___nd4735e3a265e16eee03f5971(r, c, EZJ1Scalar(number));
 				}
 				else if ((matrix = element as Mcd.MatVal) != null)
 				{
-					n.set___nd4735e3a265e16eee03f5971(r, c, fo(matrix));
+					n.set___nd4735e3a265e16eee03f5971(r, c, EZJ1Vector(matrix));
 				}
 				else
 				{
@@ -653,10 +653,10 @@ internal partial class Module1
 
 	/// <summary>
 	/// Combines each cell of left with the one right value shared by every cell. A numeric cell
-	/// with a numeric right goes to fp, and a matrix cell with a numeric right goes to fq. In the
-	/// branches where right is a matrix, fr gets the right matrix first and the cell second, and fs
+	/// with a numeric right goes to EZJnScalarScalar, and a matrix cell with a numeric right goes to EZJnVectorScalar. In the
+	/// branches where right is a matrix, EZJnScalarVector gets the right matrix first and the cell second, and EZJnVectorVector
 	/// gets the two matrices. Index 2 marks a failed right-side test, and index 1 marks a cell that
-	/// is neither a number nor a matrix. For a 3x1 left of numbers and a numeric right, fp runs
+	/// is neither a number nor a matrix. For a 3x1 left of numbers and a numeric right, EZJnScalarScalar runs
 	/// three times with the same right.
 	/// </summary>
 	internal static Mcd.MatVal lj(Mcd.MatVal left, Mcd.NumVal right)
@@ -687,11 +687,11 @@ internal partial class Module1
 					// at the first number or matrix cell, and not at all when left has no cells.
 					if ((rightNumber = right as Mcd.NumVal) != null)
 					{
-						n.set___nd4735e3a265e16eee03f5971(r, c, fp(leftNumber, rightNumber));
+						n.set___nd4735e3a265e16eee03f5971(r, c, EZJnScalarScalar(leftNumber, rightNumber));
 					}
 					else if ((rightMatrix = (object)right as Mcd.MatVal) != null)
 					{
-						n.set___nd4735e3a265e16eee03f5971(r, c, fr(rightMatrix, leftNumber));
+						n.set___nd4735e3a265e16eee03f5971(r, c, EZJnScalarVector(rightMatrix, leftNumber));
 					}
 					else
 					{
@@ -703,11 +703,11 @@ internal partial class Module1
 				{
 					if ((rightNumber = right as Mcd.NumVal) != null)
 					{
-						n.set___nd4735e3a265e16eee03f5971(r, c, fq(leftMatrix, rightNumber));
+						n.set___nd4735e3a265e16eee03f5971(r, c, EZJnVectorScalar(leftMatrix, rightNumber));
 					}
 					else if ((rightMatrix = (object)right as Mcd.MatVal) != null)
 					{
-						n.set___nd4735e3a265e16eee03f5971(r, c, fs(leftMatrix, rightMatrix));
+						n.set___nd4735e3a265e16eee03f5971(r, c, EZJnVectorVector(leftMatrix, rightMatrix));
 					}
 					else
 					{
@@ -729,7 +729,7 @@ internal partial class Module1
 	/// <summary>
 	/// Works like lj, but number pairs go to vd and matrix pairs go to vf. A numeric cell reaches
 	/// wt with a right matrix only when that matrix has exactly one column. A matrix cell with a
-	/// numeric right goes to fr with the cell first. The error indices differ from lj: a failed
+	/// numeric right goes to EZJnScalarVector with the cell first. The error indices differ from lj: a failed
 	/// right test reports 1, and a cell of the wrong type reports 2.
 	/// </summary>
 	internal static Mcd.MatVal lm(Mcd.MatVal left, Mcd.NumVal right)
@@ -783,7 +783,7 @@ internal partial class Module1
 				{
 					if ((rightNumber = right as Mcd.NumVal) != null)
 					{
-						n.set___nd4735e3a265e16eee03f5971(r, c, fr(leftMatrix, rightNumber));
+						n.set___nd4735e3a265e16eee03f5971(r, c, EZJnScalarVector(leftMatrix, rightNumber));
 					}
 					else if ((rightMatrix = (object)right as Mcd.MatVal) != null)
 					{
@@ -808,8 +808,8 @@ internal partial class Module1
 
 	/// <summary>
 	/// Pairs the cells at the same (r, c) in left and right. The result is sized from left alone,
-	/// and right is read at every position within left's size. Number pairs go to fp and matrix
-	/// pairs go to fs, as in lj. Mixed pairs need the matrix side to be a single column. A numeric
+	/// and right is read at every position within left's size. Number pairs go to EZJnScalarScalar and matrix
+	/// pairs go to EZJnVectorVector, as in lj. Mixed pairs need the matrix side to be a single column. A numeric
 	/// left with a column right goes to jq with the matrix first, and a matrix left with a numeric
 	/// right goes to jp. A wider matrix raises "must be vector" with the index of the side that
 	/// failed.
@@ -844,7 +844,7 @@ internal partial class Module1
 				{
 					if ((rightNumber = rightElement as Mcd.NumVal) != null)
 					{
-						n.set___nd4735e3a265e16eee03f5971(r, c, fp(leftNumber, rightNumber));
+						n.set___nd4735e3a265e16eee03f5971(r, c, EZJnScalarScalar(leftNumber, rightNumber));
 					}
 					else if ((rightMatrix = rightElement as Mcd.MatVal) != null)
 					{
@@ -879,9 +879,9 @@ internal partial class Module1
 					}
 					else if ((rightMatrix = rightElement as Mcd.MatVal) != null)
 					{
-						// Two matrix cells go to fs with no shape check here, unlike the mixed
+						// Two matrix cells go to EZJnVectorVector with no shape check here, unlike the mixed
 						// cases above.
-						n.set___nd4735e3a265e16eee03f5971(r, c, fs(leftMatrix, rightMatrix));
+						n.set___nd4735e3a265e16eee03f5971(r, c, EZJnVectorVector(leftMatrix, rightMatrix));
 					}
 					else
 					{
@@ -901,9 +901,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Has the same shape and error indices as lj. Number pairs go to ft, and a matrix cell with a
-	/// numeric right goes to fu. A numeric cell with a matrix right goes to fv, with the matrix
-	/// passed first, and two matrices go to fw.
+	/// Has the same shape and error indices as lj. Number pairs go to ZJnScalarScalar, and a matrix cell with a
+	/// numeric right goes to ZJnVectorScalar. A numeric cell with a matrix right goes to ZJnScalarVector, with the matrix
+	/// passed first, and two matrices go to ZJnVectorVector.
 	/// </summary>
 	internal static Mcd.MatVal lt(Mcd.MatVal left, Mcd.NumVal right)
 
@@ -931,11 +931,11 @@ internal partial class Module1
 				{
 					if ((rightNumber = right as Mcd.NumVal) != null)
 					{
-						n.set___nd4735e3a265e16eee03f5971(r, c, ft(leftNumber, rightNumber));
+						n.set___nd4735e3a265e16eee03f5971(r, c, ZJnScalarScalar(leftNumber, rightNumber));
 					}
 					else if ((rightMatrix = (object)right as Mcd.MatVal) != null)
 					{
-						n.set___nd4735e3a265e16eee03f5971(r, c, fv(rightMatrix, leftNumber));
+						n.set___nd4735e3a265e16eee03f5971(r, c, ZJnScalarVector(rightMatrix, leftNumber));
 					}
 					else
 					{
@@ -947,11 +947,11 @@ internal partial class Module1
 				{
 					if ((rightNumber = right as Mcd.NumVal) != null)
 					{
-						n.set___nd4735e3a265e16eee03f5971(r, c, fu(leftMatrix, rightNumber));
+						n.set___nd4735e3a265e16eee03f5971(r, c, ZJnVectorScalar(leftMatrix, rightNumber));
 					}
 					else if ((rightMatrix = (object)right as Mcd.MatVal) != null)
 					{
-						n.set___nd4735e3a265e16eee03f5971(r, c, fw(leftMatrix, rightMatrix));
+						n.set___nd4735e3a265e16eee03f5971(r, c, ZJnVectorVector(leftMatrix, rightMatrix));
 					}
 					else
 					{

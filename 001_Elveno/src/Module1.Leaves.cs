@@ -79,44 +79,44 @@ internal partial class Module1
 	static Complex EZBi(Complex z) { return R(z, SF.AiryBiScaled(z), true); }
 	static Complex EZdBi(Complex z) { return R(z, SF.AiryBiPrimeScaled(z), true); }
 
-	internal static Mcd.NumVal fl(Mcd.NumVal a) { return S(a, EZJ0); }
-	internal static Mcd.NumVal fn(Mcd.NumVal a) { return S(a, EZJ1); }
-	internal static Mcd.NumVal fp(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZJn); }
-	internal static Mcd.NumVal ft(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZJn); }
-	internal static Mcd.NumVal fx(Mcd.NumVal a) { return S(a, ZJ0); }
-	internal static Mcd.NumVal fz(Mcd.NumVal a) { return S(a, ZJ1); }
-	internal static Mcd.NumVal gb(Mcd.NumVal a) { return S(a, EZY0); }
-	internal static Mcd.NumVal gd(Mcd.NumVal a) { return S(a, EZY1); }
-	internal static Mcd.NumVal gf(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZYn); }
-	internal static Mcd.NumVal gj(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZYn); }
-	internal static Mcd.NumVal gn(Mcd.NumVal a) { return S(a, ZY0); }
-	internal static Mcd.NumVal gp(Mcd.NumVal a) { return S(a, ZY1); }
-	internal static Mcd.NumVal gr(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, Zjs); }
-	internal static Mcd.NumVal gv(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, Zys); }
-	internal static Mcd.NumVal gz(Mcd.NumVal a) { return S(a, EZI0); }
-	internal static Mcd.NumVal hb(Mcd.NumVal a) { return S(a, EZI1); }
-	internal static Mcd.NumVal hd(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZIn); }
-	internal static Mcd.NumVal hh(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZIn); }
-	internal static Mcd.NumVal hl(Mcd.NumVal a) { return S(a, ZI0); }
-	internal static Mcd.NumVal hn(Mcd.NumVal a) { return S(a, ZI1); }
-	internal static Mcd.NumVal hp(Mcd.NumVal a) { return S(a, EZK0); }
-	internal static Mcd.NumVal hr(Mcd.NumVal a) { return S(a, EZK1); }
-	internal static Mcd.NumVal ht(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZKn); }
-	internal static Mcd.NumVal hx(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZKn); }
-	internal static Mcd.NumVal ib(Mcd.NumVal a) { return S(a, ZK0); }
-	internal static Mcd.NumVal id(Mcd.NumVal a) { return S(a, ZK1); }
-	internal static Mcd.NumVal ig(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZH1); }
-	internal static Mcd.NumVal ik(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZH1); }
-	internal static Mcd.NumVal iq(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZH2); }
-	internal static Mcd.NumVal iv(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZH2); }
-	internal static Mcd.NumVal iz(Mcd.NumVal a) { return S(a, ZAi); }
-	internal static Mcd.NumVal jb(Mcd.NumVal a) { return S(a, ZdAi); }
-	internal static Mcd.NumVal jd(Mcd.NumVal a) { return S(a, EZAi); }
-	internal static Mcd.NumVal jf(Mcd.NumVal a) { return S(a, EZdAi); }
-	internal static Mcd.NumVal jh(Mcd.NumVal a) { return S(a, ZBi); }
-	internal static Mcd.NumVal jj(Mcd.NumVal a) { return S(a, ZdBi); }
-	internal static Mcd.NumVal jl(Mcd.NumVal a) { return S(a, EZBi); }
-	internal static Mcd.NumVal jn(Mcd.NumVal a) { return S(a, EZdBi); }
+	internal static Mcd.NumVal EZJ0Scalar(Mcd.NumVal a) { return S(a, EZJ0); }
+	internal static Mcd.NumVal EZJ1Scalar(Mcd.NumVal a) { return S(a, EZJ1); }
+	internal static Mcd.NumVal EZJnScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZJn); }
+	internal static Mcd.NumVal ZJnScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZJn); }
+	internal static Mcd.NumVal ZJ0Scalar(Mcd.NumVal a) { return S(a, ZJ0); }
+	internal static Mcd.NumVal ZJ1Scalar(Mcd.NumVal a) { return S(a, ZJ1); }
+	internal static Mcd.NumVal EZY0Scalar(Mcd.NumVal a) { return S(a, EZY0); }
+	internal static Mcd.NumVal EZY1Scalar(Mcd.NumVal a) { return S(a, EZY1); }
+	internal static Mcd.NumVal EZYnScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZYn); }
+	internal static Mcd.NumVal ZYnScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZYn); }
+	internal static Mcd.NumVal ZY0Scalar(Mcd.NumVal a) { return S(a, ZY0); }
+	internal static Mcd.NumVal ZY1Scalar(Mcd.NumVal a) { return S(a, ZY1); }
+	internal static Mcd.NumVal ZjsScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, Zjs); }
+	internal static Mcd.NumVal ZysScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, Zys); }
+	internal static Mcd.NumVal EZI0Scalar(Mcd.NumVal a) { return S(a, EZI0); }
+	internal static Mcd.NumVal EZI1Scalar(Mcd.NumVal a) { return S(a, EZI1); }
+	internal static Mcd.NumVal EZInScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZIn); }
+	internal static Mcd.NumVal ZInScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZIn); }
+	internal static Mcd.NumVal ZI0Scalar(Mcd.NumVal a) { return S(a, ZI0); }
+	internal static Mcd.NumVal ZI1Scalar(Mcd.NumVal a) { return S(a, ZI1); }
+	internal static Mcd.NumVal EZK0Scalar(Mcd.NumVal a) { return S(a, EZK0); }
+	internal static Mcd.NumVal EZK1Scalar(Mcd.NumVal a) { return S(a, EZK1); }
+	internal static Mcd.NumVal EZKnScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZKn); }
+	internal static Mcd.NumVal ZKnScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZKn); }
+	internal static Mcd.NumVal ZK0Scalar(Mcd.NumVal a) { return S(a, ZK0); }
+	internal static Mcd.NumVal ZK1Scalar(Mcd.NumVal a) { return S(a, ZK1); }
+	internal static Mcd.NumVal EZH1ScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZH1); }
+	internal static Mcd.NumVal ZH1ScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZH1); }
+	internal static Mcd.NumVal EZH2ScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZH2); }
+	internal static Mcd.NumVal ZH2ScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZH2); }
+	internal static Mcd.NumVal ZAiScalar(Mcd.NumVal a) { return S(a, ZAi); }
+	internal static Mcd.NumVal ZdAiScalar(Mcd.NumVal a) { return S(a, ZdAi); }
+	internal static Mcd.NumVal EZAiScalar(Mcd.NumVal a) { return S(a, EZAi); }
+	internal static Mcd.NumVal EZdAiScalar(Mcd.NumVal a) { return S(a, EZdAi); }
+	internal static Mcd.NumVal ZBiScalar(Mcd.NumVal a) { return S(a, ZBi); }
+	internal static Mcd.NumVal ZdBiScalar(Mcd.NumVal a) { return S(a, ZdBi); }
+	internal static Mcd.NumVal EZBiScalar(Mcd.NumVal a) { return S(a, EZBi); }
+	internal static Mcd.NumVal EZdBiScalar(Mcd.NumVal a) { return S(a, EZdBi); }
 	internal static Mcd.MatVal lg(Mcd.MatVal a) { return V(a, EZJ0); }
 	internal static Mcd.MatVal li(Mcd.MatVal a) { return V(a, EZJ1); }
 	internal static Mcd.MatVal lk(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZJn); }

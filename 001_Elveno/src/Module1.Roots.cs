@@ -51,230 +51,230 @@ internal static Mcd.MatVal fj(Mcd.MatVal a,Mcd.NumVal b)
 internal static Mcd.MatVal fk(Mcd.NumVal a,Mcd.MatVal b)
 {if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return ld(b,a);}//end
-internal static Mcd.MatVal fm(Mcd.MatVal mx)
+internal static Mcd.MatVal EZJ0Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?lf(mx):(mx.m_iarr==null?sp(mx):lg(mx));}//end
-internal static Mcd.MatVal fo(Mcd.MatVal mx)
+internal static Mcd.MatVal EZJ1Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?lh(mx):(mx.m_iarr==null?sq(mx):li(mx));}//end
-internal static Mcd.MatVal fq(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal EZJnVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return jp(a,b);}//end
-internal static Mcd.MatVal fr(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal EZJnScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return jq(a,b);}//end
-internal static Mcd.MatVal fs(Mcd.MatVal a,Mcd.MatVal b)
+internal static Mcd.MatVal EZJnVectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
  return jr(a,b);}//end
-internal static Mcd.MatVal fu(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal ZJnVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return js(a,b);}//end
-internal static Mcd.MatVal fv(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal ZJnScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return jt(a,b);}//end
-internal static Mcd.MatVal fw(Mcd.MatVal a,Mcd.MatVal b)
+internal static Mcd.MatVal ZJnVectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
  return ju(a,b);}//end
-internal static Mcd.MatVal fy(Mcd.MatVal mx)
+internal static Mcd.MatVal ZJ0Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?md(mx):(mx.m_iarr==null?sv(mx):me(mx));}//end
-internal static Mcd.MatVal ga(Mcd.MatVal mx)
+internal static Mcd.MatVal ZJ1Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?mf(mx):(mx.m_iarr==null?sw(mx):mg(mx));}//end
-internal static Mcd.MatVal gc(Mcd.MatVal mx)
+internal static Mcd.MatVal EZY0Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?mh(mx):(mx.m_iarr==null?sx(mx):mi(mx));}//end
-internal static Mcd.MatVal ge(Mcd.MatVal mx)
+internal static Mcd.MatVal EZY1Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?mj(mx):(mx.m_iarr==null?sy(mx):mk(mx));}//end
-internal static Mcd.MatVal gg(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal EZYnVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return jv(a,b);}//end
-internal static Mcd.MatVal gh(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal EZYnScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return jw(a,b);}//end
-internal static Mcd.MatVal gi(Mcd.MatVal a,Mcd.MatVal b)
+internal static Mcd.MatVal EZYnVectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
  return jx(a,b);}//end
-internal static Mcd.MatVal gk(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal ZYnVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return jy(a,b);}//end
-internal static Mcd.MatVal gl(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal ZYnScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return jz(a,b);}//end
-internal static Mcd.MatVal gm(Mcd.MatVal a,Mcd.MatVal b)
+internal static Mcd.MatVal ZYnVectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
  return ka(a,b);}//end
-internal static Mcd.MatVal go(Mcd.MatVal mx)
+internal static Mcd.MatVal ZY0Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?ng(mx):(mx.m_iarr==null?td(mx):nh(mx));}//end
-internal static Mcd.MatVal gq(Mcd.MatVal mx)
+internal static Mcd.MatVal ZY1Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?ni(mx):(mx.m_iarr==null?te(mx):nj(mx));}//end
-internal static Mcd.MatVal gs(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal ZjsVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return kb(a,b);}//end
-internal static Mcd.MatVal gt(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal ZjsScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return kc(a,b);}//end
-internal static Mcd.MatVal gu(Mcd.MatVal a,Mcd.MatVal b)
+internal static Mcd.MatVal ZjsVectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
  return kd(a,b);}//end
-internal static Mcd.MatVal gw(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal ZysVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return ke(a,b);}//end
-internal static Mcd.MatVal gx(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal ZysScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return kf(a,b);}//end
-internal static Mcd.MatVal gy(Mcd.MatVal a,Mcd.MatVal b)
+internal static Mcd.MatVal ZysVectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
  return kg(a,b);}//end
-internal static Mcd.MatVal ha(Mcd.MatVal mx)
+internal static Mcd.MatVal EZI0Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?oe(mx):(mx.m_iarr==null?tj(mx):of(mx));}//end
-internal static Mcd.MatVal hc(Mcd.MatVal mx)
+internal static Mcd.MatVal EZI1Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?og(mx):(mx.m_iarr==null?tk(mx):oh(mx));}//end
-internal static Mcd.MatVal he(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal EZInVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return kh(a,b);}//end
-internal static Mcd.MatVal hf(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal EZInScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return ki(a,b);}//end
-internal static Mcd.MatVal hg(Mcd.MatVal a,Mcd.MatVal b)
+internal static Mcd.MatVal EZInVectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
  return kj(a,b);}//end
-internal static Mcd.MatVal hi(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal ZInVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return kk(a,b);}//end
-internal static Mcd.MatVal hj(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal ZInScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return kl(a,b);}//end
-internal static Mcd.MatVal hk(Mcd.MatVal a,Mcd.MatVal b)
+internal static Mcd.MatVal ZInVectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
  return km(a,b);}//end
-internal static Mcd.MatVal hm(Mcd.MatVal mx)
+internal static Mcd.MatVal ZI0Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?pe(mx):(mx.m_iarr==null?tp(mx):pf(mx));}//end
-internal static Mcd.MatVal ho(Mcd.MatVal mx)
+internal static Mcd.MatVal ZI1Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?pg(mx):(mx.m_iarr==null?tq(mx):ph(mx));}//end
-internal static Mcd.MatVal hq(Mcd.MatVal mx)
+internal static Mcd.MatVal EZK0Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?pi(mx):(mx.m_iarr==null?tr(mx):pj(mx));}//end
-internal static Mcd.MatVal hs(Mcd.MatVal mx)
+internal static Mcd.MatVal EZK1Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?pk(mx):(mx.m_iarr==null?ts(mx):pl(mx));}//end
-internal static Mcd.MatVal hu(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal EZKnVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return kn(a,b);}//end
-internal static Mcd.MatVal hv(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal EZKnScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return ko(a,b);}//end
-internal static Mcd.MatVal hw(Mcd.MatVal a,Mcd.MatVal b)
+internal static Mcd.MatVal EZKnVectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
  return kp(a,b);}//end
-internal static Mcd.MatVal hy(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal ZKnVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return kq(a,b);}//end
-internal static Mcd.MatVal hz(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal ZKnScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return kr(a,b);}//end
-internal static Mcd.MatVal ia(Mcd.MatVal a,Mcd.MatVal b)
+internal static Mcd.MatVal ZKnVectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
  return ks(a,b);}//end
-internal static Mcd.MatVal ic(Mcd.MatVal mx)
+internal static Mcd.MatVal ZK0Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?qg(mx):(mx.m_iarr==null?tx(mx):qh(mx));}//end
-internal static Mcd.MatVal ie(Mcd.MatVal mx)
+internal static Mcd.MatVal ZK1Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?qi(mx):(mx.m_iarr==null?ty(mx):qj(mx));}//end
-internal static Mcd.MatVal ih(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal EZH1VectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return kt(a,b);}//end
-internal static Mcd.MatVal ii(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal EZH1ScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return ku(a,b);}//end
-internal static Mcd.MatVal ij(Mcd.MatVal a,Mcd.MatVal b)
+internal static Mcd.MatVal EZH1VectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
  return kv(a,b);}//end
-internal static Mcd.MatVal il(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal ZH1VectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return kw(a,b);}//end
-internal static Mcd.MatVal im(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal ZH1ScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return kx(a,b);}//end
-internal static Mcd.MatVal io(Mcd.MatVal a,Mcd.MatVal b)
+internal static Mcd.MatVal ZH1VectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
  return ky(a,b);}//end
-internal static Mcd.MatVal ir(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal EZH2VectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return kz(a,b);}//end
-internal static Mcd.MatVal it(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal EZH2ScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return la(a,b);}//end
-internal static Mcd.MatVal iu(Mcd.MatVal a,Mcd.MatVal b)
+internal static Mcd.MatVal EZH2VectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
  return lb(a,b);}//end
-internal static Mcd.MatVal iw(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal ZH2VectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return lc(a,b);}//end
-internal static Mcd.MatVal ix(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal ZH2ScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return ld(a,b);}//end
-internal static Mcd.MatVal iy(Mcd.MatVal a,Mcd.MatVal b)
+internal static Mcd.MatVal ZH2VectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
  return le(a,b);}//end
-internal static Mcd.MatVal ja(Mcd.MatVal mx)
+internal static Mcd.MatVal ZAiVector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?rz(mx):(mx.m_iarr==null?uh(mx):sa(mx));}//end
-internal static Mcd.MatVal jc(Mcd.MatVal mx)
+internal static Mcd.MatVal ZdAiVector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?sb(mx):(mx.m_iarr==null?ui(mx):sc(mx));}//end
-internal static Mcd.MatVal je(Mcd.MatVal mx)
+internal static Mcd.MatVal EZAiVector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?sd(mx):(mx.m_iarr==null?uj(mx):se(mx));}//end
-internal static Mcd.MatVal jg(Mcd.MatVal mx)
+internal static Mcd.MatVal EZdAiVector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?sf(mx):(mx.m_iarr==null?uk(mx):sg(mx));}//end
-internal static Mcd.MatVal ji(Mcd.MatVal mx)
+internal static Mcd.MatVal ZBiVector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?sh(mx):(mx.m_iarr==null?ul(mx):si(mx));}//end
-internal static Mcd.MatVal jk(Mcd.MatVal mx)
+internal static Mcd.MatVal ZdBiVector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?sj(mx):(mx.m_iarr==null?um(mx):sk(mx));}//end
-internal static Mcd.MatVal jm(Mcd.MatVal mx)
+internal static Mcd.MatVal EZBiVector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?sl(mx):(mx.m_iarr==null?un(mx):sm(mx));}//end
-internal static Mcd.MatVal jo(Mcd.MatVal mx)
+internal static Mcd.MatVal EZdBiVector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?sn(mx):(mx.m_iarr==null?uo(mx):so(mx));}//end
 internal static Mcd.MatVal jp(Mcd.MatVal a,Mcd.NumVal b)

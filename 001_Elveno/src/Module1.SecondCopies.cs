@@ -46,7 +46,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 									return result;
 								}
-								cellResult = Module1.ix(matrixOperand, cellNumber);
+								cellResult = Module1.ZH2ScalarVector(matrixOperand, cellNumber);
 							}
 						}
 						else
@@ -144,7 +144,7 @@ internal partial class Module1
 							rightScalar = rightCell as global::Mcd.NumVal;
 							if (rightScalar != null)
 							{
-								cellResult = Module1.ix(leftMatrix, rightScalar);
+								cellResult = Module1.ZH2ScalarVector(leftMatrix, rightScalar);
 							}
 							else
 							{
