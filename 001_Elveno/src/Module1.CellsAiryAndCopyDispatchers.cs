@@ -217,7 +217,7 @@ internal partial class Module1
 									AppException.Raise("must be vector",2);
 									return result;
 								}
-								value = ld(matRight,numLeft);
+								value = ZH2ScalarVectorDispatch(matRight,numLeft);
 							}
 						}
 						else
@@ -238,7 +238,7 @@ internal partial class Module1
 									AppException.Raise("must be vector",1);
 									return result;
 								}
-								value = lc(matLeft,numRight);
+								value = ZH2VectorScalarDispatch(matLeft,numRight);
 							}
 							else
 							{

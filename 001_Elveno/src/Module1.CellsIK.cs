@@ -248,15 +248,15 @@ internal partial class Module1
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                                 }
                                 // A numeric left cell paired with a matrix right cell requires
-                                // that matrix to be one column: a 4x1 passes on to kf, a 2x2
+                                // that matrix to be one column: a 4x1 passes on to ZysScalarVectorDispatch, a 2x2
                                 // raises "must be vector".
                                 if(1!=rightMat.Data.m_cols){
 
                                     Mpl.Run.AppException.Raise("must be vector", 2U);
                                 }
-                                // kf takes right's matrix first and left's number second, keeping
+                                // ZysScalarVectorDispatch takes right's matrix first and left's number second, keeping
                                 // the matrix-first order used by the other mixed calls.
-                                result=kf(rightMat, leftNum);
+                                result=ZysScalarVectorDispatch(rightMat, leftNum);
                             }
                         }
                         else
@@ -275,8 +275,8 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be vector", 1U);
                                 }
-                                // ke receives left's matrix and right's number.
-                                result=ke(leftMat, rightNum2);
+                                // ZysVectorScalarDispatch receives left's matrix and right's number.
+                                result=ZysVectorScalarDispatch(leftMat, rightNum2);
                             }
                             else
                             {
@@ -568,7 +568,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Two-matrix counterpart of oi, as oa is of nu. It reuses EZInScalarScalar and EZInVectorVector, adds ki and kh for the
+    /// Two-matrix counterpart of oi, as oa is of nu. It reuses EZInScalarScalar and EZInVectorVector, adds EZInScalarVectorDispatch and EZInVectorScalarDispatch for the
     /// mixed pairings, and follows oa's dimension and column rules.
     /// </summary>
     internal static Mcd.MatVal op(Mcd.MatVal left, Mcd.MatVal right)
@@ -620,8 +620,8 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be vector", 2U);
                                 }
-                                // ki takes right's matrix first, then left's number.
-                                result=ki(rightMat, leftNum);
+                                // EZInScalarVectorDispatch takes right's matrix first, then left's number.
+                                result=EZInScalarVectorDispatch(rightMat, leftNum);
                             }
                         }
                         else
@@ -635,12 +635,12 @@ internal partial class Module1
                             if(!((Mcd.NumVal)null==rightNum2))
                             {
                                 // With the roles swapped, the one-column rule now applies to
-                                // left's matrix before kh is called.
+                                // left's matrix before EZInVectorScalarDispatch is called.
                                 if(1!=leftMat.Data.m_cols){
 
                                     Mpl.Run.AppException.Raise("must be vector", 1U);
                                 }
-                                result=kh(leftMat, rightNum2);
+                                result=EZInVectorScalarDispatch(leftMat, rightNum2);
                             }
                             else
                             {
@@ -823,7 +823,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Two-matrix counterpart of ou: ZInScalarScalar and ZInVectorVector are reused, kl and kk handle the mixed pairings, and
+    /// Two-matrix counterpart of ou: ZInScalarScalar and ZInVectorVector are reused, ZInScalarVectorDispatch and ZInVectorScalarDispatch handle the mixed pairings, and
     /// the dimension and column rules match oa.
     /// </summary>
     internal static Mcd.MatVal pa(Mcd.MatVal left, Mcd.MatVal right)
@@ -868,12 +868,12 @@ internal partial class Module1
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                                 }
                                 // A matrix right cell paired with a numeric left cell must be one
-                                // column before kl is called.
+                                // column before ZInScalarVectorDispatch is called.
                                 if(1!=rightMat.Data.m_cols){
 
                                     Mpl.Run.AppException.Raise("must be vector", 2U);
                                 }
-                                result=kl(rightMat, leftNum);
+                                result=ZInScalarVectorDispatch(rightMat, leftNum);
                             }
                         }
                         else
@@ -887,12 +887,12 @@ internal partial class Module1
                             if(!((Mcd.NumVal)null==rightNum2))
                             {
                                 // Here left holds the matrix, so the one-column rule is checked on
-                                // left before kk is called.
+                                // left before ZInVectorScalarDispatch is called.
                                 if(1!=leftMat.Data.m_cols){
 
                                     Mpl.Run.AppException.Raise("must be vector", 1U);
                                 }
-                                result=kk(leftMat, rightNum2);
+                                result=ZInVectorScalarDispatch(leftMat, rightNum2);
                             }
                             else
                             {

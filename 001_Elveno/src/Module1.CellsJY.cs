@@ -103,7 +103,7 @@ internal partial class Module1
  }
  /// <summary>
  /// Pairs a and b position by position: the cell at (row,col) of a meets the cell at the same place
- /// in b. The helper is ZJnScalarScalar, jt, js or ZJnVectorVector, depending on which of the two cells are numbers. Only a's
+ /// in b. The helper is ZJnScalarScalar, ZJnScalarVectorDispatch, ZJnVectorScalarDispatch or ZJnVectorVector, depending on which of the two cells are numbers. Only a's
  /// dimensions drive the loops, so b is read at every position of a.
  /// </summary>
  internal static Mcd.MatVal lz(Mcd.MatVal a,Mcd.MatVal b)
@@ -144,14 +144,14 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      // When a's cell is a number and b's is a matrix, b's matrix must be one column wide. jt then
+      // When a's cell is a number and b's is a matrix, b's matrix must be one column wide. ZJnScalarVectorDispatch then
       // receives (b's matrix, a's number), keeping the matrix-first order.
       if (otherMat.Data.m_cols != 1)
       {
        AppException.Raise("must be vector",2u);
        return ret;
       }
-      value = jt(otherMat,num);
+      value = ZJnScalarVectorDispatch(otherMat,num);
      }
     }
     else
@@ -172,7 +172,7 @@ internal partial class Module1
        AppException.Raise("must be vector",1u);
        return ret;
       }
-      value = js(mat,otherNum);
+      value = ZJnVectorScalarDispatch(mat,otherNum);
      }
      else
      {
@@ -487,7 +487,7 @@ internal partial class Module1
  }
  /// <summary>
  /// Two-matrix counterpart of ml. EZYnScalarScalar for two numbers and EZYnVectorVector for two matrices match ml's choices,
- /// while jw and jv handle the mixed cases. In each mixed case the matrix side must be exactly one
+ /// while EZYnScalarVectorDispatch and EZYnVectorScalarDispatch handle the mixed cases. In each mixed case the matrix side must be exactly one
  /// column wide.
  /// </summary>
  internal static Mcd.MatVal mr(Mcd.MatVal a,Mcd.MatVal b)
@@ -531,7 +531,7 @@ internal partial class Module1
        AppException.Raise("must be vector",2u);
        return ret;
       }
-      value = jw(otherMat,num);
+      value = EZYnScalarVectorDispatch(otherMat,num);
      }
     }
     else
@@ -552,7 +552,7 @@ internal partial class Module1
        AppException.Raise("must be vector",1u);
        return ret;
       }
-      value = jv(mat,otherNum);
+      value = EZYnVectorScalarDispatch(mat,otherNum);
      }
      else
      {
@@ -713,7 +713,7 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Two-matrix counterpart of mv, sharing ZYnScalarScalar for two numbers and ZYnVectorVector for two matrices. jz and jy
+ /// Two-matrix counterpart of mv, sharing ZYnScalarScalar for two numbers and ZYnVectorVector for two matrices. ZYnScalarVectorDispatch and ZYnVectorScalarDispatch
  /// handle the mixed cases, and each requires the matrix side to be one column wide.
  /// </summary>
  internal static Mcd.MatVal nc(Mcd.MatVal a,Mcd.MatVal b)
@@ -755,8 +755,8 @@ internal partial class Module1
        AppException.Raise("must be vector",2u);
        return ret;
       }
-      // jz receives b's single-column matrix first and a's number second.
-      value = jz(otherMat,num);
+      // ZYnScalarVectorDispatch receives b's single-column matrix first and a's number second.
+      value = ZYnScalarVectorDispatch(otherMat,num);
      }
     }
     else
@@ -775,8 +775,8 @@ internal partial class Module1
        AppException.Raise("must be vector",1u);
        return ret;
       }
-      // jy receives a's single-column matrix first and b's number second.
-      value = jy(mat,otherNum);
+      // ZYnVectorScalarDispatch receives a's single-column matrix first and b's number second.
+      value = ZYnVectorScalarDispatch(mat,otherNum);
      }
      else
      {
@@ -1008,7 +1008,7 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Two-matrix counterpart of nk, sharing ZjsScalarScalar for two numbers and ZjsVectorVector for two matrices. kc and kb
+ /// Two-matrix counterpart of nk, sharing ZjsScalarScalar for two numbers and ZjsVectorVector for two matrices. ZjsScalarVectorDispatch and ZjsVectorScalarDispatch
  /// handle the mixed cases, and each requires the matrix side to be a single column.
  /// </summary>
  internal static Mcd.MatVal nq(Mcd.MatVal a,Mcd.MatVal b)
@@ -1050,8 +1050,8 @@ internal partial class Module1
        AppException.Raise("must be vector",2u);
        return ret;
       }
-      // kc receives b's single-column matrix first and a's number second.
-      value = kc(otherMat,num);
+      // ZjsScalarVectorDispatch receives b's single-column matrix first and a's number second.
+      value = ZjsScalarVectorDispatch(otherMat,num);
      }
     }
     else
@@ -1070,8 +1070,8 @@ internal partial class Module1
        AppException.Raise("must be vector",1u);
        return ret;
       }
-      // kb receives a's single-column matrix first and b's number second.
-      value = kb(mat,otherNum);
+      // ZjsVectorScalarDispatch receives a's single-column matrix first and b's number second.
+      value = ZjsVectorScalarDispatch(mat,otherNum);
      }
      else
      {

@@ -3,7 +3,7 @@ internal partial class Module1
   /// <summary>
   /// Builds a matrix the size of left by pairing each cell of left with the cell of right at the
   /// same (row, col) and picking a helper by what the two cells hold. Scalar with scalar goes to
-  /// EZKnScalarScalar. Scalar with column vector goes to ko, and column vector with scalar goes to kn. Matrix
+  /// EZKnScalarScalar. Scalar with column vector goes to EZKnScalarVectorDispatch, and column vector with scalar goes to EZKnVectorScalarDispatch. Matrix
   /// with matrix goes to EZKnVectorVector. Any other cell raises an error. The shape comes only from left, so
   /// right is read at left's positions with no size check in this method.
   /// </summary>
@@ -60,8 +60,8 @@ internal partial class Module1
               return result;
             }
             // The matrix is passed first and the scalar second, even though the scalar came from
-            // left. ko therefore differs from kn at 59 only in which side supplied the scalar.
-            value = ko(rightMat, leftNum);
+            // left. EZKnScalarVectorDispatch therefore differs from EZKnVectorScalarDispatch at 59 only in which side supplied the scalar.
+            value = EZKnScalarVectorDispatch(rightMat, leftNum);
           }
         }
         else
@@ -82,7 +82,7 @@ internal partial class Module1
               Mpl.Run.AppException.Raise("must be vector", 1u);
               return result;
             }
-            value = kn(leftMat, rightNum);
+            value = EZKnVectorScalarDispatch(leftMat, rightNum);
           }
           else
           {
@@ -205,7 +205,7 @@ internal partial class Module1
   }
   /// <summary>
   /// Follows the same dispatch and checks as ps but uses its own helpers. Scalar with scalar goes
-  /// to ZKnScalarScalar, scalar with column vector goes to kr, column vector with scalar goes to kq, and matrix
+  /// to ZKnScalarScalar, scalar with column vector goes to ZKnScalarVectorDispatch, column vector with scalar goes to ZKnVectorScalarDispatch, and matrix
   /// with matrix goes to ZKnVectorVector. The result again takes its shape only from left.
   /// </summary>
   internal static Mcd.MatVal qc(Mcd.MatVal left, Mcd.MatVal right)
@@ -237,13 +237,13 @@ internal partial class Module1
               return result;
             }
             // Here too a scalar left cell accepts only a one-column right cell. For example, a 4x1
-            // cell passes on to kr, and a 4x2 cell raises with 2u.
+            // cell passes on to ZKnScalarVectorDispatch, and a 4x2 cell raises with 2u.
             if (rightMat.Data.m_cols != 1)
             {
               Mpl.Run.AppException.Raise("must be vector", 2u);
               return result;
             }
-            value = kr(rightMat, leftNum);
+            value = ZKnScalarVectorDispatch(rightMat, leftNum);
           }
         }
         else
@@ -263,8 +263,8 @@ internal partial class Module1
               return result;
             }
             // The left matrix is passed first and the right scalar second, which matches the order
-            // kr receives at 192.
-            value = kq(leftMat, rightNum);
+            // ZKnScalarVectorDispatch receives at 192.
+            value = ZKnVectorScalarDispatch(leftMat, rightNum);
           }
           else
           {
@@ -449,7 +449,7 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Uses the same two-matrix dispatch as ps, with EZH1ScalarScalar, ku, kt and EZH1VectorVector as the helpers. Only a
+  /// Uses the same two-matrix dispatch as ps, with EZH1ScalarScalar, EZH1ScalarVectorDispatch, EZH1VectorScalarDispatch and EZH1VectorVector as the helpers. Only a
   /// scalar-with-matrix pairing forces the matrix to have one column.
   /// </summary>
   internal static Mcd.MatVal qq(Mcd.MatVal left, Mcd.MatVal right)
@@ -485,8 +485,8 @@ internal partial class Module1
               Mpl.Run.AppException.Raise("must be vector", 2u);
               return result;
             }
-            // ku receives the right vector first and the left scalar second, mirroring kt at 425.
-            value = ku(rightMat, leftNum);
+            // EZH1ScalarVectorDispatch receives the right vector first and the left scalar second, mirroring EZH1VectorScalarDispatch at 425.
+            value = EZH1ScalarVectorDispatch(rightMat, leftNum);
           }
         }
         else
@@ -505,7 +505,7 @@ internal partial class Module1
               Mpl.Run.AppException.Raise("must be vector", 1u);
               return result;
             }
-            value = kt(leftMat, rightNum);
+            value = EZH1VectorScalarDispatch(leftMat, rightNum);
           }
           else
           {
@@ -616,7 +616,7 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Uses the same two-matrix dispatch as ps, with ZH1ScalarScalar, kx, kw and ZH1VectorVector. Cells are visited column by
+  /// Uses the same two-matrix dispatch as ps, with ZH1ScalarScalar, ZH1ScalarVectorDispatch, ZH1VectorScalarDispatch and ZH1VectorVector. Cells are visited column by
   /// column across left's shape, and right is read at the same positions.
   /// </summary>
   internal static Mcd.MatVal ra(Mcd.MatVal left, Mcd.MatVal right)
@@ -654,7 +654,7 @@ internal partial class Module1
               Mpl.Run.AppException.Raise("must be vector", 2u);
               return result;
             }
-            value = kx(rightMat, leftNum);
+            value = ZH1ScalarVectorDispatch(rightMat, leftNum);
           }
         }
         else
@@ -673,7 +673,7 @@ internal partial class Module1
               Mpl.Run.AppException.Raise("must be vector", 1u);
               return result;
             }
-            value = kw(leftMat, rightNum);
+            value = ZH1VectorScalarDispatch(leftMat, rightNum);
           }
           else
           {
@@ -784,7 +784,7 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Uses the same two-matrix dispatch as ps, with EZH2ScalarScalar, la, kz and EZH2VectorVector. Its checks, error codes and
+  /// Uses the same two-matrix dispatch as ps, with EZH2ScalarScalar, EZH2ScalarVectorDispatch, EZH2VectorScalarDispatch and EZH2VectorVector. Its checks, error codes and
   /// column-major order match ps exactly.
   /// </summary>
   internal static Mcd.MatVal rk(Mcd.MatVal left, Mcd.MatVal right)
@@ -820,9 +820,9 @@ internal partial class Module1
               Mpl.Run.AppException.Raise("must be vector", 2u);
               return result;
             }
-            // la takes the right column vector first and the left scalar second. A right cell with
+            // EZH2ScalarVectorDispatch takes the right column vector first and the left scalar second. A right cell with
             // more than one column never reaches it.
-            value = la(rightMat, leftNum);
+            value = EZH2ScalarVectorDispatch(rightMat, leftNum);
           }
         }
         else
@@ -841,7 +841,7 @@ internal partial class Module1
               Mpl.Run.AppException.Raise("must be vector", 1u);
               return result;
             }
-            value = kz(leftMat, rightNum);
+            value = EZH2VectorScalarDispatch(leftMat, rightNum);
           }
           else
           {

@@ -19,7 +19,7 @@ internal partial class Module1
 	/// both null gives st, only right set gives ma, only left set gives mb, and both set gives mc.
 	/// The other two-matrix dispatchers below follow this shape with their own routines.
 	/// </summary>
-	internal static Mcd.MatVal ju(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZJnVectorVectorDispatch(Mcd.MatVal left, Mcd.MatVal right)
 
 	{
 		// Both operands must lack pointers for the four-way split; one operand with pointers is
@@ -40,7 +40,7 @@ internal partial class Module1
 	/// handles any other ip; with m_iarr set, mn is used whatever ip holds. A Data.ip of -0.0
 	/// compares equal to 0.0, so it also reaches ta.
 	/// </summary>
-	internal static Mcd.MatVal jv(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal EZYnVectorScalarDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -56,10 +56,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Uses the same three-way split as jv, with mo as the pointer routine and ur, mp and mq for
+	/// Uses the same three-way split as EZYnVectorScalarDispatch, with mo as the pointer routine and ur, mp and mq for
 	/// the other cases.
 	/// </summary>
-	internal static Mcd.MatVal jw(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal EZYnScalarVectorDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -73,10 +73,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Dispatches two matrices with the same shape as ju: mr takes pointer-bearing operands, and
+	/// Dispatches two matrices with the same shape as ZJnVectorVectorDispatch: mr takes pointer-bearing operands, and
 	/// the m_iarr state of each side picks among the other four.
 	/// </summary>
-	internal static Mcd.MatVal jx(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZYnVectorVectorDispatch(Mcd.MatVal left, Mcd.MatVal right)
 
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
@@ -93,7 +93,7 @@ internal partial class Module1
 	/// HasPtrs is tested before m_iarr, so a left with pointers goes to mv even when m_iarr is
 	/// null, and right is then passed whole rather than as its Data.
 	/// </summary>
-	internal static Mcd.MatVal jy(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal ZYnVectorScalarDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -110,7 +110,7 @@ internal partial class Module1
 	/// A NaN in right.Data.ip compares unequal to 0.0, so with a null m_iarr it is sent to na, not
 	/// us.
 	/// </summary>
-	internal static Mcd.MatVal jz(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal ZYnScalarVectorDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -127,7 +127,7 @@ internal partial class Module1
 	/// Left is tested before right, so swapping the operands can pick a different routine: left set
 	/// and right null gives ne, and the reverse gives nd.
 	/// </summary>
-	internal static Mcd.MatVal ka(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZYnVectorVectorDispatch(Mcd.MatVal left, Mcd.MatVal right)
 
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
@@ -144,7 +144,7 @@ internal partial class Module1
 	/// right.Data.ip is read only when left has no pointers and a null m_iarr; otherwise it plays
 	/// no part in the choice.
 	/// </summary>
-	internal static Mcd.MatVal kb(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal ZjsVectorScalarDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -157,7 +157,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static Mcd.MatVal kc(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal ZjsScalarVectorDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -174,7 +174,7 @@ internal partial class Module1
 	/// An operand pair with mixed pointer state, one with HasPtrs and one without, still goes to
 	/// nq, because the four-way split needs both operands free of pointers.
 	/// </summary>
-	internal static Mcd.MatVal kd(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZjsVectorVectorDispatch(Mcd.MatVal left, Mcd.MatVal right)
 
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
@@ -187,7 +187,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static Mcd.MatVal ke(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal ZysVectorScalarDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -200,7 +200,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static Mcd.MatVal kf(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal ZysScalarVectorDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -214,9 +214,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The same four-way shape as ju, with oa as the routine for pointer-bearing operands.
+	/// The same four-way shape as ZJnVectorVectorDispatch, with oa as the routine for pointer-bearing operands.
 	/// </summary>
-	internal static Mcd.MatVal kg(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZysVectorVectorDispatch(Mcd.MatVal left, Mcd.MatVal right)
 
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
@@ -229,7 +229,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static Mcd.MatVal kh(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal EZInVectorScalarDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -242,7 +242,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static Mcd.MatVal ki(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal EZInScalarVectorDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -259,7 +259,7 @@ internal partial class Module1
 	/// Routine op handles any pair where either side has pointers; the other four are chosen only
 	/// from m_iarr.
 	/// </summary>
-	internal static Mcd.MatVal kj(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZInVectorVectorDispatch(Mcd.MatVal left, Mcd.MatVal right)
 
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
@@ -272,7 +272,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static Mcd.MatVal kk(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal ZInVectorScalarDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -285,7 +285,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static Mcd.MatVal kl(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal ZInScalarVectorDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -298,7 +298,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static Mcd.MatVal km(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZInVectorVectorDispatch(Mcd.MatVal left, Mcd.MatVal right)
 
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
@@ -311,7 +311,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static Mcd.MatVal kn(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal EZKnVectorScalarDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -324,7 +324,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static Mcd.MatVal ko(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal EZKnScalarVectorDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -338,10 +338,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// As in ju, both m_iarr tests are plain null checks, so an empty but allocated m_iarr still
+	/// As in ZJnVectorVectorDispatch, both m_iarr tests are plain null checks, so an empty but allocated m_iarr still
 	/// counts as set.
 	/// </summary>
-	internal static Mcd.MatVal kp(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZKnVectorVectorDispatch(Mcd.MatVal left, Mcd.MatVal right)
 
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
@@ -354,7 +354,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static Mcd.MatVal kq(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal ZKnVectorScalarDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -367,7 +367,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static Mcd.MatVal kr(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal ZKnScalarVectorDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -383,7 +383,7 @@ internal partial class Module1
 	/// <summary>
 	/// The same four-way shape, with qc taking pointer-bearing operands.
 	/// </summary>
-	internal static Mcd.MatVal ks(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZKnVectorVectorDispatch(Mcd.MatVal left, Mcd.MatVal right)
 
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
@@ -396,7 +396,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static Mcd.MatVal kt(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal EZH1VectorScalarDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -409,7 +409,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static Mcd.MatVal ku(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal EZH1ScalarVectorDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -422,7 +422,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static Mcd.MatVal kv(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZH1VectorVectorDispatch(Mcd.MatVal left, Mcd.MatVal right)
 
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
@@ -435,7 +435,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static Mcd.MatVal kw(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal ZH1VectorScalarDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -448,7 +448,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static Mcd.MatVal kx(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal ZH1ScalarVectorDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -464,7 +464,7 @@ internal partial class Module1
 	/// <summary>
 	/// The same four-way shape, with ra taking pointer-bearing operands.
 	/// </summary>
-	internal static Mcd.MatVal ky(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZH1VectorVectorDispatch(Mcd.MatVal left, Mcd.MatVal right)
 
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
@@ -477,7 +477,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static Mcd.MatVal kz(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal EZH2VectorScalarDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -490,7 +490,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static Mcd.MatVal la(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal EZH2ScalarVectorDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -503,7 +503,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static Mcd.MatVal lb(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZH2VectorVectorDispatch(Mcd.MatVal left, Mcd.MatVal right)
 
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
@@ -516,7 +516,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static Mcd.MatVal lc(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal ZH2VectorScalarDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -529,7 +529,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static Mcd.MatVal ld(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal ZH2ScalarVectorDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		if (left.HasPtrs)
@@ -545,7 +545,7 @@ internal partial class Module1
 	/// <summary>
 	/// The last two-matrix dispatcher, with the same four-way shape and rv as its pointer routine.
 	/// </summary>
-	internal static Mcd.MatVal le(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZH2VectorVectorDispatch(Mcd.MatVal left, Mcd.MatVal right)
 
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
@@ -810,8 +810,8 @@ internal partial class Module1
 	/// Pairs the cells at the same (r, c) in left and right. The result is sized from left alone,
 	/// and right is read at every position within left's size. Number pairs go to EZJnScalarScalar and matrix
 	/// pairs go to EZJnVectorVector, as in lj. Mixed pairs need the matrix side to be a single column. A numeric
-	/// left with a column right goes to jq with the matrix first, and a matrix left with a numeric
-	/// right goes to jp. A wider matrix raises "must be vector" with the index of the side that
+	/// left with a column right goes to EZJnScalarVectorDispatch with the matrix first, and a matrix left with a numeric
+	/// right goes to EZJnVectorScalarDispatch. A wider matrix raises "must be vector" with the index of the side that
 	/// failed.
 	/// </summary>
 	internal static Mcd.MatVal lp(Mcd.MatVal left, Mcd.MatVal right)
@@ -854,7 +854,7 @@ internal partial class Module1
 							return n;
 						}
 
-						n.set___nd4735e3a265e16eee03f5971(r, c, jq(rightMatrix, leftNumber));
+						n.set___nd4735e3a265e16eee03f5971(r, c, EZJnScalarVectorDispatch(rightMatrix, leftNumber));
 					}
 					else
 					{
@@ -875,7 +875,7 @@ internal partial class Module1
 							return n;
 						}
 
-						n.set___nd4735e3a265e16eee03f5971(r, c, jp(leftMatrix, rightNumber));
+						n.set___nd4735e3a265e16eee03f5971(r, c, EZJnVectorScalarDispatch(leftMatrix, rightNumber));
 					}
 					else if ((rightMatrix = rightElement as Mcd.MatVal) != null)
 					{

@@ -2,55 +2,55 @@ internal
 partial class Module1
 {internal static Mcd.MatVal eu(Mcd.NumVal a,Mcd.MatVal b)
 {if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
- return kf(b,a);}//end
+ return ZysScalarVectorDispatch(b,a);}//end
 internal static Mcd.MatVal ev(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return kh(a,b);}//end
+ return EZInVectorScalarDispatch(a,b);}//end
 internal static Mcd.MatVal ew(Mcd.NumVal a,Mcd.MatVal b)
 {if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
- return ki(b,a);}//end
+ return EZInScalarVectorDispatch(b,a);}//end
 internal static Mcd.MatVal ex(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return kk(a,b);}//end
+ return ZInVectorScalarDispatch(a,b);}//end
 internal static Mcd.MatVal ey(Mcd.NumVal a,Mcd.MatVal b)
 {if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
- return kl(b,a);}//end
+ return ZInScalarVectorDispatch(b,a);}//end
 internal static Mcd.MatVal ez(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return kn(a,b);}//end
+ return EZKnVectorScalarDispatch(a,b);}//end
 internal static Mcd.MatVal fa(Mcd.NumVal a,Mcd.MatVal b)
 {if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
- return ko(b,a);}//end
+ return EZKnScalarVectorDispatch(b,a);}//end
 internal static Mcd.MatVal fb(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return kq(a,b);}//end
+ return ZKnVectorScalarDispatch(a,b);}//end
 internal static Mcd.MatVal fc(Mcd.NumVal a,Mcd.MatVal b)
 {if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
- return kr(b,a);}//end
+ return ZKnScalarVectorDispatch(b,a);}//end
 internal static Mcd.MatVal fd(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return kt(a,b);}//end
+ return EZH1VectorScalarDispatch(a,b);}//end
 internal static Mcd.MatVal fe(Mcd.NumVal a,Mcd.MatVal b)
 {if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
- return ku(b,a);}//end
+ return EZH1ScalarVectorDispatch(b,a);}//end
 internal static Mcd.MatVal ff(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return kw(a,b);}//end
+ return ZH1VectorScalarDispatch(a,b);}//end
 internal static Mcd.MatVal fg(Mcd.NumVal a,Mcd.MatVal b)
 {if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
- return kx(b,a);}//end
+ return ZH1ScalarVectorDispatch(b,a);}//end
 internal static Mcd.MatVal fh(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return kz(a,b);}//end
+ return EZH2VectorScalarDispatch(a,b);}//end
 internal static Mcd.MatVal fi(Mcd.NumVal a,Mcd.MatVal b)
 {if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
- return la(b,a);}//end
+ return EZH2ScalarVectorDispatch(b,a);}//end
 internal static Mcd.MatVal fj(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return lc(a,b);}//end
+ return ZH2VectorScalarDispatch(a,b);}//end
 internal static Mcd.MatVal fk(Mcd.NumVal a,Mcd.MatVal b)
 {if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
- return ld(b,a);}//end
+ return ZH2ScalarVectorDispatch(b,a);}//end
 internal static Mcd.MatVal EZJ0Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?lf(mx):(mx.m_iarr==null?sp(mx):lg(mx));}//end
@@ -59,26 +59,26 @@ internal static Mcd.MatVal EZJ1Vector(Mcd.MatVal mx)
  return mx.HasPtrs?lh(mx):(mx.m_iarr==null?sq(mx):li(mx));}//end
 internal static Mcd.MatVal EZJnVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return jp(a,b);}//end
+ return EZJnVectorScalarDispatch(a,b);}//end
 internal static Mcd.MatVal EZJnScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
- return jq(a,b);}//end
+ return EZJnScalarVectorDispatch(a,b);}//end
 internal static Mcd.MatVal EZJnVectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
- return jr(a,b);}//end
+ return EZJnVectorVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZJnVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return js(a,b);}//end
+ return ZJnVectorScalarDispatch(a,b);}//end
 internal static Mcd.MatVal ZJnScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
- return jt(a,b);}//end
+ return ZJnScalarVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZJnVectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
- return ju(a,b);}//end
+ return ZJnVectorVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZJ0Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?md(mx):(mx.m_iarr==null?sv(mx):me(mx));}//end
@@ -93,26 +93,26 @@ internal static Mcd.MatVal EZY1Vector(Mcd.MatVal mx)
  return mx.HasPtrs?mj(mx):(mx.m_iarr==null?sy(mx):mk(mx));}//end
 internal static Mcd.MatVal EZYnVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return jv(a,b);}//end
+ return EZYnVectorScalarDispatch(a,b);}//end
 internal static Mcd.MatVal EZYnScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
- return jw(a,b);}//end
+ return EZYnScalarVectorDispatch(a,b);}//end
 internal static Mcd.MatVal EZYnVectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
- return jx(a,b);}//end
+ return EZYnVectorVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZYnVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return jy(a,b);}//end
+ return ZYnVectorScalarDispatch(a,b);}//end
 internal static Mcd.MatVal ZYnScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
- return jz(a,b);}//end
+ return ZYnScalarVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZYnVectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
- return ka(a,b);}//end
+ return ZYnVectorVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZY0Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?ng(mx):(mx.m_iarr==null?td(mx):nh(mx));}//end
@@ -121,26 +121,26 @@ internal static Mcd.MatVal ZY1Vector(Mcd.MatVal mx)
  return mx.HasPtrs?ni(mx):(mx.m_iarr==null?te(mx):nj(mx));}//end
 internal static Mcd.MatVal ZjsVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return kb(a,b);}//end
+ return ZjsVectorScalarDispatch(a,b);}//end
 internal static Mcd.MatVal ZjsScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
- return kc(a,b);}//end
+ return ZjsScalarVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZjsVectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
- return kd(a,b);}//end
+ return ZjsVectorVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZysVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return ke(a,b);}//end
+ return ZysVectorScalarDispatch(a,b);}//end
 internal static Mcd.MatVal ZysScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
- return kf(a,b);}//end
+ return ZysScalarVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZysVectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
- return kg(a,b);}//end
+ return ZysVectorVectorDispatch(a,b);}//end
 internal static Mcd.MatVal EZI0Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?oe(mx):(mx.m_iarr==null?tj(mx):of(mx));}//end
@@ -149,26 +149,26 @@ internal static Mcd.MatVal EZI1Vector(Mcd.MatVal mx)
  return mx.HasPtrs?og(mx):(mx.m_iarr==null?tk(mx):oh(mx));}//end
 internal static Mcd.MatVal EZInVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return kh(a,b);}//end
+ return EZInVectorScalarDispatch(a,b);}//end
 internal static Mcd.MatVal EZInScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
- return ki(a,b);}//end
+ return EZInScalarVectorDispatch(a,b);}//end
 internal static Mcd.MatVal EZInVectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
- return kj(a,b);}//end
+ return EZInVectorVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZInVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return kk(a,b);}//end
+ return ZInVectorScalarDispatch(a,b);}//end
 internal static Mcd.MatVal ZInScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
- return kl(a,b);}//end
+ return ZInScalarVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZInVectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
- return km(a,b);}//end
+ return ZInVectorVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZI0Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?pe(mx):(mx.m_iarr==null?tp(mx):pf(mx));}//end
@@ -183,26 +183,26 @@ internal static Mcd.MatVal EZK1Vector(Mcd.MatVal mx)
  return mx.HasPtrs?pk(mx):(mx.m_iarr==null?ts(mx):pl(mx));}//end
 internal static Mcd.MatVal EZKnVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return kn(a,b);}//end
+ return EZKnVectorScalarDispatch(a,b);}//end
 internal static Mcd.MatVal EZKnScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
- return ko(a,b);}//end
+ return EZKnScalarVectorDispatch(a,b);}//end
 internal static Mcd.MatVal EZKnVectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
- return kp(a,b);}//end
+ return EZKnVectorVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZKnVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return kq(a,b);}//end
+ return ZKnVectorScalarDispatch(a,b);}//end
 internal static Mcd.MatVal ZKnScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
- return kr(a,b);}//end
+ return ZKnScalarVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZKnVectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
- return ks(a,b);}//end
+ return ZKnVectorVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZK0Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?qg(mx):(mx.m_iarr==null?tx(mx):qh(mx));}//end
@@ -211,48 +211,48 @@ internal static Mcd.MatVal ZK1Vector(Mcd.MatVal mx)
  return mx.HasPtrs?qi(mx):(mx.m_iarr==null?ty(mx):qj(mx));}//end
 internal static Mcd.MatVal EZH1VectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return kt(a,b);}//end
+ return EZH1VectorScalarDispatch(a,b);}//end
 internal static Mcd.MatVal EZH1ScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
- return ku(a,b);}//end
+ return EZH1ScalarVectorDispatch(a,b);}//end
 internal static Mcd.MatVal EZH1VectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
- return kv(a,b);}//end
+ return EZH1VectorVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZH1VectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return kw(a,b);}//end
+ return ZH1VectorScalarDispatch(a,b);}//end
 internal static Mcd.MatVal ZH1ScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
- return kx(a,b);}//end
+ return ZH1ScalarVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZH1VectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
- return ky(a,b);}//end
+ return ZH1VectorVectorDispatch(a,b);}//end
 internal static Mcd.MatVal EZH2VectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return kz(a,b);}//end
+ return EZH2VectorScalarDispatch(a,b);}//end
 internal static Mcd.MatVal EZH2ScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
- return la(a,b);}//end
+ return EZH2ScalarVectorDispatch(a,b);}//end
 internal static Mcd.MatVal EZH2VectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
- return lb(a,b);}//end
+ return EZH2VectorVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZH2VectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return lc(a,b);}//end
+ return ZH2VectorScalarDispatch(a,b);}//end
 internal static Mcd.MatVal ZH2ScalarVector(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
- return ld(a,b);}//end
+ return ZH2ScalarVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZH2VectorVector(Mcd.MatVal a,Mcd.MatVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  if(a.Data.m_rows!=b.Data.m_rows){Mpl.Run.AppException.Raise("array size mismatch",uint.MaxValue);}
- return le(a,b);}//end
+ return ZH2VectorVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZAiVector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?rz(mx):(mx.m_iarr==null?uh(mx):sa(mx));}//end
@@ -277,35 +277,35 @@ internal static Mcd.MatVal EZBiVector(Mcd.MatVal mx)
 internal static Mcd.MatVal EZdBiVector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return mx.HasPtrs?sn(mx):(mx.m_iarr==null?uo(mx):so(mx));}//end
-internal static Mcd.MatVal jp(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal EZJnVectorScalarDispatch(Mcd.MatVal a,Mcd.NumVal b)
 { return a.HasPtrs
         ? lj(a,b)
         : (a.m_iarr==null
             ? (b.Data.ip==0.0? ss(a,ref b.Data) : lk(a,ref b.Data))
             : ll(a,ref b.Data));
 }
-internal static Mcd.MatVal jq(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal EZJnScalarVectorDispatch(Mcd.MatVal a,Mcd.NumVal b)
 { return a.HasPtrs
         ? lm(a,b)
         : (a.m_iarr==null
             ? (b.Data.ip==0.0? up(a,ref b.Data) : ln(a,ref b.Data))
             : lo(a,ref b.Data));
 }
-internal static Mcd.MatVal jr(Mcd.MatVal a,Mcd.MatVal b)
+internal static Mcd.MatVal EZJnVectorVectorDispatch(Mcd.MatVal a,Mcd.MatVal b)
 { return !a.HasPtrs && !b.HasPtrs
          ? (a.m_iarr==null
              ? (b.m_iarr==null ? sr(a,b) : lq(a,b))
              : (b.m_iarr==null ? lr(a,b) : ls(a,b)))
          : lp(a,b);
 }
-internal static Mcd.MatVal js(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal ZJnVectorScalarDispatch(Mcd.MatVal a,Mcd.NumVal b)
 { return a.HasPtrs
         ? lt(a,b)
         : (a.m_iarr==null
             ? (b.Data.ip==0.0? su(a,ref b.Data) : lu(a,ref b.Data))
             : lv(a,ref b.Data));
 }
-internal static Mcd.MatVal jt(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal ZJnScalarVectorDispatch(Mcd.MatVal a,Mcd.NumVal b)
 { return a.HasPtrs
         ? lw(a,b)
         : (a.m_iarr==null

@@ -961,7 +961,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be vector", 2u);
 									return result;
 								}
-								cellResult = Module1.jq(rightMatrix, leftNumber);
+								cellResult = Module1.EZJnScalarVectorDispatch(rightMatrix, leftNumber);
 							}
 						}
 						else
@@ -1055,7 +1055,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be vector", 2u);
 									return result;
 								}
-								cellResult = Module1.jt(rightMatrix, leftNumber);
+								cellResult = Module1.ZJnScalarVectorDispatch(rightMatrix, leftNumber);
 							}
 						}
 						else
@@ -1149,7 +1149,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be vector", 2u);
 									return result;
 								}
-								cellResult = Module1.jw(rightMatrix, leftNumber);
+								cellResult = Module1.EZYnScalarVectorDispatch(rightMatrix, leftNumber);
 							}
 						}
 						else
@@ -1243,7 +1243,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be vector", 2u);
 									return result;
 								}
-								cellResult = Module1.jz(rightMatrix, leftNumber);
+								cellResult = Module1.ZYnScalarVectorDispatch(rightMatrix, leftNumber);
 							}
 						}
 						else
@@ -1337,7 +1337,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be vector", 2u);
 									return result;
 								}
-								cellResult = Module1.kc(rightMatrix, leftNumber);
+								cellResult = Module1.ZjsScalarVectorDispatch(rightMatrix, leftNumber);
 							}
 						}
 						else

@@ -67,7 +67,7 @@ internal partial class Module1{
 						rightMat=right as Mcd.MatVal;
 						if((object)rightMat!=null){
 							// A scalar can only pair with a single-column matrix. For a 3x1 right
-							// cell the pair goes on to kf, while a 3x2 one raises "must be
+							// cell the pair goes on to ZysScalarVectorDispatch, while a 3x2 one raises "must be
 							// vector".
 							if(rightMat.Data.m_cols!=1){
 								Mpl.Run.AppException.Raise("must be vector",2);
@@ -75,7 +75,7 @@ internal partial class Module1{
 							}
 							// The argument order is swapped here, with the vector first and the
 							// scalar second, even though the scalar came from a.
-							cell=kf(rightMat,leftNum);
+							cell=ZysScalarVectorDispatch(rightMat,leftNum);
 						}
 						else{
 							// The right cell is neither a number nor a matrix, so the whole
@@ -133,7 +133,7 @@ internal partial class Module1{
 	}
 	/// <summary>
 	/// Same walk, shape rules and error paths as aeo, with the number pair going to acp and the
-	/// vector pairs to ki, xf and acq. The scalar-with-vector branches again put the vector first
+	/// vector pairs to EZInScalarVectorDispatch, xf and acq. The scalar-with-vector branches again put the vector first
 	/// whichever side it came from.
 	/// </summary>
 	internal static Mcd.MatVal aes(Mcd.MatVal a, Mcd.MatVal b){
@@ -170,7 +170,7 @@ internal partial class Module1{
 								Mpl.Run.AppException.Raise("must be vector",2);
 								return result;
 							}
-							cell=ki(rightMat,leftNum);
+							cell=EZInScalarVectorDispatch(rightMat,leftNum);
 						}
 						else{
 							Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
@@ -217,7 +217,7 @@ internal partial class Module1{
 	}
 	/// <summary>
 	/// Same column-major walk as aeo over a's shape, sending the number pair to acr and the vector
-	/// pairs to kl, xh and acs.
+	/// pairs to ZInScalarVectorDispatch, xh and acs.
 	/// </summary>
 	internal static Mcd.MatVal aew(Mcd.MatVal a, Mcd.MatVal b){
 		int	rows=a.Data.m_rows;
@@ -253,7 +253,7 @@ internal partial class Module1{
 								Mpl.Run.AppException.Raise("must be vector",2);
 								return result;
 							}
-							cell=kl(rightMat,leftNum);
+							cell=ZInScalarVectorDispatch(rightMat,leftNum);
 						}
 						else{
 							Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
@@ -300,7 +300,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same cell-by-cell dispatch as aeo, using act for two numbers and ko, xj and acu for the
+	/// Same cell-by-cell dispatch as aeo, using act for two numbers and EZKnScalarVectorDispatch, xj and acu for the
 	/// pairs that involve a matrix.
 	/// </summary>
 	internal static Mcd.MatVal afa(Mcd.MatVal a, Mcd.MatVal b){
@@ -335,8 +335,8 @@ internal partial class Module1{
 								Mpl.Run.AppException.Raise("must be vector",2);
 								return result;
 							}
-							// ko receives the vector from b ahead of the scalar from a.
-							cell=ko(rightMat,leftNum);
+							// EZKnScalarVectorDispatch receives the vector from b ahead of the scalar from a.
+							cell=EZKnScalarVectorDispatch(rightMat,leftNum);
 						}
 						else{
 							Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
@@ -383,7 +383,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with acv for two numbers, kr and xl for a scalar paired with a
+	/// Same walk as aeo, with acv for two numbers, ZKnScalarVectorDispatch and xl for a scalar paired with a
 	/// single-column matrix, and acw for two matrices.
 	/// </summary>
 	internal static Mcd.MatVal afe(Mcd.MatVal a, Mcd.MatVal b){
@@ -418,9 +418,9 @@ internal partial class Module1{
 								Mpl.Run.AppException.Raise("must be vector",2);
 								return result;
 							}
-							// The right cell passed the one-column check, so kr always receives a
+							// The right cell passed the one-column check, so ZKnScalarVectorDispatch always receives a
 							// vector here.
-							cell=kr(rightMat,leftNum);
+							cell=ZKnScalarVectorDispatch(rightMat,leftNum);
 						}
 						else{
 							Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
@@ -465,7 +465,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with acx for two numbers, ku and xn for the mixed pairs, and acy for two
+	/// Same walk as aeo, with acx for two numbers, EZH1ScalarVectorDispatch and xn for the mixed pairs, and acy for two
 	/// matrices.
 	/// </summary>
 	internal static Mcd.MatVal afi(Mcd.MatVal a, Mcd.MatVal b){
@@ -500,7 +500,7 @@ internal partial class Module1{
 								Mpl.Run.AppException.Raise("must be vector",2);
 								return result;
 							}
-							cell=ku(rightMat,leftNum);
+							cell=EZH1ScalarVectorDispatch(rightMat,leftNum);
 						}
 						else{
 							Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
@@ -547,7 +547,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with acz for two numbers, kx and xp for the mixed pairs, and ada for two
+	/// Same walk as aeo, with acz for two numbers, ZH1ScalarVectorDispatch and xp for the mixed pairs, and ada for two
 	/// matrices.
 	/// </summary>
 	internal static Mcd.MatVal afm(Mcd.MatVal a, Mcd.MatVal b){
@@ -582,7 +582,7 @@ internal partial class Module1{
 								Mpl.Run.AppException.Raise("must be vector",2);
 								return result;
 							}
-							cell=kx(rightMat,leftNum);
+							cell=ZH1ScalarVectorDispatch(rightMat,leftNum);
 						}
 						else{
 							Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
@@ -629,7 +629,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with adb for two numbers, la and xr for the mixed pairs, and adc for two
+	/// Same walk as aeo, with adb for two numbers, EZH2ScalarVectorDispatch and xr for the mixed pairs, and adc for two
 	/// matrices.
 	/// </summary>
 	internal static Mcd.MatVal afq(Mcd.MatVal a, Mcd.MatVal b){
@@ -665,7 +665,7 @@ internal partial class Module1{
 								return result;
 							}
 							// The vector from b and the scalar from a, in that order.
-							cell=la(rightMat,leftNum);
+							cell=EZH2ScalarVectorDispatch(rightMat,leftNum);
 						}
 						else{
 							Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
@@ -710,7 +710,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with ade for two numbers, ld and xt for the mixed pairs, and adf for two
+	/// Same walk as aeo, with ade for two numbers, ZH2ScalarVectorDispatch and xt for the mixed pairs, and adf for two
 	/// matrices.
 	/// </summary>
 	internal static Mcd.MatVal afu(Mcd.MatVal a, Mcd.MatVal b){
@@ -747,7 +747,7 @@ internal partial class Module1{
 							}
 							// The vector from b is passed ahead of the scalar from a, as in the
 							// other methods.
-							cell=ld(rightMat,leftNum);
+							cell=ZH2ScalarVectorDispatch(rightMat,leftNum);
 						}
 						else{
 							Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
