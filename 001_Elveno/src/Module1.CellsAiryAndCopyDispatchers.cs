@@ -2,7 +2,7 @@ using Mpl.Run;
 using Mcd;
 internal partial class Module1
 {
-	internal static MatVal ro(MatVal left, NumVal right)
+	internal static MatVal ZH2VectorScalarCells(MatVal left, NumVal right)
 	{
 		int cols;
 		int rows = left.Data.m_rows;
@@ -84,7 +84,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal rs(MatVal left, NumVal right)
+	internal static MatVal ZH2ScalarVectorCells(MatVal left, NumVal right)
 	{
 		int cols;
 		int rows = left.Data.m_rows;
@@ -171,7 +171,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal rv(MatVal left, MatVal right)
+	internal static MatVal ZH2VectorVectorCells(MatVal left, MatVal right)
 	{
 		int rows;
 		rows = left.Data.m_rows;
@@ -263,7 +263,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal rz(MatVal arg)
+	internal static MatVal ZAiVectorCells(MatVal arg)
 	{
 		int cols;
 		int rows = arg.Data.m_rows;
@@ -312,7 +312,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal sb(MatVal arg)
+	internal static MatVal ZdAiVectorCells(MatVal arg)
 	{
 		int cols;
 		int rows = arg.Data.m_rows;
@@ -361,7 +361,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal sd(MatVal arg)
+	internal static MatVal EZAiVectorCells(MatVal arg)
 	{
 		int cols;
 		int rows = arg.Data.m_rows;
@@ -410,7 +410,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal sf(MatVal arg)
+	internal static MatVal EZdAiVectorCells(MatVal arg)
 	{
 		int cols;
 		int rows = arg.Data.m_rows;
@@ -459,7 +459,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal sh(MatVal arg)
+	internal static MatVal ZBiVectorCells(MatVal arg)
 	{
 		int cols;
 		int rows = arg.Data.m_rows;
@@ -508,7 +508,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal sj(MatVal arg)
+	internal static MatVal ZdBiVectorCells(MatVal arg)
 	{
 		int cols;
 		int rows = arg.Data.m_rows;
@@ -557,7 +557,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal sl(MatVal arg)
+	internal static MatVal EZBiVectorCells(MatVal arg)
 	{
 		int cols;
 		int rows = arg.Data.m_rows;
@@ -606,7 +606,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal sn(MatVal arg)
+	internal static MatVal EZdBiVectorCells(MatVal arg)
 	{
 		int cols;
 		int rows = arg.Data.m_rows;

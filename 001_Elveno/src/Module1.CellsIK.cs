@@ -14,7 +14,7 @@ internal partial class Module1
     /// Applies one of ZysScalarScalar, ZysScalarVector, ZysVectorScalar or ZysVectorVector to every cell of source with the same arg, choosing the
     /// helper by whether the cell and arg are numbers or matrices.
     /// </summary>
-    internal static Mcd.MatVal nu(Mcd.MatVal source, Mcd.NumVal arg)
+    internal static Mcd.MatVal ZysVectorScalarCells(Mcd.MatVal source, Mcd.NumVal arg)
     {
         int row;
         int col;
@@ -63,7 +63,7 @@ internal partial class Module1
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                                 }
                                 // The matrix operand goes first, so ZysScalarVector receives arg's matrix ahead
-                                // of the numeric cell. nx calls the same ZysScalarVector with the cell's matrix
+                                // of the numeric cell. ZysScalarVectorCells calls the same ZysScalarVector with the cell's matrix
                                 // first, so any change to ZysScalarVector affects both methods.
                                 result=ZysScalarVector(argMat, itemNum);
                             }
@@ -89,7 +89,7 @@ internal partial class Module1
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                                 }
                                 // When the cell and arg are both matrices, ZysVectorVector is called with the
-                                // cell first. oa calls the same ZysVectorVector for two matrix cells.
+                                // cell first. ZysVectorVectorCells calls the same ZysVectorVector for two matrix cells.
                                 result=ZysVectorVector(itemMat, argMat2);
                             }
                         }
@@ -107,10 +107,10 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Follows the same cell walk as nu but with helpers vs, xd, ZysScalarVector and vu. It also requires a
+    /// Follows the same cell walk as ZysVectorScalarCells but with helpers vs, xd, ZysScalarVector and vu. It also requires a
     /// single-column matrix arg whenever a numeric cell is paired with a matrix arg.
     /// </summary>
-    internal static Mcd.MatVal nx(Mcd.MatVal source, Mcd.NumVal arg)
+    internal static Mcd.MatVal ZysScalarVectorCells(Mcd.MatVal source, Mcd.NumVal arg)
     {
         int row;
         int col;
@@ -171,7 +171,7 @@ internal partial class Module1
                                 Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                             }
                             argNum2=arg as Mcd.NumVal;
-                            // A matrix cell with a numeric arg reuses ZysScalarVector. nu calls ZysScalarVector when arg is
+                            // A matrix cell with a numeric arg reuses ZysScalarVector. ZysVectorScalarCells calls ZysScalarVector when arg is
                             // the matrix and the cell the number, so both methods depend on its
                             // behavior.
                             if(!((Mcd.NumVal)null==argNum2)){result=ZysScalarVector(itemMat, argNum2);}
@@ -202,7 +202,7 @@ internal partial class Module1
     /// Combines two matrices position by position: the cell of left at (row, col) is paired with
     /// the cell of right at the same (row, col), and each may be a number or a matrix.
     /// </summary>
-    internal static Mcd.MatVal oa(Mcd.MatVal left, Mcd.MatVal right)
+    internal static Mcd.MatVal ZysVectorVectorCells(Mcd.MatVal left, Mcd.MatVal right)
     {
         int row;
         int col;
@@ -237,7 +237,7 @@ internal partial class Module1
                         if(!((Mcd.NumVal)null==leftNum))
                         {
                             rightNum=rightItem as Mcd.NumVal;
-                            // Two numeric cells reuse ZysScalarScalar, the helper nu applies to a numeric cell
+                            // Two numeric cells reuse ZysScalarScalar, the helper ZysVectorScalarCells applies to a numeric cell
                             // with a numeric arg.
                             if(!((Mcd.NumVal)null==rightNum)){result=ZysScalarScalar(leftNum, rightNum);}
                             else
@@ -286,7 +286,7 @@ internal partial class Module1
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                                 }
                                 // Two matrix cells go to ZysVectorVector with no column check, the same helper
-                                // nu uses for a matrix cell with a matrix arg.
+                                // ZysVectorScalarCells uses for a matrix cell with a matrix arg.
                                 result=ZysVectorVector(leftMat, rightMat2);
                             }
                         }
@@ -305,7 +305,7 @@ internal partial class Module1
     /// Single-operand version of the walk: numeric cells go to EZI0Scalar and matrix cells to EZI0Vector, with the
     /// same shape rule and visiting order as the two-operand methods.
     /// </summary>
-    internal static Mcd.MatVal oe(Mcd.MatVal source)
+    internal static Mcd.MatVal EZI0VectorCells(Mcd.MatVal source)
     {
         int row;
         int col;
@@ -354,10 +354,10 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Same single-operand walk as oe: numbers go to EZI1Scalar and matrices to EZI1Vector, and the output has
+    /// Same single-operand walk as EZI0VectorCells: numbers go to EZI1Scalar and matrices to EZI1Vector, and the output has
     /// source's dimensions.
     /// </summary>
-    internal static Mcd.MatVal og(Mcd.MatVal source)
+    internal static Mcd.MatVal EZI1VectorCells(Mcd.MatVal source)
     {
         int row;
         int col;
@@ -405,10 +405,10 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Same structure as nu with helpers EZInScalarScalar, EZInScalarVector, EZInVectorScalar and EZInVectorVector. No column check is made on arg in any
+    /// Same structure as ZysVectorScalarCells with helpers EZInScalarScalar, EZInScalarVector, EZInVectorScalar and EZInVectorVector. No column check is made on arg in any
     /// branch.
     /// </summary>
-    internal static Mcd.MatVal oi(Mcd.MatVal source, Mcd.NumVal arg)
+    internal static Mcd.MatVal EZInVectorScalarCells(Mcd.MatVal source, Mcd.NumVal arg)
     {
         int row;
         int col;
@@ -437,7 +437,7 @@ internal partial class Module1
                         if(!((Mcd.NumVal)null==itemNum))
                         {
                             argNum=arg as Mcd.NumVal;
-                            // Two numbers go to EZInScalarScalar, which op also uses for two numeric cells.
+                            // Two numbers go to EZInScalarScalar, which EZInVectorVectorCells also uses for two numeric cells.
                             if(!((Mcd.NumVal)null==argNum)){result=EZInScalarScalar(itemNum, argNum);}
                             else
                             {
@@ -446,7 +446,7 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                                 }
-                                // EZInScalarVector receives arg's matrix first and the numeric cell second. ol
+                                // EZInScalarVector receives arg's matrix first and the numeric cell second. EZInScalarVectorCells
                                 // calls the same EZInScalarVector with a matrix cell and a numeric arg, so both
                                 // paths share it.
                                 result=EZInScalarVector(argMat, itemNum);
@@ -469,7 +469,7 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                                 }
-                                // A matrix cell with a matrix arg goes to EZInVectorVector, the same helper op
+                                // A matrix cell with a matrix arg goes to EZInVectorVector, the same helper EZInVectorVectorCells
                                 // uses for two matrix cells.
                                 result=EZInVectorVector(itemMat, argMat2);
                             }
@@ -485,10 +485,10 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Same structure as nx with helpers vv, xf, EZInScalarVector and vx, including the one-column rule on a
+    /// Same structure as ZysScalarVectorCells with helpers vv, xf, EZInScalarVector and vx, including the one-column rule on a
     /// matrix arg paired with a numeric cell.
     /// </summary>
-    internal static Mcd.MatVal ol(Mcd.MatVal source, Mcd.NumVal arg)
+    internal static Mcd.MatVal EZInScalarVectorCells(Mcd.MatVal source, Mcd.NumVal arg)
     {
         int row;
         int col;
@@ -543,7 +543,7 @@ internal partial class Module1
                                 Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                             }
                             argNum2=arg as Mcd.NumVal;
-                            // A matrix cell with a numeric arg reuses EZInScalarVector, which oi calls with
+                            // A matrix cell with a numeric arg reuses EZInScalarVector, which EZInVectorScalarCells calls with
                             // arg's matrix and a numeric cell.
                             if(!((Mcd.NumVal)null==argNum2)){result=EZInScalarVector(itemMat, argNum2);}
                             else
@@ -568,10 +568,10 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Two-matrix counterpart of oi, as oa is of nu. It reuses EZInScalarScalar and EZInVectorVector, adds EZInScalarVectorDispatch and EZInVectorScalarDispatch for the
-    /// mixed pairings, and follows oa's dimension and column rules.
+    /// Two-matrix counterpart of EZInVectorScalarCells, as ZysVectorVectorCells is of ZysVectorScalarCells. It reuses EZInScalarScalar and EZInVectorVector, adds EZInScalarVectorDispatch and EZInVectorScalarDispatch for the
+    /// mixed pairings, and follows ZysVectorVectorCells's dimension and column rules.
     /// </summary>
-    internal static Mcd.MatVal op(Mcd.MatVal left, Mcd.MatVal right)
+    internal static Mcd.MatVal EZInVectorVectorCells(Mcd.MatVal left, Mcd.MatVal right)
     {
         int row;
         int col;
@@ -604,7 +604,7 @@ internal partial class Module1
                         if(!((Mcd.NumVal)null==leftNum))
                         {
                             rightNum=rightItem as Mcd.NumVal;
-                            // Two numeric cells go to EZInScalarScalar, the helper oi uses for a numeric cell
+                            // Two numeric cells go to EZInScalarScalar, the helper EZInVectorScalarCells uses for a numeric cell
                             // with a numeric arg.
                             if(!((Mcd.NumVal)null==rightNum)){result=EZInScalarScalar(leftNum, rightNum);}
                             else
@@ -664,10 +664,10 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Same structure as nu with helpers ZInScalarScalar, ZInScalarVector, ZInVectorScalar and ZInVectorVector. No column check is made on arg in any
+    /// Same structure as ZysVectorScalarCells with helpers ZInScalarScalar, ZInScalarVector, ZInVectorScalar and ZInVectorVector. No column check is made on arg in any
     /// branch.
     /// </summary>
-    internal static Mcd.MatVal ou(Mcd.MatVal source, Mcd.NumVal arg)
+    internal static Mcd.MatVal ZInVectorScalarCells(Mcd.MatVal source, Mcd.NumVal arg)
     {
         int row;
         int col;
@@ -696,7 +696,7 @@ internal partial class Module1
                         if(!((Mcd.NumVal)null==itemNum))
                         {
                             argNum=arg as Mcd.NumVal;
-                            // Two numbers go to ZInScalarScalar, which pa also uses for two numeric cells.
+                            // Two numbers go to ZInScalarScalar, which ZInVectorVectorCells also uses for two numeric cells.
                             if(!((Mcd.NumVal)null==argNum)){result=ZInScalarScalar(itemNum, argNum);}
                             else
                             {
@@ -705,7 +705,7 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                                 }
-                                // ZInScalarVector receives arg's matrix and the numeric cell. ox calls the same
+                                // ZInScalarVector receives arg's matrix and the numeric cell. ZInScalarVectorCells calls the same
                                 // ZInScalarVector with a matrix cell and a numeric arg.
                                 result=ZInScalarVector(argMat, itemNum);
                             }
@@ -727,7 +727,7 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                                 }
-                                // Two matrices go to ZInVectorVector, shared with pa for two matrix cells.
+                                // Two matrices go to ZInVectorVector, shared with ZInVectorVectorCells for two matrix cells.
                                 result=ZInVectorVector(itemMat, argMat2);
                             }
                         }
@@ -742,10 +742,10 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Same structure as nx with helpers vy, xh, ZInScalarVector and wa, keeping the one-column rule on a matrix
+    /// Same structure as ZysScalarVectorCells with helpers vy, xh, ZInScalarVector and wa, keeping the one-column rule on a matrix
     /// arg paired with a numeric cell.
     /// </summary>
-    internal static Mcd.MatVal ox(Mcd.MatVal source, Mcd.NumVal arg)
+    internal static Mcd.MatVal ZInScalarVectorCells(Mcd.MatVal source, Mcd.NumVal arg)
     {
         int row;
         int col;
@@ -799,7 +799,7 @@ internal partial class Module1
                                 Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                             }
                             argNum2=arg as Mcd.NumVal;
-                            // A matrix cell with a numeric arg reuses ZInScalarVector, which ou calls with
+                            // A matrix cell with a numeric arg reuses ZInScalarVector, which ZInVectorScalarCells calls with
                             // arg's matrix and a numeric cell.
                             if(!((Mcd.NumVal)null==argNum2)){result=ZInScalarVector(itemMat, argNum2);}
                             else
@@ -823,10 +823,10 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Two-matrix counterpart of ou: ZInScalarScalar and ZInVectorVector are reused, ZInScalarVectorDispatch and ZInVectorScalarDispatch handle the mixed pairings, and
-    /// the dimension and column rules match oa.
+    /// Two-matrix counterpart of ZInVectorScalarCells: ZInScalarScalar and ZInVectorVector are reused, ZInScalarVectorDispatch and ZInVectorScalarDispatch handle the mixed pairings, and
+    /// the dimension and column rules match ZysVectorVectorCells.
     /// </summary>
-    internal static Mcd.MatVal pa(Mcd.MatVal left, Mcd.MatVal right)
+    internal static Mcd.MatVal ZInVectorVectorCells(Mcd.MatVal left, Mcd.MatVal right)
     {
         int row;
         int col;
@@ -857,7 +857,7 @@ internal partial class Module1
                         if(!((Mcd.NumVal)null==leftNum))
                         {
                             rightNum=rightItem as Mcd.NumVal;
-                            // Two numeric cells go to ZInScalarScalar, the helper ou uses for a numeric cell
+                            // Two numeric cells go to ZInScalarScalar, the helper ZInVectorScalarCells uses for a numeric cell
                             // with a numeric arg.
                             if(!((Mcd.NumVal)null==rightNum)){result=ZInScalarScalar(leftNum, rightNum);}
                             else
@@ -917,7 +917,7 @@ internal partial class Module1
     /// <summary>
     /// Single-operand walk that sends numbers to ZI0Scalar and matrices to ZI0Vector.
     /// </summary>
-    internal static Mcd.MatVal pe(Mcd.MatVal source)
+    internal static Mcd.MatVal ZI0VectorCells(Mcd.MatVal source)
     {
         int row;
         int col;
@@ -963,7 +963,7 @@ internal partial class Module1
     /// <summary>
     /// Single-operand walk that sends numbers to ZI1Scalar and matrices to ZI1Vector.
     /// </summary>
-    internal static Mcd.MatVal pg(Mcd.MatVal source)
+    internal static Mcd.MatVal ZI1VectorCells(Mcd.MatVal source)
     {
         int row;
         int col;
@@ -1009,7 +1009,7 @@ internal partial class Module1
     /// <summary>
     /// Single-operand walk that sends numbers to EZK0Scalar and matrices to EZK0Vector.
     /// </summary>
-    internal static Mcd.MatVal pi(Mcd.MatVal source)
+    internal static Mcd.MatVal EZK0VectorCells(Mcd.MatVal source)
     {
         int row;
         int col;
@@ -1055,7 +1055,7 @@ internal partial class Module1
     /// <summary>
     /// Single-operand walk that sends numbers to EZK1Scalar and matrices to EZK1Vector.
     /// </summary>
-    internal static Mcd.MatVal pk(Mcd.MatVal source)
+    internal static Mcd.MatVal EZK1VectorCells(Mcd.MatVal source)
     {
         int row;
         int col;
@@ -1099,10 +1099,10 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Same structure as nu with helpers EZKnScalarScalar, EZKnScalarVector, EZKnVectorScalar and EZKnVectorVector. No column check is made on arg in any
+    /// Same structure as ZysVectorScalarCells with helpers EZKnScalarScalar, EZKnScalarVector, EZKnVectorScalar and EZKnVectorVector. No column check is made on arg in any
     /// branch.
     /// </summary>
-    internal static Mcd.MatVal pm(Mcd.MatVal source, Mcd.NumVal arg)
+    internal static Mcd.MatVal EZKnVectorScalarCells(Mcd.MatVal source, Mcd.NumVal arg)
     {
         int row;
         int col;
@@ -1139,7 +1139,7 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                                 }
-                                // EZKnScalarVector receives arg's matrix first and the numeric cell second. pp
+                                // EZKnScalarVector receives arg's matrix first and the numeric cell second. EZKnScalarVectorCells
                                 // calls the same EZKnScalarVector with a matrix cell and a numeric arg.
                                 result=EZKnScalarVector(argMat, itemNum);
                             }
@@ -1175,10 +1175,10 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Same structure as nx with helpers wb, xj, EZKnScalarVector and wd, including the one-column rule on a
+    /// Same structure as ZysScalarVectorCells with helpers wb, xj, EZKnScalarVector and wd, including the one-column rule on a
     /// matrix arg paired with a numeric cell.
     /// </summary>
-    internal static Mcd.MatVal pp(Mcd.MatVal source, Mcd.NumVal arg)
+    internal static Mcd.MatVal EZKnScalarVectorCells(Mcd.MatVal source, Mcd.NumVal arg)
     {
         int row;
         int col;
@@ -1233,7 +1233,7 @@ internal partial class Module1
                                 Mpl.Run.AppException.Raise("must be a scalar or a vector", 2U);
                             }
                             argNum2=arg as Mcd.NumVal;
-                            // A matrix cell with a numeric arg reuses EZKnScalarVector, which pm calls with
+                            // A matrix cell with a numeric arg reuses EZKnScalarVector, which EZKnVectorScalarCells calls with
                             // arg's matrix and a numeric cell, so a change to EZKnScalarVector affects both
                             // methods.
                             if(!((Mcd.NumVal)null==argNum2)){result=EZKnScalarVector(itemMat, argNum2);}

@@ -16,7 +16,7 @@ internal partial class Module1
  /// cell goes to ZJnScalarVector, each with b. The result has a's shape, and b is the same for every cell. b is
  /// held in an object-typed local so the same as-casts used for cells can be applied to it.
  /// </summary>
- internal static Mcd.MatVal lw(Mcd.MatVal a,Mcd.NumVal b)
+ internal static Mcd.MatVal ZJnScalarVectorCells(Mcd.MatVal a,Mcd.NumVal b)
  {
   int rows;
   int cols;
@@ -106,7 +106,7 @@ internal partial class Module1
  /// in b. The helper is ZJnScalarScalar, ZJnScalarVectorDispatch, ZJnVectorScalarDispatch or ZJnVectorVector, depending on which of the two cells are numbers. Only a's
  /// dimensions drive the loops, so b is read at every position of a.
  /// </summary>
- internal static Mcd.MatVal lz(Mcd.MatVal a,Mcd.MatVal b)
+ internal static Mcd.MatVal ZJnVectorVectorCells(Mcd.MatVal a,Mcd.MatVal b)
  {
   int rows;
   int cols;
@@ -194,7 +194,7 @@ internal partial class Module1
  /// Single-matrix walk: each number cell goes to ZJ0Scalar and each nested-matrix cell goes to ZJ0Vector, with no
  /// column-count check. Any other cell, null included, raises with code 1u.
  /// </summary>
- internal static Mcd.MatVal md(Mcd.MatVal x)
+ internal static Mcd.MatVal ZJ0VectorCells(Mcd.MatVal x)
  {
   int rows;
   int cols;
@@ -229,9 +229,9 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Same walk as md, with ZJ1Scalar for number cells and ZJ1Vector for nested-matrix cells.
+ /// Same walk as ZJ0VectorCells, with ZJ1Scalar for number cells and ZJ1Vector for nested-matrix cells.
  /// </summary>
- internal static Mcd.MatVal mf(Mcd.MatVal x)
+ internal static Mcd.MatVal ZJ1VectorCells(Mcd.MatVal x)
  {
   int rows;
   int cols;
@@ -267,9 +267,9 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Same walk as md, with EZY0Scalar for number cells and EZY0Vector for nested-matrix cells.
+ /// Same walk as ZJ0VectorCells, with EZY0Scalar for number cells and EZY0Vector for nested-matrix cells.
  /// </summary>
- internal static Mcd.MatVal mh(Mcd.MatVal x)
+ internal static Mcd.MatVal EZY0VectorCells(Mcd.MatVal x)
  {
   int rows;
   int cols;
@@ -305,9 +305,9 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Same walk as md, with EZY1Scalar for number cells and EZY1Vector for nested-matrix cells.
+ /// Same walk as ZJ0VectorCells, with EZY1Scalar for number cells and EZY1Vector for nested-matrix cells.
  /// </summary>
- internal static Mcd.MatVal mj(Mcd.MatVal x)
+ internal static Mcd.MatVal EZY1VectorCells(Mcd.MatVal x)
  {
   int rows;
   int cols;
@@ -342,9 +342,9 @@ internal partial class Module1
  }
  /// <summary>
  /// Scalar variant that uses EZYnScalarScalar for a number cell and EZYnVectorScalar for a matrix cell. The EZYnScalarScalar choice matches
- /// mr's two-number case. No branch here checks a matrix's column count, unlike lw and mo.
+ /// EZYnVectorVectorCells's two-number case. No branch here checks a matrix's column count, unlike ZJnScalarVectorCells and EZYnScalarVectorCells.
  /// </summary>
- internal static Mcd.MatVal ml(Mcd.MatVal a,Mcd.NumVal b)
+ internal static Mcd.MatVal EZYnVectorScalarCells(Mcd.MatVal a,Mcd.NumVal b)
  {
   int rows;
   int cols;
@@ -378,7 +378,7 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      // EZYnScalarVector gets the operand matrix first and the cell's number second. mo calls the same EZYnScalarVector with a
+      // EZYnScalarVector gets the operand matrix first and the cell's number second. EZYnScalarVectorCells calls the same EZYnScalarVector with a
       // matrix cell and the scalar, so EZYnScalarVector sees a matrix and a number arriving from either side.
       value = EZYnScalarVector(vector,num);
      }
@@ -402,7 +402,7 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      // EZYnVectorVector is also mr's helper for two matrix cells.
+      // EZYnVectorVector is also EZYnVectorVectorCells's helper for two matrix cells.
       value = EZYnVectorVector(mat,vector);
      }
     }
@@ -414,7 +414,7 @@ internal partial class Module1
  /// Scalar variant using vj for number cells and EZYnScalarVector for matrix cells. Only the path where the cell
  /// is a number and the operand a matrix demands a single column.
  /// </summary>
- internal static Mcd.MatVal mo(Mcd.MatVal a,Mcd.NumVal b)
+ internal static Mcd.MatVal EZYnScalarVectorCells(Mcd.MatVal a,Mcd.NumVal b)
  {
   int rows;
   int cols;
@@ -467,7 +467,7 @@ internal partial class Module1
       return ret;
      }
      scalar = operand as Mcd.NumVal;
-     // This is the same EZYnScalarVector that ml uses with the operand matrix and a number cell.
+     // This is the same EZYnScalarVector that EZYnVectorScalarCells uses with the operand matrix and a number cell.
      if (scalar != null)
       value = EZYnScalarVector(mat,scalar);
      else
@@ -486,11 +486,11 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Two-matrix counterpart of ml. EZYnScalarScalar for two numbers and EZYnVectorVector for two matrices match ml's choices,
+ /// Two-matrix counterpart of EZYnVectorScalarCells. EZYnScalarScalar for two numbers and EZYnVectorVector for two matrices match EZYnVectorScalarCells's choices,
  /// while EZYnScalarVectorDispatch and EZYnVectorScalarDispatch handle the mixed cases. In each mixed case the matrix side must be exactly one
  /// column wide.
  /// </summary>
- internal static Mcd.MatVal mr(Mcd.MatVal a,Mcd.MatVal b)
+ internal static Mcd.MatVal EZYnVectorVectorCells(Mcd.MatVal a,Mcd.MatVal b)
  {
   int rows;
   int cols;
@@ -562,7 +562,7 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      // Two matrix cells go to EZYnVectorVector unchecked, as they do in ml.
+      // Two matrix cells go to EZYnVectorVector unchecked, as they do in EZYnVectorScalarCells.
       value = EZYnVectorVector(mat,otherMat);
      }
     }
@@ -571,10 +571,10 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Scalar variant whose helpers overlap with nc (ZYnScalarScalar for two numbers, ZYnVectorVector for two matrices). It also
- /// shares ZYnScalarVector with mz. No matrix width is checked here.
+ /// Scalar variant whose helpers overlap with ZYnVectorVectorCells (ZYnScalarScalar for two numbers, ZYnVectorVector for two matrices). It also
+ /// shares ZYnScalarVector with ZYnScalarVectorCells. No matrix width is checked here.
  /// </summary>
- internal static Mcd.MatVal mv(Mcd.MatVal a,Mcd.NumVal b)
+ internal static Mcd.MatVal ZYnVectorScalarCells(Mcd.MatVal a,Mcd.NumVal b)
  {
   int rows;
   int cols;
@@ -608,7 +608,7 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      // ZYnScalarVector receives the operand matrix first and the cell's number second. mz passes a matrix cell
+      // ZYnScalarVector receives the operand matrix first and the cell's number second. ZYnScalarVectorCells passes a matrix cell
       // and the scalar to the same ZYnScalarVector.
       value = ZYnScalarVector(vector,num);
      }
@@ -643,7 +643,7 @@ internal partial class Module1
  /// Scalar variant using vm for number cells and ZYnScalarVector for matrix cells. A single column is required
  /// only on the path where the operand is a matrix and the cell a number.
  /// </summary>
- internal static Mcd.MatVal mz(Mcd.MatVal a,Mcd.NumVal b)
+ internal static Mcd.MatVal ZYnScalarVectorCells(Mcd.MatVal a,Mcd.NumVal b)
  {
   int rows;
   int cols;
@@ -677,7 +677,7 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",1u);
        return ret;
       }
-      // As in lw, a 3x1 operand passes and a 1x3 operand raises "must be vector" with 2u.
+      // As in ZJnScalarVectorCells, a 3x1 operand passes and a 1x3 operand raises "must be vector" with 2u.
       if (vector.Data.m_cols != 1)
       {
        AppException.Raise("must be vector",2u);
@@ -713,10 +713,10 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Two-matrix counterpart of mv, sharing ZYnScalarScalar for two numbers and ZYnVectorVector for two matrices. ZYnScalarVectorDispatch and ZYnVectorScalarDispatch
+ /// Two-matrix counterpart of ZYnVectorScalarCells, sharing ZYnScalarScalar for two numbers and ZYnVectorVector for two matrices. ZYnScalarVectorDispatch and ZYnVectorScalarDispatch
  /// handle the mixed cases, and each requires the matrix side to be one column wide.
  /// </summary>
- internal static Mcd.MatVal nc(Mcd.MatVal a,Mcd.MatVal b)
+ internal static Mcd.MatVal ZYnVectorVectorCells(Mcd.MatVal a,Mcd.MatVal b)
  {
   int rows;
   int cols;
@@ -794,9 +794,9 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Same walk as md, with ZY0Scalar for number cells and ZY0Vector for nested-matrix cells.
+ /// Same walk as ZJ0VectorCells, with ZY0Scalar for number cells and ZY0Vector for nested-matrix cells.
  /// </summary>
- internal static Mcd.MatVal ng(Mcd.MatVal x)
+ internal static Mcd.MatVal ZY0VectorCells(Mcd.MatVal x)
  {
   int rows;
   int cols;
@@ -830,9 +830,9 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Same walk as md, with ZY1Scalar for number cells and ZY1Vector for nested-matrix cells.
+ /// Same walk as ZJ0VectorCells, with ZY1Scalar for number cells and ZY1Vector for nested-matrix cells.
  /// </summary>
- internal static Mcd.MatVal ni(Mcd.MatVal x)
+ internal static Mcd.MatVal ZY1VectorCells(Mcd.MatVal x)
  {
   int rows;
   int cols;
@@ -866,10 +866,10 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Scalar variant sharing ZjsScalarScalar (two numbers) and ZjsVectorVector (two matrices) with nq, and ZjsScalarVector with nn. No
+ /// Scalar variant sharing ZjsScalarScalar (two numbers) and ZjsVectorVector (two matrices) with ZjsVectorVectorCells, and ZjsScalarVector with ZjsScalarVectorCells. No
  /// matrix width is checked here.
  /// </summary>
- internal static Mcd.MatVal nk(Mcd.MatVal a,Mcd.NumVal b)
+ internal static Mcd.MatVal ZjsVectorScalarCells(Mcd.MatVal a,Mcd.NumVal b)
  {
   int rows;
   int cols;
@@ -903,7 +903,7 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      // ZjsScalarVector gets the operand matrix first and the cell's number. nn passes a matrix cell and the
+      // ZjsScalarVector gets the operand matrix first and the cell's number. ZjsScalarVectorCells passes a matrix cell and the
       // scalar to the same ZjsScalarVector.
       value = ZjsScalarVector(vector,num);
      }
@@ -938,7 +938,7 @@ internal partial class Module1
  /// Scalar variant using vp for number cells and ZjsScalarVector for matrix cells. The single-column rule
  /// applies only on the path where the operand is a matrix and the cell a number.
  /// </summary>
- internal static Mcd.MatVal nn(Mcd.MatVal a,Mcd.NumVal b)
+ internal static Mcd.MatVal ZjsScalarVectorCells(Mcd.MatVal a,Mcd.NumVal b)
  {
   int rows;
   int cols;
@@ -1008,10 +1008,10 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Two-matrix counterpart of nk, sharing ZjsScalarScalar for two numbers and ZjsVectorVector for two matrices. ZjsScalarVectorDispatch and ZjsVectorScalarDispatch
+ /// Two-matrix counterpart of ZjsVectorScalarCells, sharing ZjsScalarScalar for two numbers and ZjsVectorVector for two matrices. ZjsScalarVectorDispatch and ZjsVectorScalarDispatch
  /// handle the mixed cases, and each requires the matrix side to be a single column.
  /// </summary>
- internal static Mcd.MatVal nq(Mcd.MatVal a,Mcd.MatVal b)
+ internal static Mcd.MatVal ZjsVectorVectorCells(Mcd.MatVal a,Mcd.MatVal b)
  {
   int rows;
   int cols;

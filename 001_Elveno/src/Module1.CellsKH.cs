@@ -7,7 +7,7 @@ internal partial class Module1
   /// with matrix goes to EZKnVectorVector. Any other cell raises an error. The shape comes only from left, so
   /// right is read at left's positions with no size check in this method.
   /// </summary>
-  internal static Mcd.MatVal ps(Mcd.MatVal left, Mcd.MatVal right)
+  internal static Mcd.MatVal EZKnVectorVectorCells(Mcd.MatVal left, Mcd.MatVal right)
   {
     // Both loop bounds come from left's m_rows and m_cols, so a left matrix with zero rows or zero
     // columns runs no iterations and returns an empty result without reading right.
@@ -46,7 +46,7 @@ internal partial class Module1
             if (ReferenceEquals(rightMat, null))
             {
               // A right cell that fails its type check raises with 2u, while a left cell failing
-              // at 48 uses 1u. The code keeps this pairing everywhere in ps.
+              // at 48 uses 1u. The code keeps this pairing everywhere in EZKnVectorVectorCells.
               Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
               // If Raise returns instead of throwing, this return stops both loops and hands back
               // the partly filled result.
@@ -107,9 +107,9 @@ internal partial class Module1
   /// <summary>
   /// Applies one scalar to every cell of matrix. Scalar cells go to ZKnScalarScalar and matrix cells go to ZKnVectorScalar,
   /// and any other cell raises an error. Matrix cells have no single-column check here, unlike the
-  /// scalar pairings in ps.
+  /// scalar pairings in EZKnVectorVectorCells.
   /// </summary>
-  internal static Mcd.MatVal pw(Mcd.MatVal matrix, Mcd.NumVal scalar)
+  internal static Mcd.MatVal ZKnVectorScalarCells(Mcd.MatVal matrix, Mcd.NumVal scalar)
   {
     int rows = matrix.Data.m_rows;
     int cols = matrix.Data.m_cols;
@@ -130,8 +130,8 @@ internal partial class Module1
             Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
             return result;
           }
-          // ZKnScalarScalar is the same helper that qc uses for a scalar-and-scalar pair, so each pw cell and
-          // each qc scalar pair pass through the same call.
+          // ZKnScalarScalar is the same helper that ZKnVectorVectorCells uses for a scalar-and-scalar pair, so each ZKnVectorScalarCells cell and
+          // each ZKnVectorVectorCells scalar pair pass through the same call.
           value = ZKnScalarScalar(itemNum, scalar);
         }
         else
@@ -157,10 +157,10 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Has the same shape as pw but calls we and ZKnScalarVector. Here the error codes are the other way round: a
+  /// Has the same shape as ZKnVectorScalarCells but calls we and ZKnScalarVector. Here the error codes are the other way round: a
   /// null scalar raises with 1u, and a cell that is neither scalar nor matrix raises with 2u.
   /// </summary>
-  internal static Mcd.MatVal pz(Mcd.MatVal matrix, Mcd.NumVal scalar)
+  internal static Mcd.MatVal ZKnScalarVectorCells(Mcd.MatVal matrix, Mcd.NumVal scalar)
   {
     int rows = matrix.Data.m_rows;
     int cols = matrix.Data.m_cols;
@@ -204,11 +204,11 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Follows the same dispatch and checks as ps but uses its own helpers. Scalar with scalar goes
+  /// Follows the same dispatch and checks as EZKnVectorVectorCells but uses its own helpers. Scalar with scalar goes
   /// to ZKnScalarScalar, scalar with column vector goes to ZKnScalarVectorDispatch, column vector with scalar goes to ZKnVectorScalarDispatch, and matrix
   /// with matrix goes to ZKnVectorVector. The result again takes its shape only from left.
   /// </summary>
-  internal static Mcd.MatVal qc(Mcd.MatVal left, Mcd.MatVal right)
+  internal static Mcd.MatVal ZKnVectorVectorCells(Mcd.MatVal left, Mcd.MatVal right)
   {
     int rows = left.Data.m_rows;
     int cols = left.Data.m_cols;
@@ -288,7 +288,7 @@ internal partial class Module1
   /// no second operand, so the only error is a cell of another type, raised with 1u. Matrix cells
   /// of any shape are accepted.
   /// </summary>
-  internal static Mcd.MatVal qg(Mcd.MatVal matrix)
+  internal static Mcd.MatVal ZK0VectorCells(Mcd.MatVal matrix)
   {
     int rows = matrix.Data.m_rows;
     int cols = matrix.Data.m_cols;
@@ -322,10 +322,10 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Works the same way as qg but uses ZK1Scalar for scalar cells and ZK1Vector for matrix cells. Its one error
+  /// Works the same way as ZK0VectorCells but uses ZK1Scalar for scalar cells and ZK1Vector for matrix cells. Its one error
   /// case is likewise raised with 1u.
   /// </summary>
-  internal static Mcd.MatVal qi(Mcd.MatVal matrix)
+  internal static Mcd.MatVal ZK1VectorCells(Mcd.MatVal matrix)
   {
     int rows = matrix.Data.m_rows;
     int cols = matrix.Data.m_cols;
@@ -357,10 +357,10 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Has the same shape as pw but uses EZH1ScalarScalar for scalar cells and EZH1VectorScalar for matrix cells. A bad cell
+  /// Has the same shape as ZKnVectorScalarCells but uses EZH1ScalarScalar for scalar cells and EZH1VectorScalar for matrix cells. A bad cell
   /// raises with 1u and a null scalar with 2u.
   /// </summary>
-  internal static Mcd.MatVal qk(Mcd.MatVal matrix, Mcd.NumVal scalar)
+  internal static Mcd.MatVal EZH1VectorScalarCells(Mcd.MatVal matrix, Mcd.NumVal scalar)
   {
     int rows = matrix.Data.m_rows;
     int cols = matrix.Data.m_cols;
@@ -379,7 +379,7 @@ internal partial class Module1
             Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
             return result;
           }
-          // EZH1ScalarScalar is also the scalar-and-scalar helper in qq, so qk's scalar cells and qq's scalar
+          // EZH1ScalarScalar is also the scalar-and-scalar helper in EZH1VectorVectorCells, so EZH1VectorScalarCells's scalar cells and EZH1VectorVectorCells's scalar
           // pairs both go through the same call.
           value = EZH1ScalarScalar(itemNum, scalar);
         }
@@ -404,10 +404,10 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Has the same layout as pz, with the codes the other way round from pw: a null scalar raises
+  /// Has the same layout as ZKnScalarVectorCells, with the codes the other way round from ZKnVectorScalarCells: a null scalar raises
   /// with 1u and a bad cell with 2u. Scalar cells go to wh and matrix cells go to EZH1ScalarVector.
   /// </summary>
-  internal static Mcd.MatVal qn(Mcd.MatVal matrix, Mcd.NumVal scalar)
+  internal static Mcd.MatVal EZH1ScalarVectorCells(Mcd.MatVal matrix, Mcd.NumVal scalar)
   {
     int rows = matrix.Data.m_rows;
     int cols = matrix.Data.m_cols;
@@ -449,10 +449,10 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Uses the same two-matrix dispatch as ps, with EZH1ScalarScalar, EZH1ScalarVectorDispatch, EZH1VectorScalarDispatch and EZH1VectorVector as the helpers. Only a
+  /// Uses the same two-matrix dispatch as EZKnVectorVectorCells, with EZH1ScalarScalar, EZH1ScalarVectorDispatch, EZH1VectorScalarDispatch and EZH1VectorVector as the helpers. Only a
   /// scalar-with-matrix pairing forces the matrix to have one column.
   /// </summary>
-  internal static Mcd.MatVal qq(Mcd.MatVal left, Mcd.MatVal right)
+  internal static Mcd.MatVal EZH1VectorVectorCells(Mcd.MatVal left, Mcd.MatVal right)
   {
     int rows = left.Data.m_rows;
     int cols = left.Data.m_cols;
@@ -525,10 +525,10 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Has the same structure as pw, with ZH1ScalarScalar for scalar cells and ZH1VectorScalar for matrix cells. A bad cell
+  /// Has the same structure as ZKnVectorScalarCells, with ZH1ScalarScalar for scalar cells and ZH1VectorScalar for matrix cells. A bad cell
   /// raises with 1u and a null scalar with 2u.
   /// </summary>
-  internal static Mcd.MatVal qu(Mcd.MatVal matrix, Mcd.NumVal scalar)
+  internal static Mcd.MatVal ZH1VectorScalarCells(Mcd.MatVal matrix, Mcd.NumVal scalar)
   {
     int rows = matrix.Data.m_rows;
     int cols = matrix.Data.m_cols;
@@ -547,7 +547,7 @@ internal partial class Module1
             Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
             return result;
           }
-          // ZH1ScalarScalar is also the scalar-and-scalar helper in ra.
+          // ZH1ScalarScalar is also the scalar-and-scalar helper in ZH1VectorVectorCells.
           value = ZH1ScalarScalar(itemNum, scalar);
         }
         else
@@ -571,10 +571,10 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Follows the pz pattern with wk and ZH1ScalarVector. A null scalar raises with 1u and a bad cell with 2u,
+  /// Follows the ZKnScalarVectorCells pattern with wk and ZH1ScalarVector. A null scalar raises with 1u and a bad cell with 2u,
   /// and because the cell is checked first, a bad cell wins when both are wrong.
   /// </summary>
-  internal static Mcd.MatVal qx(Mcd.MatVal matrix, Mcd.NumVal scalar)
+  internal static Mcd.MatVal ZH1ScalarVectorCells(Mcd.MatVal matrix, Mcd.NumVal scalar)
   {
     int rows = matrix.Data.m_rows;
     int cols = matrix.Data.m_cols;
@@ -616,10 +616,10 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Uses the same two-matrix dispatch as ps, with ZH1ScalarScalar, ZH1ScalarVectorDispatch, ZH1VectorScalarDispatch and ZH1VectorVector. Cells are visited column by
+  /// Uses the same two-matrix dispatch as EZKnVectorVectorCells, with ZH1ScalarScalar, ZH1ScalarVectorDispatch, ZH1VectorScalarDispatch and ZH1VectorVector. Cells are visited column by
   /// column across left's shape, and right is read at the same positions.
   /// </summary>
-  internal static Mcd.MatVal ra(Mcd.MatVal left, Mcd.MatVal right)
+  internal static Mcd.MatVal ZH1VectorVectorCells(Mcd.MatVal left, Mcd.MatVal right)
   {
     int rows = left.Data.m_rows;
     int cols = left.Data.m_cols;
@@ -693,10 +693,10 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Follows the pw pattern with EZH2ScalarScalar for scalar cells and EZH2VectorScalar for matrix cells. It has the same 1u
+  /// Follows the ZKnVectorScalarCells pattern with EZH2ScalarScalar for scalar cells and EZH2VectorScalar for matrix cells. It has the same 1u
   /// for a bad cell and 2u for a null scalar, and an empty matrix skips the null check entirely.
   /// </summary>
-  internal static Mcd.MatVal re(Mcd.MatVal matrix, Mcd.NumVal scalar)
+  internal static Mcd.MatVal EZH2VectorScalarCells(Mcd.MatVal matrix, Mcd.NumVal scalar)
   {
     int rows = matrix.Data.m_rows;
     int cols = matrix.Data.m_cols;
@@ -715,7 +715,7 @@ internal partial class Module1
             Mpl.Run.AppException.Raise("must be a scalar or a vector", 2u);
             return result;
           }
-          // EZH2ScalarScalar is also the scalar-and-scalar helper in rk.
+          // EZH2ScalarScalar is also the scalar-and-scalar helper in EZH2VectorVectorCells.
           value = EZH2ScalarScalar(itemNum, scalar);
         }
         else
@@ -739,10 +739,10 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Follows the pz pattern with wn and EZH2ScalarVector, using 1u for a null scalar and 2u for a cell that is
+  /// Follows the ZKnScalarVectorCells pattern with wn and EZH2ScalarVector, using 1u for a null scalar and 2u for a cell that is
   /// neither scalar nor matrix.
   /// </summary>
-  internal static Mcd.MatVal rh(Mcd.MatVal matrix, Mcd.NumVal scalar)
+  internal static Mcd.MatVal EZH2ScalarVectorCells(Mcd.MatVal matrix, Mcd.NumVal scalar)
   {
     int rows = matrix.Data.m_rows;
     int cols = matrix.Data.m_cols;
@@ -784,10 +784,10 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Uses the same two-matrix dispatch as ps, with EZH2ScalarScalar, EZH2ScalarVectorDispatch, EZH2VectorScalarDispatch and EZH2VectorVector. Its checks, error codes and
-  /// column-major order match ps exactly.
+  /// Uses the same two-matrix dispatch as EZKnVectorVectorCells, with EZH2ScalarScalar, EZH2ScalarVectorDispatch, EZH2VectorScalarDispatch and EZH2VectorVector. Its checks, error codes and
+  /// column-major order match EZKnVectorVectorCells exactly.
   /// </summary>
-  internal static Mcd.MatVal rk(Mcd.MatVal left, Mcd.MatVal right)
+  internal static Mcd.MatVal EZH2VectorVectorCells(Mcd.MatVal left, Mcd.MatVal right)
   {
     int rows = left.Data.m_rows;
     int cols = left.Data.m_cols;

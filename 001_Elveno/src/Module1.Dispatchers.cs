@@ -14,7 +14,7 @@ internal partial class Module1
 {
 
 	/// <summary>
-	/// Chooses one of five routines. If either operand has HasPtrs set, lz takes the pair.
+	/// Chooses one of five routines. If either operand has HasPtrs set, ZJnVectorVectorCells takes the pair.
 	/// Otherwise the outer test on left.m_iarr and the inner test on right.m_iarr pick the routine:
 	/// both null gives st, only right set gives ma, only left set gives mb, and both set gives mc.
 	/// The other two-matrix dispatchers below follow this shape with their own routines.
@@ -30,12 +30,12 @@ internal partial class Module1
 		}
 		else
 		{
-			return lz(left, right);
+			return ZJnVectorVectorCells(left, right);
 		}
 	}
 
 	/// <summary>
-	/// Dispatches a matrix and a number. A left with HasPtrs goes to ml with the whole NumVal.
+	/// Dispatches a matrix and a number. A left with HasPtrs goes to EZYnVectorScalarCells with the whole NumVal.
 	/// Otherwise, with a null m_iarr, ta handles the case where right.Data.ip equals 0.0 and mm
 	/// handles any other ip; with m_iarr set, mn is used whatever ip holds. A Data.ip of -0.0
 	/// compares equal to 0.0, so it also reaches ta.
@@ -45,7 +45,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return ml(left, right);
+			return EZYnVectorScalarCells(left, right);
 		}
 		else
 		{
@@ -56,7 +56,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Uses the same three-way split as EZYnVectorScalarDispatch, with mo as the pointer routine and ur, mp and mq for
+	/// Uses the same three-way split as EZYnVectorScalarDispatch, with EZYnScalarVectorCells as the pointer routine and ur, mp and mq for
 	/// the other cases.
 	/// </summary>
 	internal static Mcd.MatVal EZYnScalarVectorDispatch(Mcd.MatVal left, Mcd.NumVal right)
@@ -64,7 +64,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return mo(left, right);
+			return EZYnScalarVectorCells(left, right);
 		}
 		else
 		{
@@ -73,7 +73,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Dispatches two matrices with the same shape as ZJnVectorVectorDispatch: mr takes pointer-bearing operands, and
+	/// Dispatches two matrices with the same shape as ZJnVectorVectorDispatch: EZYnVectorVectorCells takes pointer-bearing operands, and
 	/// the m_iarr state of each side picks among the other four.
 	/// </summary>
 	internal static Mcd.MatVal EZYnVectorVectorDispatch(Mcd.MatVal left, Mcd.MatVal right)
@@ -85,12 +85,12 @@ internal partial class Module1
 		}
 		else
 		{
-			return mr(left, right);
+			return EZYnVectorVectorCells(left, right);
 		}
 	}
 
 	/// <summary>
-	/// HasPtrs is tested before m_iarr, so a left with pointers goes to mv even when m_iarr is
+	/// HasPtrs is tested before m_iarr, so a left with pointers goes to ZYnVectorScalarCells even when m_iarr is
 	/// null, and right is then passed whole rather than as its Data.
 	/// </summary>
 	internal static Mcd.MatVal ZYnVectorScalarDispatch(Mcd.MatVal left, Mcd.NumVal right)
@@ -98,7 +98,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return mv(left, right);
+			return ZYnVectorScalarCells(left, right);
 		}
 		else
 		{
@@ -115,7 +115,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return mz(left, right);
+			return ZYnScalarVectorCells(left, right);
 		}
 		else
 		{
@@ -136,7 +136,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return nc(left, right);
+			return ZYnVectorVectorCells(left, right);
 		}
 	}
 
@@ -149,7 +149,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return nk(left, right);
+			return ZjsVectorScalarCells(left, right);
 		}
 		else
 		{
@@ -162,7 +162,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return nn(left, right);
+			return ZjsScalarVectorCells(left, right);
 		}
 		else
 		{
@@ -172,7 +172,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// An operand pair with mixed pointer state, one with HasPtrs and one without, still goes to
-	/// nq, because the four-way split needs both operands free of pointers.
+	/// ZjsVectorVectorCells, because the four-way split needs both operands free of pointers.
 	/// </summary>
 	internal static Mcd.MatVal ZjsVectorVectorDispatch(Mcd.MatVal left, Mcd.MatVal right)
 
@@ -183,7 +183,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return nq(left, right);
+			return ZjsVectorVectorCells(left, right);
 		}
 	}
 
@@ -192,7 +192,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return nu(left, right);
+			return ZysVectorScalarCells(left, right);
 		}
 		else
 		{
@@ -205,7 +205,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return nx(left, right);
+			return ZysScalarVectorCells(left, right);
 		}
 		else
 		{
@@ -214,7 +214,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The same four-way shape as ZJnVectorVectorDispatch, with oa as the routine for pointer-bearing operands.
+	/// The same four-way shape as ZJnVectorVectorDispatch, with ZysVectorVectorCells as the routine for pointer-bearing operands.
 	/// </summary>
 	internal static Mcd.MatVal ZysVectorVectorDispatch(Mcd.MatVal left, Mcd.MatVal right)
 
@@ -225,7 +225,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return oa(left, right);
+			return ZysVectorVectorCells(left, right);
 		}
 	}
 
@@ -234,7 +234,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return oi(left, right);
+			return EZInVectorScalarCells(left, right);
 		}
 		else
 		{
@@ -247,7 +247,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return ol(left, right);
+			return EZInScalarVectorCells(left, right);
 		}
 		else
 		{
@@ -256,7 +256,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Routine op handles any pair where either side has pointers; the other four are chosen only
+	/// Routine EZInVectorVectorCells handles any pair where either side has pointers; the other four are chosen only
 	/// from m_iarr.
 	/// </summary>
 	internal static Mcd.MatVal EZInVectorVectorDispatch(Mcd.MatVal left, Mcd.MatVal right)
@@ -268,7 +268,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return op(left, right);
+			return EZInVectorVectorCells(left, right);
 		}
 	}
 
@@ -277,7 +277,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return ou(left, right);
+			return ZInVectorScalarCells(left, right);
 		}
 		else
 		{
@@ -290,7 +290,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return ox(left, right);
+			return ZInScalarVectorCells(left, right);
 		}
 		else
 		{
@@ -307,7 +307,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return pa(left, right);
+			return ZInVectorVectorCells(left, right);
 		}
 	}
 
@@ -316,7 +316,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return pm(left, right);
+			return EZKnVectorScalarCells(left, right);
 		}
 		else
 		{
@@ -329,7 +329,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return pp(left, right);
+			return EZKnScalarVectorCells(left, right);
 		}
 		else
 		{
@@ -350,7 +350,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return ps(left, right);
+			return EZKnVectorVectorCells(left, right);
 		}
 	}
 
@@ -359,7 +359,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return pw(left, right);
+			return ZKnVectorScalarCells(left, right);
 		}
 		else
 		{
@@ -372,7 +372,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return pz(left, right);
+			return ZKnScalarVectorCells(left, right);
 		}
 		else
 		{
@@ -381,7 +381,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The same four-way shape, with qc taking pointer-bearing operands.
+	/// The same four-way shape, with ZKnVectorVectorCells taking pointer-bearing operands.
 	/// </summary>
 	internal static Mcd.MatVal ZKnVectorVectorDispatch(Mcd.MatVal left, Mcd.MatVal right)
 
@@ -392,7 +392,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return qc(left, right);
+			return ZKnVectorVectorCells(left, right);
 		}
 	}
 
@@ -401,7 +401,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return qk(left, right);
+			return EZH1VectorScalarCells(left, right);
 		}
 		else
 		{
@@ -414,7 +414,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return qn(left, right);
+			return EZH1ScalarVectorCells(left, right);
 		}
 		else
 		{
@@ -431,7 +431,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return qq(left, right);
+			return EZH1VectorVectorCells(left, right);
 		}
 	}
 
@@ -440,7 +440,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return qu(left, right);
+			return ZH1VectorScalarCells(left, right);
 		}
 		else
 		{
@@ -453,7 +453,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return qx(left, right);
+			return ZH1ScalarVectorCells(left, right);
 		}
 		else
 		{
@@ -462,7 +462,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The same four-way shape, with ra taking pointer-bearing operands.
+	/// The same four-way shape, with ZH1VectorVectorCells taking pointer-bearing operands.
 	/// </summary>
 	internal static Mcd.MatVal ZH1VectorVectorDispatch(Mcd.MatVal left, Mcd.MatVal right)
 
@@ -473,7 +473,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return ra(left, right);
+			return ZH1VectorVectorCells(left, right);
 		}
 	}
 
@@ -482,7 +482,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return re(left, right);
+			return EZH2VectorScalarCells(left, right);
 		}
 		else
 		{
@@ -495,7 +495,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return rh(left, right);
+			return EZH2ScalarVectorCells(left, right);
 		}
 		else
 		{
@@ -512,7 +512,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return rk(left, right);
+			return EZH2VectorVectorCells(left, right);
 		}
 	}
 
@@ -521,7 +521,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return ro(left, right);
+			return ZH2VectorScalarCells(left, right);
 		}
 		else
 		{
@@ -534,7 +534,7 @@ internal partial class Module1
 	{
 		if (left.HasPtrs)
 		{
-			return rs(left, right);
+			return ZH2ScalarVectorCells(left, right);
 		}
 		else
 		{
@@ -543,7 +543,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The last two-matrix dispatcher, with the same four-way shape and rv as its pointer routine.
+	/// The last two-matrix dispatcher, with the same four-way shape and ZH2VectorVectorCells as its pointer routine.
 	/// </summary>
 	internal static Mcd.MatVal ZH2VectorVectorDispatch(Mcd.MatVal left, Mcd.MatVal right)
 
@@ -554,7 +554,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return rv(left, right);
+			return ZH2VectorVectorCells(left, right);
 		}
 	}
 
@@ -564,7 +564,7 @@ internal partial class Module1
 	/// (0,1), (1,1). A cell of any other type raises an error for argument 1. The result is then
 	/// returned filled only up to that cell.
 	/// </summary>
-	internal static Mcd.MatVal lf(Mcd.MatVal x)
+	internal static Mcd.MatVal EZJ0VectorCells(Mcd.MatVal x)
 
 	{
 		Mcd.MatVal matrix;
@@ -609,10 +609,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Walks cells the same way as lf, using EZJ1Scalar for numeric cells and EZJ1Vector for matrix cells, with the
+	/// Walks cells the same way as EZJ0VectorCells, using EZJ1Scalar for numeric cells and EZJ1Vector for matrix cells, with the
 	/// same error for argument 1.
 	/// </summary>
-	internal static Mcd.MatVal lh(Mcd.MatVal x)
+	internal static Mcd.MatVal EZJ1VectorCells(Mcd.MatVal x)
 
 	{
 		Mcd.MatVal matrix;
@@ -659,7 +659,7 @@ internal partial class Module1
 	/// is neither a number nor a matrix. For a 3x1 left of numbers and a numeric right, EZJnScalarScalar runs
 	/// three times with the same right.
 	/// </summary>
-	internal static Mcd.MatVal lj(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal EZJnVectorScalarCells(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		Mcd.NumVal leftNumber;
@@ -727,12 +727,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Works like lj, but number pairs go to vd and matrix pairs go to vf. A numeric cell reaches
+	/// Works like EZJnVectorScalarCells, but number pairs go to vd and matrix pairs go to vf. A numeric cell reaches
 	/// wt with a right matrix only when that matrix has exactly one column. A matrix cell with a
-	/// numeric right goes to EZJnScalarVector with the cell first. The error indices differ from lj: a failed
+	/// numeric right goes to EZJnScalarVector with the cell first. The error indices differ from EZJnVectorScalarCells: a failed
 	/// right test reports 1, and a cell of the wrong type reports 2.
 	/// </summary>
-	internal static Mcd.MatVal lm(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal EZJnScalarVectorCells(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		Mcd.NumVal leftNumber;
@@ -809,12 +809,12 @@ internal partial class Module1
 	/// <summary>
 	/// Pairs the cells at the same (r, c) in left and right. The result is sized from left alone,
 	/// and right is read at every position within left's size. Number pairs go to EZJnScalarScalar and matrix
-	/// pairs go to EZJnVectorVector, as in lj. Mixed pairs need the matrix side to be a single column. A numeric
+	/// pairs go to EZJnVectorVector, as in EZJnVectorScalarCells. Mixed pairs need the matrix side to be a single column. A numeric
 	/// left with a column right goes to EZJnScalarVectorDispatch with the matrix first, and a matrix left with a numeric
 	/// right goes to EZJnVectorScalarDispatch. A wider matrix raises "must be vector" with the index of the side that
 	/// failed.
 	/// </summary>
-	internal static Mcd.MatVal lp(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZJnVectorVectorCells(Mcd.MatVal left, Mcd.MatVal right)
 
 	{
 		Mcd.NumVal leftNumber;
@@ -901,11 +901,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Has the same shape and error indices as lj. Number pairs go to ZJnScalarScalar, and a matrix cell with a
+	/// Has the same shape and error indices as EZJnVectorScalarCells. Number pairs go to ZJnScalarScalar, and a matrix cell with a
 	/// numeric right goes to ZJnVectorScalar. A numeric cell with a matrix right goes to ZJnScalarVector, with the matrix
 	/// passed first, and two matrices go to ZJnVectorVector.
 	/// </summary>
-	internal static Mcd.MatVal lt(Mcd.MatVal left, Mcd.NumVal right)
+	internal static Mcd.MatVal ZJnVectorScalarCells(Mcd.MatVal left, Mcd.NumVal right)
 
 	{
 		Mcd.NumVal leftNumber;
