@@ -948,7 +948,7 @@ internal partial class Module1
 			{
 				if (right.Data.ip==0D)
 				{
-					result = ss(left,ref right.Data);
+					result = EZJnVectorScalarRealReal(left,ref right.Data);
 				}
 				else
 				{
@@ -1013,7 +1013,7 @@ internal partial class Module1
 			{
 				if (right.Data.ip==0D)
 				{
-					result = su(left,ref right.Data);
+					result = ZJnVectorScalarRealReal(left,ref right.Data);
 				}
 				else
 				{
@@ -1078,7 +1078,7 @@ internal partial class Module1
 			{
 				if (right.Data.ip==0D)
 				{
-					result = ta(left,ref right.Data);
+					result = EZYnVectorScalarRealReal(left,ref right.Data);
 				}
 				else
 				{
@@ -1143,7 +1143,7 @@ internal partial class Module1
 			{
 				if (right.Data.ip==0D)
 				{
-					result = tc(left,ref right.Data);
+					result = ZYnVectorScalarRealReal(left,ref right.Data);
 				}
 				else
 				{
@@ -1208,7 +1208,7 @@ internal partial class Module1
 			{
 				if (right.Data.ip==0D)
 				{
-					result = tg(left,ref right.Data);
+					result = ZjsVectorScalarRealReal(left,ref right.Data);
 				}
 				else
 				{
@@ -1273,7 +1273,7 @@ internal partial class Module1
 			{
 				if (right.Data.ip==0D)
 				{
-					result = ti(left,ref right.Data);
+					result = ZysVectorScalarRealReal(left,ref right.Data);
 				}
 				else
 				{

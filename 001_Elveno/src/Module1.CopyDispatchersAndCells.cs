@@ -26,7 +26,7 @@ internal partial class Module1 {
 		} else if (right.Data.ip != 0) {
 			result = Module1.zm(left, ref right.Data);
 		} else {
-			result = Module1.tm(left, ref right.Data);
+			result = Module1.EZInVectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}
@@ -58,7 +58,7 @@ internal partial class Module1 {
 		} else if (right.Data.ip != 0) {
 			result = Module1.zt(left, ref right.Data);
 		} else {
-			result = Module1.to(left, ref right.Data);
+			result = Module1.ZInVectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}
@@ -90,7 +90,7 @@ internal partial class Module1 {
 		} else if (right.Data.ip != 0) {
 			result = Module1.aaa(left, ref right.Data);
 		} else {
-			result = Module1.tu(left, ref right.Data);
+			result = Module1.EZKnVectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}
@@ -122,7 +122,7 @@ internal partial class Module1 {
 		} else if (right.Data.ip != 0) {
 			result = Module1.aah(left, ref right.Data);
 		} else {
-			result = Module1.tw(left, ref right.Data);
+			result = Module1.ZKnVectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}
@@ -154,7 +154,7 @@ internal partial class Module1 {
 		} else if (right.Data.ip != 0) {
 			result = Module1.aao(left, ref right.Data);
 		} else {
-			result = Module1.ua(left, ref right.Data);
+			result = Module1.EZH1VectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}
@@ -186,7 +186,7 @@ internal partial class Module1 {
 		} else if (right.Data.ip != 0) {
 			result = Module1.aav(left, ref right.Data);
 		} else {
-			result = Module1.uc(left, ref right.Data);
+			result = Module1.ZH1VectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}
@@ -218,7 +218,7 @@ internal partial class Module1 {
 		} else if (right.Data.ip != 0) {
 			result = Module1.abc(left, ref right.Data);
 		} else {
-			result = Module1.ue(left, ref right.Data);
+			result = Module1.EZH2VectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}
@@ -250,7 +250,7 @@ internal partial class Module1 {
 		} else if (right.Data.ip != 0) {
 			result = Module1.abj(left, ref right.Data);
 		} else {
-			result = Module1.ug(left, ref right.Data);
+			result = Module1.ZH2VectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}

@@ -16,7 +16,7 @@ internal partial class Module1
 	/// <summary>
 	/// Chooses one of five routines. If either operand has HasPtrs set, ZJnVectorVectorCells takes the pair.
 	/// Otherwise the outer test on left.m_iarr and the inner test on right.m_iarr pick the routine:
-	/// both null gives st, only right set gives ma, only left set gives mb, and both set gives mc.
+	/// both null gives ZJnVectorVectorRealReal, only right set gives ZJnVectorVectorRealComplex, only left set gives ZJnVectorVectorComplexReal, and both set gives ZJnVectorVectorComplexComplex.
 	/// The other two-matrix dispatchers below follow this shape with their own routines.
 	/// </summary>
 	internal static Mcd.MatVal ZJnVectorVectorDispatch(Mcd.MatVal left, Mcd.MatVal right)
@@ -26,7 +26,7 @@ internal partial class Module1
 		// enough to send the pair to the general routine.
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
-			return left.m_iarr == null ? (right.m_iarr == null ? st(left, right) : ma(left, right)) : (right.m_iarr == null ? mb(left, right) : mc(left, right));
+			return left.m_iarr == null ? (right.m_iarr == null ? ZJnVectorVectorRealReal(left, right) : ZJnVectorVectorRealComplex(left, right)) : (right.m_iarr == null ? ZJnVectorVectorComplexReal(left, right) : ZJnVectorVectorComplexComplex(left, right));
 		}
 		else
 		{
@@ -36,9 +36,9 @@ internal partial class Module1
 
 	/// <summary>
 	/// Dispatches a matrix and a number. A left with HasPtrs goes to EZYnVectorScalarCells with the whole NumVal.
-	/// Otherwise, with a null m_iarr, ta handles the case where right.Data.ip equals 0.0 and mm
-	/// handles any other ip; with m_iarr set, mn is used whatever ip holds. A Data.ip of -0.0
-	/// compares equal to 0.0, so it also reaches ta.
+	/// Otherwise, with a null m_iarr, EZYnVectorScalarRealReal handles the case where right.Data.ip equals 0.0 and EZYnVectorScalarRealComplex
+	/// handles any other ip; with m_iarr set, EZYnVectorScalarComplex is used whatever ip holds. A Data.ip of -0.0
+	/// compares equal to 0.0, so it also reaches EZYnVectorScalarRealReal.
 	/// </summary>
 	internal static Mcd.MatVal EZYnVectorScalarDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
@@ -51,12 +51,12 @@ internal partial class Module1
 		{
 			// Data is passed by ref, so the callee works on right's own Data field and any write
 			// it makes lands in right.
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ta(left, ref right.Data) : mm(left, ref right.Data)) : mn(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? EZYnVectorScalarRealReal(left, ref right.Data) : EZYnVectorScalarRealComplex(left, ref right.Data)) : EZYnVectorScalarComplex(left, ref right.Data);
 		}
 	}
 
 	/// <summary>
-	/// Uses the same three-way split as EZYnVectorScalarDispatch, with EZYnScalarVectorCells as the pointer routine and ur, mp and mq for
+	/// Uses the same three-way split as EZYnVectorScalarDispatch, with EZYnScalarVectorCells as the pointer routine and EZYnScalarVectorRealReal, EZYnScalarVectorRealComplex and EZYnScalarVectorComplex for
 	/// the other cases.
 	/// </summary>
 	internal static Mcd.MatVal EZYnScalarVectorDispatch(Mcd.MatVal left, Mcd.NumVal right)
@@ -68,7 +68,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ur(left, ref right.Data) : mp(left, ref right.Data)) : mq(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? EZYnScalarVectorRealReal(left, ref right.Data) : EZYnScalarVectorRealComplex(left, ref right.Data)) : EZYnScalarVectorComplex(left, ref right.Data);
 		}
 	}
 
@@ -81,7 +81,7 @@ internal partial class Module1
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
-			return left.m_iarr == null ? (right.m_iarr == null ? sz(left, right) : ms(left, right)) : (right.m_iarr == null ? mt(left, right) : mu(left, right));
+			return left.m_iarr == null ? (right.m_iarr == null ? EZYnVectorVectorRealReal(left, right) : EZYnVectorVectorRealComplex(left, right)) : (right.m_iarr == null ? EZYnVectorVectorComplexReal(left, right) : EZYnVectorVectorComplexComplex(left, right));
 		}
 		else
 		{
@@ -102,13 +102,13 @@ internal partial class Module1
 		}
 		else
 		{
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? tc(left, ref right.Data) : mw(left, ref right.Data)) : my(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ZYnVectorScalarRealReal(left, ref right.Data) : ZYnVectorScalarRealComplex(left, ref right.Data)) : ZYnVectorScalarComplex(left, ref right.Data);
 		}
 	}
 
 	/// <summary>
-	/// A NaN in right.Data.ip compares unequal to 0.0, so with a null m_iarr it is sent to na, not
-	/// us.
+	/// A NaN in right.Data.ip compares unequal to 0.0, so with a null m_iarr it is sent to ZYnScalarVectorRealComplex, not
+	/// ZYnScalarVectorRealReal.
 	/// </summary>
 	internal static Mcd.MatVal ZYnScalarVectorDispatch(Mcd.MatVal left, Mcd.NumVal right)
 
@@ -119,20 +119,20 @@ internal partial class Module1
 		}
 		else
 		{
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? us(left, ref right.Data) : na(left, ref right.Data)) : nb(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ZYnScalarVectorRealReal(left, ref right.Data) : ZYnScalarVectorRealComplex(left, ref right.Data)) : ZYnScalarVectorComplex(left, ref right.Data);
 		}
 	}
 
 	/// <summary>
 	/// Left is tested before right, so swapping the operands can pick a different routine: left set
-	/// and right null gives ne, and the reverse gives nd.
+	/// and right null gives ZYnVectorVectorComplexReal, and the reverse gives ZYnVectorVectorRealComplex.
 	/// </summary>
 	internal static Mcd.MatVal ZYnVectorVectorDispatch(Mcd.MatVal left, Mcd.MatVal right)
 
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
-			return left.m_iarr == null ? (right.m_iarr == null ? tb(left, right) : nd(left, right)) : (right.m_iarr == null ? ne(left, right) : nf(left, right));
+			return left.m_iarr == null ? (right.m_iarr == null ? ZYnVectorVectorRealReal(left, right) : ZYnVectorVectorRealComplex(left, right)) : (right.m_iarr == null ? ZYnVectorVectorComplexReal(left, right) : ZYnVectorVectorComplexComplex(left, right));
 		}
 		else
 		{
@@ -153,7 +153,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? tg(left, ref right.Data) : nl(left, ref right.Data)) : nm(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ZjsVectorScalarRealReal(left, ref right.Data) : ZjsVectorScalarRealComplex(left, ref right.Data)) : ZjsVectorScalarComplex(left, ref right.Data);
 		}
 	}
 
@@ -166,7 +166,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ut(left, ref right.Data) : no(left, ref right.Data)) : np(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ZjsScalarVectorRealReal(left, ref right.Data) : ZjsScalarVectorRealComplex(left, ref right.Data)) : ZjsScalarVectorComplex(left, ref right.Data);
 		}
 	}
 
@@ -179,7 +179,7 @@ internal partial class Module1
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
-			return left.m_iarr == null ? (right.m_iarr == null ? tf(left, right) : nr(left, right)) : (right.m_iarr == null ? ns(left, right) : nt(left, right));
+			return left.m_iarr == null ? (right.m_iarr == null ? ZjsVectorVectorRealReal(left, right) : ZjsVectorVectorRealComplex(left, right)) : (right.m_iarr == null ? ZjsVectorVectorComplexReal(left, right) : ZjsVectorVectorComplexComplex(left, right));
 		}
 		else
 		{
@@ -196,7 +196,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ti(left, ref right.Data) : nv(left, ref right.Data)) : nw(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ZysVectorScalarRealReal(left, ref right.Data) : ZysVectorScalarRealComplex(left, ref right.Data)) : ZysVectorScalarComplex(left, ref right.Data);
 		}
 	}
 
@@ -209,7 +209,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? uu(left, ref right.Data) : ny(left, ref right.Data)) : nz(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ZysScalarVectorRealReal(left, ref right.Data) : ZysScalarVectorRealComplex(left, ref right.Data)) : ZysScalarVectorComplex(left, ref right.Data);
 		}
 	}
 
@@ -221,7 +221,7 @@ internal partial class Module1
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
-			return left.m_iarr == null ? (right.m_iarr == null ? th(left, right) : ob(left, right)) : (right.m_iarr == null ? oc(left, right) : od(left, right));
+			return left.m_iarr == null ? (right.m_iarr == null ? ZysVectorVectorRealReal(left, right) : ZysVectorVectorRealComplex(left, right)) : (right.m_iarr == null ? ZysVectorVectorComplexReal(left, right) : ZysVectorVectorComplexComplex(left, right));
 		}
 		else
 		{
@@ -238,7 +238,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? tm(left, ref right.Data) : oj(left, ref right.Data)) : ok(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? EZInVectorScalarRealReal(left, ref right.Data) : EZInVectorScalarRealComplex(left, ref right.Data)) : EZInVectorScalarComplex(left, ref right.Data);
 		}
 	}
 
@@ -251,7 +251,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? uv(left, ref right.Data) : om(left, ref right.Data)) : oo(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? EZInScalarVectorRealReal(left, ref right.Data) : EZInScalarVectorRealComplex(left, ref right.Data)) : EZInScalarVectorComplex(left, ref right.Data);
 		}
 	}
 
@@ -264,7 +264,7 @@ internal partial class Module1
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
-			return left.m_iarr == null ? (right.m_iarr == null ? tl(left, right) : oq(left, right)) : (right.m_iarr == null ? os(left, right) : ot(left, right));
+			return left.m_iarr == null ? (right.m_iarr == null ? EZInVectorVectorRealReal(left, right) : EZInVectorVectorRealComplex(left, right)) : (right.m_iarr == null ? EZInVectorVectorComplexReal(left, right) : EZInVectorVectorComplexComplex(left, right));
 		}
 		else
 		{
@@ -281,7 +281,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? to(left, ref right.Data) : ov(left, ref right.Data)) : ow(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ZInVectorScalarRealReal(left, ref right.Data) : ZInVectorScalarRealComplex(left, ref right.Data)) : ZInVectorScalarComplex(left, ref right.Data);
 		}
 	}
 
@@ -294,7 +294,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? uw(left, ref right.Data) : oy(left, ref right.Data)) : oz(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ZInScalarVectorRealReal(left, ref right.Data) : ZInScalarVectorRealComplex(left, ref right.Data)) : ZInScalarVectorComplex(left, ref right.Data);
 		}
 	}
 
@@ -303,7 +303,7 @@ internal partial class Module1
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
-			return left.m_iarr == null ? (right.m_iarr == null ? tn(left, right) : pb(left, right)) : (right.m_iarr == null ? pc(left, right) : pd(left, right));
+			return left.m_iarr == null ? (right.m_iarr == null ? ZInVectorVectorRealReal(left, right) : ZInVectorVectorRealComplex(left, right)) : (right.m_iarr == null ? ZInVectorVectorComplexReal(left, right) : ZInVectorVectorComplexComplex(left, right));
 		}
 		else
 		{
@@ -320,7 +320,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? tu(left, ref right.Data) : pn(left, ref right.Data)) : po(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? EZKnVectorScalarRealReal(left, ref right.Data) : EZKnVectorScalarRealComplex(left, ref right.Data)) : EZKnVectorScalarComplex(left, ref right.Data);
 		}
 	}
 
@@ -333,7 +333,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ux(left, ref right.Data) : pq(left, ref right.Data)) : pr(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? EZKnScalarVectorRealReal(left, ref right.Data) : EZKnScalarVectorRealComplex(left, ref right.Data)) : EZKnScalarVectorComplex(left, ref right.Data);
 		}
 	}
 
@@ -346,7 +346,7 @@ internal partial class Module1
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
-			return left.m_iarr == null ? (right.m_iarr == null ? tt(left, right) : pt(left, right)) : (right.m_iarr == null ? pu(left, right) : pv(left, right));
+			return left.m_iarr == null ? (right.m_iarr == null ? EZKnVectorVectorRealReal(left, right) : EZKnVectorVectorRealComplex(left, right)) : (right.m_iarr == null ? EZKnVectorVectorComplexReal(left, right) : EZKnVectorVectorComplexComplex(left, right));
 		}
 		else
 		{
@@ -363,7 +363,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? tw(left, ref right.Data) : px(left, ref right.Data)) : py(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ZKnVectorScalarRealReal(left, ref right.Data) : ZKnVectorScalarRealComplex(left, ref right.Data)) : ZKnVectorScalarComplex(left, ref right.Data);
 		}
 	}
 
@@ -376,7 +376,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? uy(left, ref right.Data) : qa(left, ref right.Data)) : qb(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ZKnScalarVectorRealReal(left, ref right.Data) : ZKnScalarVectorRealComplex(left, ref right.Data)) : ZKnScalarVectorComplex(left, ref right.Data);
 		}
 	}
 
@@ -388,7 +388,7 @@ internal partial class Module1
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
-			return left.m_iarr == null ? (right.m_iarr == null ? tv(left, right) : qd(left, right)) : (right.m_iarr == null ? qe(left, right) : qf(left, right));
+			return left.m_iarr == null ? (right.m_iarr == null ? ZKnVectorVectorRealReal(left, right) : ZKnVectorVectorRealComplex(left, right)) : (right.m_iarr == null ? ZKnVectorVectorComplexReal(left, right) : ZKnVectorVectorComplexComplex(left, right));
 		}
 		else
 		{
@@ -405,7 +405,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ua(left, ref right.Data) : ql(left, ref right.Data)) : qm(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? EZH1VectorScalarRealReal(left, ref right.Data) : EZH1VectorScalarRealComplex(left, ref right.Data)) : EZH1VectorScalarComplex(left, ref right.Data);
 		}
 	}
 
@@ -418,7 +418,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? uz(left, ref right.Data) : qo(left, ref right.Data)) : qp(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? EZH1ScalarVectorRealReal(left, ref right.Data) : EZH1ScalarVectorRealComplex(left, ref right.Data)) : EZH1ScalarVectorComplex(left, ref right.Data);
 		}
 	}
 
@@ -427,7 +427,7 @@ internal partial class Module1
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
-			return left.m_iarr == null ? (right.m_iarr == null ? tz(left, right) : qr(left, right)) : (right.m_iarr == null ? qs(left, right) : qt(left, right));
+			return left.m_iarr == null ? (right.m_iarr == null ? EZH1VectorVectorRealReal(left, right) : EZH1VectorVectorRealComplex(left, right)) : (right.m_iarr == null ? EZH1VectorVectorComplexReal(left, right) : EZH1VectorVectorComplexComplex(left, right));
 		}
 		else
 		{
@@ -444,7 +444,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? uc(left, ref right.Data) : qv(left, ref right.Data)) : qw(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ZH1VectorScalarRealReal(left, ref right.Data) : ZH1VectorScalarRealComplex(left, ref right.Data)) : ZH1VectorScalarComplex(left, ref right.Data);
 		}
 	}
 
@@ -457,7 +457,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? va(left, ref right.Data) : qy(left, ref right.Data)) : qz(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ZH1ScalarVectorRealReal(left, ref right.Data) : ZH1ScalarVectorRealComplex(left, ref right.Data)) : ZH1ScalarVectorComplex(left, ref right.Data);
 		}
 	}
 
@@ -469,7 +469,7 @@ internal partial class Module1
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
-			return left.m_iarr == null ? (right.m_iarr == null ? ub(left, right) : rb(left, right)) : (right.m_iarr == null ? rc(left, right) : rd(left, right));
+			return left.m_iarr == null ? (right.m_iarr == null ? ZH1VectorVectorRealReal(left, right) : ZH1VectorVectorRealComplex(left, right)) : (right.m_iarr == null ? ZH1VectorVectorComplexReal(left, right) : ZH1VectorVectorComplexComplex(left, right));
 		}
 		else
 		{
@@ -486,7 +486,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ue(left, ref right.Data) : rf(left, ref right.Data)) : rg(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? EZH2VectorScalarRealReal(left, ref right.Data) : EZH2VectorScalarRealComplex(left, ref right.Data)) : EZH2VectorScalarComplex(left, ref right.Data);
 		}
 	}
 
@@ -499,7 +499,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? vb(left, ref right.Data) : ri(left, ref right.Data)) : rj(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? EZH2ScalarVectorRealReal(left, ref right.Data) : EZH2ScalarVectorRealComplex(left, ref right.Data)) : EZH2ScalarVectorComplex(left, ref right.Data);
 		}
 	}
 
@@ -508,7 +508,7 @@ internal partial class Module1
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
-			return left.m_iarr == null ? (right.m_iarr == null ? ud(left, right) : rl(left, right)) : (right.m_iarr == null ? rm(left, right) : rn(left, right));
+			return left.m_iarr == null ? (right.m_iarr == null ? EZH2VectorVectorRealReal(left, right) : EZH2VectorVectorRealComplex(left, right)) : (right.m_iarr == null ? EZH2VectorVectorComplexReal(left, right) : EZH2VectorVectorComplexComplex(left, right));
 		}
 		else
 		{
@@ -525,7 +525,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ug(left, ref right.Data) : rq(left, ref right.Data)) : rr(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ZH2VectorScalarRealReal(left, ref right.Data) : ZH2VectorScalarRealComplex(left, ref right.Data)) : ZH2VectorScalarComplex(left, ref right.Data);
 		}
 	}
 
@@ -538,7 +538,7 @@ internal partial class Module1
 		}
 		else
 		{
-			return left.m_iarr == null ? (right.Data.ip == 0.0 ? vc(left, ref right.Data) : rt(left, ref right.Data)) : ru(left, ref right.Data);
+			return left.m_iarr == null ? (right.Data.ip == 0.0 ? ZH2ScalarVectorRealReal(left, ref right.Data) : ZH2ScalarVectorRealComplex(left, ref right.Data)) : ZH2ScalarVectorComplex(left, ref right.Data);
 		}
 	}
 
@@ -550,7 +550,7 @@ internal partial class Module1
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
-			return left.m_iarr == null ? (right.m_iarr == null ? uf(left, right) : rw(left, right)) : (right.m_iarr == null ? rx(left, right) : ry(left, right));
+			return left.m_iarr == null ? (right.m_iarr == null ? ZH2VectorVectorRealReal(left, right) : ZH2VectorVectorRealComplex(left, right)) : (right.m_iarr == null ? ZH2VectorVectorComplexReal(left, right) : ZH2VectorVectorComplexComplex(left, right));
 		}
 		else
 		{

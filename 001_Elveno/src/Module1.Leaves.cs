@@ -117,194 +117,194 @@ internal partial class Module1
 	internal static Mcd.NumVal ZdBiScalar(Mcd.NumVal a) { return S(a, ZdBi); }
 	internal static Mcd.NumVal EZBiScalar(Mcd.NumVal a) { return S(a, EZBi); }
 	internal static Mcd.NumVal EZdBiScalar(Mcd.NumVal a) { return S(a, EZdBi); }
-	internal static Mcd.MatVal lg(Mcd.MatVal a) { return V(a, EZJ0); }
-	internal static Mcd.MatVal li(Mcd.MatVal a) { return V(a, EZJ1); }
-	internal static Mcd.MatVal lk(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZJn); }
-	internal static Mcd.MatVal ll(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZJn); }
-	internal static Mcd.MatVal ln(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZJn); }
-	internal static Mcd.MatVal lo(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZJn); }
-	internal static Mcd.MatVal lq(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZJn); }
-	internal static Mcd.MatVal lr(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZJn); }
-	internal static Mcd.MatVal ls(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZJn); }
-	internal static Mcd.MatVal lu(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZJn); }
-	internal static Mcd.MatVal lv(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZJn); }
-	internal static Mcd.MatVal lx(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZJn); }
-	internal static Mcd.MatVal ly(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZJn); }
-	internal static Mcd.MatVal ma(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZJn); }
-	internal static Mcd.MatVal mb(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZJn); }
-	internal static Mcd.MatVal mc(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZJn); }
-	internal static Mcd.MatVal me(Mcd.MatVal a) { return V(a, ZJ0); }
-	internal static Mcd.MatVal mg(Mcd.MatVal a) { return V(a, ZJ1); }
-	internal static Mcd.MatVal mi(Mcd.MatVal a) { return V(a, EZY0); }
-	internal static Mcd.MatVal mk(Mcd.MatVal a) { return V(a, EZY1); }
-	internal static Mcd.MatVal mm(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZYn); }
-	internal static Mcd.MatVal mn(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZYn); }
-	internal static Mcd.MatVal mp(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZYn); }
-	internal static Mcd.MatVal mq(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZYn); }
-	internal static Mcd.MatVal ms(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZYn); }
-	internal static Mcd.MatVal mt(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZYn); }
-	internal static Mcd.MatVal mu(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZYn); }
-	internal static Mcd.MatVal mw(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZYn); }
-	internal static Mcd.MatVal my(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZYn); }
-	internal static Mcd.MatVal na(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZYn); }
-	internal static Mcd.MatVal nb(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZYn); }
-	internal static Mcd.MatVal nd(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZYn); }
-	internal static Mcd.MatVal ne(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZYn); }
-	internal static Mcd.MatVal nf(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZYn); }
-	internal static Mcd.MatVal nh(Mcd.MatVal a) { return V(a, ZY0); }
-	internal static Mcd.MatVal nj(Mcd.MatVal a) { return V(a, ZY1); }
-	internal static Mcd.MatVal nl(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, Zjs); }
-	internal static Mcd.MatVal nm(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, Zjs); }
-	internal static Mcd.MatVal no(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, Zjs); }
-	internal static Mcd.MatVal np(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, Zjs); }
-	internal static Mcd.MatVal nr(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zjs); }
-	internal static Mcd.MatVal ns(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zjs); }
-	internal static Mcd.MatVal nt(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zjs); }
-	internal static Mcd.MatVal nv(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, Zys); }
-	internal static Mcd.MatVal nw(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, Zys); }
-	internal static Mcd.MatVal ny(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, Zys); }
-	internal static Mcd.MatVal nz(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, Zys); }
-	internal static Mcd.MatVal ob(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zys); }
-	internal static Mcd.MatVal oc(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zys); }
-	internal static Mcd.MatVal od(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zys); }
-	internal static Mcd.MatVal of(Mcd.MatVal a) { return V(a, EZI0); }
-	internal static Mcd.MatVal oh(Mcd.MatVal a) { return V(a, EZI1); }
-	internal static Mcd.MatVal oj(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZIn); }
-	internal static Mcd.MatVal ok(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZIn); }
-	internal static Mcd.MatVal om(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZIn); }
-	internal static Mcd.MatVal oo(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZIn); }
-	internal static Mcd.MatVal oq(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZIn); }
-	internal static Mcd.MatVal os(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZIn); }
-	internal static Mcd.MatVal ot(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZIn); }
-	internal static Mcd.MatVal ov(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZIn); }
-	internal static Mcd.MatVal ow(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZIn); }
-	internal static Mcd.MatVal oy(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZIn); }
-	internal static Mcd.MatVal oz(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZIn); }
-	internal static Mcd.MatVal pb(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZIn); }
-	internal static Mcd.MatVal pc(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZIn); }
-	internal static Mcd.MatVal pd(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZIn); }
-	internal static Mcd.MatVal pf(Mcd.MatVal a) { return V(a, ZI0); }
-	internal static Mcd.MatVal ph(Mcd.MatVal a) { return V(a, ZI1); }
-	internal static Mcd.MatVal pj(Mcd.MatVal a) { return V(a, EZK0); }
-	internal static Mcd.MatVal pl(Mcd.MatVal a) { return V(a, EZK1); }
-	internal static Mcd.MatVal pn(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZKn); }
-	internal static Mcd.MatVal po(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZKn); }
-	internal static Mcd.MatVal pq(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZKn); }
-	internal static Mcd.MatVal pr(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZKn); }
-	internal static Mcd.MatVal pt(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZKn); }
-	internal static Mcd.MatVal pu(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZKn); }
-	internal static Mcd.MatVal pv(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZKn); }
-	internal static Mcd.MatVal px(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZKn); }
-	internal static Mcd.MatVal py(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZKn); }
-	internal static Mcd.MatVal qa(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZKn); }
-	internal static Mcd.MatVal qb(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZKn); }
-	internal static Mcd.MatVal qd(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZKn); }
-	internal static Mcd.MatVal qe(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZKn); }
-	internal static Mcd.MatVal qf(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZKn); }
-	internal static Mcd.MatVal qh(Mcd.MatVal a) { return V(a, ZK0); }
-	internal static Mcd.MatVal qj(Mcd.MatVal a) { return V(a, ZK1); }
-	internal static Mcd.MatVal ql(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZH1); }
-	internal static Mcd.MatVal qm(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZH1); }
-	internal static Mcd.MatVal qo(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZH1); }
-	internal static Mcd.MatVal qp(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZH1); }
-	internal static Mcd.MatVal qr(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH1); }
-	internal static Mcd.MatVal qs(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH1); }
-	internal static Mcd.MatVal qt(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH1); }
-	internal static Mcd.MatVal qv(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZH1); }
-	internal static Mcd.MatVal qw(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZH1); }
-	internal static Mcd.MatVal qy(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZH1); }
-	internal static Mcd.MatVal qz(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZH1); }
-	internal static Mcd.MatVal rb(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH1); }
-	internal static Mcd.MatVal rc(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH1); }
-	internal static Mcd.MatVal rd(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH1); }
-	internal static Mcd.MatVal rf(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZH2); }
-	internal static Mcd.MatVal rg(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZH2); }
-	internal static Mcd.MatVal ri(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZH2); }
-	internal static Mcd.MatVal rj(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZH2); }
-	internal static Mcd.MatVal rl(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH2); }
-	internal static Mcd.MatVal rm(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH2); }
-	internal static Mcd.MatVal rn(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH2); }
-	internal static Mcd.MatVal rq(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZH2); }
-	internal static Mcd.MatVal rr(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZH2); }
-	internal static Mcd.MatVal rt(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZH2); }
-	internal static Mcd.MatVal ru(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZH2); }
-	internal static Mcd.MatVal rw(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH2); }
-	internal static Mcd.MatVal rx(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH2); }
-	internal static Mcd.MatVal ry(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH2); }
-	internal static Mcd.MatVal sa(Mcd.MatVal a) { return V(a, ZAi); }
-	internal static Mcd.MatVal sc(Mcd.MatVal a) { return V(a, ZdAi); }
-	internal static Mcd.MatVal se(Mcd.MatVal a) { return V(a, EZAi); }
-	internal static Mcd.MatVal sg(Mcd.MatVal a) { return V(a, EZdAi); }
-	internal static Mcd.MatVal si(Mcd.MatVal a) { return V(a, ZBi); }
-	internal static Mcd.MatVal sk(Mcd.MatVal a) { return V(a, ZdBi); }
-	internal static Mcd.MatVal sm(Mcd.MatVal a) { return V(a, EZBi); }
-	internal static Mcd.MatVal so(Mcd.MatVal a) { return V(a, EZdBi); }
-	internal static Mcd.MatVal sp(Mcd.MatVal a) { return V(a, EZJ0); }
-	internal static Mcd.MatVal sq(Mcd.MatVal a) { return V(a, EZJ1); }
-	internal static Mcd.MatVal sr(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZJn); }
-	internal static Mcd.MatVal ss(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZJn); }
-	internal static Mcd.MatVal st(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZJn); }
-	internal static Mcd.MatVal su(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZJn); }
-	internal static Mcd.MatVal sv(Mcd.MatVal a) { return V(a, ZJ0); }
-	internal static Mcd.MatVal sw(Mcd.MatVal a) { return V(a, ZJ1); }
-	internal static Mcd.MatVal sx(Mcd.MatVal a) { return V(a, EZY0); }
-	internal static Mcd.MatVal sy(Mcd.MatVal a) { return V(a, EZY1); }
-	internal static Mcd.MatVal sz(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZYn); }
-	internal static Mcd.MatVal ta(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZYn); }
-	internal static Mcd.MatVal tb(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZYn); }
-	internal static Mcd.MatVal tc(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZYn); }
-	internal static Mcd.MatVal td(Mcd.MatVal a) { return V(a, ZY0); }
-	internal static Mcd.MatVal te(Mcd.MatVal a) { return V(a, ZY1); }
-	internal static Mcd.MatVal tf(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zjs); }
-	internal static Mcd.MatVal tg(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, Zjs); }
-	internal static Mcd.MatVal th(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zys); }
-	internal static Mcd.MatVal ti(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, Zys); }
-	internal static Mcd.MatVal tj(Mcd.MatVal a) { return V(a, EZI0); }
-	internal static Mcd.MatVal tk(Mcd.MatVal a) { return V(a, EZI1); }
-	internal static Mcd.MatVal tl(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZIn); }
-	internal static Mcd.MatVal tm(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZIn); }
-	internal static Mcd.MatVal tn(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZIn); }
-	internal static Mcd.MatVal to(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZIn); }
-	internal static Mcd.MatVal tp(Mcd.MatVal a) { return V(a, ZI0); }
-	internal static Mcd.MatVal tq(Mcd.MatVal a) { return V(a, ZI1); }
-	internal static Mcd.MatVal tr(Mcd.MatVal a) { return V(a, EZK0); }
-	internal static Mcd.MatVal ts(Mcd.MatVal a) { return V(a, EZK1); }
-	internal static Mcd.MatVal tt(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZKn); }
-	internal static Mcd.MatVal tu(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZKn); }
-	internal static Mcd.MatVal tv(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZKn); }
-	internal static Mcd.MatVal tw(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZKn); }
-	internal static Mcd.MatVal tx(Mcd.MatVal a) { return V(a, ZK0); }
-	internal static Mcd.MatVal ty(Mcd.MatVal a) { return V(a, ZK1); }
-	internal static Mcd.MatVal tz(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH1); }
-	internal static Mcd.MatVal ua(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZH1); }
-	internal static Mcd.MatVal ub(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH1); }
-	internal static Mcd.MatVal uc(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZH1); }
-	internal static Mcd.MatVal ud(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH2); }
-	internal static Mcd.MatVal ue(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZH2); }
-	internal static Mcd.MatVal uf(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH2); }
-	internal static Mcd.MatVal ug(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZH2); }
-	internal static Mcd.MatVal uh(Mcd.MatVal a) { return V(a, ZAi); }
-	internal static Mcd.MatVal ui(Mcd.MatVal a) { return V(a, ZdAi); }
-	internal static Mcd.MatVal uj(Mcd.MatVal a) { return V(a, EZAi); }
-	internal static Mcd.MatVal uk(Mcd.MatVal a) { return V(a, EZdAi); }
-	internal static Mcd.MatVal ul(Mcd.MatVal a) { return V(a, ZBi); }
-	internal static Mcd.MatVal um(Mcd.MatVal a) { return V(a, ZdBi); }
-	internal static Mcd.MatVal un(Mcd.MatVal a) { return V(a, EZBi); }
-	internal static Mcd.MatVal uo(Mcd.MatVal a) { return V(a, EZdBi); }
-	internal static Mcd.MatVal up(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZJn); }
-	internal static Mcd.MatVal uq(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZJn); }
-	internal static Mcd.MatVal ur(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZYn); }
-	internal static Mcd.MatVal us(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZYn); }
-	internal static Mcd.MatVal ut(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, Zjs); }
-	internal static Mcd.MatVal uu(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, Zys); }
-	internal static Mcd.MatVal uv(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZIn); }
-	internal static Mcd.MatVal uw(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZIn); }
-	internal static Mcd.MatVal ux(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZKn); }
-	internal static Mcd.MatVal uy(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZKn); }
-	internal static Mcd.MatVal uz(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZH1); }
-	internal static Mcd.MatVal va(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZH1); }
-	internal static Mcd.MatVal vb(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZH2); }
-	internal static Mcd.MatVal vc(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZH2); }
+	internal static Mcd.MatVal EZJ0VectorComplex(Mcd.MatVal a) { return V(a, EZJ0); }
+	internal static Mcd.MatVal EZJ1VectorComplex(Mcd.MatVal a) { return V(a, EZJ1); }
+	internal static Mcd.MatVal EZJnVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZJn); }
+	internal static Mcd.MatVal EZJnVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZJn); }
+	internal static Mcd.MatVal EZJnScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZJn); }
+	internal static Mcd.MatVal EZJnScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZJn); }
+	internal static Mcd.MatVal EZJnVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZJn); }
+	internal static Mcd.MatVal EZJnVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZJn); }
+	internal static Mcd.MatVal EZJnVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZJn); }
+	internal static Mcd.MatVal ZJnVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZJn); }
+	internal static Mcd.MatVal ZJnVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZJn); }
+	internal static Mcd.MatVal ZJnScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZJn); }
+	internal static Mcd.MatVal ZJnScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZJn); }
+	internal static Mcd.MatVal ZJnVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZJn); }
+	internal static Mcd.MatVal ZJnVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZJn); }
+	internal static Mcd.MatVal ZJnVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZJn); }
+	internal static Mcd.MatVal ZJ0VectorComplex(Mcd.MatVal a) { return V(a, ZJ0); }
+	internal static Mcd.MatVal ZJ1VectorComplex(Mcd.MatVal a) { return V(a, ZJ1); }
+	internal static Mcd.MatVal EZY0VectorComplex(Mcd.MatVal a) { return V(a, EZY0); }
+	internal static Mcd.MatVal EZY1VectorComplex(Mcd.MatVal a) { return V(a, EZY1); }
+	internal static Mcd.MatVal EZYnVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZYn); }
+	internal static Mcd.MatVal EZYnVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZYn); }
+	internal static Mcd.MatVal EZYnScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZYn); }
+	internal static Mcd.MatVal EZYnScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZYn); }
+	internal static Mcd.MatVal EZYnVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZYn); }
+	internal static Mcd.MatVal EZYnVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZYn); }
+	internal static Mcd.MatVal EZYnVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZYn); }
+	internal static Mcd.MatVal ZYnVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZYn); }
+	internal static Mcd.MatVal ZYnVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZYn); }
+	internal static Mcd.MatVal ZYnScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZYn); }
+	internal static Mcd.MatVal ZYnScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZYn); }
+	internal static Mcd.MatVal ZYnVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZYn); }
+	internal static Mcd.MatVal ZYnVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZYn); }
+	internal static Mcd.MatVal ZYnVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZYn); }
+	internal static Mcd.MatVal ZY0VectorComplex(Mcd.MatVal a) { return V(a, ZY0); }
+	internal static Mcd.MatVal ZY1VectorComplex(Mcd.MatVal a) { return V(a, ZY1); }
+	internal static Mcd.MatVal ZjsVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, Zjs); }
+	internal static Mcd.MatVal ZjsVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, Zjs); }
+	internal static Mcd.MatVal ZjsScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, Zjs); }
+	internal static Mcd.MatVal ZjsScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, Zjs); }
+	internal static Mcd.MatVal ZjsVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zjs); }
+	internal static Mcd.MatVal ZjsVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zjs); }
+	internal static Mcd.MatVal ZjsVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zjs); }
+	internal static Mcd.MatVal ZysVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, Zys); }
+	internal static Mcd.MatVal ZysVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, Zys); }
+	internal static Mcd.MatVal ZysScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, Zys); }
+	internal static Mcd.MatVal ZysScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, Zys); }
+	internal static Mcd.MatVal ZysVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zys); }
+	internal static Mcd.MatVal ZysVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zys); }
+	internal static Mcd.MatVal ZysVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zys); }
+	internal static Mcd.MatVal EZI0VectorComplex(Mcd.MatVal a) { return V(a, EZI0); }
+	internal static Mcd.MatVal EZI1VectorComplex(Mcd.MatVal a) { return V(a, EZI1); }
+	internal static Mcd.MatVal EZInVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZIn); }
+	internal static Mcd.MatVal EZInVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZIn); }
+	internal static Mcd.MatVal EZInScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZIn); }
+	internal static Mcd.MatVal EZInScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZIn); }
+	internal static Mcd.MatVal EZInVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZIn); }
+	internal static Mcd.MatVal EZInVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZIn); }
+	internal static Mcd.MatVal EZInVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZIn); }
+	internal static Mcd.MatVal ZInVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZIn); }
+	internal static Mcd.MatVal ZInVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZIn); }
+	internal static Mcd.MatVal ZInScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZIn); }
+	internal static Mcd.MatVal ZInScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZIn); }
+	internal static Mcd.MatVal ZInVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZIn); }
+	internal static Mcd.MatVal ZInVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZIn); }
+	internal static Mcd.MatVal ZInVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZIn); }
+	internal static Mcd.MatVal ZI0VectorComplex(Mcd.MatVal a) { return V(a, ZI0); }
+	internal static Mcd.MatVal ZI1VectorComplex(Mcd.MatVal a) { return V(a, ZI1); }
+	internal static Mcd.MatVal EZK0VectorComplex(Mcd.MatVal a) { return V(a, EZK0); }
+	internal static Mcd.MatVal EZK1VectorComplex(Mcd.MatVal a) { return V(a, EZK1); }
+	internal static Mcd.MatVal EZKnVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZKn); }
+	internal static Mcd.MatVal EZKnVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZKn); }
+	internal static Mcd.MatVal EZKnScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZKn); }
+	internal static Mcd.MatVal EZKnScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZKn); }
+	internal static Mcd.MatVal EZKnVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZKn); }
+	internal static Mcd.MatVal EZKnVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZKn); }
+	internal static Mcd.MatVal EZKnVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZKn); }
+	internal static Mcd.MatVal ZKnVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZKn); }
+	internal static Mcd.MatVal ZKnVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZKn); }
+	internal static Mcd.MatVal ZKnScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZKn); }
+	internal static Mcd.MatVal ZKnScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZKn); }
+	internal static Mcd.MatVal ZKnVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZKn); }
+	internal static Mcd.MatVal ZKnVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZKn); }
+	internal static Mcd.MatVal ZKnVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZKn); }
+	internal static Mcd.MatVal ZK0VectorComplex(Mcd.MatVal a) { return V(a, ZK0); }
+	internal static Mcd.MatVal ZK1VectorComplex(Mcd.MatVal a) { return V(a, ZK1); }
+	internal static Mcd.MatVal EZH1VectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZH1); }
+	internal static Mcd.MatVal EZH1VectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZH1); }
+	internal static Mcd.MatVal EZH1ScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZH1); }
+	internal static Mcd.MatVal EZH1ScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZH1); }
+	internal static Mcd.MatVal EZH1VectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH1); }
+	internal static Mcd.MatVal EZH1VectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH1); }
+	internal static Mcd.MatVal EZH1VectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH1); }
+	internal static Mcd.MatVal ZH1VectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZH1); }
+	internal static Mcd.MatVal ZH1VectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZH1); }
+	internal static Mcd.MatVal ZH1ScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZH1); }
+	internal static Mcd.MatVal ZH1ScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZH1); }
+	internal static Mcd.MatVal ZH1VectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH1); }
+	internal static Mcd.MatVal ZH1VectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH1); }
+	internal static Mcd.MatVal ZH1VectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH1); }
+	internal static Mcd.MatVal EZH2VectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZH2); }
+	internal static Mcd.MatVal EZH2VectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZH2); }
+	internal static Mcd.MatVal EZH2ScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZH2); }
+	internal static Mcd.MatVal EZH2ScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZH2); }
+	internal static Mcd.MatVal EZH2VectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH2); }
+	internal static Mcd.MatVal EZH2VectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH2); }
+	internal static Mcd.MatVal EZH2VectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH2); }
+	internal static Mcd.MatVal ZH2VectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZH2); }
+	internal static Mcd.MatVal ZH2VectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZH2); }
+	internal static Mcd.MatVal ZH2ScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZH2); }
+	internal static Mcd.MatVal ZH2ScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZH2); }
+	internal static Mcd.MatVal ZH2VectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH2); }
+	internal static Mcd.MatVal ZH2VectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH2); }
+	internal static Mcd.MatVal ZH2VectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH2); }
+	internal static Mcd.MatVal ZAiVectorComplex(Mcd.MatVal a) { return V(a, ZAi); }
+	internal static Mcd.MatVal ZdAiVectorComplex(Mcd.MatVal a) { return V(a, ZdAi); }
+	internal static Mcd.MatVal EZAiVectorComplex(Mcd.MatVal a) { return V(a, EZAi); }
+	internal static Mcd.MatVal EZdAiVectorComplex(Mcd.MatVal a) { return V(a, EZdAi); }
+	internal static Mcd.MatVal ZBiVectorComplex(Mcd.MatVal a) { return V(a, ZBi); }
+	internal static Mcd.MatVal ZdBiVectorComplex(Mcd.MatVal a) { return V(a, ZdBi); }
+	internal static Mcd.MatVal EZBiVectorComplex(Mcd.MatVal a) { return V(a, EZBi); }
+	internal static Mcd.MatVal EZdBiVectorComplex(Mcd.MatVal a) { return V(a, EZdBi); }
+	internal static Mcd.MatVal EZJ0VectorReal(Mcd.MatVal a) { return V(a, EZJ0); }
+	internal static Mcd.MatVal EZJ1VectorReal(Mcd.MatVal a) { return V(a, EZJ1); }
+	internal static Mcd.MatVal EZJnVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZJn); }
+	internal static Mcd.MatVal EZJnVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZJn); }
+	internal static Mcd.MatVal ZJnVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZJn); }
+	internal static Mcd.MatVal ZJnVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZJn); }
+	internal static Mcd.MatVal ZJ0VectorReal(Mcd.MatVal a) { return V(a, ZJ0); }
+	internal static Mcd.MatVal ZJ1VectorReal(Mcd.MatVal a) { return V(a, ZJ1); }
+	internal static Mcd.MatVal EZY0VectorReal(Mcd.MatVal a) { return V(a, EZY0); }
+	internal static Mcd.MatVal EZY1VectorReal(Mcd.MatVal a) { return V(a, EZY1); }
+	internal static Mcd.MatVal EZYnVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZYn); }
+	internal static Mcd.MatVal EZYnVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZYn); }
+	internal static Mcd.MatVal ZYnVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZYn); }
+	internal static Mcd.MatVal ZYnVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZYn); }
+	internal static Mcd.MatVal ZY0VectorReal(Mcd.MatVal a) { return V(a, ZY0); }
+	internal static Mcd.MatVal ZY1VectorReal(Mcd.MatVal a) { return V(a, ZY1); }
+	internal static Mcd.MatVal ZjsVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zjs); }
+	internal static Mcd.MatVal ZjsVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, Zjs); }
+	internal static Mcd.MatVal ZysVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zys); }
+	internal static Mcd.MatVal ZysVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, Zys); }
+	internal static Mcd.MatVal EZI0VectorReal(Mcd.MatVal a) { return V(a, EZI0); }
+	internal static Mcd.MatVal EZI1VectorReal(Mcd.MatVal a) { return V(a, EZI1); }
+	internal static Mcd.MatVal EZInVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZIn); }
+	internal static Mcd.MatVal EZInVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZIn); }
+	internal static Mcd.MatVal ZInVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZIn); }
+	internal static Mcd.MatVal ZInVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZIn); }
+	internal static Mcd.MatVal ZI0VectorReal(Mcd.MatVal a) { return V(a, ZI0); }
+	internal static Mcd.MatVal ZI1VectorReal(Mcd.MatVal a) { return V(a, ZI1); }
+	internal static Mcd.MatVal EZK0VectorReal(Mcd.MatVal a) { return V(a, EZK0); }
+	internal static Mcd.MatVal EZK1VectorReal(Mcd.MatVal a) { return V(a, EZK1); }
+	internal static Mcd.MatVal EZKnVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZKn); }
+	internal static Mcd.MatVal EZKnVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZKn); }
+	internal static Mcd.MatVal ZKnVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZKn); }
+	internal static Mcd.MatVal ZKnVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZKn); }
+	internal static Mcd.MatVal ZK0VectorReal(Mcd.MatVal a) { return V(a, ZK0); }
+	internal static Mcd.MatVal ZK1VectorReal(Mcd.MatVal a) { return V(a, ZK1); }
+	internal static Mcd.MatVal EZH1VectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH1); }
+	internal static Mcd.MatVal EZH1VectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZH1); }
+	internal static Mcd.MatVal ZH1VectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH1); }
+	internal static Mcd.MatVal ZH1VectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZH1); }
+	internal static Mcd.MatVal EZH2VectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH2); }
+	internal static Mcd.MatVal EZH2VectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZH2); }
+	internal static Mcd.MatVal ZH2VectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH2); }
+	internal static Mcd.MatVal ZH2VectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZH2); }
+	internal static Mcd.MatVal ZAiVectorReal(Mcd.MatVal a) { return V(a, ZAi); }
+	internal static Mcd.MatVal ZdAiVectorReal(Mcd.MatVal a) { return V(a, ZdAi); }
+	internal static Mcd.MatVal EZAiVectorReal(Mcd.MatVal a) { return V(a, EZAi); }
+	internal static Mcd.MatVal EZdAiVectorReal(Mcd.MatVal a) { return V(a, EZdAi); }
+	internal static Mcd.MatVal ZBiVectorReal(Mcd.MatVal a) { return V(a, ZBi); }
+	internal static Mcd.MatVal ZdBiVectorReal(Mcd.MatVal a) { return V(a, ZdBi); }
+	internal static Mcd.MatVal EZBiVectorReal(Mcd.MatVal a) { return V(a, EZBi); }
+	internal static Mcd.MatVal EZdBiVectorReal(Mcd.MatVal a) { return V(a, EZdBi); }
+	internal static Mcd.MatVal EZJnScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZJn); }
+	internal static Mcd.MatVal ZJnScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZJn); }
+	internal static Mcd.MatVal EZYnScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZYn); }
+	internal static Mcd.MatVal ZYnScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZYn); }
+	internal static Mcd.MatVal ZjsScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, Zjs); }
+	internal static Mcd.MatVal ZysScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, Zys); }
+	internal static Mcd.MatVal EZInScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZIn); }
+	internal static Mcd.MatVal ZInScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZIn); }
+	internal static Mcd.MatVal EZKnScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZKn); }
+	internal static Mcd.MatVal ZKnScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZKn); }
+	internal static Mcd.MatVal EZH1ScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZH1); }
+	internal static Mcd.MatVal ZH1ScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZH1); }
+	internal static Mcd.MatVal EZH2ScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZH2); }
+	internal static Mcd.MatVal ZH2ScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZH2); }
 	internal static Mcd.NumVal vd(Mcd.NumVal a, Mcd.NumVal b) { return S(b, a, EZJn); }
 	internal static Mcd.NumVal vg(Mcd.NumVal a, Mcd.NumVal b) { return S(b, a, ZJn); }
 	internal static Mcd.NumVal vj(Mcd.NumVal a, Mcd.NumVal b) { return S(b, a, EZYn); }

@@ -53,10 +53,10 @@ internal static Mcd.MatVal fk(Mcd.NumVal a,Mcd.MatVal b)
  return ZH2ScalarVectorDispatch(b,a);}//end
 internal static Mcd.MatVal EZJ0Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?EZJ0VectorCells(mx):(mx.m_iarr==null?sp(mx):lg(mx));}//end
+ return mx.HasPtrs?EZJ0VectorCells(mx):(mx.m_iarr==null?EZJ0VectorReal(mx):EZJ0VectorComplex(mx));}//end
 internal static Mcd.MatVal EZJ1Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?EZJ1VectorCells(mx):(mx.m_iarr==null?sq(mx):li(mx));}//end
+ return mx.HasPtrs?EZJ1VectorCells(mx):(mx.m_iarr==null?EZJ1VectorReal(mx):EZJ1VectorComplex(mx));}//end
 internal static Mcd.MatVal EZJnVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return EZJnVectorScalarDispatch(a,b);}//end
@@ -81,16 +81,16 @@ internal static Mcd.MatVal ZJnVectorVector(Mcd.MatVal a,Mcd.MatVal b)
  return ZJnVectorVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZJ0Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?ZJ0VectorCells(mx):(mx.m_iarr==null?sv(mx):me(mx));}//end
+ return mx.HasPtrs?ZJ0VectorCells(mx):(mx.m_iarr==null?ZJ0VectorReal(mx):ZJ0VectorComplex(mx));}//end
 internal static Mcd.MatVal ZJ1Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?ZJ1VectorCells(mx):(mx.m_iarr==null?sw(mx):mg(mx));}//end
+ return mx.HasPtrs?ZJ1VectorCells(mx):(mx.m_iarr==null?ZJ1VectorReal(mx):ZJ1VectorComplex(mx));}//end
 internal static Mcd.MatVal EZY0Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?EZY0VectorCells(mx):(mx.m_iarr==null?sx(mx):mi(mx));}//end
+ return mx.HasPtrs?EZY0VectorCells(mx):(mx.m_iarr==null?EZY0VectorReal(mx):EZY0VectorComplex(mx));}//end
 internal static Mcd.MatVal EZY1Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?EZY1VectorCells(mx):(mx.m_iarr==null?sy(mx):mk(mx));}//end
+ return mx.HasPtrs?EZY1VectorCells(mx):(mx.m_iarr==null?EZY1VectorReal(mx):EZY1VectorComplex(mx));}//end
 internal static Mcd.MatVal EZYnVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return EZYnVectorScalarDispatch(a,b);}//end
@@ -115,10 +115,10 @@ internal static Mcd.MatVal ZYnVectorVector(Mcd.MatVal a,Mcd.MatVal b)
  return ZYnVectorVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZY0Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?ZY0VectorCells(mx):(mx.m_iarr==null?td(mx):nh(mx));}//end
+ return mx.HasPtrs?ZY0VectorCells(mx):(mx.m_iarr==null?ZY0VectorReal(mx):ZY0VectorComplex(mx));}//end
 internal static Mcd.MatVal ZY1Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?ZY1VectorCells(mx):(mx.m_iarr==null?te(mx):nj(mx));}//end
+ return mx.HasPtrs?ZY1VectorCells(mx):(mx.m_iarr==null?ZY1VectorReal(mx):ZY1VectorComplex(mx));}//end
 internal static Mcd.MatVal ZjsVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return ZjsVectorScalarDispatch(a,b);}//end
@@ -143,10 +143,10 @@ internal static Mcd.MatVal ZysVectorVector(Mcd.MatVal a,Mcd.MatVal b)
  return ZysVectorVectorDispatch(a,b);}//end
 internal static Mcd.MatVal EZI0Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?EZI0VectorCells(mx):(mx.m_iarr==null?tj(mx):of(mx));}//end
+ return mx.HasPtrs?EZI0VectorCells(mx):(mx.m_iarr==null?EZI0VectorReal(mx):EZI0VectorComplex(mx));}//end
 internal static Mcd.MatVal EZI1Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?EZI1VectorCells(mx):(mx.m_iarr==null?tk(mx):oh(mx));}//end
+ return mx.HasPtrs?EZI1VectorCells(mx):(mx.m_iarr==null?EZI1VectorReal(mx):EZI1VectorComplex(mx));}//end
 internal static Mcd.MatVal EZInVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return EZInVectorScalarDispatch(a,b);}//end
@@ -171,16 +171,16 @@ internal static Mcd.MatVal ZInVectorVector(Mcd.MatVal a,Mcd.MatVal b)
  return ZInVectorVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZI0Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?ZI0VectorCells(mx):(mx.m_iarr==null?tp(mx):pf(mx));}//end
+ return mx.HasPtrs?ZI0VectorCells(mx):(mx.m_iarr==null?ZI0VectorReal(mx):ZI0VectorComplex(mx));}//end
 internal static Mcd.MatVal ZI1Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?ZI1VectorCells(mx):(mx.m_iarr==null?tq(mx):ph(mx));}//end
+ return mx.HasPtrs?ZI1VectorCells(mx):(mx.m_iarr==null?ZI1VectorReal(mx):ZI1VectorComplex(mx));}//end
 internal static Mcd.MatVal EZK0Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?EZK0VectorCells(mx):(mx.m_iarr==null?tr(mx):pj(mx));}//end
+ return mx.HasPtrs?EZK0VectorCells(mx):(mx.m_iarr==null?EZK0VectorReal(mx):EZK0VectorComplex(mx));}//end
 internal static Mcd.MatVal EZK1Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?EZK1VectorCells(mx):(mx.m_iarr==null?ts(mx):pl(mx));}//end
+ return mx.HasPtrs?EZK1VectorCells(mx):(mx.m_iarr==null?EZK1VectorReal(mx):EZK1VectorComplex(mx));}//end
 internal static Mcd.MatVal EZKnVectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return EZKnVectorScalarDispatch(a,b);}//end
@@ -205,10 +205,10 @@ internal static Mcd.MatVal ZKnVectorVector(Mcd.MatVal a,Mcd.MatVal b)
  return ZKnVectorVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZK0Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?ZK0VectorCells(mx):(mx.m_iarr==null?tx(mx):qh(mx));}//end
+ return mx.HasPtrs?ZK0VectorCells(mx):(mx.m_iarr==null?ZK0VectorReal(mx):ZK0VectorComplex(mx));}//end
 internal static Mcd.MatVal ZK1Vector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?ZK1VectorCells(mx):(mx.m_iarr==null?ty(mx):qj(mx));}//end
+ return mx.HasPtrs?ZK1VectorCells(mx):(mx.m_iarr==null?ZK1VectorReal(mx):ZK1VectorComplex(mx));}//end
 internal static Mcd.MatVal EZH1VectorScalar(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return EZH1VectorScalarDispatch(a,b);}//end
@@ -255,61 +255,61 @@ internal static Mcd.MatVal ZH2VectorVector(Mcd.MatVal a,Mcd.MatVal b)
  return ZH2VectorVectorDispatch(a,b);}//end
 internal static Mcd.MatVal ZAiVector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?ZAiVectorCells(mx):(mx.m_iarr==null?uh(mx):sa(mx));}//end
+ return mx.HasPtrs?ZAiVectorCells(mx):(mx.m_iarr==null?ZAiVectorReal(mx):ZAiVectorComplex(mx));}//end
 internal static Mcd.MatVal ZdAiVector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?ZdAiVectorCells(mx):(mx.m_iarr==null?ui(mx):sc(mx));}//end
+ return mx.HasPtrs?ZdAiVectorCells(mx):(mx.m_iarr==null?ZdAiVectorReal(mx):ZdAiVectorComplex(mx));}//end
 internal static Mcd.MatVal EZAiVector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?EZAiVectorCells(mx):(mx.m_iarr==null?uj(mx):se(mx));}//end
+ return mx.HasPtrs?EZAiVectorCells(mx):(mx.m_iarr==null?EZAiVectorReal(mx):EZAiVectorComplex(mx));}//end
 internal static Mcd.MatVal EZdAiVector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?EZdAiVectorCells(mx):(mx.m_iarr==null?uk(mx):sg(mx));}//end
+ return mx.HasPtrs?EZdAiVectorCells(mx):(mx.m_iarr==null?EZdAiVectorReal(mx):EZdAiVectorComplex(mx));}//end
 internal static Mcd.MatVal ZBiVector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?ZBiVectorCells(mx):(mx.m_iarr==null?ul(mx):si(mx));}//end
+ return mx.HasPtrs?ZBiVectorCells(mx):(mx.m_iarr==null?ZBiVectorReal(mx):ZBiVectorComplex(mx));}//end
 internal static Mcd.MatVal ZdBiVector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?ZdBiVectorCells(mx):(mx.m_iarr==null?um(mx):sk(mx));}//end
+ return mx.HasPtrs?ZdBiVectorCells(mx):(mx.m_iarr==null?ZdBiVectorReal(mx):ZdBiVectorComplex(mx));}//end
 internal static Mcd.MatVal EZBiVector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?EZBiVectorCells(mx):(mx.m_iarr==null?un(mx):sm(mx));}//end
+ return mx.HasPtrs?EZBiVectorCells(mx):(mx.m_iarr==null?EZBiVectorReal(mx):EZBiVectorComplex(mx));}//end
 internal static Mcd.MatVal EZdBiVector(Mcd.MatVal mx)
 {if(mx.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
- return mx.HasPtrs?EZdBiVectorCells(mx):(mx.m_iarr==null?uo(mx):so(mx));}//end
+ return mx.HasPtrs?EZdBiVectorCells(mx):(mx.m_iarr==null?EZdBiVectorReal(mx):EZdBiVectorComplex(mx));}//end
 internal static Mcd.MatVal EZJnVectorScalarDispatch(Mcd.MatVal a,Mcd.NumVal b)
 { return a.HasPtrs
         ? EZJnVectorScalarCells(a,b)
         : (a.m_iarr==null
-            ? (b.Data.ip==0.0? ss(a,ref b.Data) : lk(a,ref b.Data))
-            : ll(a,ref b.Data));
+            ? (b.Data.ip==0.0? EZJnVectorScalarRealReal(a,ref b.Data) : EZJnVectorScalarRealComplex(a,ref b.Data))
+            : EZJnVectorScalarComplex(a,ref b.Data));
 }
 internal static Mcd.MatVal EZJnScalarVectorDispatch(Mcd.MatVal a,Mcd.NumVal b)
 { return a.HasPtrs
         ? EZJnScalarVectorCells(a,b)
         : (a.m_iarr==null
-            ? (b.Data.ip==0.0? up(a,ref b.Data) : ln(a,ref b.Data))
-            : lo(a,ref b.Data));
+            ? (b.Data.ip==0.0? EZJnScalarVectorRealReal(a,ref b.Data) : EZJnScalarVectorRealComplex(a,ref b.Data))
+            : EZJnScalarVectorComplex(a,ref b.Data));
 }
 internal static Mcd.MatVal EZJnVectorVectorDispatch(Mcd.MatVal a,Mcd.MatVal b)
 { return !a.HasPtrs && !b.HasPtrs
          ? (a.m_iarr==null
-             ? (b.m_iarr==null ? sr(a,b) : lq(a,b))
-             : (b.m_iarr==null ? lr(a,b) : ls(a,b)))
+             ? (b.m_iarr==null ? EZJnVectorVectorRealReal(a,b) : EZJnVectorVectorRealComplex(a,b))
+             : (b.m_iarr==null ? EZJnVectorVectorComplexReal(a,b) : EZJnVectorVectorComplexComplex(a,b)))
          : EZJnVectorVectorCells(a,b);
 }
 internal static Mcd.MatVal ZJnVectorScalarDispatch(Mcd.MatVal a,Mcd.NumVal b)
 { return a.HasPtrs
         ? ZJnVectorScalarCells(a,b)
         : (a.m_iarr==null
-            ? (b.Data.ip==0.0? su(a,ref b.Data) : lu(a,ref b.Data))
-            : lv(a,ref b.Data));
+            ? (b.Data.ip==0.0? ZJnVectorScalarRealReal(a,ref b.Data) : ZJnVectorScalarRealComplex(a,ref b.Data))
+            : ZJnVectorScalarComplex(a,ref b.Data));
 }
 internal static Mcd.MatVal ZJnScalarVectorDispatch(Mcd.MatVal a,Mcd.NumVal b)
 { return a.HasPtrs
         ? ZJnScalarVectorCells(a,b)
         : (a.m_iarr==null
-            ? (b.Data.ip==0.0? uq(a,ref b.Data) : lx(a,ref b.Data))
-            : ly(a,ref b.Data));
+            ? (b.Data.ip==0.0? ZJnScalarVectorRealReal(a,ref b.Data) : ZJnScalarVectorRealComplex(a,ref b.Data))
+            : ZJnScalarVectorComplex(a,ref b.Data));
 }
 }//end class

@@ -417,7 +417,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.sr(left, right);
+					realResult = Module1.EZJnVectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -453,7 +453,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.st(left, right);
+					realResult = Module1.ZJnVectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -489,7 +489,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.sz(left, right);
+					realResult = Module1.EZYnVectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -525,7 +525,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.tb(left, right);
+					realResult = Module1.ZYnVectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -561,7 +561,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.tf(left, right);
+					realResult = Module1.ZjsVectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -597,7 +597,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.th(left, right);
+					realResult = Module1.ZysVectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -633,7 +633,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.tl(left, right);
+					realResult = Module1.EZInVectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -669,7 +669,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.tn(left, right);
+					realResult = Module1.ZInVectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -705,7 +705,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.tt(left, right);
+					realResult = Module1.EZKnVectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -741,7 +741,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.tv(left, right);
+					realResult = Module1.ZKnVectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -777,7 +777,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.tz(left, right);
+					realResult = Module1.EZH1VectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -813,7 +813,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.ub(left, right);
+					realResult = Module1.ZH1VectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -849,7 +849,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.ud(left, right);
+					realResult = Module1.EZH2VectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -885,7 +885,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.uf(left, right);
+					realResult = Module1.ZH2VectorVectorRealReal(left, right);
 				}
 				else
 				{
