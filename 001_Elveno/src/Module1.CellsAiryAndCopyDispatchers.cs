@@ -114,7 +114,7 @@ internal partial class Module1
 							numArg = right as NumVal;
 							if (numArg!=null)
 							{
-								value = wq(numCell,numArg);
+								value = ZH2ScalarScalarSwapped(numCell,numArg);
 							}
 							else
 							{

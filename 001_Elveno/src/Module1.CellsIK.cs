@@ -107,7 +107,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Follows the same cell walk as ZysVectorScalarCells but with helpers vs, xd, ZysScalarVector and vu. It also requires a
+    /// Follows the same cell walk as ZysVectorScalarCells but with helpers ZysScalarScalarSwapped, xd, ZysScalarVector and vu. It also requires a
     /// single-column matrix arg whenever a numeric cell is paired with a matrix arg.
     /// </summary>
     internal static Mcd.MatVal ZysScalarVectorCells(Mcd.MatVal source, Mcd.NumVal arg)
@@ -141,8 +141,8 @@ internal partial class Module1
                         if(!((Mcd.NumVal)null==itemNum))
                         {
                             argNum=arg as Mcd.NumVal;
-                            // Two numbers go straight to vs with no further checks.
-                            if(!((Mcd.NumVal)null==argNum)){result=vs(itemNum, argNum);}
+                            // Two numbers go straight to ZysScalarScalarSwapped with no further checks.
+                            if(!((Mcd.NumVal)null==argNum)){result=ZysScalarScalarSwapped(itemNum, argNum);}
                             else
                             {
                                 argMat=(object)arg as Mcd.MatVal;
@@ -485,7 +485,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Same structure as ZysScalarVectorCells with helpers vv, xf, EZInScalarVector and vx, including the one-column rule on a
+    /// Same structure as ZysScalarVectorCells with helpers EZInScalarScalarSwapped, xf, EZInScalarVector and vx, including the one-column rule on a
     /// matrix arg paired with a numeric cell.
     /// </summary>
     internal static Mcd.MatVal EZInScalarVectorCells(Mcd.MatVal source, Mcd.NumVal arg)
@@ -517,8 +517,8 @@ internal partial class Module1
                         if(!((Mcd.NumVal)null==itemNum))
                         {
                             argNum=arg as Mcd.NumVal;
-                            // Two numbers go to vv.
-                            if(!((Mcd.NumVal)null==argNum)){result=vv(itemNum, argNum);}
+                            // Two numbers go to EZInScalarScalarSwapped.
+                            if(!((Mcd.NumVal)null==argNum)){result=EZInScalarScalarSwapped(itemNum, argNum);}
                             else
                             {
                                 argMat=(object)arg as Mcd.MatVal;
@@ -742,7 +742,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Same structure as ZysScalarVectorCells with helpers vy, xh, ZInScalarVector and wa, keeping the one-column rule on a matrix
+    /// Same structure as ZysScalarVectorCells with helpers ZInScalarScalarSwapped, xh, ZInScalarVector and wa, keeping the one-column rule on a matrix
     /// arg paired with a numeric cell.
     /// </summary>
     internal static Mcd.MatVal ZInScalarVectorCells(Mcd.MatVal source, Mcd.NumVal arg)
@@ -774,7 +774,7 @@ internal partial class Module1
                         if(!((Mcd.NumVal)null==itemNum))
                         {
                             argNum=arg as Mcd.NumVal;
-                            if(!((Mcd.NumVal)null==argNum)){result=vy(itemNum, argNum);}
+                            if(!((Mcd.NumVal)null==argNum)){result=ZInScalarScalarSwapped(itemNum, argNum);}
                             else
                             {
                                 argMat=(object)arg as Mcd.MatVal;
@@ -1175,7 +1175,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Same structure as ZysScalarVectorCells with helpers wb, xj, EZKnScalarVector and wd, including the one-column rule on a
+    /// Same structure as ZysScalarVectorCells with helpers EZKnScalarScalarSwapped, xj, EZKnScalarVector and wd, including the one-column rule on a
     /// matrix arg paired with a numeric cell.
     /// </summary>
     internal static Mcd.MatVal EZKnScalarVectorCells(Mcd.MatVal source, Mcd.NumVal arg)
@@ -1207,8 +1207,8 @@ internal partial class Module1
                         if(!((Mcd.NumVal)null==itemNum))
                         {
                             argNum=arg as Mcd.NumVal;
-                            // Two numbers go to wb.
-                            if(!((Mcd.NumVal)null==argNum)){result=wb(itemNum, argNum);}
+                            // Two numbers go to EZKnScalarScalarSwapped.
+                            if(!((Mcd.NumVal)null==argNum)){result=EZKnScalarScalarSwapped(itemNum, argNum);}
                             else
                             {
                                 argMat=(object)arg as Mcd.MatVal;

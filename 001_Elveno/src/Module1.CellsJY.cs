@@ -12,7 +12,7 @@ using Mpl.Run;
 internal partial class Module1
 {
  /// <summary>
- /// Combines every cell of a with the single number b: a number cell goes to vg and a nested-matrix
+ /// Combines every cell of a with the single number b: a number cell goes to ZJnScalarScalarSwapped and a nested-matrix
  /// cell goes to ZJnScalarVector, each with b. The result has a's shape, and b is the same for every cell. b is
  /// held in an object-typed local so the same as-casts used for cells can be applied to it.
  /// </summary>
@@ -48,7 +48,7 @@ internal partial class Module1
     {
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = vg(num,scalar);
+      value = ZJnScalarScalarSwapped(num,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -411,7 +411,7 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Scalar variant using vj for number cells and EZYnScalarVector for matrix cells. Only the path where the cell
+ /// Scalar variant using EZYnScalarScalarSwapped for number cells and EZYnScalarVector for matrix cells. Only the path where the cell
  /// is a number and the operand a matrix demands a single column.
  /// </summary>
  internal static Mcd.MatVal EZYnScalarVectorCells(Mcd.MatVal a,Mcd.NumVal b)
@@ -439,7 +439,7 @@ internal partial class Module1
     {
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = vj(num,scalar);
+      value = EZYnScalarScalarSwapped(num,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -640,7 +640,7 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Scalar variant using vm for number cells and ZYnScalarVector for matrix cells. A single column is required
+ /// Scalar variant using ZYnScalarScalarSwapped for number cells and ZYnScalarVector for matrix cells. A single column is required
  /// only on the path where the operand is a matrix and the cell a number.
  /// </summary>
  internal static Mcd.MatVal ZYnScalarVectorCells(Mcd.MatVal a,Mcd.NumVal b)
@@ -668,7 +668,7 @@ internal partial class Module1
     {
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = vm(num,scalar);
+      value = ZYnScalarScalarSwapped(num,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -935,7 +935,7 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Scalar variant using vp for number cells and ZjsScalarVector for matrix cells. The single-column rule
+ /// Scalar variant using ZjsScalarScalarSwapped for number cells and ZjsScalarVector for matrix cells. The single-column rule
  /// applies only on the path where the operand is a matrix and the cell a number.
  /// </summary>
  internal static Mcd.MatVal ZjsScalarVectorCells(Mcd.MatVal a,Mcd.NumVal b)
@@ -963,7 +963,7 @@ internal partial class Module1
     {
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = vp(num,scalar);
+      value = ZjsScalarScalarSwapped(num,scalar);
      else
      {
       vector = operand as Mcd.MatVal;

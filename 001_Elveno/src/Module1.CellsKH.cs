@@ -157,7 +157,7 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Has the same shape as ZKnVectorScalarCells but calls we and ZKnScalarVector. Here the error codes are the other way round: a
+  /// Has the same shape as ZKnVectorScalarCells but calls ZKnScalarScalarSwapped and ZKnScalarVector. Here the error codes are the other way round: a
   /// null scalar raises with 1u, and a cell that is neither scalar nor matrix raises with 2u.
   /// </summary>
   internal static Mcd.MatVal ZKnScalarVectorCells(Mcd.MatVal matrix, Mcd.NumVal scalar)
@@ -179,7 +179,7 @@ internal partial class Module1
             Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
             return result;
           }
-          value = we(itemNum, scalar);
+          value = ZKnScalarScalarSwapped(itemNum, scalar);
         }
         else
         {
@@ -405,7 +405,7 @@ internal partial class Module1
   }
   /// <summary>
   /// Has the same layout as ZKnScalarVectorCells, with the codes the other way round from ZKnVectorScalarCells: a null scalar raises
-  /// with 1u and a bad cell with 2u. Scalar cells go to wh and matrix cells go to EZH1ScalarVector.
+  /// with 1u and a bad cell with 2u. Scalar cells go to EZH1ScalarScalarSwapped and matrix cells go to EZH1ScalarVector.
   /// </summary>
   internal static Mcd.MatVal EZH1ScalarVectorCells(Mcd.MatVal matrix, Mcd.NumVal scalar)
   {
@@ -426,7 +426,7 @@ internal partial class Module1
             Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
             return result;
           }
-          value = wh(itemNum, scalar);
+          value = EZH1ScalarScalarSwapped(itemNum, scalar);
         }
         else
         {
@@ -571,7 +571,7 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Follows the ZKnScalarVectorCells pattern with wk and ZH1ScalarVector. A null scalar raises with 1u and a bad cell with 2u,
+  /// Follows the ZKnScalarVectorCells pattern with ZH1ScalarScalarSwapped and ZH1ScalarVector. A null scalar raises with 1u and a bad cell with 2u,
   /// and because the cell is checked first, a bad cell wins when both are wrong.
   /// </summary>
   internal static Mcd.MatVal ZH1ScalarVectorCells(Mcd.MatVal matrix, Mcd.NumVal scalar)
@@ -593,7 +593,7 @@ internal partial class Module1
             Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
             return result;
           }
-          value = wk(itemNum, scalar);
+          value = ZH1ScalarScalarSwapped(itemNum, scalar);
         }
         else
         {
@@ -739,7 +739,7 @@ internal partial class Module1
     return result;
   }
   /// <summary>
-  /// Follows the ZKnScalarVectorCells pattern with wn and EZH2ScalarVector, using 1u for a null scalar and 2u for a cell that is
+  /// Follows the ZKnScalarVectorCells pattern with EZH2ScalarScalarSwapped and EZH2ScalarVector, using 1u for a null scalar and 2u for a cell that is
   /// neither scalar nor matrix.
   /// </summary>
   internal static Mcd.MatVal EZH2ScalarVectorCells(Mcd.MatVal matrix, Mcd.NumVal scalar)
@@ -761,7 +761,7 @@ internal partial class Module1
             Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
             return result;
           }
-          value = wn(itemNum, scalar);
+          value = EZH2ScalarScalarSwapped(itemNum, scalar);
         }
         else
         {

@@ -32,9 +32,9 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						// Two number cells go to vs. Each cell's result depends only on the two
+						// Two number cells go to ZysScalarScalarSwapped. Each cell's result depends only on the two
 						// cells at that position, never on a neighbour.
-						elem_op = vs(an, (NumVal)b0);
+						elem_op = ZysScalarScalarSwapped(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						// When only b's cell is a grid, that grid is passed first and a's number
@@ -141,7 +141,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Two-grid partner of zl. Number–number cells go to vv and grid–grid cells to vx. The mixed
+	/// Two-grid partner of zl. Number–number cells go to EZInScalarScalarSwapped and grid–grid cells to vx. The mixed
 	/// cases reuse vw and EZInScalarVector, which zl also names.
 	/// </summary>
 	internal static MatVal zo(MatVal a, MatVal b) {
@@ -156,7 +156,7 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = vv(an, (NumVal)b0);
+						elem_op = EZInScalarScalarSwapped(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						// b's grid comes first and a's number second, the same argument order zl
@@ -266,9 +266,9 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						// Two number cells go to vy. The two-number helper differs in each pair,
+						// Two number cells go to ZInScalarScalarSwapped. The two-number helper differs in each pair,
 						// just as it does in the scalar forms.
-						elem_op = vy(an, (NumVal)b0);
+						elem_op = ZInScalarScalarSwapped(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = vz((MatVal)b0, an);
@@ -358,7 +358,7 @@ internal partial class Module1 {
 
 	/// <summary>
 	/// Grid form paired with zz. Example: a one-row a = [1, G] with b = [H, 2] calls wc(H, 1) for
-	/// cell (0,0) and EZKnScalarVector(G, 2) for cell (0,1). Two numbers would go to wb and two grids to wd.
+	/// cell (0,0) and EZKnScalarVector(G, 2) for cell (0,1). Two numbers would go to EZKnScalarScalarSwapped and two grids to wd.
 	/// </summary>
 	internal static MatVal aac(MatVal a, MatVal b) {
 		int rows = a.Data.m_rows;
@@ -372,7 +372,7 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = wb(an, (NumVal)b0);
+						elem_op = EZKnScalarScalarSwapped(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = wc((MatVal)b0, an);
@@ -461,7 +461,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Grid form paired with aag. we handles two numbers and wg two grids. The mixed cases go to wf
+	/// Grid form paired with aag. ZKnScalarScalarSwapped handles two numbers and wg two grids. The mixed cases go to wf
 	/// or ZKnScalarVector, always with the grid argument first.
 	/// </summary>
 	internal static MatVal aaj(MatVal a, MatVal b) {
@@ -476,7 +476,7 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = we(an, (NumVal)b0);
+						elem_op = ZKnScalarScalarSwapped(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = wf((MatVal)b0, an);
@@ -584,7 +584,7 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = wh(an, (NumVal)b0);
+						elem_op = EZH1ScalarScalarSwapped(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = wi((MatVal)b0, an);
@@ -675,7 +675,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Grid form paired with aau. wk handles two numbers and wm two grids. The mixed cases use wl
+	/// Grid form paired with aau. ZH1ScalarScalarSwapped handles two numbers and wm two grids. The mixed cases use wl
 	/// when a holds the number and ZH1ScalarVector when b does.
 	/// </summary>
 	internal static MatVal aax(MatVal a, MatVal b) {
@@ -690,7 +690,7 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = wk(an, (NumVal)b0);
+						elem_op = ZH1ScalarScalarSwapped(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = wl((MatVal)b0, an);
@@ -779,7 +779,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Grid form paired with abb. wn handles two numbers and wp two grids. The mixed cases use wo
+	/// Grid form paired with abb. EZH2ScalarScalarSwapped handles two numbers and wp two grids. The mixed cases use wo
 	/// when a holds the number and EZH2ScalarVector when b does, with the grid always passed first.
 	/// </summary>
 	internal static MatVal abe(MatVal a, MatVal b) {
@@ -794,7 +794,7 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = wn(an, (NumVal)b0);
+						elem_op = EZH2ScalarScalarSwapped(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = wo((MatVal)b0, an);

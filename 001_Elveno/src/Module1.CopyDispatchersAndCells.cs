@@ -332,7 +332,7 @@ internal partial class Module1 {
 				if (elementNum != null) {
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.vd(elementNum, otherNum);
+						value = Module1.EZJnScalarScalarSwapped(elementNum, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -424,7 +424,7 @@ internal partial class Module1 {
 				if (elementNum != null) {
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.vg(elementNum, otherNum);
+						value = Module1.ZJnScalarScalarSwapped(elementNum, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -516,7 +516,7 @@ internal partial class Module1 {
 				if (elementNum != null) {
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.vj(elementNum, otherNum);
+						value = Module1.EZYnScalarScalarSwapped(elementNum, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -608,7 +608,7 @@ internal partial class Module1 {
 				if (elementNum != null) {
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.vm(elementNum, otherNum);
+						value = Module1.ZYnScalarScalarSwapped(elementNum, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -700,7 +700,7 @@ internal partial class Module1 {
 				if (elementNum != null) {
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.vp(elementNum, otherNum);
+						value = Module1.ZjsScalarScalarSwapped(elementNum, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {

@@ -727,7 +727,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Works like EZJnVectorScalarCells, but number pairs go to vd and matrix pairs go to vf. A numeric cell reaches
+	/// Works like EZJnVectorScalarCells, but number pairs go to EZJnScalarScalarSwapped and matrix pairs go to vf. A numeric cell reaches
 	/// wt with a right matrix only when that matrix has exactly one column. A matrix cell with a
 	/// numeric right goes to EZJnScalarVector with the cell first. The error indices differ from EZJnVectorScalarCells: a failed
 	/// right test reports 1, and a cell of the wrong type reports 2.
@@ -758,7 +758,7 @@ internal partial class Module1
 				{
 					if ((rightNumber = right as Mcd.NumVal) != null)
 					{
-						n.set___nd4735e3a265e16eee03f5971(r, c, vd(leftNumber, rightNumber));
+						n.set___nd4735e3a265e16eee03f5971(r, c, EZJnScalarScalarSwapped(leftNumber, rightNumber));
 					}
 					else if ((rightMatrix = (object)right as Mcd.MatVal) != null)
 					{

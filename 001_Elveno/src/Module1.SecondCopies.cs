@@ -120,7 +120,7 @@ internal partial class Module1
 							rightNumber = rightCell as global::Mcd.NumVal;
 							if (rightNumber != null)
 							{
-								cellResult = Module1.wq(leftNumber, rightNumber);
+								cellResult = Module1.ZH2ScalarScalarSwapped(leftNumber, rightNumber);
 							}
 							else
 							{
