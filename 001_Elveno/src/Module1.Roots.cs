@@ -1,54 +1,54 @@
 internal
 partial class Module1
-{internal static Mcd.MatVal eu(Mcd.NumVal a,Mcd.MatVal b)
+{internal static Mcd.MatVal ZysScalarVectorInOrder(Mcd.NumVal a,Mcd.MatVal b)
 {if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return ZysScalarVectorDispatch(b,a);}//end
-internal static Mcd.MatVal ev(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal EZInVectorScalarInOrder(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return EZInVectorScalarDispatch(a,b);}//end
-internal static Mcd.MatVal ew(Mcd.NumVal a,Mcd.MatVal b)
+internal static Mcd.MatVal EZInScalarVectorInOrder(Mcd.NumVal a,Mcd.MatVal b)
 {if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return EZInScalarVectorDispatch(b,a);}//end
-internal static Mcd.MatVal ex(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal ZInVectorScalarInOrder(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return ZInVectorScalarDispatch(a,b);}//end
-internal static Mcd.MatVal ey(Mcd.NumVal a,Mcd.MatVal b)
+internal static Mcd.MatVal ZInScalarVectorInOrder(Mcd.NumVal a,Mcd.MatVal b)
 {if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return ZInScalarVectorDispatch(b,a);}//end
-internal static Mcd.MatVal ez(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal EZKnVectorScalarInOrder(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return EZKnVectorScalarDispatch(a,b);}//end
-internal static Mcd.MatVal fa(Mcd.NumVal a,Mcd.MatVal b)
+internal static Mcd.MatVal EZKnScalarVectorInOrder(Mcd.NumVal a,Mcd.MatVal b)
 {if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return EZKnScalarVectorDispatch(b,a);}//end
-internal static Mcd.MatVal fb(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal ZKnVectorScalarInOrder(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return ZKnVectorScalarDispatch(a,b);}//end
-internal static Mcd.MatVal fc(Mcd.NumVal a,Mcd.MatVal b)
+internal static Mcd.MatVal ZKnScalarVectorInOrder(Mcd.NumVal a,Mcd.MatVal b)
 {if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return ZKnScalarVectorDispatch(b,a);}//end
-internal static Mcd.MatVal fd(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal EZH1VectorScalarInOrder(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return EZH1VectorScalarDispatch(a,b);}//end
-internal static Mcd.MatVal fe(Mcd.NumVal a,Mcd.MatVal b)
+internal static Mcd.MatVal EZH1ScalarVectorInOrder(Mcd.NumVal a,Mcd.MatVal b)
 {if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return EZH1ScalarVectorDispatch(b,a);}//end
-internal static Mcd.MatVal ff(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal ZH1VectorScalarInOrder(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return ZH1VectorScalarDispatch(a,b);}//end
-internal static Mcd.MatVal fg(Mcd.NumVal a,Mcd.MatVal b)
+internal static Mcd.MatVal ZH1ScalarVectorInOrder(Mcd.NumVal a,Mcd.MatVal b)
 {if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return ZH1ScalarVectorDispatch(b,a);}//end
-internal static Mcd.MatVal fh(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal EZH2VectorScalarInOrder(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return EZH2VectorScalarDispatch(a,b);}//end
-internal static Mcd.MatVal fi(Mcd.NumVal a,Mcd.MatVal b)
+internal static Mcd.MatVal EZH2ScalarVectorInOrder(Mcd.NumVal a,Mcd.MatVal b)
 {if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return EZH2ScalarVectorDispatch(b,a);}//end
-internal static Mcd.MatVal fj(Mcd.MatVal a,Mcd.NumVal b)
+internal static Mcd.MatVal ZH2VectorScalarInOrder(Mcd.MatVal a,Mcd.NumVal b)
 {if(a.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",1u);}
  return ZH2VectorScalarDispatch(a,b);}//end
-internal static Mcd.MatVal fk(Mcd.NumVal a,Mcd.MatVal b)
+internal static Mcd.MatVal ZH2ScalarVectorInOrder(Mcd.NumVal a,Mcd.MatVal b)
 {if(b.Data.m_cols!=1){Mpl.Run.AppException.Raise("must be vector",2u);}
  return ZH2ScalarVectorDispatch(b,a);}//end
 internal static Mcd.MatVal EZJ0Vector(Mcd.MatVal mx)
