@@ -97,9 +97,9 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						// Number cells of a meet b through acp. For a 2×2 a this runs up to four
+						// Number cells of a meet b through EZInScalarScalarCopy. For a 2×2 a this runs up to four
 						// times with the same b.
-						elem_op = acp(an, (NumVal)b0);
+						elem_op = EZInScalarScalarCopy(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = EZInScalarVector((MatVal)b0, an);
@@ -198,7 +198,7 @@ internal partial class Module1 {
 
 	/// <summary>
 	/// Scalar form paired with zv. Every cell of a meets the single number b: number cells through
-	/// acr and grid cells through vz, which zv also calls.
+	/// ZInScalarScalarCopy and grid cells through vz, which zv also calls.
 	/// </summary>
 	internal static MatVal zs(MatVal a, NumVal b) {
 		int rows = a.Data.m_rows;
@@ -212,7 +212,7 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = acr(an, (NumVal)b0);
+						elem_op = ZInScalarScalarCopy(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = ZInScalarVector((MatVal)b0, an);
@@ -305,7 +305,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Scalar form paired with aac. Number cells of a go to act with b, and grid cells go to wc,
+	/// Scalar form paired with aac. Number cells of a go to EZKnScalarScalarCopy with b, and grid cells go to wc,
 	/// which aac also uses.
 	/// </summary>
 	internal static MatVal zz(MatVal a, NumVal b) {
@@ -320,7 +320,7 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = act(an, (NumVal)b0);
+						elem_op = EZKnScalarScalarCopy(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = EZKnScalarVector((MatVal)b0, an);
@@ -409,7 +409,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Scalar form paired with aaj. Number cells of a go to acv, and grid cells go to wf, which aaj
+	/// Scalar form paired with aaj. Number cells of a go to ZKnScalarScalarCopy, and grid cells go to wf, which aaj
 	/// reuses when its a cell is the number.
 	/// </summary>
 	internal static MatVal aag(MatVal a, NumVal b) {
@@ -424,7 +424,7 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = acv(an, (NumVal)b0);
+						elem_op = ZKnScalarScalarCopy(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = ZKnScalarVector((MatVal)b0, an);
@@ -513,7 +513,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Scalar form paired with aaq: acx handles number cells and wi grid cells. Cells are handled
+	/// Scalar form paired with aaq: EZH1ScalarScalarCopy handles number cells and wi grid cells. Cells are handled
 	/// one at a time, so in a 3×1 a whose middle cell is bad, cell (0,0) is already stored when the
 	/// raise happens.
 	/// </summary>
@@ -529,7 +529,7 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = acx(an, (NumVal)b0);
+						elem_op = EZH1ScalarScalarCopy(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = EZH1ScalarVector((MatVal)b0, an);
@@ -621,7 +621,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Scalar form paired with aax. Number cells of a go to acz with b, and grid cells go to wl,
+	/// Scalar form paired with aax. Number cells of a go to ZH1ScalarScalarCopy with b, and grid cells go to wl,
 	/// which aax also calls.
 	/// </summary>
 	internal static MatVal aau(MatVal a, NumVal b) {
@@ -636,7 +636,7 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = acz(an, (NumVal)b0);
+						elem_op = ZH1ScalarScalarCopy(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = ZH1ScalarVector((MatVal)b0, an);
@@ -727,7 +727,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Scalar form paired with abe. Number cells of a go to adb with b, and grid cells go to wo,
+	/// Scalar form paired with abe. Number cells of a go to EZH2ScalarScalarCopy with b, and grid cells go to wo,
 	/// which abe also uses.
 	/// </summary>
 	internal static MatVal abb(MatVal a, NumVal b) {
@@ -742,7 +742,7 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = adb(an, (NumVal)b0);
+						elem_op = EZH2ScalarScalarCopy(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = EZH2ScalarVector((MatVal)b0, an);

@@ -286,7 +286,7 @@ internal partial class Module1 {
 				if (elementNum != null) {
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.acd(elementNum, otherNum);
+						value = Module1.EZJnScalarScalarCopy(elementNum, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -378,7 +378,7 @@ internal partial class Module1 {
 				if (elementNum != null) {
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.acf(elementNum, otherNum);
+						value = Module1.ZJnScalarScalarCopy(elementNum, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -470,7 +470,7 @@ internal partial class Module1 {
 				if (elementNum != null) {
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.ach(elementNum, otherNum);
+						value = Module1.EZYnScalarScalarCopy(elementNum, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -562,7 +562,7 @@ internal partial class Module1 {
 				if (elementNum != null) {
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.acj(elementNum, otherNum);
+						value = Module1.ZYnScalarScalarCopy(elementNum, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -654,7 +654,7 @@ internal partial class Module1 {
 				if (elementNum != null) {
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.acl(elementNum, otherNum);
+						value = Module1.ZjsScalarScalarCopy(elementNum, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -746,7 +746,7 @@ internal partial class Module1 {
 				if (elementNum != null) {
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.acn(elementNum, otherNum);
+						value = Module1.ZysScalarScalarCopy(elementNum, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {

@@ -403,20 +403,20 @@ internal partial class Module1
 	internal static Mcd.MatVal aca(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZH1); }
 	internal static Mcd.MatVal acb(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZH2); }
 	internal static Mcd.MatVal acc(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZH2); }
-	internal static Mcd.NumVal acd(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZJn); }
-	internal static Mcd.NumVal acf(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZJn); }
-	internal static Mcd.NumVal ach(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZYn); }
-	internal static Mcd.NumVal acj(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZYn); }
-	internal static Mcd.NumVal acl(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, Zjs); }
-	internal static Mcd.NumVal acn(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, Zys); }
-	internal static Mcd.NumVal acp(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZIn); }
-	internal static Mcd.NumVal acr(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZIn); }
-	internal static Mcd.NumVal act(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZKn); }
-	internal static Mcd.NumVal acv(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZKn); }
-	internal static Mcd.NumVal acx(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZH1); }
-	internal static Mcd.NumVal acz(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZH1); }
-	internal static Mcd.NumVal adb(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZH2); }
-	internal static Mcd.NumVal ade(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZH2); }
+	internal static Mcd.NumVal EZJnScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZJn); }
+	internal static Mcd.NumVal ZJnScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZJn); }
+	internal static Mcd.NumVal EZYnScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZYn); }
+	internal static Mcd.NumVal ZYnScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZYn); }
+	internal static Mcd.NumVal ZjsScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, Zjs); }
+	internal static Mcd.NumVal ZysScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, Zys); }
+	internal static Mcd.NumVal EZInScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZIn); }
+	internal static Mcd.NumVal ZInScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZIn); }
+	internal static Mcd.NumVal EZKnScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZKn); }
+	internal static Mcd.NumVal ZKnScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZKn); }
+	internal static Mcd.NumVal EZH1ScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZH1); }
+	internal static Mcd.NumVal ZH1ScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZH1); }
+	internal static Mcd.NumVal EZH2ScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZH2); }
+	internal static Mcd.NumVal ZH2ScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZH2); }
 	internal static Mcd.MatVal adv(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZJn); }
 	internal static Mcd.MatVal adw(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZJn); }
 	internal static Mcd.MatVal adx(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZJn); }

@@ -36,7 +36,7 @@ internal partial class Module1
 							numberOperand = operand as global::Mcd.NumVal;
 							if (numberOperand != null)
 							{
-								cellResult = Module1.ade(cellNumber, numberOperand);
+								cellResult = Module1.ZH2ScalarScalarCopy(cellNumber, numberOperand);
 							}
 							else
 							{
@@ -946,7 +946,7 @@ internal partial class Module1
 							rightNumber = rightCell as global::Mcd.NumVal;
 							if (rightNumber != null)
 							{
-								cellResult = Module1.acd(leftNumber, rightNumber);
+								cellResult = Module1.EZJnScalarScalarCopy(leftNumber, rightNumber);
 							}
 							else
 							{
@@ -1040,7 +1040,7 @@ internal partial class Module1
 							rightNumber = rightCell as global::Mcd.NumVal;
 							if (rightNumber != null)
 							{
-								cellResult = Module1.acf(leftNumber, rightNumber);
+								cellResult = Module1.ZJnScalarScalarCopy(leftNumber, rightNumber);
 							}
 							else
 							{
@@ -1134,7 +1134,7 @@ internal partial class Module1
 							rightNumber = rightCell as global::Mcd.NumVal;
 							if (rightNumber != null)
 							{
-								cellResult = Module1.ach(leftNumber, rightNumber);
+								cellResult = Module1.EZYnScalarScalarCopy(leftNumber, rightNumber);
 							}
 							else
 							{
@@ -1228,7 +1228,7 @@ internal partial class Module1
 							rightNumber = rightCell as global::Mcd.NumVal;
 							if (rightNumber != null)
 							{
-								cellResult = Module1.acj(leftNumber, rightNumber);
+								cellResult = Module1.ZYnScalarScalarCopy(leftNumber, rightNumber);
 							}
 							else
 							{
@@ -1322,7 +1322,7 @@ internal partial class Module1
 							rightNumber = rightCell as global::Mcd.NumVal;
 							if (rightNumber != null)
 							{
-								cellResult = Module1.acl(leftNumber, rightNumber);
+								cellResult = Module1.ZjsScalarScalarCopy(leftNumber, rightNumber);
 							}
 							else
 							{

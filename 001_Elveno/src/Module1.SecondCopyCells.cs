@@ -59,9 +59,9 @@ internal partial class Module1{
 				if((object)leftNum!=null){
 					rightNum=right as Mcd.NumVal;
 					if((object)rightNum!=null){
-						// Both cells are numbers, so acn gets the left number first and the right
+						// Both cells are numbers, so ZysScalarScalarCopy gets the left number first and the right
 						// number second.
-						cell=acn(leftNum,rightNum);
+						cell=ZysScalarScalarCopy(leftNum,rightNum);
 					}
 					else{
 						rightMat=right as Mcd.MatVal;
@@ -132,7 +132,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk, shape rules and error paths as aeo, with the number pair going to acp and the
+	/// Same walk, shape rules and error paths as aeo, with the number pair going to EZInScalarScalarCopy and the
 	/// vector pairs to EZInScalarVectorDispatch, xf and acq. The scalar-with-vector branches again put the vector first
 	/// whichever side it came from.
 	/// </summary>
@@ -159,7 +159,7 @@ internal partial class Module1{
 				if((object)leftNum!=null){
 					rightNum=right as Mcd.NumVal;
 					if((object)rightNum!=null){
-						cell=acp(leftNum,rightNum);
+						cell=EZInScalarScalarCopy(leftNum,rightNum);
 					}
 					else{
 						rightMat=right as Mcd.MatVal;
@@ -216,7 +216,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same column-major walk as aeo over a's shape, sending the number pair to acr and the vector
+	/// Same column-major walk as aeo over a's shape, sending the number pair to ZInScalarScalarCopy and the vector
 	/// pairs to ZInScalarVectorDispatch, xh and acs.
 	/// </summary>
 	internal static Mcd.MatVal aew(Mcd.MatVal a, Mcd.MatVal b){
@@ -242,7 +242,7 @@ internal partial class Module1{
 				if((object)leftNum!=null){
 					rightNum=right as Mcd.NumVal;
 					if((object)rightNum!=null){
-						cell=acr(leftNum,rightNum);
+						cell=ZInScalarScalarCopy(leftNum,rightNum);
 					}
 					else{
 						rightMat=right as Mcd.MatVal;
@@ -300,7 +300,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same cell-by-cell dispatch as aeo, using act for two numbers and EZKnScalarVectorDispatch, xj and acu for the
+	/// Same cell-by-cell dispatch as aeo, using EZKnScalarScalarCopy for two numbers and EZKnScalarVectorDispatch, xj and acu for the
 	/// pairs that involve a matrix.
 	/// </summary>
 	internal static Mcd.MatVal afa(Mcd.MatVal a, Mcd.MatVal b){
@@ -326,7 +326,7 @@ internal partial class Module1{
 				if((object)leftNum!=null){
 					rightNum=right as Mcd.NumVal;
 					if((object)rightNum!=null){
-						cell=act(leftNum,rightNum);
+						cell=EZKnScalarScalarCopy(leftNum,rightNum);
 					}
 					else{
 						rightMat=right as Mcd.MatVal;
@@ -383,7 +383,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with acv for two numbers, ZKnScalarVectorDispatch and xl for a scalar paired with a
+	/// Same walk as aeo, with ZKnScalarScalarCopy for two numbers, ZKnScalarVectorDispatch and xl for a scalar paired with a
 	/// single-column matrix, and acw for two matrices.
 	/// </summary>
 	internal static Mcd.MatVal afe(Mcd.MatVal a, Mcd.MatVal b){
@@ -409,7 +409,7 @@ internal partial class Module1{
 				if((object)leftNum!=null){
 					rightNum=right as Mcd.NumVal;
 					if((object)rightNum!=null){
-						cell=acv(leftNum,rightNum);
+						cell=ZKnScalarScalarCopy(leftNum,rightNum);
 					}
 					else{
 						rightMat=right as Mcd.MatVal;
@@ -465,7 +465,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with acx for two numbers, EZH1ScalarVectorDispatch and xn for the mixed pairs, and acy for two
+	/// Same walk as aeo, with EZH1ScalarScalarCopy for two numbers, EZH1ScalarVectorDispatch and xn for the mixed pairs, and acy for two
 	/// matrices.
 	/// </summary>
 	internal static Mcd.MatVal afi(Mcd.MatVal a, Mcd.MatVal b){
@@ -491,7 +491,7 @@ internal partial class Module1{
 				if((object)leftNum!=null){
 					rightNum=right as Mcd.NumVal;
 					if((object)rightNum!=null){
-						cell=acx(leftNum,rightNum);
+						cell=EZH1ScalarScalarCopy(leftNum,rightNum);
 					}
 					else{
 						rightMat=right as Mcd.MatVal;
@@ -547,7 +547,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with acz for two numbers, ZH1ScalarVectorDispatch and xp for the mixed pairs, and ada for two
+	/// Same walk as aeo, with ZH1ScalarScalarCopy for two numbers, ZH1ScalarVectorDispatch and xp for the mixed pairs, and ada for two
 	/// matrices.
 	/// </summary>
 	internal static Mcd.MatVal afm(Mcd.MatVal a, Mcd.MatVal b){
@@ -573,7 +573,7 @@ internal partial class Module1{
 				if((object)leftNum!=null){
 					rightNum=right as Mcd.NumVal;
 					if((object)rightNum!=null){
-						cell=acz(leftNum,rightNum);
+						cell=ZH1ScalarScalarCopy(leftNum,rightNum);
 					}
 					else{
 						rightMat=right as Mcd.MatVal;
@@ -629,7 +629,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with adb for two numbers, EZH2ScalarVectorDispatch and xr for the mixed pairs, and adc for two
+	/// Same walk as aeo, with EZH2ScalarScalarCopy for two numbers, EZH2ScalarVectorDispatch and xr for the mixed pairs, and adc for two
 	/// matrices.
 	/// </summary>
 	internal static Mcd.MatVal afq(Mcd.MatVal a, Mcd.MatVal b){
@@ -655,7 +655,7 @@ internal partial class Module1{
 				if((object)leftNum!=null){
 					rightNum=right as Mcd.NumVal;
 					if((object)rightNum!=null){
-						cell=adb(leftNum,rightNum);
+						cell=EZH2ScalarScalarCopy(leftNum,rightNum);
 					}
 					else{
 						rightMat=right as Mcd.MatVal;
@@ -710,7 +710,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with ade for two numbers, ZH2ScalarVectorDispatch and xt for the mixed pairs, and adf for two
+	/// Same walk as aeo, with ZH2ScalarScalarCopy for two numbers, ZH2ScalarVectorDispatch and xt for the mixed pairs, and adf for two
 	/// matrices.
 	/// </summary>
 	internal static Mcd.MatVal afu(Mcd.MatVal a, Mcd.MatVal b){
@@ -736,7 +736,7 @@ internal partial class Module1{
 				if((object)leftNum!=null){
 					rightNum=right as Mcd.NumVal;
 					if((object)rightNum!=null){
-						cell=ade(leftNum,rightNum);
+						cell=ZH2ScalarScalarCopy(leftNum,rightNum);
 					}
 					else{
 						rightMat=right as Mcd.MatVal;
