@@ -8,10 +8,10 @@ using SF = MathNet.Numerics.SpecialFunctions;
 
 internal partial class Module1
 {
-	static Complex Z(Mcd.num_val v) { return new Complex(v.rp, v.ip); }
-	static Complex Z(Mcd.MatVal a, int i) { return new Complex(a.m_rarr[a.m_offset + i], a.m_iarr == null ? 0.0 : a.m_iarr[a.m_offset + i]); }
+	static Complex ValueOf(Mcd.num_val v) { return new Complex(v.rp, v.ip); }
+	static Complex ValueOf(Mcd.MatVal a, int i) { return new Complex(a.m_rarr[a.m_offset + i], a.m_iarr == null ? 0.0 : a.m_iarr[a.m_offset + i]); }
 
-	static double N(Complex n)
+	static double RealOrder(Complex n)
 	{
 		if (n.Imaginary != 0.0)
 		{
@@ -20,36 +20,36 @@ internal partial class Module1
 		return n.Real;
 	}
 
-	static Complex R(Complex z, Complex w, bool real) { return z.Imaginary == 0.0 && real ? w.Real : w; }
-	static Mcd.NumVal W(Complex w) { return new Mcd.NumVal(w.Real, w.Imaginary); }
+	static Complex RealWhereReal(Complex z, Complex w, bool real) { return z.Imaginary == 0.0 && real ? w.Real : w; }
+	static Mcd.NumVal ToNumVal(Complex w) { return new Mcd.NumVal(w.Real, w.Imaginary); }
 
-	static Mcd.MatVal L(int m, Func<int, Complex> f)
+	static Mcd.MatVal ColumnVector(int m, Func<int, Complex> f)
 	{
 		Mcd.MatVal r = new Mcd.MatVal(m, 1);
 		for (int i = 0; i < m; i++)
 		{
-			r.set___nd4735e3a265e16eee03f5971(i, 0, W(f(i)));
+			r.set___nd4735e3a265e16eee03f5971(i, 0, ToNumVal(f(i)));
 		}
 		return r;
 	}
 
-	static Mcd.NumVal S(Mcd.NumVal a, Func<Complex, Complex> f) { return W(f(Z(a.Data))); }
-	static Mcd.NumVal S(Mcd.NumVal a, Mcd.NumVal b, Func<double, Complex, Complex> f) { return W(f(N(Z(a.Data)), Z(b.Data))); }
-	static Mcd.MatVal V(Mcd.MatVal a, Func<Complex, Complex> f) { return L(a.Data.m_rows, i => f(Z(a, i))); }
-	static Mcd.MatVal VS(Mcd.MatVal a, Mcd.num_val b, Func<double, Complex, Complex> f) { return L(a.Data.m_rows, i => f(N(Z(a, i)), Z(b))); }
-	static Mcd.MatVal SV(Mcd.MatVal a, Mcd.num_val b, Func<double, Complex, Complex> f) { return L(a.Data.m_rows, i => f(N(Z(b)), Z(a, i))); }
-	static Mcd.MatVal VV(Mcd.MatVal a, Mcd.MatVal b, Func<double, Complex, Complex> f) { return L(a.Data.m_rows, i => f(N(Z(a, i)), Z(b, i))); }
+	static Mcd.NumVal ApplyScalar(Mcd.NumVal a, Func<Complex, Complex> f) { return ToNumVal(f(ValueOf(a.Data))); }
+	static Mcd.NumVal ApplyScalarScalar(Mcd.NumVal a, Mcd.NumVal b, Func<double, Complex, Complex> f) { return ToNumVal(f(RealOrder(ValueOf(a.Data)), ValueOf(b.Data))); }
+	static Mcd.MatVal ApplyVector(Mcd.MatVal a, Func<Complex, Complex> f) { return ColumnVector(a.Data.m_rows, i => f(ValueOf(a, i))); }
+	static Mcd.MatVal ApplyVectorScalar(Mcd.MatVal a, Mcd.num_val b, Func<double, Complex, Complex> f) { return ColumnVector(a.Data.m_rows, i => f(RealOrder(ValueOf(a, i)), ValueOf(b))); }
+	static Mcd.MatVal ApplyScalarVector(Mcd.MatVal a, Mcd.num_val b, Func<double, Complex, Complex> f) { return ColumnVector(a.Data.m_rows, i => f(RealOrder(ValueOf(b)), ValueOf(a, i))); }
+	static Mcd.MatVal ApplyVectorVector(Mcd.MatVal a, Mcd.MatVal b, Func<double, Complex, Complex> f) { return ColumnVector(a.Data.m_rows, i => f(RealOrder(ValueOf(a, i)), ValueOf(b, i))); }
 
-	static Complex EZJn(double n, Complex z) { return R(z, SF.BesselJScaled(n, z), z.Real >= 0 || n % 1 == 0); }
-	static Complex ZJn(double n, Complex z) { return R(z, SF.BesselJ(n, z), z.Real >= 0 || n % 1 == 0); }
-	static Complex EZYn(double n, Complex z) { return R(z, SF.BesselYScaled(n, z), z.Real >= 0); }
-	static Complex ZYn(double n, Complex z) { return R(z, SF.BesselY(n, z), z.Real >= 0); }
-	static Complex Zjs(double n, Complex z) { return R(z, SF.SphericalBesselJ(n, z), z.Real >= 0 || n % 1 == 0); }
-	static Complex Zys(double n, Complex z) { return R(z, SF.SphericalBesselY(n, z), z.Real >= 0 || n % 1 == 0); }
-	static Complex EZIn(double n, Complex z) { return R(z, SF.BesselIScaled(n, z), z.Real >= 0 || n % 1 == 0); }
-	static Complex ZIn(double n, Complex z) { return R(z, SF.BesselI(n, z), z.Real >= 0 || n % 1 == 0); }
-	static Complex EZKn(double n, Complex z) { return R(z, SF.BesselKScaled(n, z), z.Real >= 0); }
-	static Complex ZKn(double n, Complex z) { return R(z, SF.BesselK(n, z), z.Real >= 0); }
+	static Complex EZJn(double n, Complex z) { return RealWhereReal(z, SF.BesselJScaled(n, z), z.Real >= 0 || n % 1 == 0); }
+	static Complex ZJn(double n, Complex z) { return RealWhereReal(z, SF.BesselJ(n, z), z.Real >= 0 || n % 1 == 0); }
+	static Complex EZYn(double n, Complex z) { return RealWhereReal(z, SF.BesselYScaled(n, z), z.Real >= 0); }
+	static Complex ZYn(double n, Complex z) { return RealWhereReal(z, SF.BesselY(n, z), z.Real >= 0); }
+	static Complex Zjs(double n, Complex z) { return RealWhereReal(z, SF.SphericalBesselJ(n, z), z.Real >= 0 || n % 1 == 0); }
+	static Complex Zys(double n, Complex z) { return RealWhereReal(z, SF.SphericalBesselY(n, z), z.Real >= 0 || n % 1 == 0); }
+	static Complex EZIn(double n, Complex z) { return RealWhereReal(z, SF.BesselIScaled(n, z), z.Real >= 0 || n % 1 == 0); }
+	static Complex ZIn(double n, Complex z) { return RealWhereReal(z, SF.BesselI(n, z), z.Real >= 0 || n % 1 == 0); }
+	static Complex EZKn(double n, Complex z) { return RealWhereReal(z, SF.BesselKScaled(n, z), z.Real >= 0); }
+	static Complex ZKn(double n, Complex z) { return RealWhereReal(z, SF.BesselK(n, z), z.Real >= 0); }
 	static Complex EZH1(double n, Complex z) { return SF.HankelH1Scaled(n, z); }
 	static Complex ZH1(double n, Complex z) { return SF.HankelH1(n, z); }
 	static Complex EZH2(double n, Complex z) { return SF.HankelH2Scaled(n, z); }
@@ -70,393 +70,393 @@ internal partial class Module1
 	static Complex EZK1(Complex z) { return EZKn(1, z); }
 	static Complex ZK0(Complex z) { return ZKn(0, z); }
 	static Complex ZK1(Complex z) { return ZKn(1, z); }
-	static Complex ZAi(Complex z) { return R(z, SF.AiryAi(z), true); }
-	static Complex ZdAi(Complex z) { return R(z, SF.AiryAiPrime(z), true); }
-	static Complex EZAi(Complex z) { return R(z, SF.AiryAiScaled(z), z.Real >= 0); }
-	static Complex EZdAi(Complex z) { return R(z, SF.AiryAiPrimeScaled(z), z.Real >= 0); }
-	static Complex ZBi(Complex z) { return R(z, SF.AiryBi(z), true); }
-	static Complex ZdBi(Complex z) { return R(z, SF.AiryBiPrime(z), true); }
-	static Complex EZBi(Complex z) { return R(z, SF.AiryBiScaled(z), true); }
-	static Complex EZdBi(Complex z) { return R(z, SF.AiryBiPrimeScaled(z), true); }
+	static Complex ZAi(Complex z) { return RealWhereReal(z, SF.AiryAi(z), true); }
+	static Complex ZdAi(Complex z) { return RealWhereReal(z, SF.AiryAiPrime(z), true); }
+	static Complex EZAi(Complex z) { return RealWhereReal(z, SF.AiryAiScaled(z), z.Real >= 0); }
+	static Complex EZdAi(Complex z) { return RealWhereReal(z, SF.AiryAiPrimeScaled(z), z.Real >= 0); }
+	static Complex ZBi(Complex z) { return RealWhereReal(z, SF.AiryBi(z), true); }
+	static Complex ZdBi(Complex z) { return RealWhereReal(z, SF.AiryBiPrime(z), true); }
+	static Complex EZBi(Complex z) { return RealWhereReal(z, SF.AiryBiScaled(z), true); }
+	static Complex EZdBi(Complex z) { return RealWhereReal(z, SF.AiryBiPrimeScaled(z), true); }
 
-	internal static Mcd.NumVal EZJ0Scalar(Mcd.NumVal a) { return S(a, EZJ0); }
-	internal static Mcd.NumVal EZJ1Scalar(Mcd.NumVal a) { return S(a, EZJ1); }
-	internal static Mcd.NumVal EZJnScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZJn); }
-	internal static Mcd.NumVal ZJnScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZJn); }
-	internal static Mcd.NumVal ZJ0Scalar(Mcd.NumVal a) { return S(a, ZJ0); }
-	internal static Mcd.NumVal ZJ1Scalar(Mcd.NumVal a) { return S(a, ZJ1); }
-	internal static Mcd.NumVal EZY0Scalar(Mcd.NumVal a) { return S(a, EZY0); }
-	internal static Mcd.NumVal EZY1Scalar(Mcd.NumVal a) { return S(a, EZY1); }
-	internal static Mcd.NumVal EZYnScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZYn); }
-	internal static Mcd.NumVal ZYnScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZYn); }
-	internal static Mcd.NumVal ZY0Scalar(Mcd.NumVal a) { return S(a, ZY0); }
-	internal static Mcd.NumVal ZY1Scalar(Mcd.NumVal a) { return S(a, ZY1); }
-	internal static Mcd.NumVal ZjsScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, Zjs); }
-	internal static Mcd.NumVal ZysScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, Zys); }
-	internal static Mcd.NumVal EZI0Scalar(Mcd.NumVal a) { return S(a, EZI0); }
-	internal static Mcd.NumVal EZI1Scalar(Mcd.NumVal a) { return S(a, EZI1); }
-	internal static Mcd.NumVal EZInScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZIn); }
-	internal static Mcd.NumVal ZInScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZIn); }
-	internal static Mcd.NumVal ZI0Scalar(Mcd.NumVal a) { return S(a, ZI0); }
-	internal static Mcd.NumVal ZI1Scalar(Mcd.NumVal a) { return S(a, ZI1); }
-	internal static Mcd.NumVal EZK0Scalar(Mcd.NumVal a) { return S(a, EZK0); }
-	internal static Mcd.NumVal EZK1Scalar(Mcd.NumVal a) { return S(a, EZK1); }
-	internal static Mcd.NumVal EZKnScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZKn); }
-	internal static Mcd.NumVal ZKnScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZKn); }
-	internal static Mcd.NumVal ZK0Scalar(Mcd.NumVal a) { return S(a, ZK0); }
-	internal static Mcd.NumVal ZK1Scalar(Mcd.NumVal a) { return S(a, ZK1); }
-	internal static Mcd.NumVal EZH1ScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZH1); }
-	internal static Mcd.NumVal ZH1ScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZH1); }
-	internal static Mcd.NumVal EZH2ScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZH2); }
-	internal static Mcd.NumVal ZH2ScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZH2); }
-	internal static Mcd.NumVal ZAiScalar(Mcd.NumVal a) { return S(a, ZAi); }
-	internal static Mcd.NumVal ZdAiScalar(Mcd.NumVal a) { return S(a, ZdAi); }
-	internal static Mcd.NumVal EZAiScalar(Mcd.NumVal a) { return S(a, EZAi); }
-	internal static Mcd.NumVal EZdAiScalar(Mcd.NumVal a) { return S(a, EZdAi); }
-	internal static Mcd.NumVal ZBiScalar(Mcd.NumVal a) { return S(a, ZBi); }
-	internal static Mcd.NumVal ZdBiScalar(Mcd.NumVal a) { return S(a, ZdBi); }
-	internal static Mcd.NumVal EZBiScalar(Mcd.NumVal a) { return S(a, EZBi); }
-	internal static Mcd.NumVal EZdBiScalar(Mcd.NumVal a) { return S(a, EZdBi); }
-	internal static Mcd.MatVal EZJ0VectorComplex(Mcd.MatVal a) { return V(a, EZJ0); }
-	internal static Mcd.MatVal EZJ1VectorComplex(Mcd.MatVal a) { return V(a, EZJ1); }
-	internal static Mcd.MatVal EZJnVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZJn); }
-	internal static Mcd.MatVal EZJnVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZJn); }
-	internal static Mcd.MatVal EZJnScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZJn); }
-	internal static Mcd.MatVal EZJnScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZJn); }
-	internal static Mcd.MatVal EZJnVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZJn); }
-	internal static Mcd.MatVal EZJnVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZJn); }
-	internal static Mcd.MatVal EZJnVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZJn); }
-	internal static Mcd.MatVal ZJnVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZJn); }
-	internal static Mcd.MatVal ZJnVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZJn); }
-	internal static Mcd.MatVal ZJnScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZJn); }
-	internal static Mcd.MatVal ZJnScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZJn); }
-	internal static Mcd.MatVal ZJnVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZJn); }
-	internal static Mcd.MatVal ZJnVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZJn); }
-	internal static Mcd.MatVal ZJnVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZJn); }
-	internal static Mcd.MatVal ZJ0VectorComplex(Mcd.MatVal a) { return V(a, ZJ0); }
-	internal static Mcd.MatVal ZJ1VectorComplex(Mcd.MatVal a) { return V(a, ZJ1); }
-	internal static Mcd.MatVal EZY0VectorComplex(Mcd.MatVal a) { return V(a, EZY0); }
-	internal static Mcd.MatVal EZY1VectorComplex(Mcd.MatVal a) { return V(a, EZY1); }
-	internal static Mcd.MatVal EZYnVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZYn); }
-	internal static Mcd.MatVal EZYnVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZYn); }
-	internal static Mcd.MatVal EZYnScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZYn); }
-	internal static Mcd.MatVal EZYnScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZYn); }
-	internal static Mcd.MatVal EZYnVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZYn); }
-	internal static Mcd.MatVal EZYnVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZYn); }
-	internal static Mcd.MatVal EZYnVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZYn); }
-	internal static Mcd.MatVal ZYnVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZYn); }
-	internal static Mcd.MatVal ZYnVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZYn); }
-	internal static Mcd.MatVal ZYnScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZYn); }
-	internal static Mcd.MatVal ZYnScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZYn); }
-	internal static Mcd.MatVal ZYnVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZYn); }
-	internal static Mcd.MatVal ZYnVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZYn); }
-	internal static Mcd.MatVal ZYnVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZYn); }
-	internal static Mcd.MatVal ZY0VectorComplex(Mcd.MatVal a) { return V(a, ZY0); }
-	internal static Mcd.MatVal ZY1VectorComplex(Mcd.MatVal a) { return V(a, ZY1); }
-	internal static Mcd.MatVal ZjsVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, Zjs); }
-	internal static Mcd.MatVal ZjsVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, Zjs); }
-	internal static Mcd.MatVal ZjsScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, Zjs); }
-	internal static Mcd.MatVal ZjsScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, Zjs); }
-	internal static Mcd.MatVal ZjsVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zjs); }
-	internal static Mcd.MatVal ZjsVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zjs); }
-	internal static Mcd.MatVal ZjsVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zjs); }
-	internal static Mcd.MatVal ZysVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, Zys); }
-	internal static Mcd.MatVal ZysVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, Zys); }
-	internal static Mcd.MatVal ZysScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, Zys); }
-	internal static Mcd.MatVal ZysScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, Zys); }
-	internal static Mcd.MatVal ZysVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zys); }
-	internal static Mcd.MatVal ZysVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zys); }
-	internal static Mcd.MatVal ZysVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zys); }
-	internal static Mcd.MatVal EZI0VectorComplex(Mcd.MatVal a) { return V(a, EZI0); }
-	internal static Mcd.MatVal EZI1VectorComplex(Mcd.MatVal a) { return V(a, EZI1); }
-	internal static Mcd.MatVal EZInVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZIn); }
-	internal static Mcd.MatVal EZInVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZIn); }
-	internal static Mcd.MatVal EZInScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZIn); }
-	internal static Mcd.MatVal EZInScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZIn); }
-	internal static Mcd.MatVal EZInVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZIn); }
-	internal static Mcd.MatVal EZInVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZIn); }
-	internal static Mcd.MatVal EZInVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZIn); }
-	internal static Mcd.MatVal ZInVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZIn); }
-	internal static Mcd.MatVal ZInVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZIn); }
-	internal static Mcd.MatVal ZInScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZIn); }
-	internal static Mcd.MatVal ZInScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZIn); }
-	internal static Mcd.MatVal ZInVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZIn); }
-	internal static Mcd.MatVal ZInVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZIn); }
-	internal static Mcd.MatVal ZInVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZIn); }
-	internal static Mcd.MatVal ZI0VectorComplex(Mcd.MatVal a) { return V(a, ZI0); }
-	internal static Mcd.MatVal ZI1VectorComplex(Mcd.MatVal a) { return V(a, ZI1); }
-	internal static Mcd.MatVal EZK0VectorComplex(Mcd.MatVal a) { return V(a, EZK0); }
-	internal static Mcd.MatVal EZK1VectorComplex(Mcd.MatVal a) { return V(a, EZK1); }
-	internal static Mcd.MatVal EZKnVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZKn); }
-	internal static Mcd.MatVal EZKnVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZKn); }
-	internal static Mcd.MatVal EZKnScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZKn); }
-	internal static Mcd.MatVal EZKnScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZKn); }
-	internal static Mcd.MatVal EZKnVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZKn); }
-	internal static Mcd.MatVal EZKnVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZKn); }
-	internal static Mcd.MatVal EZKnVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZKn); }
-	internal static Mcd.MatVal ZKnVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZKn); }
-	internal static Mcd.MatVal ZKnVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZKn); }
-	internal static Mcd.MatVal ZKnScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZKn); }
-	internal static Mcd.MatVal ZKnScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZKn); }
-	internal static Mcd.MatVal ZKnVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZKn); }
-	internal static Mcd.MatVal ZKnVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZKn); }
-	internal static Mcd.MatVal ZKnVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZKn); }
-	internal static Mcd.MatVal ZK0VectorComplex(Mcd.MatVal a) { return V(a, ZK0); }
-	internal static Mcd.MatVal ZK1VectorComplex(Mcd.MatVal a) { return V(a, ZK1); }
-	internal static Mcd.MatVal EZH1VectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZH1); }
-	internal static Mcd.MatVal EZH1VectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZH1); }
-	internal static Mcd.MatVal EZH1ScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZH1); }
-	internal static Mcd.MatVal EZH1ScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZH1); }
-	internal static Mcd.MatVal EZH1VectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH1); }
-	internal static Mcd.MatVal EZH1VectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH1); }
-	internal static Mcd.MatVal EZH1VectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH1); }
-	internal static Mcd.MatVal ZH1VectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZH1); }
-	internal static Mcd.MatVal ZH1VectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZH1); }
-	internal static Mcd.MatVal ZH1ScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZH1); }
-	internal static Mcd.MatVal ZH1ScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZH1); }
-	internal static Mcd.MatVal ZH1VectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH1); }
-	internal static Mcd.MatVal ZH1VectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH1); }
-	internal static Mcd.MatVal ZH1VectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH1); }
-	internal static Mcd.MatVal EZH2VectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZH2); }
-	internal static Mcd.MatVal EZH2VectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZH2); }
-	internal static Mcd.MatVal EZH2ScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZH2); }
-	internal static Mcd.MatVal EZH2ScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZH2); }
-	internal static Mcd.MatVal EZH2VectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH2); }
-	internal static Mcd.MatVal EZH2VectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH2); }
-	internal static Mcd.MatVal EZH2VectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH2); }
-	internal static Mcd.MatVal ZH2VectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZH2); }
-	internal static Mcd.MatVal ZH2VectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZH2); }
-	internal static Mcd.MatVal ZH2ScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZH2); }
-	internal static Mcd.MatVal ZH2ScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZH2); }
-	internal static Mcd.MatVal ZH2VectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH2); }
-	internal static Mcd.MatVal ZH2VectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH2); }
-	internal static Mcd.MatVal ZH2VectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH2); }
-	internal static Mcd.MatVal ZAiVectorComplex(Mcd.MatVal a) { return V(a, ZAi); }
-	internal static Mcd.MatVal ZdAiVectorComplex(Mcd.MatVal a) { return V(a, ZdAi); }
-	internal static Mcd.MatVal EZAiVectorComplex(Mcd.MatVal a) { return V(a, EZAi); }
-	internal static Mcd.MatVal EZdAiVectorComplex(Mcd.MatVal a) { return V(a, EZdAi); }
-	internal static Mcd.MatVal ZBiVectorComplex(Mcd.MatVal a) { return V(a, ZBi); }
-	internal static Mcd.MatVal ZdBiVectorComplex(Mcd.MatVal a) { return V(a, ZdBi); }
-	internal static Mcd.MatVal EZBiVectorComplex(Mcd.MatVal a) { return V(a, EZBi); }
-	internal static Mcd.MatVal EZdBiVectorComplex(Mcd.MatVal a) { return V(a, EZdBi); }
-	internal static Mcd.MatVal EZJ0VectorReal(Mcd.MatVal a) { return V(a, EZJ0); }
-	internal static Mcd.MatVal EZJ1VectorReal(Mcd.MatVal a) { return V(a, EZJ1); }
-	internal static Mcd.MatVal EZJnVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZJn); }
-	internal static Mcd.MatVal EZJnVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZJn); }
-	internal static Mcd.MatVal ZJnVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZJn); }
-	internal static Mcd.MatVal ZJnVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZJn); }
-	internal static Mcd.MatVal ZJ0VectorReal(Mcd.MatVal a) { return V(a, ZJ0); }
-	internal static Mcd.MatVal ZJ1VectorReal(Mcd.MatVal a) { return V(a, ZJ1); }
-	internal static Mcd.MatVal EZY0VectorReal(Mcd.MatVal a) { return V(a, EZY0); }
-	internal static Mcd.MatVal EZY1VectorReal(Mcd.MatVal a) { return V(a, EZY1); }
-	internal static Mcd.MatVal EZYnVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZYn); }
-	internal static Mcd.MatVal EZYnVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZYn); }
-	internal static Mcd.MatVal ZYnVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZYn); }
-	internal static Mcd.MatVal ZYnVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZYn); }
-	internal static Mcd.MatVal ZY0VectorReal(Mcd.MatVal a) { return V(a, ZY0); }
-	internal static Mcd.MatVal ZY1VectorReal(Mcd.MatVal a) { return V(a, ZY1); }
-	internal static Mcd.MatVal ZjsVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zjs); }
-	internal static Mcd.MatVal ZjsVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, Zjs); }
-	internal static Mcd.MatVal ZysVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zys); }
-	internal static Mcd.MatVal ZysVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, Zys); }
-	internal static Mcd.MatVal EZI0VectorReal(Mcd.MatVal a) { return V(a, EZI0); }
-	internal static Mcd.MatVal EZI1VectorReal(Mcd.MatVal a) { return V(a, EZI1); }
-	internal static Mcd.MatVal EZInVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZIn); }
-	internal static Mcd.MatVal EZInVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZIn); }
-	internal static Mcd.MatVal ZInVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZIn); }
-	internal static Mcd.MatVal ZInVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZIn); }
-	internal static Mcd.MatVal ZI0VectorReal(Mcd.MatVal a) { return V(a, ZI0); }
-	internal static Mcd.MatVal ZI1VectorReal(Mcd.MatVal a) { return V(a, ZI1); }
-	internal static Mcd.MatVal EZK0VectorReal(Mcd.MatVal a) { return V(a, EZK0); }
-	internal static Mcd.MatVal EZK1VectorReal(Mcd.MatVal a) { return V(a, EZK1); }
-	internal static Mcd.MatVal EZKnVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZKn); }
-	internal static Mcd.MatVal EZKnVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZKn); }
-	internal static Mcd.MatVal ZKnVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZKn); }
-	internal static Mcd.MatVal ZKnVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZKn); }
-	internal static Mcd.MatVal ZK0VectorReal(Mcd.MatVal a) { return V(a, ZK0); }
-	internal static Mcd.MatVal ZK1VectorReal(Mcd.MatVal a) { return V(a, ZK1); }
-	internal static Mcd.MatVal EZH1VectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH1); }
-	internal static Mcd.MatVal EZH1VectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZH1); }
-	internal static Mcd.MatVal ZH1VectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH1); }
-	internal static Mcd.MatVal ZH1VectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZH1); }
-	internal static Mcd.MatVal EZH2VectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH2); }
-	internal static Mcd.MatVal EZH2VectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZH2); }
-	internal static Mcd.MatVal ZH2VectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH2); }
-	internal static Mcd.MatVal ZH2VectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZH2); }
-	internal static Mcd.MatVal ZAiVectorReal(Mcd.MatVal a) { return V(a, ZAi); }
-	internal static Mcd.MatVal ZdAiVectorReal(Mcd.MatVal a) { return V(a, ZdAi); }
-	internal static Mcd.MatVal EZAiVectorReal(Mcd.MatVal a) { return V(a, EZAi); }
-	internal static Mcd.MatVal EZdAiVectorReal(Mcd.MatVal a) { return V(a, EZdAi); }
-	internal static Mcd.MatVal ZBiVectorReal(Mcd.MatVal a) { return V(a, ZBi); }
-	internal static Mcd.MatVal ZdBiVectorReal(Mcd.MatVal a) { return V(a, ZdBi); }
-	internal static Mcd.MatVal EZBiVectorReal(Mcd.MatVal a) { return V(a, EZBi); }
-	internal static Mcd.MatVal EZdBiVectorReal(Mcd.MatVal a) { return V(a, EZdBi); }
-	internal static Mcd.MatVal EZJnScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZJn); }
-	internal static Mcd.MatVal ZJnScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZJn); }
-	internal static Mcd.MatVal EZYnScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZYn); }
-	internal static Mcd.MatVal ZYnScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZYn); }
-	internal static Mcd.MatVal ZjsScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, Zjs); }
-	internal static Mcd.MatVal ZysScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, Zys); }
-	internal static Mcd.MatVal EZInScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZIn); }
-	internal static Mcd.MatVal ZInScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZIn); }
-	internal static Mcd.MatVal EZKnScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZKn); }
-	internal static Mcd.MatVal ZKnScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZKn); }
-	internal static Mcd.MatVal EZH1ScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZH1); }
-	internal static Mcd.MatVal ZH1ScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZH1); }
-	internal static Mcd.MatVal EZH2ScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, EZH2); }
-	internal static Mcd.MatVal ZH2ScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return SV(a, b, ZH2); }
-	internal static Mcd.NumVal EZJnScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return S(b, a, EZJn); }
-	internal static Mcd.NumVal ZJnScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return S(b, a, ZJn); }
-	internal static Mcd.NumVal EZYnScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return S(b, a, EZYn); }
-	internal static Mcd.NumVal ZYnScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return S(b, a, ZYn); }
-	internal static Mcd.NumVal ZjsScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return S(b, a, Zjs); }
-	internal static Mcd.NumVal ZysScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return S(b, a, Zys); }
-	internal static Mcd.NumVal EZInScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return S(b, a, EZIn); }
-	internal static Mcd.NumVal ZInScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return S(b, a, ZIn); }
-	internal static Mcd.NumVal EZKnScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return S(b, a, EZKn); }
-	internal static Mcd.NumVal ZKnScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return S(b, a, ZKn); }
-	internal static Mcd.NumVal EZH1ScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return S(b, a, EZH1); }
-	internal static Mcd.NumVal ZH1ScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return S(b, a, ZH1); }
-	internal static Mcd.NumVal EZH2ScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return S(b, a, EZH2); }
-	internal static Mcd.NumVal ZH2ScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return S(b, a, ZH2); }
-	internal static Mcd.MatVal xw(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZJn); }
-	internal static Mcd.MatVal xx(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZJn); }
-	internal static Mcd.MatVal xz(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZJn); }
-	internal static Mcd.MatVal ya(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZJn); }
-	internal static Mcd.MatVal yb(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZJn); }
-	internal static Mcd.MatVal yd(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZJn); }
-	internal static Mcd.MatVal ye(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZJn); }
-	internal static Mcd.MatVal yg(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZJn); }
-	internal static Mcd.MatVal yh(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZJn); }
-	internal static Mcd.MatVal yi(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZJn); }
-	internal static Mcd.MatVal yk(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZYn); }
-	internal static Mcd.MatVal yl(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZYn); }
-	internal static Mcd.MatVal yn(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZYn); }
-	internal static Mcd.MatVal yo(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZYn); }
-	internal static Mcd.MatVal yp(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZYn); }
-	internal static Mcd.MatVal yr(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZYn); }
-	internal static Mcd.MatVal ys(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZYn); }
-	internal static Mcd.MatVal yu(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZYn); }
-	internal static Mcd.MatVal yv(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZYn); }
-	internal static Mcd.MatVal yw(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZYn); }
-	internal static Mcd.MatVal yy(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, Zjs); }
-	internal static Mcd.MatVal yz(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, Zjs); }
-	internal static Mcd.MatVal zb(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, Zjs); }
-	internal static Mcd.MatVal zc(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, Zjs); }
-	internal static Mcd.MatVal zd(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, Zjs); }
-	internal static Mcd.MatVal zf(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, Zys); }
-	internal static Mcd.MatVal zg(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, Zys); }
-	internal static Mcd.MatVal zi(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, Zys); }
-	internal static Mcd.MatVal zj(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, Zys); }
-	internal static Mcd.MatVal zk(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, Zys); }
-	internal static Mcd.MatVal zm(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZIn); }
-	internal static Mcd.MatVal zn(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZIn); }
-	internal static Mcd.MatVal zp(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZIn); }
-	internal static Mcd.MatVal zq(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZIn); }
-	internal static Mcd.MatVal zr(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZIn); }
-	internal static Mcd.MatVal zt(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZIn); }
-	internal static Mcd.MatVal zu(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZIn); }
-	internal static Mcd.MatVal zw(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZIn); }
-	internal static Mcd.MatVal zx(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZIn); }
-	internal static Mcd.MatVal zy(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZIn); }
-	internal static Mcd.MatVal aaa(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZKn); }
-	internal static Mcd.MatVal aab(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZKn); }
-	internal static Mcd.MatVal aad(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZKn); }
-	internal static Mcd.MatVal aae(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZKn); }
-	internal static Mcd.MatVal aaf(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZKn); }
-	internal static Mcd.MatVal aah(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZKn); }
-	internal static Mcd.MatVal aai(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZKn); }
-	internal static Mcd.MatVal aak(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZKn); }
-	internal static Mcd.MatVal aal(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZKn); }
-	internal static Mcd.MatVal aam(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZKn); }
-	internal static Mcd.MatVal aao(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZH1); }
-	internal static Mcd.MatVal aap(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZH1); }
-	internal static Mcd.MatVal aar(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZH1); }
-	internal static Mcd.MatVal aas(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZH1); }
-	internal static Mcd.MatVal aat(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZH1); }
-	internal static Mcd.MatVal aav(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZH1); }
-	internal static Mcd.MatVal aaw(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZH1); }
-	internal static Mcd.MatVal aay(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZH1); }
-	internal static Mcd.MatVal aaz(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZH1); }
-	internal static Mcd.MatVal aba(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZH1); }
-	internal static Mcd.MatVal abc(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZH2); }
-	internal static Mcd.MatVal abd(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, EZH2); }
-	internal static Mcd.MatVal abf(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZH2); }
-	internal static Mcd.MatVal abg(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZH2); }
-	internal static Mcd.MatVal abh(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZH2); }
-	internal static Mcd.MatVal abj(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZH2); }
-	internal static Mcd.MatVal abk(Mcd.MatVal a, ref Mcd.num_val b) { return VS(a, b, ZH2); }
-	internal static Mcd.MatVal abm(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZH2); }
-	internal static Mcd.MatVal abn(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZH2); }
-	internal static Mcd.MatVal abo(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZH2); }
-	internal static Mcd.MatVal abp(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZJn); }
-	internal static Mcd.MatVal abq(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZJn); }
-	internal static Mcd.MatVal abr(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZYn); }
-	internal static Mcd.MatVal abs(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZYn); }
-	internal static Mcd.MatVal abt(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, Zjs); }
-	internal static Mcd.MatVal abu(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, Zys); }
-	internal static Mcd.MatVal abv(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZIn); }
-	internal static Mcd.MatVal abw(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZIn); }
-	internal static Mcd.MatVal abx(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZKn); }
-	internal static Mcd.MatVal aby(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZKn); }
-	internal static Mcd.MatVal abz(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZH1); }
-	internal static Mcd.MatVal aca(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZH1); }
-	internal static Mcd.MatVal acb(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, EZH2); }
-	internal static Mcd.MatVal acc(Mcd.MatVal a, Mcd.MatVal b) { return VV(b, a, ZH2); }
-	internal static Mcd.NumVal EZJnScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZJn); }
-	internal static Mcd.NumVal ZJnScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZJn); }
-	internal static Mcd.NumVal EZYnScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZYn); }
-	internal static Mcd.NumVal ZYnScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZYn); }
-	internal static Mcd.NumVal ZjsScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, Zjs); }
-	internal static Mcd.NumVal ZysScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, Zys); }
-	internal static Mcd.NumVal EZInScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZIn); }
-	internal static Mcd.NumVal ZInScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZIn); }
-	internal static Mcd.NumVal EZKnScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZKn); }
-	internal static Mcd.NumVal ZKnScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZKn); }
-	internal static Mcd.NumVal EZH1ScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZH1); }
-	internal static Mcd.NumVal ZH1ScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZH1); }
-	internal static Mcd.NumVal EZH2ScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, EZH2); }
-	internal static Mcd.NumVal ZH2ScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return S(a, b, ZH2); }
-	internal static Mcd.MatVal adv(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZJn); }
-	internal static Mcd.MatVal adw(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZJn); }
-	internal static Mcd.MatVal adx(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZJn); }
-	internal static Mcd.MatVal adz(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZJn); }
-	internal static Mcd.MatVal aea(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZJn); }
-	internal static Mcd.MatVal aeb(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZJn); }
-	internal static Mcd.MatVal aed(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZYn); }
-	internal static Mcd.MatVal aee(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZYn); }
-	internal static Mcd.MatVal aef(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZYn); }
-	internal static Mcd.MatVal aeh(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZYn); }
-	internal static Mcd.MatVal aei(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZYn); }
-	internal static Mcd.MatVal aej(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZYn); }
-	internal static Mcd.MatVal ael(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zjs); }
-	internal static Mcd.MatVal aem(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zjs); }
-	internal static Mcd.MatVal aen(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zjs); }
-	internal static Mcd.MatVal aep(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zys); }
-	internal static Mcd.MatVal aeq(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zys); }
-	internal static Mcd.MatVal aer(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, Zys); }
-	internal static Mcd.MatVal aet(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZIn); }
-	internal static Mcd.MatVal aeu(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZIn); }
-	internal static Mcd.MatVal aev(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZIn); }
-	internal static Mcd.MatVal aex(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZIn); }
-	internal static Mcd.MatVal aey(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZIn); }
-	internal static Mcd.MatVal aez(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZIn); }
-	internal static Mcd.MatVal afb(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZKn); }
-	internal static Mcd.MatVal afc(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZKn); }
-	internal static Mcd.MatVal afd(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZKn); }
-	internal static Mcd.MatVal aff(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZKn); }
-	internal static Mcd.MatVal afg(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZKn); }
-	internal static Mcd.MatVal afh(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZKn); }
-	internal static Mcd.MatVal afj(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH1); }
-	internal static Mcd.MatVal afk(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH1); }
-	internal static Mcd.MatVal afl(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH1); }
-	internal static Mcd.MatVal afn(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH1); }
-	internal static Mcd.MatVal afo(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH1); }
-	internal static Mcd.MatVal afp(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH1); }
-	internal static Mcd.MatVal afr(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH2); }
-	internal static Mcd.MatVal afs(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH2); }
-	internal static Mcd.MatVal aft(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, EZH2); }
-	internal static Mcd.MatVal afv(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH2); }
-	internal static Mcd.MatVal afw(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH2); }
-	internal static Mcd.MatVal afx(Mcd.MatVal a, Mcd.MatVal b) { return VV(a, b, ZH2); }
+	internal static Mcd.NumVal EZJ0Scalar(Mcd.NumVal a) { return ApplyScalar(a, EZJ0); }
+	internal static Mcd.NumVal EZJ1Scalar(Mcd.NumVal a) { return ApplyScalar(a, EZJ1); }
+	internal static Mcd.NumVal EZJnScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, EZJn); }
+	internal static Mcd.NumVal ZJnScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, ZJn); }
+	internal static Mcd.NumVal ZJ0Scalar(Mcd.NumVal a) { return ApplyScalar(a, ZJ0); }
+	internal static Mcd.NumVal ZJ1Scalar(Mcd.NumVal a) { return ApplyScalar(a, ZJ1); }
+	internal static Mcd.NumVal EZY0Scalar(Mcd.NumVal a) { return ApplyScalar(a, EZY0); }
+	internal static Mcd.NumVal EZY1Scalar(Mcd.NumVal a) { return ApplyScalar(a, EZY1); }
+	internal static Mcd.NumVal EZYnScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, EZYn); }
+	internal static Mcd.NumVal ZYnScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, ZYn); }
+	internal static Mcd.NumVal ZY0Scalar(Mcd.NumVal a) { return ApplyScalar(a, ZY0); }
+	internal static Mcd.NumVal ZY1Scalar(Mcd.NumVal a) { return ApplyScalar(a, ZY1); }
+	internal static Mcd.NumVal ZjsScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, Zjs); }
+	internal static Mcd.NumVal ZysScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, Zys); }
+	internal static Mcd.NumVal EZI0Scalar(Mcd.NumVal a) { return ApplyScalar(a, EZI0); }
+	internal static Mcd.NumVal EZI1Scalar(Mcd.NumVal a) { return ApplyScalar(a, EZI1); }
+	internal static Mcd.NumVal EZInScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, EZIn); }
+	internal static Mcd.NumVal ZInScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, ZIn); }
+	internal static Mcd.NumVal ZI0Scalar(Mcd.NumVal a) { return ApplyScalar(a, ZI0); }
+	internal static Mcd.NumVal ZI1Scalar(Mcd.NumVal a) { return ApplyScalar(a, ZI1); }
+	internal static Mcd.NumVal EZK0Scalar(Mcd.NumVal a) { return ApplyScalar(a, EZK0); }
+	internal static Mcd.NumVal EZK1Scalar(Mcd.NumVal a) { return ApplyScalar(a, EZK1); }
+	internal static Mcd.NumVal EZKnScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, EZKn); }
+	internal static Mcd.NumVal ZKnScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, ZKn); }
+	internal static Mcd.NumVal ZK0Scalar(Mcd.NumVal a) { return ApplyScalar(a, ZK0); }
+	internal static Mcd.NumVal ZK1Scalar(Mcd.NumVal a) { return ApplyScalar(a, ZK1); }
+	internal static Mcd.NumVal EZH1ScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, EZH1); }
+	internal static Mcd.NumVal ZH1ScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, ZH1); }
+	internal static Mcd.NumVal EZH2ScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, EZH2); }
+	internal static Mcd.NumVal ZH2ScalarScalar(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, ZH2); }
+	internal static Mcd.NumVal ZAiScalar(Mcd.NumVal a) { return ApplyScalar(a, ZAi); }
+	internal static Mcd.NumVal ZdAiScalar(Mcd.NumVal a) { return ApplyScalar(a, ZdAi); }
+	internal static Mcd.NumVal EZAiScalar(Mcd.NumVal a) { return ApplyScalar(a, EZAi); }
+	internal static Mcd.NumVal EZdAiScalar(Mcd.NumVal a) { return ApplyScalar(a, EZdAi); }
+	internal static Mcd.NumVal ZBiScalar(Mcd.NumVal a) { return ApplyScalar(a, ZBi); }
+	internal static Mcd.NumVal ZdBiScalar(Mcd.NumVal a) { return ApplyScalar(a, ZdBi); }
+	internal static Mcd.NumVal EZBiScalar(Mcd.NumVal a) { return ApplyScalar(a, EZBi); }
+	internal static Mcd.NumVal EZdBiScalar(Mcd.NumVal a) { return ApplyScalar(a, EZdBi); }
+	internal static Mcd.MatVal EZJ0VectorComplex(Mcd.MatVal a) { return ApplyVector(a, EZJ0); }
+	internal static Mcd.MatVal EZJ1VectorComplex(Mcd.MatVal a) { return ApplyVector(a, EZJ1); }
+	internal static Mcd.MatVal EZJnVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZJn); }
+	internal static Mcd.MatVal EZJnVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZJn); }
+	internal static Mcd.MatVal EZJnScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, EZJn); }
+	internal static Mcd.MatVal EZJnScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, EZJn); }
+	internal static Mcd.MatVal EZJnVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZJn); }
+	internal static Mcd.MatVal EZJnVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZJn); }
+	internal static Mcd.MatVal EZJnVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZJn); }
+	internal static Mcd.MatVal ZJnVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZJn); }
+	internal static Mcd.MatVal ZJnVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZJn); }
+	internal static Mcd.MatVal ZJnScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, ZJn); }
+	internal static Mcd.MatVal ZJnScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, ZJn); }
+	internal static Mcd.MatVal ZJnVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZJn); }
+	internal static Mcd.MatVal ZJnVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZJn); }
+	internal static Mcd.MatVal ZJnVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZJn); }
+	internal static Mcd.MatVal ZJ0VectorComplex(Mcd.MatVal a) { return ApplyVector(a, ZJ0); }
+	internal static Mcd.MatVal ZJ1VectorComplex(Mcd.MatVal a) { return ApplyVector(a, ZJ1); }
+	internal static Mcd.MatVal EZY0VectorComplex(Mcd.MatVal a) { return ApplyVector(a, EZY0); }
+	internal static Mcd.MatVal EZY1VectorComplex(Mcd.MatVal a) { return ApplyVector(a, EZY1); }
+	internal static Mcd.MatVal EZYnVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZYn); }
+	internal static Mcd.MatVal EZYnVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZYn); }
+	internal static Mcd.MatVal EZYnScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, EZYn); }
+	internal static Mcd.MatVal EZYnScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, EZYn); }
+	internal static Mcd.MatVal EZYnVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZYn); }
+	internal static Mcd.MatVal EZYnVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZYn); }
+	internal static Mcd.MatVal EZYnVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZYn); }
+	internal static Mcd.MatVal ZYnVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZYn); }
+	internal static Mcd.MatVal ZYnVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZYn); }
+	internal static Mcd.MatVal ZYnScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, ZYn); }
+	internal static Mcd.MatVal ZYnScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, ZYn); }
+	internal static Mcd.MatVal ZYnVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZYn); }
+	internal static Mcd.MatVal ZYnVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZYn); }
+	internal static Mcd.MatVal ZYnVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZYn); }
+	internal static Mcd.MatVal ZY0VectorComplex(Mcd.MatVal a) { return ApplyVector(a, ZY0); }
+	internal static Mcd.MatVal ZY1VectorComplex(Mcd.MatVal a) { return ApplyVector(a, ZY1); }
+	internal static Mcd.MatVal ZjsVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, Zjs); }
+	internal static Mcd.MatVal ZjsVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, Zjs); }
+	internal static Mcd.MatVal ZjsScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, Zjs); }
+	internal static Mcd.MatVal ZjsScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, Zjs); }
+	internal static Mcd.MatVal ZjsVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, Zjs); }
+	internal static Mcd.MatVal ZjsVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, Zjs); }
+	internal static Mcd.MatVal ZjsVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, Zjs); }
+	internal static Mcd.MatVal ZysVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, Zys); }
+	internal static Mcd.MatVal ZysVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, Zys); }
+	internal static Mcd.MatVal ZysScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, Zys); }
+	internal static Mcd.MatVal ZysScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, Zys); }
+	internal static Mcd.MatVal ZysVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, Zys); }
+	internal static Mcd.MatVal ZysVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, Zys); }
+	internal static Mcd.MatVal ZysVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, Zys); }
+	internal static Mcd.MatVal EZI0VectorComplex(Mcd.MatVal a) { return ApplyVector(a, EZI0); }
+	internal static Mcd.MatVal EZI1VectorComplex(Mcd.MatVal a) { return ApplyVector(a, EZI1); }
+	internal static Mcd.MatVal EZInVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZIn); }
+	internal static Mcd.MatVal EZInVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZIn); }
+	internal static Mcd.MatVal EZInScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, EZIn); }
+	internal static Mcd.MatVal EZInScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, EZIn); }
+	internal static Mcd.MatVal EZInVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZIn); }
+	internal static Mcd.MatVal EZInVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZIn); }
+	internal static Mcd.MatVal EZInVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZIn); }
+	internal static Mcd.MatVal ZInVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZIn); }
+	internal static Mcd.MatVal ZInVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZIn); }
+	internal static Mcd.MatVal ZInScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, ZIn); }
+	internal static Mcd.MatVal ZInScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, ZIn); }
+	internal static Mcd.MatVal ZInVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZIn); }
+	internal static Mcd.MatVal ZInVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZIn); }
+	internal static Mcd.MatVal ZInVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZIn); }
+	internal static Mcd.MatVal ZI0VectorComplex(Mcd.MatVal a) { return ApplyVector(a, ZI0); }
+	internal static Mcd.MatVal ZI1VectorComplex(Mcd.MatVal a) { return ApplyVector(a, ZI1); }
+	internal static Mcd.MatVal EZK0VectorComplex(Mcd.MatVal a) { return ApplyVector(a, EZK0); }
+	internal static Mcd.MatVal EZK1VectorComplex(Mcd.MatVal a) { return ApplyVector(a, EZK1); }
+	internal static Mcd.MatVal EZKnVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZKn); }
+	internal static Mcd.MatVal EZKnVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZKn); }
+	internal static Mcd.MatVal EZKnScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, EZKn); }
+	internal static Mcd.MatVal EZKnScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, EZKn); }
+	internal static Mcd.MatVal EZKnVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZKn); }
+	internal static Mcd.MatVal EZKnVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZKn); }
+	internal static Mcd.MatVal EZKnVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZKn); }
+	internal static Mcd.MatVal ZKnVectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZKn); }
+	internal static Mcd.MatVal ZKnVectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZKn); }
+	internal static Mcd.MatVal ZKnScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, ZKn); }
+	internal static Mcd.MatVal ZKnScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, ZKn); }
+	internal static Mcd.MatVal ZKnVectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZKn); }
+	internal static Mcd.MatVal ZKnVectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZKn); }
+	internal static Mcd.MatVal ZKnVectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZKn); }
+	internal static Mcd.MatVal ZK0VectorComplex(Mcd.MatVal a) { return ApplyVector(a, ZK0); }
+	internal static Mcd.MatVal ZK1VectorComplex(Mcd.MatVal a) { return ApplyVector(a, ZK1); }
+	internal static Mcd.MatVal EZH1VectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZH1); }
+	internal static Mcd.MatVal EZH1VectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZH1); }
+	internal static Mcd.MatVal EZH1ScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, EZH1); }
+	internal static Mcd.MatVal EZH1ScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, EZH1); }
+	internal static Mcd.MatVal EZH1VectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZH1); }
+	internal static Mcd.MatVal EZH1VectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZH1); }
+	internal static Mcd.MatVal EZH1VectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZH1); }
+	internal static Mcd.MatVal ZH1VectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZH1); }
+	internal static Mcd.MatVal ZH1VectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZH1); }
+	internal static Mcd.MatVal ZH1ScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, ZH1); }
+	internal static Mcd.MatVal ZH1ScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, ZH1); }
+	internal static Mcd.MatVal ZH1VectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZH1); }
+	internal static Mcd.MatVal ZH1VectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZH1); }
+	internal static Mcd.MatVal ZH1VectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZH1); }
+	internal static Mcd.MatVal EZH2VectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZH2); }
+	internal static Mcd.MatVal EZH2VectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZH2); }
+	internal static Mcd.MatVal EZH2ScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, EZH2); }
+	internal static Mcd.MatVal EZH2ScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, EZH2); }
+	internal static Mcd.MatVal EZH2VectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZH2); }
+	internal static Mcd.MatVal EZH2VectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZH2); }
+	internal static Mcd.MatVal EZH2VectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZH2); }
+	internal static Mcd.MatVal ZH2VectorScalarRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZH2); }
+	internal static Mcd.MatVal ZH2VectorScalarComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZH2); }
+	internal static Mcd.MatVal ZH2ScalarVectorRealComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, ZH2); }
+	internal static Mcd.MatVal ZH2ScalarVectorComplex(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, ZH2); }
+	internal static Mcd.MatVal ZH2VectorVectorRealComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZH2); }
+	internal static Mcd.MatVal ZH2VectorVectorComplexReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZH2); }
+	internal static Mcd.MatVal ZH2VectorVectorComplexComplex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZH2); }
+	internal static Mcd.MatVal ZAiVectorComplex(Mcd.MatVal a) { return ApplyVector(a, ZAi); }
+	internal static Mcd.MatVal ZdAiVectorComplex(Mcd.MatVal a) { return ApplyVector(a, ZdAi); }
+	internal static Mcd.MatVal EZAiVectorComplex(Mcd.MatVal a) { return ApplyVector(a, EZAi); }
+	internal static Mcd.MatVal EZdAiVectorComplex(Mcd.MatVal a) { return ApplyVector(a, EZdAi); }
+	internal static Mcd.MatVal ZBiVectorComplex(Mcd.MatVal a) { return ApplyVector(a, ZBi); }
+	internal static Mcd.MatVal ZdBiVectorComplex(Mcd.MatVal a) { return ApplyVector(a, ZdBi); }
+	internal static Mcd.MatVal EZBiVectorComplex(Mcd.MatVal a) { return ApplyVector(a, EZBi); }
+	internal static Mcd.MatVal EZdBiVectorComplex(Mcd.MatVal a) { return ApplyVector(a, EZdBi); }
+	internal static Mcd.MatVal EZJ0VectorReal(Mcd.MatVal a) { return ApplyVector(a, EZJ0); }
+	internal static Mcd.MatVal EZJ1VectorReal(Mcd.MatVal a) { return ApplyVector(a, EZJ1); }
+	internal static Mcd.MatVal EZJnVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZJn); }
+	internal static Mcd.MatVal EZJnVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZJn); }
+	internal static Mcd.MatVal ZJnVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZJn); }
+	internal static Mcd.MatVal ZJnVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZJn); }
+	internal static Mcd.MatVal ZJ0VectorReal(Mcd.MatVal a) { return ApplyVector(a, ZJ0); }
+	internal static Mcd.MatVal ZJ1VectorReal(Mcd.MatVal a) { return ApplyVector(a, ZJ1); }
+	internal static Mcd.MatVal EZY0VectorReal(Mcd.MatVal a) { return ApplyVector(a, EZY0); }
+	internal static Mcd.MatVal EZY1VectorReal(Mcd.MatVal a) { return ApplyVector(a, EZY1); }
+	internal static Mcd.MatVal EZYnVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZYn); }
+	internal static Mcd.MatVal EZYnVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZYn); }
+	internal static Mcd.MatVal ZYnVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZYn); }
+	internal static Mcd.MatVal ZYnVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZYn); }
+	internal static Mcd.MatVal ZY0VectorReal(Mcd.MatVal a) { return ApplyVector(a, ZY0); }
+	internal static Mcd.MatVal ZY1VectorReal(Mcd.MatVal a) { return ApplyVector(a, ZY1); }
+	internal static Mcd.MatVal ZjsVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, Zjs); }
+	internal static Mcd.MatVal ZjsVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, Zjs); }
+	internal static Mcd.MatVal ZysVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, Zys); }
+	internal static Mcd.MatVal ZysVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, Zys); }
+	internal static Mcd.MatVal EZI0VectorReal(Mcd.MatVal a) { return ApplyVector(a, EZI0); }
+	internal static Mcd.MatVal EZI1VectorReal(Mcd.MatVal a) { return ApplyVector(a, EZI1); }
+	internal static Mcd.MatVal EZInVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZIn); }
+	internal static Mcd.MatVal EZInVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZIn); }
+	internal static Mcd.MatVal ZInVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZIn); }
+	internal static Mcd.MatVal ZInVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZIn); }
+	internal static Mcd.MatVal ZI0VectorReal(Mcd.MatVal a) { return ApplyVector(a, ZI0); }
+	internal static Mcd.MatVal ZI1VectorReal(Mcd.MatVal a) { return ApplyVector(a, ZI1); }
+	internal static Mcd.MatVal EZK0VectorReal(Mcd.MatVal a) { return ApplyVector(a, EZK0); }
+	internal static Mcd.MatVal EZK1VectorReal(Mcd.MatVal a) { return ApplyVector(a, EZK1); }
+	internal static Mcd.MatVal EZKnVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZKn); }
+	internal static Mcd.MatVal EZKnVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZKn); }
+	internal static Mcd.MatVal ZKnVectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZKn); }
+	internal static Mcd.MatVal ZKnVectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZKn); }
+	internal static Mcd.MatVal ZK0VectorReal(Mcd.MatVal a) { return ApplyVector(a, ZK0); }
+	internal static Mcd.MatVal ZK1VectorReal(Mcd.MatVal a) { return ApplyVector(a, ZK1); }
+	internal static Mcd.MatVal EZH1VectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZH1); }
+	internal static Mcd.MatVal EZH1VectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZH1); }
+	internal static Mcd.MatVal ZH1VectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZH1); }
+	internal static Mcd.MatVal ZH1VectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZH1); }
+	internal static Mcd.MatVal EZH2VectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZH2); }
+	internal static Mcd.MatVal EZH2VectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZH2); }
+	internal static Mcd.MatVal ZH2VectorVectorRealReal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZH2); }
+	internal static Mcd.MatVal ZH2VectorScalarRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZH2); }
+	internal static Mcd.MatVal ZAiVectorReal(Mcd.MatVal a) { return ApplyVector(a, ZAi); }
+	internal static Mcd.MatVal ZdAiVectorReal(Mcd.MatVal a) { return ApplyVector(a, ZdAi); }
+	internal static Mcd.MatVal EZAiVectorReal(Mcd.MatVal a) { return ApplyVector(a, EZAi); }
+	internal static Mcd.MatVal EZdAiVectorReal(Mcd.MatVal a) { return ApplyVector(a, EZdAi); }
+	internal static Mcd.MatVal ZBiVectorReal(Mcd.MatVal a) { return ApplyVector(a, ZBi); }
+	internal static Mcd.MatVal ZdBiVectorReal(Mcd.MatVal a) { return ApplyVector(a, ZdBi); }
+	internal static Mcd.MatVal EZBiVectorReal(Mcd.MatVal a) { return ApplyVector(a, EZBi); }
+	internal static Mcd.MatVal EZdBiVectorReal(Mcd.MatVal a) { return ApplyVector(a, EZdBi); }
+	internal static Mcd.MatVal EZJnScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, EZJn); }
+	internal static Mcd.MatVal ZJnScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, ZJn); }
+	internal static Mcd.MatVal EZYnScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, EZYn); }
+	internal static Mcd.MatVal ZYnScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, ZYn); }
+	internal static Mcd.MatVal ZjsScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, Zjs); }
+	internal static Mcd.MatVal ZysScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, Zys); }
+	internal static Mcd.MatVal EZInScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, EZIn); }
+	internal static Mcd.MatVal ZInScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, ZIn); }
+	internal static Mcd.MatVal EZKnScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, EZKn); }
+	internal static Mcd.MatVal ZKnScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, ZKn); }
+	internal static Mcd.MatVal EZH1ScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, EZH1); }
+	internal static Mcd.MatVal ZH1ScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, ZH1); }
+	internal static Mcd.MatVal EZH2ScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, EZH2); }
+	internal static Mcd.MatVal ZH2ScalarVectorRealReal(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyScalarVector(a, b, ZH2); }
+	internal static Mcd.NumVal EZJnScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(b, a, EZJn); }
+	internal static Mcd.NumVal ZJnScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(b, a, ZJn); }
+	internal static Mcd.NumVal EZYnScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(b, a, EZYn); }
+	internal static Mcd.NumVal ZYnScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(b, a, ZYn); }
+	internal static Mcd.NumVal ZjsScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(b, a, Zjs); }
+	internal static Mcd.NumVal ZysScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(b, a, Zys); }
+	internal static Mcd.NumVal EZInScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(b, a, EZIn); }
+	internal static Mcd.NumVal ZInScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(b, a, ZIn); }
+	internal static Mcd.NumVal EZKnScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(b, a, EZKn); }
+	internal static Mcd.NumVal ZKnScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(b, a, ZKn); }
+	internal static Mcd.NumVal EZH1ScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(b, a, EZH1); }
+	internal static Mcd.NumVal ZH1ScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(b, a, ZH1); }
+	internal static Mcd.NumVal EZH2ScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(b, a, EZH2); }
+	internal static Mcd.NumVal ZH2ScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(b, a, ZH2); }
+	internal static Mcd.MatVal xw(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZJn); }
+	internal static Mcd.MatVal xx(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZJn); }
+	internal static Mcd.MatVal xz(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZJn); }
+	internal static Mcd.MatVal ya(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZJn); }
+	internal static Mcd.MatVal yb(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZJn); }
+	internal static Mcd.MatVal yd(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZJn); }
+	internal static Mcd.MatVal ye(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZJn); }
+	internal static Mcd.MatVal yg(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZJn); }
+	internal static Mcd.MatVal yh(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZJn); }
+	internal static Mcd.MatVal yi(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZJn); }
+	internal static Mcd.MatVal yk(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZYn); }
+	internal static Mcd.MatVal yl(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZYn); }
+	internal static Mcd.MatVal yn(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZYn); }
+	internal static Mcd.MatVal yo(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZYn); }
+	internal static Mcd.MatVal yp(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZYn); }
+	internal static Mcd.MatVal yr(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZYn); }
+	internal static Mcd.MatVal ys(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZYn); }
+	internal static Mcd.MatVal yu(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZYn); }
+	internal static Mcd.MatVal yv(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZYn); }
+	internal static Mcd.MatVal yw(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZYn); }
+	internal static Mcd.MatVal yy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, Zjs); }
+	internal static Mcd.MatVal yz(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, Zjs); }
+	internal static Mcd.MatVal zb(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zjs); }
+	internal static Mcd.MatVal zc(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zjs); }
+	internal static Mcd.MatVal zd(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zjs); }
+	internal static Mcd.MatVal zf(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, Zys); }
+	internal static Mcd.MatVal zg(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, Zys); }
+	internal static Mcd.MatVal zi(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zys); }
+	internal static Mcd.MatVal zj(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zys); }
+	internal static Mcd.MatVal zk(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zys); }
+	internal static Mcd.MatVal zm(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZIn); }
+	internal static Mcd.MatVal zn(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZIn); }
+	internal static Mcd.MatVal zp(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZIn); }
+	internal static Mcd.MatVal zq(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZIn); }
+	internal static Mcd.MatVal zr(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZIn); }
+	internal static Mcd.MatVal zt(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZIn); }
+	internal static Mcd.MatVal zu(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZIn); }
+	internal static Mcd.MatVal zw(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZIn); }
+	internal static Mcd.MatVal zx(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZIn); }
+	internal static Mcd.MatVal zy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZIn); }
+	internal static Mcd.MatVal aaa(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZKn); }
+	internal static Mcd.MatVal aab(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZKn); }
+	internal static Mcd.MatVal aad(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZKn); }
+	internal static Mcd.MatVal aae(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZKn); }
+	internal static Mcd.MatVal aaf(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZKn); }
+	internal static Mcd.MatVal aah(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZKn); }
+	internal static Mcd.MatVal aai(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZKn); }
+	internal static Mcd.MatVal aak(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZKn); }
+	internal static Mcd.MatVal aal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZKn); }
+	internal static Mcd.MatVal aam(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZKn); }
+	internal static Mcd.MatVal aao(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZH1); }
+	internal static Mcd.MatVal aap(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZH1); }
+	internal static Mcd.MatVal aar(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH1); }
+	internal static Mcd.MatVal aas(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH1); }
+	internal static Mcd.MatVal aat(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH1); }
+	internal static Mcd.MatVal aav(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZH1); }
+	internal static Mcd.MatVal aaw(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZH1); }
+	internal static Mcd.MatVal aay(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH1); }
+	internal static Mcd.MatVal aaz(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH1); }
+	internal static Mcd.MatVal aba(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH1); }
+	internal static Mcd.MatVal abc(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZH2); }
+	internal static Mcd.MatVal abd(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZH2); }
+	internal static Mcd.MatVal abf(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH2); }
+	internal static Mcd.MatVal abg(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH2); }
+	internal static Mcd.MatVal abh(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH2); }
+	internal static Mcd.MatVal abj(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZH2); }
+	internal static Mcd.MatVal abk(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZH2); }
+	internal static Mcd.MatVal abm(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH2); }
+	internal static Mcd.MatVal abn(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH2); }
+	internal static Mcd.MatVal abo(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH2); }
+	internal static Mcd.MatVal abp(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZJn); }
+	internal static Mcd.MatVal abq(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZJn); }
+	internal static Mcd.MatVal abr(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZYn); }
+	internal static Mcd.MatVal abs(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZYn); }
+	internal static Mcd.MatVal abt(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zjs); }
+	internal static Mcd.MatVal abu(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zys); }
+	internal static Mcd.MatVal abv(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZIn); }
+	internal static Mcd.MatVal abw(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZIn); }
+	internal static Mcd.MatVal abx(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZKn); }
+	internal static Mcd.MatVal aby(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZKn); }
+	internal static Mcd.MatVal abz(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH1); }
+	internal static Mcd.MatVal aca(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH1); }
+	internal static Mcd.MatVal acb(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH2); }
+	internal static Mcd.MatVal acc(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH2); }
+	internal static Mcd.NumVal EZJnScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, EZJn); }
+	internal static Mcd.NumVal ZJnScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, ZJn); }
+	internal static Mcd.NumVal EZYnScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, EZYn); }
+	internal static Mcd.NumVal ZYnScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, ZYn); }
+	internal static Mcd.NumVal ZjsScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, Zjs); }
+	internal static Mcd.NumVal ZysScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, Zys); }
+	internal static Mcd.NumVal EZInScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, EZIn); }
+	internal static Mcd.NumVal ZInScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, ZIn); }
+	internal static Mcd.NumVal EZKnScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, EZKn); }
+	internal static Mcd.NumVal ZKnScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, ZKn); }
+	internal static Mcd.NumVal EZH1ScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, EZH1); }
+	internal static Mcd.NumVal ZH1ScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, ZH1); }
+	internal static Mcd.NumVal EZH2ScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, EZH2); }
+	internal static Mcd.NumVal ZH2ScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, ZH2); }
+	internal static Mcd.MatVal adv(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZJn); }
+	internal static Mcd.MatVal adw(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZJn); }
+	internal static Mcd.MatVal adx(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZJn); }
+	internal static Mcd.MatVal adz(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZJn); }
+	internal static Mcd.MatVal aea(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZJn); }
+	internal static Mcd.MatVal aeb(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZJn); }
+	internal static Mcd.MatVal aed(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZYn); }
+	internal static Mcd.MatVal aee(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZYn); }
+	internal static Mcd.MatVal aef(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZYn); }
+	internal static Mcd.MatVal aeh(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZYn); }
+	internal static Mcd.MatVal aei(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZYn); }
+	internal static Mcd.MatVal aej(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZYn); }
+	internal static Mcd.MatVal ael(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, Zjs); }
+	internal static Mcd.MatVal aem(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, Zjs); }
+	internal static Mcd.MatVal aen(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, Zjs); }
+	internal static Mcd.MatVal aep(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, Zys); }
+	internal static Mcd.MatVal aeq(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, Zys); }
+	internal static Mcd.MatVal aer(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, Zys); }
+	internal static Mcd.MatVal aet(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZIn); }
+	internal static Mcd.MatVal aeu(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZIn); }
+	internal static Mcd.MatVal aev(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZIn); }
+	internal static Mcd.MatVal aex(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZIn); }
+	internal static Mcd.MatVal aey(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZIn); }
+	internal static Mcd.MatVal aez(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZIn); }
+	internal static Mcd.MatVal afb(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZKn); }
+	internal static Mcd.MatVal afc(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZKn); }
+	internal static Mcd.MatVal afd(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZKn); }
+	internal static Mcd.MatVal aff(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZKn); }
+	internal static Mcd.MatVal afg(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZKn); }
+	internal static Mcd.MatVal afh(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZKn); }
+	internal static Mcd.MatVal afj(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZH1); }
+	internal static Mcd.MatVal afk(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZH1); }
+	internal static Mcd.MatVal afl(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZH1); }
+	internal static Mcd.MatVal afn(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZH1); }
+	internal static Mcd.MatVal afo(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZH1); }
+	internal static Mcd.MatVal afp(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZH1); }
+	internal static Mcd.MatVal afr(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZH2); }
+	internal static Mcd.MatVal afs(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZH2); }
+	internal static Mcd.MatVal aft(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, EZH2); }
+	internal static Mcd.MatVal afv(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZH2); }
+	internal static Mcd.MatVal afw(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZH2); }
+	internal static Mcd.MatVal afx(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(a, b, ZH2); }
 }
