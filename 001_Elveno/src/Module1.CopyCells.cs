@@ -32,13 +32,13 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						// Two number cells go to vs. Each cell's result depends only on the two
+						// Two number cells go to ZysScalarScalarSwapped. Each cell's result depends only on the two
 						// cells at that position, never on a neighbour.
-						elem_op = vs(an, (NumVal)b0);
+						elem_op = ZysScalarScalarSwapped(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						// When only b's cell is a grid, that grid is passed first and a's number
-						// second. Calling vt here rather than gx is what records which side the
+						// second. Calling vt here rather than ZysScalarVector is what records which side the
 						// number came from.
 						elem_op = vt((MatVal)b0, an);
 					}
@@ -55,7 +55,7 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						elem_op = gx(am, (NumVal)b0);
+						elem_op = ZysScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = vu(am, (MatVal)b0);
@@ -97,12 +97,12 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						// Number cells of a meet b through acp. For a 2×2 a this runs up to four
+						// Number cells of a meet b through EZInScalarScalarCopy. For a 2×2 a this runs up to four
 						// times with the same b.
-						elem_op = acp(an, (NumVal)b0);
+						elem_op = EZInScalarScalarCopy(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = hf((MatVal)b0, an);
+						elem_op = EZInScalarVector((MatVal)b0, an);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -141,8 +141,8 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Two-grid partner of zl. Number–number cells go to vv and grid–grid cells to vx. The mixed
-	/// cases reuse vw and hf, which zl also names.
+	/// Two-grid partner of zl. Number–number cells go to EZInScalarScalarSwapped and grid–grid cells to vx. The mixed
+	/// cases reuse vw and EZInScalarVector, which zl also names.
 	/// </summary>
 	internal static MatVal zo(MatVal a, MatVal b) {
 		int rows = a.Data.m_rows;
@@ -156,7 +156,7 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = vv(an, (NumVal)b0);
+						elem_op = EZInScalarScalarSwapped(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						// b's grid comes first and a's number second, the same argument order zl
@@ -173,9 +173,9 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						// a's grid and b's number reach hf in that order. zl names hf in its
+						// a's grid and b's number reach EZInScalarVector in that order. zl names EZInScalarVector in its
 						// branch for a grid b.
-						elem_op = hf(am, (NumVal)b0);
+						elem_op = EZInScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = vx(am, (MatVal)b0);
@@ -198,7 +198,7 @@ internal partial class Module1 {
 
 	/// <summary>
 	/// Scalar form paired with zv. Every cell of a meets the single number b: number cells through
-	/// acr and grid cells through vz, which zv also calls.
+	/// ZInScalarScalarCopy and grid cells through vz, which zv also calls.
 	/// </summary>
 	internal static MatVal zs(MatVal a, NumVal b) {
 		int rows = a.Data.m_rows;
@@ -212,10 +212,10 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = acr(an, (NumVal)b0);
+						elem_op = ZInScalarScalarCopy(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = hj((MatVal)b0, an);
+						elem_op = ZInScalarVector((MatVal)b0, an);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -251,8 +251,8 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Grid form paired with zs. vz and hj cross over between the two: here vz gets b's grid when a
-	/// holds the number, and hj gets a's grid when b holds the number.
+	/// Grid form paired with zs. vz and ZInScalarVector cross over between the two: here vz gets b's grid when a
+	/// holds the number, and ZInScalarVector gets a's grid when b holds the number.
 	/// </summary>
 	internal static MatVal zv(MatVal a, MatVal b) {
 		int rows = a.Data.m_rows;
@@ -266,9 +266,9 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						// Two number cells go to vy. The two-number helper differs in each pair,
+						// Two number cells go to ZInScalarScalarSwapped. The two-number helper differs in each pair,
 						// just as it does in the scalar forms.
-						elem_op = vy(an, (NumVal)b0);
+						elem_op = ZInScalarScalarSwapped(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = vz((MatVal)b0, an);
@@ -283,7 +283,7 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						elem_op = hj(am, (NumVal)b0);
+						elem_op = ZInScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = wa(am, (MatVal)b0);
@@ -305,7 +305,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Scalar form paired with aac. Number cells of a go to act with b, and grid cells go to wc,
+	/// Scalar form paired with aac. Number cells of a go to EZKnScalarScalarCopy with b, and grid cells go to wc,
 	/// which aac also uses.
 	/// </summary>
 	internal static MatVal zz(MatVal a, NumVal b) {
@@ -320,10 +320,10 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = act(an, (NumVal)b0);
+						elem_op = EZKnScalarScalarCopy(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = hv((MatVal)b0, an);
+						elem_op = EZKnScalarVector((MatVal)b0, an);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -358,7 +358,7 @@ internal partial class Module1 {
 
 	/// <summary>
 	/// Grid form paired with zz. Example: a one-row a = [1, G] with b = [H, 2] calls wc(H, 1) for
-	/// cell (0,0) and hv(G, 2) for cell (0,1). Two numbers would go to wb and two grids to wd.
+	/// cell (0,0) and EZKnScalarVector(G, 2) for cell (0,1). Two numbers would go to EZKnScalarScalarSwapped and two grids to wd.
 	/// </summary>
 	internal static MatVal aac(MatVal a, MatVal b) {
 		int rows = a.Data.m_rows;
@@ -372,7 +372,7 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = wb(an, (NumVal)b0);
+						elem_op = EZKnScalarScalarSwapped(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = wc((MatVal)b0, an);
@@ -387,7 +387,7 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						elem_op = hv(am, (NumVal)b0);
+						elem_op = EZKnScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = wd(am, (MatVal)b0);
@@ -409,7 +409,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Scalar form paired with aaj. Number cells of a go to acv, and grid cells go to wf, which aaj
+	/// Scalar form paired with aaj. Number cells of a go to ZKnScalarScalarCopy, and grid cells go to wf, which aaj
 	/// reuses when its a cell is the number.
 	/// </summary>
 	internal static MatVal aag(MatVal a, NumVal b) {
@@ -424,10 +424,10 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = acv(an, (NumVal)b0);
+						elem_op = ZKnScalarScalarCopy(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = hz((MatVal)b0, an);
+						elem_op = ZKnScalarVector((MatVal)b0, an);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -461,8 +461,8 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Grid form paired with aag. we handles two numbers and wg two grids. The mixed cases go to wf
-	/// or hz, always with the grid argument first.
+	/// Grid form paired with aag. ZKnScalarScalarSwapped handles two numbers and wg two grids. The mixed cases go to wf
+	/// or ZKnScalarVector, always with the grid argument first.
 	/// </summary>
 	internal static MatVal aaj(MatVal a, MatVal b) {
 		int rows = a.Data.m_rows;
@@ -476,7 +476,7 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = we(an, (NumVal)b0);
+						elem_op = ZKnScalarScalarSwapped(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = wf((MatVal)b0, an);
@@ -491,7 +491,7 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						elem_op = hz(am, (NumVal)b0);
+						elem_op = ZKnScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = wg(am, (MatVal)b0);
@@ -513,7 +513,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Scalar form paired with aaq: acx handles number cells and wi grid cells. Cells are handled
+	/// Scalar form paired with aaq: EZH1ScalarScalarCopy handles number cells and wi grid cells. Cells are handled
 	/// one at a time, so in a 3×1 a whose middle cell is bad, cell (0,0) is already stored when the
 	/// raise happens.
 	/// </summary>
@@ -529,10 +529,10 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = acx(an, (NumVal)b0);
+						elem_op = EZH1ScalarScalarCopy(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = ii((MatVal)b0, an);
+						elem_op = EZH1ScalarVector((MatVal)b0, an);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -569,7 +569,7 @@ internal partial class Module1 {
 
 	/// <summary>
 	/// Grid form paired with aan. A number 5 in a against a grid K in b calls wi(K, 5), while grid
-	/// K in a against 5 in b calls ii(K, 5). The same two values reach different helpers depending
+	/// K in a against 5 in b calls EZH1ScalarVector(K, 5). The same two values reach different helpers depending
 	/// on the side.
 	/// </summary>
 	internal static MatVal aaq(MatVal a, MatVal b) {
@@ -584,7 +584,7 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = wh(an, (NumVal)b0);
+						elem_op = EZH1ScalarScalarSwapped(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = wi((MatVal)b0, an);
@@ -599,7 +599,7 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						elem_op = ii(am, (NumVal)b0);
+						elem_op = EZH1ScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = wj(am, (MatVal)b0);
@@ -621,7 +621,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Scalar form paired with aax. Number cells of a go to acz with b, and grid cells go to wl,
+	/// Scalar form paired with aax. Number cells of a go to ZH1ScalarScalarCopy with b, and grid cells go to wl,
 	/// which aax also calls.
 	/// </summary>
 	internal static MatVal aau(MatVal a, NumVal b) {
@@ -636,10 +636,10 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = acz(an, (NumVal)b0);
+						elem_op = ZH1ScalarScalarCopy(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = im((MatVal)b0, an);
+						elem_op = ZH1ScalarVector((MatVal)b0, an);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -675,8 +675,8 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Grid form paired with aau. wk handles two numbers and wm two grids. The mixed cases use wl
-	/// when a holds the number and im when b does.
+	/// Grid form paired with aau. ZH1ScalarScalarSwapped handles two numbers and wm two grids. The mixed cases use wl
+	/// when a holds the number and ZH1ScalarVector when b does.
 	/// </summary>
 	internal static MatVal aax(MatVal a, MatVal b) {
 		int rows = a.Data.m_rows;
@@ -690,7 +690,7 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = wk(an, (NumVal)b0);
+						elem_op = ZH1ScalarScalarSwapped(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = wl((MatVal)b0, an);
@@ -705,7 +705,7 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						elem_op = im(am, (NumVal)b0);
+						elem_op = ZH1ScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = wm(am, (MatVal)b0);
@@ -727,7 +727,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Scalar form paired with abe. Number cells of a go to adb with b, and grid cells go to wo,
+	/// Scalar form paired with abe. Number cells of a go to EZH2ScalarScalarCopy with b, and grid cells go to wo,
 	/// which abe also uses.
 	/// </summary>
 	internal static MatVal abb(MatVal a, NumVal b) {
@@ -742,10 +742,10 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = adb(an, (NumVal)b0);
+						elem_op = EZH2ScalarScalarCopy(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = it((MatVal)b0, an);
+						elem_op = EZH2ScalarVector((MatVal)b0, an);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -779,8 +779,8 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Grid form paired with abb. wn handles two numbers and wp two grids. The mixed cases use wo
-	/// when a holds the number and it when b does, with the grid always passed first.
+	/// Grid form paired with abb. EZH2ScalarScalarSwapped handles two numbers and wp two grids. The mixed cases use wo
+	/// when a holds the number and EZH2ScalarVector when b does, with the grid always passed first.
 	/// </summary>
 	internal static MatVal abe(MatVal a, MatVal b) {
 		int rows = a.Data.m_rows;
@@ -794,7 +794,7 @@ internal partial class Module1 {
 				if (a0 is NumVal) {
 					NumVal an = (NumVal)a0;
 					if (b0 is NumVal) {
-						elem_op = wn(an, (NumVal)b0);
+						elem_op = EZH2ScalarScalarSwapped(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = wo((MatVal)b0, an);
@@ -811,7 +811,7 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						elem_op = it(am, (NumVal)b0);
+						elem_op = EZH2ScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = wp(am, (MatVal)b0);

@@ -12,11 +12,11 @@ using Mpl.Run;
 internal partial class Module1
 {
  /// <summary>
- /// Combines every cell of a with the single number b: a number cell goes to vg and a nested-matrix
- /// cell goes to fv, each with b. The result has a's shape, and b is the same for every cell. b is
+ /// Combines every cell of a with the single number b: a number cell goes to ZJnScalarScalarSwapped and a nested-matrix
+ /// cell goes to ZJnScalarVector, each with b. The result has a's shape, and b is the same for every cell. b is
  /// held in an object-typed local so the same as-casts used for cells can be applied to it.
  /// </summary>
- internal static Mcd.MatVal lw(Mcd.MatVal a,Mcd.NumVal b)
+ internal static Mcd.MatVal ZJnScalarVectorCells(Mcd.MatVal a,Mcd.NumVal b)
  {
   int rows;
   int cols;
@@ -48,7 +48,7 @@ internal partial class Module1
     {
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = vg(num,scalar);
+      value = ZJnScalarScalarSwapped(num,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -79,11 +79,11 @@ internal partial class Module1
       AppException.Raise("must be a scalar or a vector",2u);
       return ret;
      }
-     // A matrix cell with a scalar operand goes to fv with no column-count check, unlike the
+     // A matrix cell with a scalar operand goes to ZJnScalarVector with no column-count check, unlike the
      // number-cell path above.
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = fv(mat,scalar);
+      value = ZJnScalarVector(mat,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -103,10 +103,10 @@ internal partial class Module1
  }
  /// <summary>
  /// Pairs a and b position by position: the cell at (row,col) of a meets the cell at the same place
- /// in b. The helper is ft, jt, js or fw, depending on which of the two cells are numbers. Only a's
+ /// in b. The helper is ZJnScalarScalar, ZJnScalarVectorDispatch, ZJnVectorScalarDispatch or ZJnVectorVector, depending on which of the two cells are numbers. Only a's
  /// dimensions drive the loops, so b is read at every position of a.
  /// </summary>
- internal static Mcd.MatVal lz(Mcd.MatVal a,Mcd.MatVal b)
+ internal static Mcd.MatVal ZJnVectorVectorCells(Mcd.MatVal a,Mcd.MatVal b)
  {
   int rows;
   int cols;
@@ -133,7 +133,7 @@ internal partial class Module1
     {
      otherNum = other as Mcd.NumVal;
      if (otherNum != null)
-      value = ft(num,otherNum);
+      value = ZJnScalarScalar(num,otherNum);
      else
      {
       // A cell of b that is neither a number nor a matrix raises with code 2u, here and in the
@@ -144,14 +144,14 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      // When a's cell is a number and b's is a matrix, b's matrix must be one column wide. jt then
+      // When a's cell is a number and b's is a matrix, b's matrix must be one column wide. ZJnScalarVectorDispatch then
       // receives (b's matrix, a's number), keeping the matrix-first order.
       if (otherMat.Data.m_cols != 1)
       {
        AppException.Raise("must be vector",2u);
        return ret;
       }
-      value = jt(otherMat,num);
+      value = ZJnScalarVectorDispatch(otherMat,num);
      }
     }
     else
@@ -172,7 +172,7 @@ internal partial class Module1
        AppException.Raise("must be vector",1u);
        return ret;
       }
-      value = js(mat,otherNum);
+      value = ZJnVectorScalarDispatch(mat,otherNum);
      }
      else
      {
@@ -182,8 +182,8 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      // Two matrix cells reach fw with no column-count check on either one.
-      value = fw(mat,otherMat);
+      // Two matrix cells reach ZJnVectorVector with no column-count check on either one.
+      value = ZJnVectorVector(mat,otherMat);
      }
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
@@ -191,10 +191,10 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Single-matrix walk: each number cell goes to fx and each nested-matrix cell goes to fy, with no
+ /// Single-matrix walk: each number cell goes to ZJ0Scalar and each nested-matrix cell goes to ZJ0Vector, with no
  /// column-count check. Any other cell, null included, raises with code 1u.
  /// </summary>
- internal static Mcd.MatVal md(Mcd.MatVal x)
+ internal static Mcd.MatVal ZJ0VectorCells(Mcd.MatVal x)
  {
   int rows;
   int cols;
@@ -213,7 +213,7 @@ internal partial class Module1
     element = x.get___nd4735e3a265e16eee03f5971(row,col);
     num = element as Mcd.NumVal;
     if (num != null)
-     value = fx(num);
+     value = ZJ0Scalar(num);
     else
     {
      mat = element as Mcd.MatVal;
@@ -222,16 +222,16 @@ internal partial class Module1
       AppException.Raise("must be a scalar or a vector",1u);
       return ret;
      }
-     value = fy(mat);
+     value = ZJ0Vector(mat);
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
    }
   return ret;
  }
  /// <summary>
- /// Same walk as md, with fz for number cells and ga for nested-matrix cells.
+ /// Same walk as ZJ0VectorCells, with ZJ1Scalar for number cells and ZJ1Vector for nested-matrix cells.
  /// </summary>
- internal static Mcd.MatVal mf(Mcd.MatVal x)
+ internal static Mcd.MatVal ZJ1VectorCells(Mcd.MatVal x)
  {
   int rows;
   int cols;
@@ -249,7 +249,7 @@ internal partial class Module1
     element = x.get___nd4735e3a265e16eee03f5971(row,col);
     num = element as Mcd.NumVal;
     if (num != null)
-     value = fz(num);
+     value = ZJ1Scalar(num);
     else
     {
      mat = element as Mcd.MatVal;
@@ -258,18 +258,18 @@ internal partial class Module1
       AppException.Raise("must be a scalar or a vector",1u);
       return ret;
      }
-     // ga receives the whole nested matrix, whatever its shape, since no column count is checked
+     // ZJ1Vector receives the whole nested matrix, whatever its shape, since no column count is checked
      // here.
-     value = ga(mat);
+     value = ZJ1Vector(mat);
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
    }
   return ret;
  }
  /// <summary>
- /// Same walk as md, with gb for number cells and gc for nested-matrix cells.
+ /// Same walk as ZJ0VectorCells, with EZY0Scalar for number cells and EZY0Vector for nested-matrix cells.
  /// </summary>
- internal static Mcd.MatVal mh(Mcd.MatVal x)
+ internal static Mcd.MatVal EZY0VectorCells(Mcd.MatVal x)
  {
   int rows;
   int cols;
@@ -287,7 +287,7 @@ internal partial class Module1
     element = x.get___nd4735e3a265e16eee03f5971(row,col);
     num = element as Mcd.NumVal;
     if (num != null)
-     value = gb(num);
+     value = EZY0Scalar(num);
     else
     {
      mat = element as Mcd.MatVal;
@@ -296,7 +296,7 @@ internal partial class Module1
       AppException.Raise("must be a scalar or a vector",1u);
       return ret;
      }
-     value = gc(mat);
+     value = EZY0Vector(mat);
     }
     // Each result cell holds whatever the chosen helper returned, so the result may mix numbers
     // and matrices just as the input does.
@@ -305,9 +305,9 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Same walk as md, with gd for number cells and ge for nested-matrix cells.
+ /// Same walk as ZJ0VectorCells, with EZY1Scalar for number cells and EZY1Vector for nested-matrix cells.
  /// </summary>
- internal static Mcd.MatVal mj(Mcd.MatVal x)
+ internal static Mcd.MatVal EZY1VectorCells(Mcd.MatVal x)
  {
   int rows;
   int cols;
@@ -325,7 +325,7 @@ internal partial class Module1
     element = x.get___nd4735e3a265e16eee03f5971(row,col);
     num = element as Mcd.NumVal;
     if (num != null)
-     value = gd(num);
+     value = EZY1Scalar(num);
     else
     {
      mat = element as Mcd.MatVal;
@@ -334,17 +334,17 @@ internal partial class Module1
       AppException.Raise("must be a scalar or a vector",1u);
       return ret;
      }
-     value = ge(mat);
+     value = EZY1Vector(mat);
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
    }
   return ret;
  }
  /// <summary>
- /// Scalar variant that uses gf for a number cell and gg for a matrix cell. The gf choice matches
- /// mr's two-number case. No branch here checks a matrix's column count, unlike lw and mo.
+ /// Scalar variant that uses EZYnScalarScalar for a number cell and EZYnVectorScalar for a matrix cell. The EZYnScalarScalar choice matches
+ /// EZYnVectorVectorCells's two-number case. No branch here checks a matrix's column count, unlike ZJnScalarVectorCells and EZYnScalarVectorCells.
  /// </summary>
- internal static Mcd.MatVal ml(Mcd.MatVal a,Mcd.NumVal b)
+ internal static Mcd.MatVal EZYnVectorScalarCells(Mcd.MatVal a,Mcd.NumVal b)
  {
   int rows;
   int cols;
@@ -369,7 +369,7 @@ internal partial class Module1
     {
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = gf(num,scalar);
+      value = EZYnScalarScalar(num,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -378,9 +378,9 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      // gh gets the operand matrix first and the cell's number second. mo calls the same gh with a
-      // matrix cell and the scalar, so gh sees a matrix and a number arriving from either side.
-      value = gh(vector,num);
+      // EZYnScalarVector gets the operand matrix first and the cell's number second. EZYnScalarVectorCells calls the same EZYnScalarVector with a
+      // matrix cell and the scalar, so EZYnScalarVector sees a matrix and a number arriving from either side.
+      value = EZYnScalarVector(vector,num);
      }
     }
     else
@@ -393,7 +393,7 @@ internal partial class Module1
      }
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = gg(mat,scalar);
+      value = EZYnVectorScalar(mat,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -402,8 +402,8 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      // gi is also mr's helper for two matrix cells.
-      value = gi(mat,vector);
+      // EZYnVectorVector is also EZYnVectorVectorCells's helper for two matrix cells.
+      value = EZYnVectorVector(mat,vector);
      }
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
@@ -411,10 +411,10 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Scalar variant using vj for number cells and gh for matrix cells. Only the path where the cell
+ /// Scalar variant using EZYnScalarScalarSwapped for number cells and EZYnScalarVector for matrix cells. Only the path where the cell
  /// is a number and the operand a matrix demands a single column.
  /// </summary>
- internal static Mcd.MatVal mo(Mcd.MatVal a,Mcd.NumVal b)
+ internal static Mcd.MatVal EZYnScalarVectorCells(Mcd.MatVal a,Mcd.NumVal b)
  {
   int rows;
   int cols;
@@ -439,7 +439,7 @@ internal partial class Module1
     {
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = vj(num,scalar);
+      value = EZYnScalarScalarSwapped(num,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -467,9 +467,9 @@ internal partial class Module1
       return ret;
      }
      scalar = operand as Mcd.NumVal;
-     // This is the same gh that ml uses with the operand matrix and a number cell.
+     // This is the same EZYnScalarVector that EZYnVectorScalarCells uses with the operand matrix and a number cell.
      if (scalar != null)
-      value = gh(mat,scalar);
+      value = EZYnScalarVector(mat,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -486,11 +486,11 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Two-matrix counterpart of ml. gf for two numbers and gi for two matrices match ml's choices,
- /// while jw and jv handle the mixed cases. In each mixed case the matrix side must be exactly one
+ /// Two-matrix counterpart of EZYnVectorScalarCells. EZYnScalarScalar for two numbers and EZYnVectorVector for two matrices match EZYnVectorScalarCells's choices,
+ /// while EZYnScalarVectorDispatch and EZYnVectorScalarDispatch handle the mixed cases. In each mixed case the matrix side must be exactly one
  /// column wide.
  /// </summary>
- internal static Mcd.MatVal mr(Mcd.MatVal a,Mcd.MatVal b)
+ internal static Mcd.MatVal EZYnVectorVectorCells(Mcd.MatVal a,Mcd.MatVal b)
  {
   int rows;
   int cols;
@@ -517,7 +517,7 @@ internal partial class Module1
     {
      otherNum = other as Mcd.NumVal;
      if (otherNum != null)
-      value = gf(num,otherNum);
+      value = EZYnScalarScalar(num,otherNum);
      else
      {
       otherMat = other as Mcd.MatVal;
@@ -531,7 +531,7 @@ internal partial class Module1
        AppException.Raise("must be vector",2u);
        return ret;
       }
-      value = jw(otherMat,num);
+      value = EZYnScalarVectorDispatch(otherMat,num);
      }
     }
     else
@@ -552,7 +552,7 @@ internal partial class Module1
        AppException.Raise("must be vector",1u);
        return ret;
       }
-      value = jv(mat,otherNum);
+      value = EZYnVectorScalarDispatch(mat,otherNum);
      }
      else
      {
@@ -562,8 +562,8 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      // Two matrix cells go to gi unchecked, as they do in ml.
-      value = gi(mat,otherMat);
+      // Two matrix cells go to EZYnVectorVector unchecked, as they do in EZYnVectorScalarCells.
+      value = EZYnVectorVector(mat,otherMat);
      }
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
@@ -571,10 +571,10 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Scalar variant whose helpers overlap with nc (gj for two numbers, gm for two matrices). It also
- /// shares gl with mz. No matrix width is checked here.
+ /// Scalar variant whose helpers overlap with ZYnVectorVectorCells (ZYnScalarScalar for two numbers, ZYnVectorVector for two matrices). It also
+ /// shares ZYnScalarVector with ZYnScalarVectorCells. No matrix width is checked here.
  /// </summary>
- internal static Mcd.MatVal mv(Mcd.MatVal a,Mcd.NumVal b)
+ internal static Mcd.MatVal ZYnVectorScalarCells(Mcd.MatVal a,Mcd.NumVal b)
  {
   int rows;
   int cols;
@@ -599,7 +599,7 @@ internal partial class Module1
     {
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = gj(num,scalar);
+      value = ZYnScalarScalar(num,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -608,9 +608,9 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      // gl receives the operand matrix first and the cell's number second. mz passes a matrix cell
-      // and the scalar to the same gl.
-      value = gl(vector,num);
+      // ZYnScalarVector receives the operand matrix first and the cell's number second. ZYnScalarVectorCells passes a matrix cell
+      // and the scalar to the same ZYnScalarVector.
+      value = ZYnScalarVector(vector,num);
      }
     }
     else
@@ -623,7 +623,7 @@ internal partial class Module1
      }
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = gk(mat,scalar);
+      value = ZYnVectorScalar(mat,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -632,7 +632,7 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      value = gm(mat,vector);
+      value = ZYnVectorVector(mat,vector);
      }
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
@@ -640,10 +640,10 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Scalar variant using vm for number cells and gl for matrix cells. A single column is required
+ /// Scalar variant using ZYnScalarScalarSwapped for number cells and ZYnScalarVector for matrix cells. A single column is required
  /// only on the path where the operand is a matrix and the cell a number.
  /// </summary>
- internal static Mcd.MatVal mz(Mcd.MatVal a,Mcd.NumVal b)
+ internal static Mcd.MatVal ZYnScalarVectorCells(Mcd.MatVal a,Mcd.NumVal b)
  {
   int rows;
   int cols;
@@ -668,7 +668,7 @@ internal partial class Module1
     {
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = vm(num,scalar);
+      value = ZYnScalarScalarSwapped(num,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -677,7 +677,7 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",1u);
        return ret;
       }
-      // As in lw, a 3x1 operand passes and a 1x3 operand raises "must be vector" with 2u.
+      // As in ZJnScalarVectorCells, a 3x1 operand passes and a 1x3 operand raises "must be vector" with 2u.
       if (vector.Data.m_cols != 1)
       {
        AppException.Raise("must be vector",2u);
@@ -696,7 +696,7 @@ internal partial class Module1
      }
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = gl(mat,scalar);
+      value = ZYnScalarVector(mat,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -713,10 +713,10 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Two-matrix counterpart of mv, sharing gj for two numbers and gm for two matrices. jz and jy
+ /// Two-matrix counterpart of ZYnVectorScalarCells, sharing ZYnScalarScalar for two numbers and ZYnVectorVector for two matrices. ZYnScalarVectorDispatch and ZYnVectorScalarDispatch
  /// handle the mixed cases, and each requires the matrix side to be one column wide.
  /// </summary>
- internal static Mcd.MatVal nc(Mcd.MatVal a,Mcd.MatVal b)
+ internal static Mcd.MatVal ZYnVectorVectorCells(Mcd.MatVal a,Mcd.MatVal b)
  {
   int rows;
   int cols;
@@ -741,7 +741,7 @@ internal partial class Module1
     {
      otherNum = other as Mcd.NumVal;
      if (otherNum != null)
-      value = gj(num,otherNum);
+      value = ZYnScalarScalar(num,otherNum);
      else
      {
       otherMat = other as Mcd.MatVal;
@@ -755,8 +755,8 @@ internal partial class Module1
        AppException.Raise("must be vector",2u);
        return ret;
       }
-      // jz receives b's single-column matrix first and a's number second.
-      value = jz(otherMat,num);
+      // ZYnScalarVectorDispatch receives b's single-column matrix first and a's number second.
+      value = ZYnScalarVectorDispatch(otherMat,num);
      }
     }
     else
@@ -775,8 +775,8 @@ internal partial class Module1
        AppException.Raise("must be vector",1u);
        return ret;
       }
-      // jy receives a's single-column matrix first and b's number second.
-      value = jy(mat,otherNum);
+      // ZYnVectorScalarDispatch receives a's single-column matrix first and b's number second.
+      value = ZYnVectorScalarDispatch(mat,otherNum);
      }
      else
      {
@@ -786,7 +786,7 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      value = gm(mat,otherMat);
+      value = ZYnVectorVector(mat,otherMat);
      }
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
@@ -794,9 +794,9 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Same walk as md, with gn for number cells and go for nested-matrix cells.
+ /// Same walk as ZJ0VectorCells, with ZY0Scalar for number cells and ZY0Vector for nested-matrix cells.
  /// </summary>
- internal static Mcd.MatVal ng(Mcd.MatVal x)
+ internal static Mcd.MatVal ZY0VectorCells(Mcd.MatVal x)
  {
   int rows;
   int cols;
@@ -814,7 +814,7 @@ internal partial class Module1
     element = x.get___nd4735e3a265e16eee03f5971(row,col);
     num = element as Mcd.NumVal;
     if (num != null)
-     value = gn(num);
+     value = ZY0Scalar(num);
     else
     {
      mat = element as Mcd.MatVal;
@@ -823,16 +823,16 @@ internal partial class Module1
       AppException.Raise("must be a scalar or a vector",1u);
       return ret;
      }
-     value = go(mat);
+     value = ZY0Vector(mat);
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
    }
   return ret;
  }
  /// <summary>
- /// Same walk as md, with gp for number cells and gq for nested-matrix cells.
+ /// Same walk as ZJ0VectorCells, with ZY1Scalar for number cells and ZY1Vector for nested-matrix cells.
  /// </summary>
- internal static Mcd.MatVal ni(Mcd.MatVal x)
+ internal static Mcd.MatVal ZY1VectorCells(Mcd.MatVal x)
  {
   int rows;
   int cols;
@@ -850,7 +850,7 @@ internal partial class Module1
     element = x.get___nd4735e3a265e16eee03f5971(row,col);
     num = element as Mcd.NumVal;
     if (num != null)
-     value = gp(num);
+     value = ZY1Scalar(num);
     else
     {
      mat = element as Mcd.MatVal;
@@ -859,17 +859,17 @@ internal partial class Module1
       AppException.Raise("must be a scalar or a vector",1u);
       return ret;
      }
-     value = gq(mat);
+     value = ZY1Vector(mat);
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
    }
   return ret;
  }
  /// <summary>
- /// Scalar variant sharing gr (two numbers) and gu (two matrices) with nq, and gt with nn. No
+ /// Scalar variant sharing ZjsScalarScalar (two numbers) and ZjsVectorVector (two matrices) with ZjsVectorVectorCells, and ZjsScalarVector with ZjsScalarVectorCells. No
  /// matrix width is checked here.
  /// </summary>
- internal static Mcd.MatVal nk(Mcd.MatVal a,Mcd.NumVal b)
+ internal static Mcd.MatVal ZjsVectorScalarCells(Mcd.MatVal a,Mcd.NumVal b)
  {
   int rows;
   int cols;
@@ -894,7 +894,7 @@ internal partial class Module1
     {
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = gr(num,scalar);
+      value = ZjsScalarScalar(num,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -903,9 +903,9 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      // gt gets the operand matrix first and the cell's number. nn passes a matrix cell and the
-      // scalar to the same gt.
-      value = gt(vector,num);
+      // ZjsScalarVector gets the operand matrix first and the cell's number. ZjsScalarVectorCells passes a matrix cell and the
+      // scalar to the same ZjsScalarVector.
+      value = ZjsScalarVector(vector,num);
      }
     }
     else
@@ -918,7 +918,7 @@ internal partial class Module1
      }
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = gs(mat,scalar);
+      value = ZjsVectorScalar(mat,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -927,7 +927,7 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      value = gu(mat,vector);
+      value = ZjsVectorVector(mat,vector);
      }
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
@@ -935,10 +935,10 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Scalar variant using vp for number cells and gt for matrix cells. The single-column rule
+ /// Scalar variant using ZjsScalarScalarSwapped for number cells and ZjsScalarVector for matrix cells. The single-column rule
  /// applies only on the path where the operand is a matrix and the cell a number.
  /// </summary>
- internal static Mcd.MatVal nn(Mcd.MatVal a,Mcd.NumVal b)
+ internal static Mcd.MatVal ZjsScalarVectorCells(Mcd.MatVal a,Mcd.NumVal b)
  {
   int rows;
   int cols;
@@ -963,7 +963,7 @@ internal partial class Module1
     {
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = vp(num,scalar);
+      value = ZjsScalarScalarSwapped(num,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -991,7 +991,7 @@ internal partial class Module1
      }
      scalar = operand as Mcd.NumVal;
      if (scalar != null)
-      value = gt(mat,scalar);
+      value = ZjsScalarVector(mat,scalar);
      else
      {
       vector = operand as Mcd.MatVal;
@@ -1008,10 +1008,10 @@ internal partial class Module1
   return ret;
  }
  /// <summary>
- /// Two-matrix counterpart of nk, sharing gr for two numbers and gu for two matrices. kc and kb
+ /// Two-matrix counterpart of ZjsVectorScalarCells, sharing ZjsScalarScalar for two numbers and ZjsVectorVector for two matrices. ZjsScalarVectorDispatch and ZjsVectorScalarDispatch
  /// handle the mixed cases, and each requires the matrix side to be a single column.
  /// </summary>
- internal static Mcd.MatVal nq(Mcd.MatVal a,Mcd.MatVal b)
+ internal static Mcd.MatVal ZjsVectorVectorCells(Mcd.MatVal a,Mcd.MatVal b)
  {
   int rows;
   int cols;
@@ -1036,7 +1036,7 @@ internal partial class Module1
     {
      otherNum = other as Mcd.NumVal;
      if (otherNum != null)
-      value = gr(num,otherNum);
+      value = ZjsScalarScalar(num,otherNum);
      else
      {
       otherMat = other as Mcd.MatVal;
@@ -1050,8 +1050,8 @@ internal partial class Module1
        AppException.Raise("must be vector",2u);
        return ret;
       }
-      // kc receives b's single-column matrix first and a's number second.
-      value = kc(otherMat,num);
+      // ZjsScalarVectorDispatch receives b's single-column matrix first and a's number second.
+      value = ZjsScalarVectorDispatch(otherMat,num);
      }
     }
     else
@@ -1070,8 +1070,8 @@ internal partial class Module1
        AppException.Raise("must be vector",1u);
        return ret;
       }
-      // kb receives a's single-column matrix first and b's number second.
-      value = kb(mat,otherNum);
+      // ZjsVectorScalarDispatch receives a's single-column matrix first and b's number second.
+      value = ZjsVectorScalarDispatch(mat,otherNum);
      }
      else
      {
@@ -1081,7 +1081,7 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",2u);
        return ret;
       }
-      value = gu(mat,otherMat);
+      value = ZjsVectorVector(mat,otherMat);
      }
     }
     // After the last cell is written, ret holds one helper result per position of a.

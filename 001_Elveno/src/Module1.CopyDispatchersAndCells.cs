@@ -26,7 +26,7 @@ internal partial class Module1 {
 		} else if (right.Data.ip != 0) {
 			result = Module1.zm(left, ref right.Data);
 		} else {
-			result = Module1.tm(left, ref right.Data);
+			result = Module1.EZInVectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}
@@ -58,7 +58,7 @@ internal partial class Module1 {
 		} else if (right.Data.ip != 0) {
 			result = Module1.zt(left, ref right.Data);
 		} else {
-			result = Module1.to(left, ref right.Data);
+			result = Module1.ZInVectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}
@@ -90,7 +90,7 @@ internal partial class Module1 {
 		} else if (right.Data.ip != 0) {
 			result = Module1.aaa(left, ref right.Data);
 		} else {
-			result = Module1.tu(left, ref right.Data);
+			result = Module1.EZKnVectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}
@@ -122,7 +122,7 @@ internal partial class Module1 {
 		} else if (right.Data.ip != 0) {
 			result = Module1.aah(left, ref right.Data);
 		} else {
-			result = Module1.tw(left, ref right.Data);
+			result = Module1.ZKnVectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}
@@ -154,7 +154,7 @@ internal partial class Module1 {
 		} else if (right.Data.ip != 0) {
 			result = Module1.aao(left, ref right.Data);
 		} else {
-			result = Module1.ua(left, ref right.Data);
+			result = Module1.EZH1VectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}
@@ -186,7 +186,7 @@ internal partial class Module1 {
 		} else if (right.Data.ip != 0) {
 			result = Module1.aav(left, ref right.Data);
 		} else {
-			result = Module1.uc(left, ref right.Data);
+			result = Module1.ZH1VectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}
@@ -218,7 +218,7 @@ internal partial class Module1 {
 		} else if (right.Data.ip != 0) {
 			result = Module1.abc(left, ref right.Data);
 		} else {
-			result = Module1.ue(left, ref right.Data);
+			result = Module1.EZH2VectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}
@@ -250,7 +250,7 @@ internal partial class Module1 {
 		} else if (right.Data.ip != 0) {
 			result = Module1.abj(left, ref right.Data);
 		} else {
-			result = Module1.ug(left, ref right.Data);
+			result = Module1.ZH2VectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}
@@ -286,14 +286,14 @@ internal partial class Module1 {
 				if (elementNum != null) {
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.acd(elementNum, otherNum);
+						value = Module1.EZJnScalarScalarCopy(elementNum, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.fr(otherMat, elementNum);
+						value = Module1.EZJnScalarVector(otherMat, elementNum);
 					}
 				} else {
 					Mcd.MatVal elementMat = element as Mcd.MatVal;
@@ -332,7 +332,7 @@ internal partial class Module1 {
 				if (elementNum != null) {
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.vd(elementNum, otherNum);
+						value = Module1.EZJnScalarScalarSwapped(elementNum, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -349,7 +349,7 @@ internal partial class Module1 {
 					}
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.fr(elementMat, otherNum);
+						value = Module1.EZJnScalarVector(elementMat, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -378,14 +378,14 @@ internal partial class Module1 {
 				if (elementNum != null) {
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.acf(elementNum, otherNum);
+						value = Module1.ZJnScalarScalarCopy(elementNum, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.fv(otherMat, elementNum);
+						value = Module1.ZJnScalarVector(otherMat, elementNum);
 					}
 				} else {
 					Mcd.MatVal elementMat = element as Mcd.MatVal;
@@ -424,7 +424,7 @@ internal partial class Module1 {
 				if (elementNum != null) {
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.vg(elementNum, otherNum);
+						value = Module1.ZJnScalarScalarSwapped(elementNum, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -441,7 +441,7 @@ internal partial class Module1 {
 					}
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.fv(elementMat, otherNum);
+						value = Module1.ZJnScalarVector(elementMat, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -470,14 +470,14 @@ internal partial class Module1 {
 				if (elementNum != null) {
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.ach(elementNum, otherNum);
+						value = Module1.EZYnScalarScalarCopy(elementNum, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.gh(otherMat, elementNum);
+						value = Module1.EZYnScalarVector(otherMat, elementNum);
 					}
 				} else {
 					Mcd.MatVal elementMat = element as Mcd.MatVal;
@@ -516,7 +516,7 @@ internal partial class Module1 {
 				if (elementNum != null) {
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.vj(elementNum, otherNum);
+						value = Module1.EZYnScalarScalarSwapped(elementNum, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -533,7 +533,7 @@ internal partial class Module1 {
 					}
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.gh(elementMat, otherNum);
+						value = Module1.EZYnScalarVector(elementMat, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -562,14 +562,14 @@ internal partial class Module1 {
 				if (elementNum != null) {
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.acj(elementNum, otherNum);
+						value = Module1.ZYnScalarScalarCopy(elementNum, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.gl(otherMat, elementNum);
+						value = Module1.ZYnScalarVector(otherMat, elementNum);
 					}
 				} else {
 					Mcd.MatVal elementMat = element as Mcd.MatVal;
@@ -608,7 +608,7 @@ internal partial class Module1 {
 				if (elementNum != null) {
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.vm(elementNum, otherNum);
+						value = Module1.ZYnScalarScalarSwapped(elementNum, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -625,7 +625,7 @@ internal partial class Module1 {
 					}
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.gl(elementMat, otherNum);
+						value = Module1.ZYnScalarVector(elementMat, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -654,14 +654,14 @@ internal partial class Module1 {
 				if (elementNum != null) {
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.acl(elementNum, otherNum);
+						value = Module1.ZjsScalarScalarCopy(elementNum, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.gt(otherMat, elementNum);
+						value = Module1.ZjsScalarVector(otherMat, elementNum);
 					}
 				} else {
 					Mcd.MatVal elementMat = element as Mcd.MatVal;
@@ -700,7 +700,7 @@ internal partial class Module1 {
 				if (elementNum != null) {
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.vp(elementNum, otherNum);
+						value = Module1.ZjsScalarScalarSwapped(elementNum, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -717,7 +717,7 @@ internal partial class Module1 {
 					}
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.gt(elementMat, otherNum);
+						value = Module1.ZjsScalarVector(elementMat, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -746,14 +746,14 @@ internal partial class Module1 {
 				if (elementNum != null) {
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.acn(elementNum, otherNum);
+						value = Module1.ZysScalarScalarCopy(elementNum, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.gx(otherMat, elementNum);
+						value = Module1.ZysScalarVector(otherMat, elementNum);
 					}
 				} else {
 					Mcd.MatVal elementMat = element as Mcd.MatVal;

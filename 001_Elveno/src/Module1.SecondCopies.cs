@@ -36,7 +36,7 @@ internal partial class Module1
 							numberOperand = operand as global::Mcd.NumVal;
 							if (numberOperand != null)
 							{
-								cellResult = Module1.ade(cellNumber, numberOperand);
+								cellResult = Module1.ZH2ScalarScalarCopy(cellNumber, numberOperand);
 							}
 							else
 							{
@@ -46,7 +46,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 									return result;
 								}
-								cellResult = Module1.ix(matrixOperand, cellNumber);
+								cellResult = Module1.ZH2ScalarVector(matrixOperand, cellNumber);
 							}
 						}
 						else
@@ -120,7 +120,7 @@ internal partial class Module1
 							rightNumber = rightCell as global::Mcd.NumVal;
 							if (rightNumber != null)
 							{
-								cellResult = Module1.wq(leftNumber, rightNumber);
+								cellResult = Module1.ZH2ScalarScalarSwapped(leftNumber, rightNumber);
 							}
 							else
 							{
@@ -144,7 +144,7 @@ internal partial class Module1
 							rightScalar = rightCell as global::Mcd.NumVal;
 							if (rightScalar != null)
 							{
-								cellResult = Module1.ix(leftMatrix, rightScalar);
+								cellResult = Module1.ZH2ScalarVector(leftMatrix, rightScalar);
 							}
 							else
 							{
@@ -417,7 +417,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.sr(left, right);
+					realResult = Module1.EZJnVectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -453,7 +453,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.st(left, right);
+					realResult = Module1.ZJnVectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -489,7 +489,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.sz(left, right);
+					realResult = Module1.EZYnVectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -525,7 +525,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.tb(left, right);
+					realResult = Module1.ZYnVectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -561,7 +561,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.tf(left, right);
+					realResult = Module1.ZjsVectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -597,7 +597,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.th(left, right);
+					realResult = Module1.ZysVectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -633,7 +633,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.tl(left, right);
+					realResult = Module1.EZInVectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -669,7 +669,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.tn(left, right);
+					realResult = Module1.ZInVectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -705,7 +705,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.tt(left, right);
+					realResult = Module1.EZKnVectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -741,7 +741,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.tv(left, right);
+					realResult = Module1.ZKnVectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -777,7 +777,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.tz(left, right);
+					realResult = Module1.EZH1VectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -813,7 +813,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.ub(left, right);
+					realResult = Module1.ZH1VectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -849,7 +849,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.ud(left, right);
+					realResult = Module1.EZH2VectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -885,7 +885,7 @@ internal partial class Module1
 				Mcd.MatVal realResult;
 				if (right.m_iarr == null)
 				{
-					realResult = Module1.uf(left, right);
+					realResult = Module1.ZH2VectorVectorRealReal(left, right);
 				}
 				else
 				{
@@ -946,7 +946,7 @@ internal partial class Module1
 							rightNumber = rightCell as global::Mcd.NumVal;
 							if (rightNumber != null)
 							{
-								cellResult = Module1.acd(leftNumber, rightNumber);
+								cellResult = Module1.EZJnScalarScalarCopy(leftNumber, rightNumber);
 							}
 							else
 							{
@@ -961,7 +961,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be vector", 2u);
 									return result;
 								}
-								cellResult = Module1.jq(rightMatrix, leftNumber);
+								cellResult = Module1.EZJnScalarVectorDispatch(rightMatrix, leftNumber);
 							}
 						}
 						else
@@ -1040,7 +1040,7 @@ internal partial class Module1
 							rightNumber = rightCell as global::Mcd.NumVal;
 							if (rightNumber != null)
 							{
-								cellResult = Module1.acf(leftNumber, rightNumber);
+								cellResult = Module1.ZJnScalarScalarCopy(leftNumber, rightNumber);
 							}
 							else
 							{
@@ -1055,7 +1055,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be vector", 2u);
 									return result;
 								}
-								cellResult = Module1.jt(rightMatrix, leftNumber);
+								cellResult = Module1.ZJnScalarVectorDispatch(rightMatrix, leftNumber);
 							}
 						}
 						else
@@ -1134,7 +1134,7 @@ internal partial class Module1
 							rightNumber = rightCell as global::Mcd.NumVal;
 							if (rightNumber != null)
 							{
-								cellResult = Module1.ach(leftNumber, rightNumber);
+								cellResult = Module1.EZYnScalarScalarCopy(leftNumber, rightNumber);
 							}
 							else
 							{
@@ -1149,7 +1149,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be vector", 2u);
 									return result;
 								}
-								cellResult = Module1.jw(rightMatrix, leftNumber);
+								cellResult = Module1.EZYnScalarVectorDispatch(rightMatrix, leftNumber);
 							}
 						}
 						else
@@ -1228,7 +1228,7 @@ internal partial class Module1
 							rightNumber = rightCell as global::Mcd.NumVal;
 							if (rightNumber != null)
 							{
-								cellResult = Module1.acj(leftNumber, rightNumber);
+								cellResult = Module1.ZYnScalarScalarCopy(leftNumber, rightNumber);
 							}
 							else
 							{
@@ -1243,7 +1243,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be vector", 2u);
 									return result;
 								}
-								cellResult = Module1.jz(rightMatrix, leftNumber);
+								cellResult = Module1.ZYnScalarVectorDispatch(rightMatrix, leftNumber);
 							}
 						}
 						else
@@ -1322,7 +1322,7 @@ internal partial class Module1
 							rightNumber = rightCell as global::Mcd.NumVal;
 							if (rightNumber != null)
 							{
-								cellResult = Module1.acl(leftNumber, rightNumber);
+								cellResult = Module1.ZjsScalarScalarCopy(leftNumber, rightNumber);
 							}
 							else
 							{
@@ -1337,7 +1337,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be vector", 2u);
 									return result;
 								}
-								cellResult = Module1.kc(rightMatrix, leftNumber);
+								cellResult = Module1.ZjsScalarVectorDispatch(rightMatrix, leftNumber);
 							}
 						}
 						else

@@ -2,7 +2,7 @@ using Mpl.Run;
 using Mcd;
 internal partial class Module1
 {
-	internal static MatVal ro(MatVal left, NumVal right)
+	internal static MatVal ZH2VectorScalarCells(MatVal left, NumVal right)
 	{
 		int cols;
 		int rows = left.Data.m_rows;
@@ -32,7 +32,7 @@ internal partial class Module1
 							numArg = right as NumVal;
 							if (numArg!=null)
 							{
-								value = iv(numCell,numArg);
+								value = ZH2ScalarScalar(numCell,numArg);
 							}
 							else
 							{
@@ -43,7 +43,7 @@ internal partial class Module1
 									AppException.Raise("must be a scalar or a vector",2);
 									return result;
 								}
-								value = ix(matArg,numCell);
+								value = ZH2ScalarVector(matArg,numCell);
 							}
 						}
 						else
@@ -59,7 +59,7 @@ internal partial class Module1
 							numArg = right as NumVal;
 							if (numArg!=null)
 							{
-								value = iw(matCell,numArg);
+								value = ZH2VectorScalar(matCell,numArg);
 							}
 							else
 							{
@@ -70,7 +70,7 @@ internal partial class Module1
 									AppException.Raise("must be a scalar or a vector",2);
 									return result;
 								}
-								value = iy(matCell,matArg);
+								value = ZH2VectorVector(matCell,matArg);
 							}
 						}
 						result.set___nd4735e3a265e16eee03f5971(row,col,value);
@@ -84,7 +84,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal rs(MatVal left, NumVal right)
+	internal static MatVal ZH2ScalarVectorCells(MatVal left, NumVal right)
 	{
 		int cols;
 		int rows = left.Data.m_rows;
@@ -114,7 +114,7 @@ internal partial class Module1
 							numArg = right as NumVal;
 							if (numArg!=null)
 							{
-								value = wq(numCell,numArg);
+								value = ZH2ScalarScalarSwapped(numCell,numArg);
 							}
 							else
 							{
@@ -146,7 +146,7 @@ internal partial class Module1
 							numArg = right as NumVal;
 							if (numArg!=null)
 							{
-								value = ix(matCell,numArg);
+								value = ZH2ScalarVector(matCell,numArg);
 							}
 							else
 							{
@@ -171,7 +171,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal rv(MatVal left, MatVal right)
+	internal static MatVal ZH2VectorVectorCells(MatVal left, MatVal right)
 	{
 		int rows;
 		rows = left.Data.m_rows;
@@ -201,7 +201,7 @@ internal partial class Module1
 							numRight = rightCell as NumVal;
 							if (numRight!=null)
 							{
-								value = iv(numLeft,numRight);
+								value = ZH2ScalarScalar(numLeft,numRight);
 							}
 							else
 							{
@@ -217,7 +217,7 @@ internal partial class Module1
 									AppException.Raise("must be vector",2);
 									return result;
 								}
-								value = ld(matRight,numLeft);
+								value = ZH2ScalarVectorDispatch(matRight,numLeft);
 							}
 						}
 						else
@@ -238,7 +238,7 @@ internal partial class Module1
 									AppException.Raise("must be vector",1);
 									return result;
 								}
-								value = lc(matLeft,numRight);
+								value = ZH2VectorScalarDispatch(matLeft,numRight);
 							}
 							else
 							{
@@ -249,7 +249,7 @@ internal partial class Module1
 									AppException.Raise("must be a scalar or a vector",2);
 									return result;
 								}
-								value = iy(matLeft,matRight);
+								value = ZH2VectorVector(matLeft,matRight);
 							}
 						}
 						result.set___nd4735e3a265e16eee03f5971(row,col,value);
@@ -263,7 +263,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal rz(MatVal arg)
+	internal static MatVal ZAiVectorCells(MatVal arg)
 	{
 		int cols;
 		int rows = arg.Data.m_rows;
@@ -288,7 +288,7 @@ internal partial class Module1
 						numCell = cell as NumVal;
 						if (numCell!=null)
 						{
-							value = iz(numCell);
+							value = ZAiScalar(numCell);
 						}
 						else
 						{
@@ -299,7 +299,7 @@ internal partial class Module1
 								AppException.Raise("must be a scalar or a vector",1);
 								return result;
 							}
-							value = ja(matCell);
+							value = ZAiVector(matCell);
 						}
 						result.set___nd4735e3a265e16eee03f5971(row,col,value);
 						row = row+1;
@@ -312,7 +312,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal sb(MatVal arg)
+	internal static MatVal ZdAiVectorCells(MatVal arg)
 	{
 		int cols;
 		int rows = arg.Data.m_rows;
@@ -337,7 +337,7 @@ internal partial class Module1
 						numCell = cell as NumVal;
 						if (numCell!=null)
 						{
-							value = jb(numCell);
+							value = ZdAiScalar(numCell);
 						}
 						else
 						{
@@ -348,7 +348,7 @@ internal partial class Module1
 								AppException.Raise("must be a scalar or a vector",1);
 								return result;
 							}
-							value = jc(matCell);
+							value = ZdAiVector(matCell);
 						}
 						result.set___nd4735e3a265e16eee03f5971(row,col,value);
 						row = row+1;
@@ -361,7 +361,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal sd(MatVal arg)
+	internal static MatVal EZAiVectorCells(MatVal arg)
 	{
 		int cols;
 		int rows = arg.Data.m_rows;
@@ -386,7 +386,7 @@ internal partial class Module1
 						numCell = cell as NumVal;
 						if (numCell!=null)
 						{
-							value = jd(numCell);
+							value = EZAiScalar(numCell);
 						}
 						else
 						{
@@ -397,7 +397,7 @@ internal partial class Module1
 								AppException.Raise("must be a scalar or a vector",1);
 								return result;
 							}
-							value = je(matCell);
+							value = EZAiVector(matCell);
 						}
 						result.set___nd4735e3a265e16eee03f5971(row,col,value);
 						row = row+1;
@@ -410,7 +410,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal sf(MatVal arg)
+	internal static MatVal EZdAiVectorCells(MatVal arg)
 	{
 		int cols;
 		int rows = arg.Data.m_rows;
@@ -435,7 +435,7 @@ internal partial class Module1
 						numCell = cell as NumVal;
 						if (numCell!=null)
 						{
-							value = jf(numCell);
+							value = EZdAiScalar(numCell);
 						}
 						else
 						{
@@ -446,7 +446,7 @@ internal partial class Module1
 								AppException.Raise("must be a scalar or a vector",1);
 								return result;
 							}
-							value = jg(matCell);
+							value = EZdAiVector(matCell);
 						}
 						result.set___nd4735e3a265e16eee03f5971(row,col,value);
 						row = row+1;
@@ -459,7 +459,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal sh(MatVal arg)
+	internal static MatVal ZBiVectorCells(MatVal arg)
 	{
 		int cols;
 		int rows = arg.Data.m_rows;
@@ -484,7 +484,7 @@ internal partial class Module1
 						numCell = cell as NumVal;
 						if (numCell!=null)
 						{
-							value = jh(numCell);
+							value = ZBiScalar(numCell);
 						}
 						else
 						{
@@ -495,7 +495,7 @@ internal partial class Module1
 								AppException.Raise("must be a scalar or a vector",1);
 								return result;
 							}
-							value = ji(matCell);
+							value = ZBiVector(matCell);
 						}
 						result.set___nd4735e3a265e16eee03f5971(row,col,value);
 						row = row+1;
@@ -508,7 +508,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal sj(MatVal arg)
+	internal static MatVal ZdBiVectorCells(MatVal arg)
 	{
 		int cols;
 		int rows = arg.Data.m_rows;
@@ -533,7 +533,7 @@ internal partial class Module1
 						numCell = cell as NumVal;
 						if (numCell!=null)
 						{
-							value = jj(numCell);
+							value = ZdBiScalar(numCell);
 						}
 						else
 						{
@@ -544,7 +544,7 @@ internal partial class Module1
 								AppException.Raise("must be a scalar or a vector",1);
 								return result;
 							}
-							value = jk(matCell);
+							value = ZdBiVector(matCell);
 						}
 						result.set___nd4735e3a265e16eee03f5971(row,col,value);
 						row = row+1;
@@ -557,7 +557,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal sl(MatVal arg)
+	internal static MatVal EZBiVectorCells(MatVal arg)
 	{
 		int cols;
 		int rows = arg.Data.m_rows;
@@ -582,7 +582,7 @@ internal partial class Module1
 						numCell = cell as NumVal;
 						if (numCell!=null)
 						{
-							value = jl(numCell);
+							value = EZBiScalar(numCell);
 						}
 						else
 						{
@@ -593,7 +593,7 @@ internal partial class Module1
 								AppException.Raise("must be a scalar or a vector",1);
 								return result;
 							}
-							value = jm(matCell);
+							value = EZBiVector(matCell);
 						}
 						result.set___nd4735e3a265e16eee03f5971(row,col,value);
 						row = row+1;
@@ -606,7 +606,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal sn(MatVal arg)
+	internal static MatVal EZdBiVectorCells(MatVal arg)
 	{
 		int cols;
 		int rows = arg.Data.m_rows;
@@ -631,7 +631,7 @@ internal partial class Module1
 						numCell = cell as NumVal;
 						if (numCell!=null)
 						{
-							value = jn(numCell);
+							value = EZdBiScalar(numCell);
 						}
 						else
 						{
@@ -642,7 +642,7 @@ internal partial class Module1
 								AppException.Raise("must be a scalar or a vector",1);
 								return result;
 							}
-							value = jo(matCell);
+							value = EZdBiVector(matCell);
 						}
 						result.set___nd4735e3a265e16eee03f5971(row,col,value);
 						row = row+1;
@@ -948,7 +948,7 @@ internal partial class Module1
 			{
 				if (right.Data.ip==0D)
 				{
-					result = ss(left,ref right.Data);
+					result = EZJnVectorScalarRealReal(left,ref right.Data);
 				}
 				else
 				{
@@ -1013,7 +1013,7 @@ internal partial class Module1
 			{
 				if (right.Data.ip==0D)
 				{
-					result = su(left,ref right.Data);
+					result = ZJnVectorScalarRealReal(left,ref right.Data);
 				}
 				else
 				{
@@ -1078,7 +1078,7 @@ internal partial class Module1
 			{
 				if (right.Data.ip==0D)
 				{
-					result = ta(left,ref right.Data);
+					result = EZYnVectorScalarRealReal(left,ref right.Data);
 				}
 				else
 				{
@@ -1143,7 +1143,7 @@ internal partial class Module1
 			{
 				if (right.Data.ip==0D)
 				{
-					result = tc(left,ref right.Data);
+					result = ZYnVectorScalarRealReal(left,ref right.Data);
 				}
 				else
 				{
@@ -1208,7 +1208,7 @@ internal partial class Module1
 			{
 				if (right.Data.ip==0D)
 				{
-					result = tg(left,ref right.Data);
+					result = ZjsVectorScalarRealReal(left,ref right.Data);
 				}
 				else
 				{
@@ -1273,7 +1273,7 @@ internal partial class Module1
 			{
 				if (right.Data.ip==0D)
 				{
-					result = ti(left,ref right.Data);
+					result = ZysVectorScalarRealReal(left,ref right.Data);
 				}
 				else
 				{
