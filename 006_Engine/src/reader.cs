@@ -71,8 +71,8 @@ namespace Engine {
                 for (; !char.IsWhiteSpace((char)ch); i = t.Read(), ch = (ushort)i) {
                     if (i == -1) break;
                     if (i < 256 && m_macro_places[i] != 0) {
-                        var t2 = m_macro_table[i] as ReaderMacro;
-                        if (t2 != null && t2.is_terminating) {
+                        var m = m_macro_table[i] as ReaderMacro;
+                        if (m != null && m.is_terminating) {
                             t.Unread(i);
                             break;
                         }
@@ -146,7 +146,7 @@ namespace Engine {
             return PCons.reverse(l);
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool a)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
         }
         
