@@ -42,7 +42,7 @@ namespace Engine {
         }
 
         public override bool Equals(object a) {
-            if ((object) this == a) return true;
+            if (this == a) return true;
             PCons lc = a as PCons;
             if (lc != null) {
                 for (PCons c = this; ; lc = lc.tl, c = c.tl) {

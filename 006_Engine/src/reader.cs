@@ -66,9 +66,9 @@ namespace Engine {
         string get_str(PushbackReader t) {
             var sb = new System.Text.StringBuilder();
             int i = t.Read();
-            var ch = (ushort) i;
-            if (!char.IsWhiteSpace((char) ch)) {
-                for (; !char.IsWhiteSpace((char)ch); i = t.Read(), ch = (ushort)i) {
+            var ch = (char) i;
+            if (!char.IsWhiteSpace(ch)) {
+                for (; !char.IsWhiteSpace(ch); i = t.Read(), ch = (char)i) {
                     if (i == -1) break;
                     if (i < 256 && m_macro_places[i] != 0) {
                         var m = m_macro_table[i] as ReaderMacro;
@@ -77,7 +77,7 @@ namespace Engine {
                             break;
                         }
                     }
-                    sb.Append((char)ch);
+                    sb.Append(ch);
                 }
             }
             return sb.ToString();
