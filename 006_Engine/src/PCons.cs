@@ -43,15 +43,15 @@ namespace Engine {
 
         public override bool Equals(object a) {
             if (this == a) return true;
-            PCons lc = a as PCons;
-            if (lc != null) {
-                for (PCons c = this; ; lc = lc.tl, c = c.tl) {
-                    if (lc == null || c == null) {
-                        return ((lc == null) && (c == null));
+            PCons other = a as PCons;
+            if (other != null) {
+                for (PCons c = this; ; other = other.tl, c = c.tl) {
+                    if (other == null || c == null) {
+                        return ((other == null) && (c == null));
                     }
-                    object ch = lc.hd;
-                    if (ch != null) {
-                        if (c.hd == null || !ch.Equals(c.hd)) {
+                    object other_hd = other.hd;
+                    if (other_hd != null) {
+                        if (c.hd == null || !other_hd.Equals(c.hd)) {
                             return false;
                         }
                     } else if (c.hd != null) {
