@@ -66,18 +66,18 @@ namespace Engine {
         string get_str(PushbackReader t) {
             var sb = new System.Text.StringBuilder();
             int i = t.Read();
-            var ch = (ushort) i;
-            if (!char.IsWhiteSpace((char) ch)) {
-                for (; !char.IsWhiteSpace((char)ch); i = t.Read(), ch = (ushort)i) {
+            var ch = (char) i;
+            if (!char.IsWhiteSpace(ch)) {
+                for (; !char.IsWhiteSpace(ch); i = t.Read(), ch = (char)i) {
                     if (i == -1) break;
                     if (i < 256 && m_macro_places[i] != 0) {
-                        var t2 = m_macro_table[i] as ReaderMacro;
-                        if (t2 != null && t2.is_terminating) {
+                        var m = m_macro_table[i] as ReaderMacro;
+                        if (m != null && m.is_terminating) {
                             t.Unread(i);
                             break;
                         }
                     }
-                    sb.Append((char)ch);
+                    sb.Append(ch);
                 }
             }
             return sb.ToString();
@@ -146,7 +146,7 @@ namespace Engine {
             return PCons.reverse(l);
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool a)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
         }
         
