@@ -22,7 +22,7 @@ internal partial class Module1
 	public static extern void _amsg_exit(int param0);
 
 	[FixedAddressValueType]
-	internal static e.Progress.State ExitProgress;
+	internal static CrtImplementationDetails.Progress.State ExitProgress;
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -36,7 +36,7 @@ internal partial class Module1
 	internal static bool IsInitialized;
 
 	[FixedAddressValueType]
-	internal static e.Progress.State LoadProgress;
+	internal static CrtImplementationDetails.Progress.State LoadProgress;
 
 	[FixedAddressValueType]
 	internal static int AppDomainHooked;
@@ -62,13 +62,13 @@ internal partial class Module1
 	public static extern void RegisterModuleUninitializer(EventHandler param0);
 
 	[FixedAddressValueType]
-	internal static e.Progress.State StartupProgress;
+	internal static CrtImplementationDetails.Progress.State StartupProgress;
 
 	[FixedAddressValueType]
-	internal static e.Progress.State UnloadProgress;
+	internal static CrtImplementationDetails.Progress.State UnloadProgress;
 
 	[FixedAddressValueType]
-	internal static e.o DefaultContext;
+	internal static CrtImplementationDetails.LockHandle DefaultContext;
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -169,31 +169,31 @@ internal partial class Module1
 
 	internal static void InitStartupProgress()
 	{
-		StartupProgress = e.Progress.State.NotStarted;
+		StartupProgress = CrtImplementationDetails.Progress.State.NotStarted;
 	}
 
 	internal static void InitLoadProgress()
 	{
-		LoadProgress = e.Progress.State.NotStarted;
+		LoadProgress = CrtImplementationDetails.Progress.State.NotStarted;
 	}
 
 	internal static void InitUnloadProgress()
 	{
-		UnloadProgress = e.Progress.State.NotStarted;
+		UnloadProgress = CrtImplementationDetails.Progress.State.NotStarted;
 	}
 
 	internal static void InitExitProgress()
 	{
-		ExitProgress = e.Progress.State.NotStarted;
+		ExitProgress = CrtImplementationDetails.Progress.State.NotStarted;
 	}
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void pzextr(Elveno.ElvenoCallContext* param0, int param1, double param2, double* param3, double* param4, double* param5, int param6);
 
-	internal static unsafe void InitializeDefaultAppDomain(e.LanguageSupport* A_0)
+	internal static unsafe void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* A_0)
 	{
-		SetHandleTarget((h*)A_0, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		SetHandleTarget((StringHandle*)A_0, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		ti();
 	}
 
@@ -202,9 +202,9 @@ internal partial class Module1
 	public static extern unsafe void delete(void* param0);
 
 	[DebuggerStepThrough]
-	internal static unsafe void InitializeUninitializer(e.LanguageSupport* A_0)
+	internal static unsafe void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* A_0)
 	{
-		SetHandleTarget((h*)A_0, "The C++ module failed to load during registration for the unload events.\n");
+		SetHandleTarget((StringHandle*)A_0, "The C++ module failed to load during registration for the unload events.\n");
 		RegisterModuleUninitializer(DomainUnload);
 	}
 
@@ -260,7 +260,7 @@ internal partial class Module1
 
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[DebuggerStepThrough]
-	internal static unsafe void Cleanup(e.LanguageSupport* A_0, Exception innerException)
+	internal static unsafe void Cleanup(CrtImplementationDetails.LanguageSupport* A_0, Exception innerException)
 	{
 		try
 		{
@@ -283,13 +283,13 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal static unsafe void Initialize(e.LanguageSupport* A_0)
+	internal static unsafe void Initialize(CrtImplementationDetails.LanguageSupport* A_0)
 	{
 		bool flag = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			SetHandleTarget((h*)A_0, "The C++ module failed to load.\n");
+			SetHandleTarget((StringHandle*)A_0, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
@@ -307,7 +307,7 @@ internal partial class Module1
 			{
 				Cleanup(A_0, ex);
 			}
-			ThrowModuleLoadException(GetHandleTarget((h*)A_0), ex);
+			ThrowModuleLoadException(GetHandleTarget((StringHandle*)A_0), ex);
 		}
 		catch
 		{
@@ -315,23 +315,23 @@ internal partial class Module1
 			{
 				Cleanup(A_0, null);
 			}
-			ThrowModuleLoadException(GetHandleTarget((h*)A_0), (Exception)null);
+			ThrowModuleLoadException(GetHandleTarget((StringHandle*)A_0), (Exception)null);
 		}
 	}
 
-	internal static unsafe e.LanguageSupport* CreateLanguageSupport(e.LanguageSupport* A_0)
+	internal static unsafe CrtImplementationDetails.LanguageSupport* CreateLanguageSupport(CrtImplementationDetails.LanguageSupport* A_0)
 	{
-		AllocHandle((h*)A_0);
+		AllocHandle((StringHandle*)A_0);
 		return A_0;
 	}
 
-	internal static unsafe void DestroyLanguageSupport(e.LanguageSupport* A_0)
+	internal static unsafe void DestroyLanguageSupport(CrtImplementationDetails.LanguageSupport* A_0)
 	{
-		FreeHandle((h*)A_0);
+		FreeHandle((StringHandle*)A_0);
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe h* AllocHandle(h* A_0)
+	internal static unsafe StringHandle* AllocHandle(StringHandle* A_0)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(void**)A_0 = intPtr.ToPointer();
@@ -339,7 +339,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe void FreeHandle(h* A_0)
+	internal static unsafe void FreeHandle(StringHandle* A_0)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A_0);
 		((GCHandle)intPtr).Free();
@@ -347,7 +347,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe h* SetHandleTarget(h* A_0, string t)
+	internal static unsafe StringHandle* SetHandleTarget(StringHandle* A_0, string t)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A_0);
 		GCHandle handle = (GCHandle)intPtr;
@@ -355,7 +355,7 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal static unsafe string GetHandleTarget(h* A_0)
+	internal static unsafe string GetHandleTarget(StringHandle* A_0)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A_0);
 		return (string)((GCHandle)intPtr).Target;
@@ -406,7 +406,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe ValueType GetLockHandle(e.o* A_0)
+	internal static unsafe ValueType GetLockHandle(CrtImplementationDetails.LockHandle* A_0)
 	{
 		uint num = (uint)(*(int*)A_0);
 		if (num != 0)
@@ -420,7 +420,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static ModuleHandle GetModuleHandle()
 	{
-		return typeof(e.ThisModule).Module.ModuleHandle;
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -753,7 +753,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe void FreeFunctionHandle(bg* A_0)
+	internal static unsafe void FreeFunctionHandle(FunctionHandle* A_0)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A_0);
 		((GCHandle)intPtr).Free();
@@ -1214,7 +1214,7 @@ internal partial class Module1
 	public static extern unsafe void cblas_daxpy(int param0, double param1, double* param2, int param3, double* param4, int param5);
 
 	[DebuggerStepThrough]
-	internal static unsafe void FreeCallbackHandle(cm* A_0)
+	internal static unsafe void FreeCallbackHandle(CallbackHandle* A_0)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A_0);
 		((GCHandle)intPtr).Free();

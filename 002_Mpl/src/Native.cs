@@ -5,10 +5,10 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
 
-namespace e
+namespace CrtImplementationDetails
 {
 	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct LanguageSupport { }
-	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct o { }
+	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct LockHandle { }
 	internal class ThisModule { }
 	internal struct Progress { internal enum State { NotStarted } }
 }
@@ -37,14 +37,14 @@ namespace Elveno
 }
 
 internal enum __enative_startup_state { __uninitialized }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct h { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct StringHandle { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ak { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct bw { }
 [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct cf { }
 [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct cg { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ci { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct bg { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct cm { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct FunctionHandle { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct CallbackHandle { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct pdeOptions { }
 [NativeCppClass] internal struct holdOnToFuncWrap { }
 [NativeCppClass] internal struct _EXCEPTION_POINTERS { }
@@ -67,7 +67,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern bool tf();
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern bool tg();
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern void ti();
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern unsafe void tx(e.LanguageSupport* param0);
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern unsafe void tx(CrtImplementationDetails.LanguageSupport* param0);
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern void ua();
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern void ul();
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern bool um();
