@@ -440,24 +440,24 @@ internal partial class Module1
 		return AllocatorAlloc(pa, sz);
 	}
 
-	internal static unsafe ak* InitDoubleBuffer(ak* A_0, uint n)
+	internal static unsafe DoubleBuffer* InitDoubleBuffer(DoubleBuffer* A_0, uint n)
 	{
 		uint num = ((n <= 536870911) ? (n * 8) : uint.MaxValue);
 		*(void**)A_0 = AllocateMemory(num);
 		return A_0;
 	}
 
-	internal static unsafe void FreeDoubleBuffer(ak* A_0)
+	internal static unsafe void FreeDoubleBuffer(DoubleBuffer* A_0)
 	{
 		FreeMemory(*(void**)A_0);
 	}
 
-	internal static unsafe double* DoubleBufferData(ak* A_0)
+	internal static unsafe double* DoubleBufferData(DoubleBuffer* A_0)
 	{
 		return *(double**)A_0;
 	}
 
-	internal static unsafe double* DoubleBufferAt(ak* A_0, int i)
+	internal static unsafe double* DoubleBufferAt(DoubleBuffer* A_0, int i)
 	{
 		return *(double**)A_0 + i;
 	}
@@ -764,7 +764,7 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void MCADToNRdvector(double* param0, int param1, int param2, Elveno.aMatrix* param3, _MCADGetPrototypeTag* param4);
 
-	internal static unsafe holdOnToFuncWrap*** CopyFuncWraps(holdOnToFuncWrap*** _First, holdOnToFuncWrap*** _Last, holdOnToFuncWrap*** _Dest, std.bk* _Al)
+	internal static unsafe holdOnToFuncWrap*** CopyFuncWraps(holdOnToFuncWrap*** _First, holdOnToFuncWrap*** _Last, holdOnToFuncWrap*** _Dest, std.Allocator* _Al)
 	{
 		uint num = (uint)(((nint)_Last - (nint)_First) >> 2);
 		int num2 = (int)num * 4;
@@ -799,33 +799,33 @@ internal partial class Module1
 	[FixedAddressValueType]
 	internal static uint __exit_list_size_app_domain;
 
-	internal static unsafe Elveno.Error.aj* InitLimit(Elveno.Error.aj* A_0, int lim, [MarshalAs(UnmanagedType.U1)] bool incl)
+	internal static unsafe Elveno.Error.Limit* InitLimit(Elveno.Error.Limit* A_0, int lim, [MarshalAs(UnmanagedType.U1)] bool incl)
 	{
 		*(int*)A_0 = lim;
 		*(bool*)((nint)A_0 + 4) = incl;
 		return A_0;
 	}
 
-	internal static unsafe bw* InitPointerBuffer(bw* A_0, uint n)
+	internal static unsafe PointerBuffer* InitPointerBuffer(PointerBuffer* A_0, uint n)
 	{
 		uint num = ((n <= 1073741823) ? (n * 4) : uint.MaxValue);
 		*(void**)A_0 = AllocateMemory(num);
 		return A_0;
 	}
 
-	internal static unsafe void FreePointerBuffer(bw* A_0)
+	internal static unsafe void FreePointerBuffer(PointerBuffer* A_0)
 	{
 		FreeMemory(*(void**)A_0);
 	}
 
-	internal static unsafe Elveno.Error.ai* InitMatrixTest(Elveno.Error.ai* A_0)
+	internal static unsafe Elveno.Error.MatrixTest* InitMatrixTest(Elveno.Error.MatrixTest* A_0)
 	{
 		*(int*)A_0 = 2;
 		*(int*)((nint)A_0 + 4) = 1;
 		return A_0;
 	}
 
-	internal static unsafe Mcd.MatVal RequireMatrix(object v, uint param, string msg, Elveno.Error.ai* test)
+	internal static unsafe Mcd.MatVal RequireMatrix(object v, uint param, string msg, Elveno.Error.MatrixTest* test)
 	{
 		MatVal result = null;
 		if (!xa(v, test, ref result))
@@ -840,21 +840,21 @@ internal partial class Module1
 		return (ushort)(((uint)(*(int*)A_0) >> 0) & 0x1F);
 	}
 
-	internal static unsafe cf* BindSolver(cf* A_0, PdaeSolver1d* s, int _n)
+	internal static unsafe PdaeBindingA* BindSolver(PdaeBindingA* A_0, PdaeSolver1d* s, int _n)
 	{
 		*(PdaeSolver1d**)A_0 = s;
 		*(int*)((nint)A_0 + 4) = _n;
 		return A_0;
 	}
 
-	internal static unsafe cg* BindSolver(cg* A_0, PdaeSolver1d* s, int _n)
+	internal static unsafe PdaeBindingB* BindSolver(PdaeBindingB* A_0, PdaeSolver1d* s, int _n)
 	{
 		*(PdaeSolver1d**)A_0 = s;
 		*(int*)((nint)A_0 + 4) = _n;
 		return A_0;
 	}
 
-	internal static unsafe ci* BindSolver(ci* A_0, PdaeSolver1d* s)
+	internal static unsafe PdaeBindingC* BindSolver(PdaeBindingC* A_0, PdaeSolver1d* s)
 	{
 		*(PdaeSolver1d**)A_0 = s;
 		return A_0;
@@ -1221,7 +1221,7 @@ internal partial class Module1
 		*(int*)A_0 = 0;
 	}
 
-	internal static unsafe void ClearVector(std.cn* A_0)
+	internal static unsafe void ClearVector(std.DoubleVector* A_0)
 	{
 		uint num = (uint)(*(int*)((nint)A_0 + 4));
 		if (num != 0)
@@ -1233,7 +1233,7 @@ internal partial class Module1
 		*(uint*)((nint)A_0 + 12) = 0;
 	}
 
-	internal static unsafe uint VectorSize(std.cn* A_0)
+	internal static unsafe uint VectorSize(std.DoubleVector* A_0)
 	{
 		uint num = (uint)(*(int*)((nint)A_0 + 4));
 		int num2;
@@ -1248,7 +1248,7 @@ internal partial class Module1
 		return (uint)num2;
 	}
 
-	internal static unsafe double* FillDoubles(std.cn* A_0, double* _Ptr, uint _Count, double* _Val)
+	internal static unsafe double* FillDoubles(std.DoubleVector* A_0, double* _Ptr, uint _Count, double* _Val)
 	{
 		uint num = _Count;
 		double* ptr = _Ptr;
@@ -1270,7 +1270,7 @@ internal partial class Module1
 		delete(_Ptr);
 	}
 
-	internal static unsafe double* CopyDoubles(std.cn* A_0, double* _First, double* _Last, double* _Ptr)
+	internal static unsafe double* CopyDoubles(std.DoubleVector* A_0, double* _First, double* _Last, double* _Ptr)
 	{
 		uint num = (uint)(((nint)_Last - (nint)_First) >> 3);
 		int num2 = (int)num * 8;

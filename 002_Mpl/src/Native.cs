@@ -16,8 +16,8 @@ namespace CrtImplementationDetails
 namespace std
 {
 	[NativeCppClass] internal struct exception { }
-	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 16)] internal struct cn { }
-	[NativeCppClass] internal struct bk { }
+	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 16)] internal struct DoubleVector { }
+	[NativeCppClass] internal struct Allocator { }
 }
 
 namespace Elveno
@@ -31,18 +31,18 @@ namespace Elveno
 	namespace Managed { [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 16)] internal struct mcComplex { } }
 	namespace Error
 	{
-		[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct aj { }
-		[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ai { }
+		[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct Limit { }
+		[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct MatrixTest { }
 	}
 }
 
 internal enum __enative_startup_state { __uninitialized }
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct StringHandle { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ak { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct bw { }
-[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct cf { }
-[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct cg { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ci { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct DoubleBuffer { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct PointerBuffer { }
+[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct PdaeBindingA { }
+[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct PdaeBindingB { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct PdaeBindingC { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct FunctionHandle { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct CallbackHandle { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct pdeOptions { }

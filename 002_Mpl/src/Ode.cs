@@ -252,7 +252,7 @@ internal partial class DiffEqFunc
 
 internal partial class Module1
 {
-	internal static unsafe bool xa(object v, Elveno.Error.ai* test, ref MatVal result)
+	internal static unsafe bool xa(object v, Elveno.Error.MatrixTest* test, ref MatVal result)
 	{
 		// test {dims, real}: dims 2 takes any matrix, 1 a vector only; real 1 takes real matrices only.
 		result = v as MatVal;
