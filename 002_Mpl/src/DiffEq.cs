@@ -384,13 +384,13 @@ namespace std
     [SpecialName]
     public static unsafe void CopyTo(NativeBuffer* source, NativeBuffer* destination)
     {
-      Module1.zb(source, destination);
+      Module1.NativeBufferCopyTo(source, destination);
     }
 
     [SpecialName]
     public static unsafe void Release(NativeBuffer* buffer)
     {
-      Module1.zc(buffer);
+      Module1.NativeBufferRelease(buffer);
     }
   }
 }

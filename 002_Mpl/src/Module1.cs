@@ -141,7 +141,7 @@ internal partial class Module1
 	internal static bool NeedsInitialization()
 	{
 		int num;
-		if ((tf() && !dn) || (tg() && !dq && __native_startup_state == __enative_startup_state.__uninitialized))
+		if ((HasPerProcess() && !InitializedPerProcess) || (HasNative() && !InitializedNative && __native_startup_state == __enative_startup_state.__uninitialized))
 		{
 			num = 1;
 		}
@@ -194,7 +194,7 @@ internal partial class Module1
 	internal static unsafe void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* A_0)
 	{
 		SetHandleTarget((StringHandle*)A_0, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		ti();
+		InitializeInDefaultDomain();
 	}
 
 	[SuppressUnmanagedCodeSecurity]
@@ -220,14 +220,14 @@ internal partial class Module1
 	internal static unsafe int UninitializeDefaultDomain(void* cookie)
 	{
 		_exit_callback();
-		dn = false;
-		if (dv)
+		InitializedPerProcess = false;
+		if (InitializedNativeFromCctor)
 		{
 			_cexit();
 			__native_startup_state = __enative_startup_state.__uninitialized;
-			dv = false;
+			InitializedNativeFromCctor = false;
 		}
-		dq = false;
+		InitializedNative = false;
 		return 0;
 	}
 
@@ -249,11 +249,11 @@ internal partial class Module1
 	{
 		if (AppDomainHooked != 0 && Interlocked.Exchange(ref ExitGuard, 1) == 0)
 		{
-			bool flag = Interlocked.Decrement(ref dr) == 0;
+			bool flag = Interlocked.Decrement(ref DomainCount) == 0;
 			_app_exit_callback();
 			if (flag)
 			{
-				ua();
+				UninitializeInDefaultDomain();
 			}
 		}
 	}
@@ -264,11 +264,11 @@ internal partial class Module1
 	{
 		try
 		{
-			bool flag = Interlocked.Decrement(ref dr) == 0;
+			bool flag = Interlocked.Decrement(ref DomainCount) == 0;
 			UninitializeAppDomain();
 			if (flag)
 			{
-				ua();
+				UninitializeInDefaultDomain();
 			}
 		}
 		catch (Exception ex)
@@ -296,10 +296,10 @@ internal partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref dr);
+				Interlocked.Increment(ref DomainCount);
 				flag = true;
 			}
-			tx(A_0);
+			InitializeCore(A_0);
 		}
 		catch (Exception ex)
 		{
@@ -363,18 +363,18 @@ internal partial class Module1
 
 	internal static unsafe void RegisterAppDomainExit()
 	{
-		_atexit_m_appdomain(&uo);
+		_atexit_m_appdomain(&OnAppDomainExit);
 	}
 
 	[DebuggerStepThrough]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool EnsureExitLockInitialized()
 	{
-		if (!um())
+		if (!IsExitLockInitialized())
 		{
-			ul();
+			InitializeExitLock();
 		}
-		return um();
+		return IsExitLockInitialized();
 	}
 
 	[DebuggerStepThrough]
@@ -384,9 +384,9 @@ internal partial class Module1
 		if (EnsureExitLockInitialized() == true)
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			ed = (delegate*<void>*)intPtr.ToPointer();
-			ec = ed;
-			eb = 32u;
+			__onexitbegin_m = (delegate*<void>*)intPtr.ToPointer();
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32u;
 			result = 1;
 		}
 		return result;
@@ -1296,7 +1296,7 @@ internal partial class Module1
 
 	internal static unsafe void RegisterProcessExit()
 	{
-		_atexit_m(&yq);
+		_atexit_m(&OnProcessExit);
 	}
 
 	internal static unsafe int stspjac_(int* neq, double* t, double* y, int* ml, int* mu, double* pd, int* nrowpd)

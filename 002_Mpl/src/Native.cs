@@ -58,27 +58,27 @@ internal enum __enative_startup_state { __uninitialized }
 
 internal partial class Module1
 {
-	internal static uint __native_dllmain_reason, __native_vcclrit_reason, eb;
+	internal static uint __native_dllmain_reason, __native_vcclrit_reason, __exit_list_size;
 	internal static __enative_startup_state __native_startup_state;
-	internal static bool dn, dq, dv;
-	internal static int dr;
-	internal static unsafe delegate*<void>* ec, ed;
+	internal static bool InitializedPerProcess, InitializedNative, InitializedNativeFromCctor;
+	internal static int DomainCount;
+	internal static unsafe delegate*<void>* __onexitend_m, __onexitbegin_m;
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern bool tf();
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern bool tg();
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern void ti();
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern unsafe void tx(CrtImplementationDetails.LanguageSupport* param0);
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern void ua();
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern void ul();
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern bool um();
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern void uo();
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern void yq();
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern bool HasPerProcess();
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern bool HasNative();
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern void InitializeInDefaultDomain();
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern unsafe void InitializeCore(CrtImplementationDetails.LanguageSupport* param0);
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern void UninitializeInDefaultDomain();
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern void InitializeExitLock();
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern bool IsExitLockInitialized();
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern void OnAppDomainExit();
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern void OnProcessExit();
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern void _app_exit_callback();
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern void _exit_callback();
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern unsafe int _atexit_m(delegate*<void> param0);
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern unsafe int _atexit_m_appdomain(delegate*<void> param0);
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern unsafe void zb(std.NativeBuffer* param0, std.NativeBuffer* param1);
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern unsafe void zc(std.NativeBuffer* param0);
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern unsafe void NativeBufferCopyTo(std.NativeBuffer* param0, std.NativeBuffer* param1);
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity] public static extern unsafe void NativeBufferRelease(std.NativeBuffer* param0);
 }
 
 internal partial class eval_bc
