@@ -197,7 +197,7 @@ internal class DiffEqBase
         Function derivs,
         object a)
       {
-        return Module1.xc(y, t, h, tol, derivs, (Function) null, a, 0);
+        return Module1.SolveAdams(y, t, h, tol, derivs, (Function) null, a, 0);
       }
 
       public static object odepackM(

@@ -828,7 +828,7 @@ internal partial class Module1
 	internal static unsafe Mcd.MatVal RequireMatrix(object v, uint param, string msg, Elveno.Error.MatrixTest* test)
 	{
 		MatVal result = null;
-		if (!xa(v, test, ref result))
+		if (!TryGetMatrix(v, test, ref result))
 		{
 			AppException.Raise(msg, param);
 		}

@@ -252,7 +252,7 @@ internal partial class DiffEqFunc
 
 internal partial class Module1
 {
-	internal static unsafe bool xa(object v, Elveno.Error.MatrixTest* test, ref MatVal result)
+	internal static unsafe bool TryGetMatrix(object v, Elveno.Error.MatrixTest* test, ref MatVal result)
 	{
 		// test {dims, real}: dims 2 takes any matrix, 1 a vector only; real 1 takes real matrices only.
 		result = v as MatVal;
@@ -263,7 +263,7 @@ internal partial class Module1
 	// (vector of n); t: vector of times, t[0] the initial one; h: first step size (> 0); tol: tolerance (> 0) on
 	// each step's error, relative to |y| and absolute; a: the matrix A (see OdeSystem.Mass), jacobn unused.
 	// Result: one row [t_i, y(t_i)] per time. Argument positions are those of DiffEq.adams.
-	internal static object xc(object y, object t, object h, object tol, Function derivs, Function jacobn, object a, int kind)
+	internal static object SolveAdams(object y, object t, object h, object tol, Function derivs, Function jacobn, object a, int kind)
 	{
 		OdeSystem ode = Setup(y, t, tol, out double[] y0, out double[] ts);
 		ode.f = OdeSystem.Derivs(derivs, ode.n, 5);
@@ -272,7 +272,7 @@ internal partial class Module1
 	}
 
 	// odepackM/odepackMJ: the stiff or implicit system A(t, y)·y' = derivs(t, y), by SDIRK. y, t, h, tol: as for
-	// xc; mflag: 0 when A is constant (evaluated once), else A varies with t and y; jacobn(t, y): df/dy, n x n
+	// SolveAdams; mflag: 0 when A is constant (evaluated once), else A varies with t and y; jacobn(t, y): df/dy, n x n
 	// (or n x (n + 1) with df/dt first), null: difference quotients; jacobnm(t, y, dydt): d(A·dydt)/dy, used when
 	// mflag is not 0 (null: difference quotients); a: the matrix A (see OdeSystem.Mass).
 	// Result: one row [t_i, y(t_i)] per time. Argument positions are those of DiffEq.odepackM/odepackMJ.
