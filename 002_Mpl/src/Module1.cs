@@ -191,9 +191,9 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void pzextr(Elveno.ElvenoCallContext* param0, int param1, double param2, double* param3, double* param4, double* param5, int param6);
 
-	internal static unsafe void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* A_0)
+	internal static unsafe void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* languageSupport)
 	{
-		SetHandleTarget((StringHandle*)A_0, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		SetHandleTarget((StringHandle*)languageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		InitializeInDefaultDomain();
 	}
 
@@ -202,9 +202,9 @@ internal partial class Module1
 	public static extern unsafe void delete(void* param0);
 
 	[DebuggerStepThrough]
-	internal static unsafe void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* A_0)
+	internal static unsafe void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* languageSupport)
 	{
-		SetHandleTarget((StringHandle*)A_0, "The C++ module failed to load during registration for the unload events.\n");
+		SetHandleTarget((StringHandle*)languageSupport, "The C++ module failed to load during registration for the unload events.\n");
 		RegisterModuleUninitializer(DomainUnload);
 	}
 
@@ -260,7 +260,7 @@ internal partial class Module1
 
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[DebuggerStepThrough]
-	internal static unsafe void Cleanup(CrtImplementationDetails.LanguageSupport* A_0, Exception innerException)
+	internal static unsafe void Cleanup(CrtImplementationDetails.LanguageSupport* languageSupport, Exception innerException)
 	{
 		try
 		{
@@ -283,13 +283,13 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal static unsafe void Initialize(CrtImplementationDetails.LanguageSupport* A_0)
+	internal static unsafe void Initialize(CrtImplementationDetails.LanguageSupport* languageSupport)
 	{
 		bool flag = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			SetHandleTarget((StringHandle*)A_0, "The C++ module failed to load.\n");
+			SetHandleTarget((StringHandle*)languageSupport, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
@@ -299,65 +299,65 @@ internal partial class Module1
 				Interlocked.Increment(ref DomainCount);
 				flag = true;
 			}
-			InitializeCore(A_0);
+			InitializeCore(languageSupport);
 		}
 		catch (Exception ex)
 		{
 			if (flag)
 			{
-				Cleanup(A_0, ex);
+				Cleanup(languageSupport, ex);
 			}
-			ThrowModuleLoadException(GetHandleTarget((StringHandle*)A_0), ex);
+			ThrowModuleLoadException(GetHandleTarget((StringHandle*)languageSupport), ex);
 		}
 		catch
 		{
 			if (flag)
 			{
-				Cleanup(A_0, null);
+				Cleanup(languageSupport, null);
 			}
-			ThrowModuleLoadException(GetHandleTarget((StringHandle*)A_0), (Exception)null);
+			ThrowModuleLoadException(GetHandleTarget((StringHandle*)languageSupport), (Exception)null);
 		}
 	}
 
-	internal static unsafe CrtImplementationDetails.LanguageSupport* CreateLanguageSupport(CrtImplementationDetails.LanguageSupport* A_0)
+	internal static unsafe CrtImplementationDetails.LanguageSupport* CreateLanguageSupport(CrtImplementationDetails.LanguageSupport* languageSupport)
 	{
-		AllocHandle((StringHandle*)A_0);
-		return A_0;
+		AllocHandle((StringHandle*)languageSupport);
+		return languageSupport;
 	}
 
-	internal static unsafe void DestroyLanguageSupport(CrtImplementationDetails.LanguageSupport* A_0)
+	internal static unsafe void DestroyLanguageSupport(CrtImplementationDetails.LanguageSupport* languageSupport)
 	{
-		FreeHandle((StringHandle*)A_0);
+		FreeHandle((StringHandle*)languageSupport);
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe StringHandle* AllocHandle(StringHandle* A_0)
+	internal static unsafe StringHandle* AllocHandle(StringHandle* slot)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
-		*(void**)A_0 = intPtr.ToPointer();
-		return A_0;
+		*(void**)slot = intPtr.ToPointer();
+		return slot;
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe void FreeHandle(StringHandle* A_0)
+	internal static unsafe void FreeHandle(StringHandle* slot)
 	{
-		IntPtr intPtr = new IntPtr(*(int*)A_0);
+		IntPtr intPtr = new IntPtr(*(int*)slot);
 		((GCHandle)intPtr).Free();
-		*(int*)A_0 = 0;
+		*(int*)slot = 0;
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe StringHandle* SetHandleTarget(StringHandle* A_0, string t)
+	internal static unsafe StringHandle* SetHandleTarget(StringHandle* slot, string t)
 	{
-		IntPtr intPtr = new IntPtr(*(int*)A_0);
+		IntPtr intPtr = new IntPtr(*(int*)slot);
 		GCHandle handle = (GCHandle)intPtr;
 		handle.Target = t;
-		return A_0;
+		return slot;
 	}
 
-	internal static unsafe string GetHandleTarget(StringHandle* A_0)
+	internal static unsafe string GetHandleTarget(StringHandle* slot)
 	{
-		IntPtr intPtr = new IntPtr(*(int*)A_0);
+		IntPtr intPtr = new IntPtr(*(int*)slot);
 		return (string)((GCHandle)intPtr).Target;
 	}
 
@@ -406,9 +406,9 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe ValueType GetLockHandle(CrtImplementationDetails.LockHandle* A_0)
+	internal static unsafe ValueType GetLockHandle(CrtImplementationDetails.LockHandle* slot)
 	{
-		uint num = (uint)(*(int*)A_0);
+		uint num = (uint)(*(int*)slot);
 		if (num != 0)
 		{
 			IntPtr intPtr = new IntPtr(num);
@@ -440,26 +440,26 @@ internal partial class Module1
 		return AllocatorAlloc(pa, sz);
 	}
 
-	internal static unsafe DoubleBuffer* InitDoubleBuffer(DoubleBuffer* A_0, uint n)
+	internal static unsafe DoubleBuffer* InitDoubleBuffer(DoubleBuffer* buffer, uint n)
 	{
 		uint num = ((n <= 536870911) ? (n * 8) : uint.MaxValue);
-		*(void**)A_0 = AllocateMemory(num);
-		return A_0;
+		*(void**)buffer = AllocateMemory(num);
+		return buffer;
 	}
 
-	internal static unsafe void FreeDoubleBuffer(DoubleBuffer* A_0)
+	internal static unsafe void FreeDoubleBuffer(DoubleBuffer* buffer)
 	{
-		FreeMemory(*(void**)A_0);
+		FreeMemory(*(void**)buffer);
 	}
 
-	internal static unsafe double* DoubleBufferData(DoubleBuffer* A_0)
+	internal static unsafe double* DoubleBufferData(DoubleBuffer* buffer)
 	{
-		return *(double**)A_0;
+		return *(double**)buffer;
 	}
 
-	internal static unsafe double* DoubleBufferAt(DoubleBuffer* A_0, int i)
+	internal static unsafe double* DoubleBufferAt(DoubleBuffer* buffer, int i)
 	{
-		return *(double**)A_0 + i;
+		return *(double**)buffer + i;
 	}
 
 	internal static unsafe double* MinPtr(double* _Left, double* _Right)
@@ -543,37 +543,37 @@ internal partial class Module1
 		AppException.Raise(msg, param);
 	}
 
-	internal static unsafe double RealPart(Elveno.Managed.mcComplex* A_0)
+	internal static unsafe double RealPart(Elveno.Managed.mcComplex* value)
 	{
-		return *(double*)A_0;
+		return *(double*)value;
 	}
 
-	internal static unsafe double ImagPart(Elveno.Managed.mcComplex* A_0)
+	internal static unsafe double ImagPart(Elveno.Managed.mcComplex* value)
 	{
-		return *(double*)((nint)A_0 + 8);
+		return *(double*)((nint)value + 8);
 	}
 
-	internal static unsafe void ReleaseFrom(void* A_0, Elveno.ImcAllocator* pa, int __unnamed002)
+	internal static unsafe void ReleaseFrom(void* block, Elveno.ImcAllocator* pa, int __unnamed002)
 	{
 	}
 
-	internal static unsafe int GetRows(Elveno.array_val* A_0)
+	internal static unsafe int GetRows(Elveno.array_val* array)
 	{
-		return *(int*)((nint)A_0 + 8);
+		return *(int*)((nint)array + 8);
 	}
 
-	internal static unsafe double* GetRealData(Elveno.array_val* A_0)
+	internal static unsafe double* GetRealData(Elveno.array_val* array)
 	{
-		return *(double**)((nint)A_0 + 16);
+		return *(double**)((nint)array + 16);
 	}
 
-	internal static unsafe Elveno.aMatrix* CreateMatrix(Elveno.ImcAllocator* A_0, uint r, uint c, double* rv, double* iv)
+	internal static unsafe Elveno.aMatrix* CreateMatrix(Elveno.ImcAllocator* allocator, uint r, uint c, double* rv, double* iv)
 	{
-		Elveno.ImcAllocator* top = (Elveno.ImcAllocator*)((nint)A_0 + 96);
+		Elveno.ImcAllocator* top = (Elveno.ImcAllocator*)((nint)allocator + 96);
 		*(int*)top = *(int*)top - 24;
-		if ((uint)(*(int*)top) < (uint)(*(int*)((nint)A_0 + 100)))
+		if ((uint)(*(int*)top) < (uint)(*(int*)((nint)allocator + 100)))
 		{
-			AllocatorGrow(A_0, 24u);
+			AllocatorGrow(allocator, 24u);
 		}
 		Elveno.array_val* block = *(Elveno.array_val**)top;
 		bool constructed = false;
@@ -600,21 +600,21 @@ internal partial class Module1
 		{
 			if (!constructed)
 			{
-				ReleaseFrom(block, A_0, 1);
+				ReleaseFrom(block, allocator, 1);
 			}
 		}
 		return (Elveno.aMatrix*)result;
 	}
 
-	internal static unsafe Elveno.aRealMatrix* CreateRealMatrix(Elveno.ImcAllocator* A_0, uint rows, uint cols, double* rp)
+	internal static unsafe Elveno.aRealMatrix* CreateRealMatrix(Elveno.ImcAllocator* allocator, uint rows, uint cols, double* rp)
 	{
-		return (Elveno.aRealMatrix*)CreateMatrix(A_0, rows, cols, rp, null);
+		return (Elveno.aRealMatrix*)CreateMatrix(allocator, rows, cols, rp, null);
 	}
 
-	internal static unsafe int IsScalar(Elveno.Anyval* A_0)
+	internal static unsafe int IsScalar(Elveno.Anyval* value)
 	{
 		int num;
-		if ((*(int*)((nint)A_0 + 4) & 2147221504) == 2146697216)
+		if ((*(int*)((nint)value + 4) & 2147221504) == 2146697216)
 		{
 			num = 0;
 		}
@@ -625,9 +625,9 @@ internal partial class Module1
 		return num;
 	}
 
-	internal static unsafe void ReleaseContext(Elveno.ElvenoCallContext* A_0)
+	internal static unsafe void ReleaseContext(Elveno.ElvenoCallContext* context)
 	{
-		AllocatorRelease((Elveno.ImcAllocator*)A_0);
+		AllocatorRelease((Elveno.ImcAllocator*)context);
 	}
 
 	[SuppressUnmanagedCodeSecurity]
@@ -753,11 +753,11 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe void FreeFunctionHandle(FunctionHandle* A_0)
+	internal static unsafe void FreeFunctionHandle(FunctionHandle* slot)
 	{
-		IntPtr intPtr = new IntPtr(*(int*)A_0);
+		IntPtr intPtr = new IntPtr(*(int*)slot);
 		((GCHandle)intPtr).Free();
-		*(int*)A_0 = 0;
+		*(int*)slot = 0;
 	}
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -799,30 +799,30 @@ internal partial class Module1
 	[FixedAddressValueType]
 	internal static uint __exit_list_size_app_domain;
 
-	internal static unsafe Elveno.Error.Limit* InitLimit(Elveno.Error.Limit* A_0, int lim, [MarshalAs(UnmanagedType.U1)] bool incl)
+	internal static unsafe Elveno.Error.Limit* InitLimit(Elveno.Error.Limit* limit, int lim, [MarshalAs(UnmanagedType.U1)] bool incl)
 	{
-		*(int*)A_0 = lim;
-		*(bool*)((nint)A_0 + 4) = incl;
-		return A_0;
+		*(int*)limit = lim;
+		*(bool*)((nint)limit + 4) = incl;
+		return limit;
 	}
 
-	internal static unsafe PointerBuffer* InitPointerBuffer(PointerBuffer* A_0, uint n)
+	internal static unsafe PointerBuffer* InitPointerBuffer(PointerBuffer* buffer, uint n)
 	{
 		uint num = ((n <= 1073741823) ? (n * 4) : uint.MaxValue);
-		*(void**)A_0 = AllocateMemory(num);
-		return A_0;
+		*(void**)buffer = AllocateMemory(num);
+		return buffer;
 	}
 
-	internal static unsafe void FreePointerBuffer(PointerBuffer* A_0)
+	internal static unsafe void FreePointerBuffer(PointerBuffer* buffer)
 	{
-		FreeMemory(*(void**)A_0);
+		FreeMemory(*(void**)buffer);
 	}
 
-	internal static unsafe Elveno.Error.MatrixTest* InitMatrixTest(Elveno.Error.MatrixTest* A_0)
+	internal static unsafe Elveno.Error.MatrixTest* InitMatrixTest(Elveno.Error.MatrixTest* test)
 	{
-		*(int*)A_0 = 2;
-		*(int*)((nint)A_0 + 4) = 1;
-		return A_0;
+		*(int*)test = 2;
+		*(int*)((nint)test + 4) = 1;
+		return test;
 	}
 
 	internal static unsafe Mcd.MatVal RequireMatrix(object v, uint param, string msg, Elveno.Error.MatrixTest* test)
@@ -835,29 +835,29 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe ushort GetOptionBits(pdeOptions* A_0)
+	internal static unsafe ushort GetOptionBits(pdeOptions* options)
 	{
-		return (ushort)(((uint)(*(int*)A_0) >> 0) & 0x1F);
+		return (ushort)(((uint)(*(int*)options) >> 0) & 0x1F);
 	}
 
-	internal static unsafe PdaeBindingA* BindSolver(PdaeBindingA* A_0, PdaeSolver1d* s, int _n)
+	internal static unsafe PdaeBindingA* BindSolver(PdaeBindingA* binding, PdaeSolver1d* s, int _n)
 	{
-		*(PdaeSolver1d**)A_0 = s;
-		*(int*)((nint)A_0 + 4) = _n;
-		return A_0;
+		*(PdaeSolver1d**)binding = s;
+		*(int*)((nint)binding + 4) = _n;
+		return binding;
 	}
 
-	internal static unsafe PdaeBindingB* BindSolver(PdaeBindingB* A_0, PdaeSolver1d* s, int _n)
+	internal static unsafe PdaeBindingB* BindSolver(PdaeBindingB* binding, PdaeSolver1d* s, int _n)
 	{
-		*(PdaeSolver1d**)A_0 = s;
-		*(int*)((nint)A_0 + 4) = _n;
-		return A_0;
+		*(PdaeSolver1d**)binding = s;
+		*(int*)((nint)binding + 4) = _n;
+		return binding;
 	}
 
-	internal static unsafe PdaeBindingC* BindSolver(PdaeBindingC* A_0, PdaeSolver1d* s)
+	internal static unsafe PdaeBindingC* BindSolver(PdaeBindingC* binding, PdaeSolver1d* s)
 	{
-		*(PdaeSolver1d**)A_0 = s;
-		return A_0;
+		*(PdaeSolver1d**)binding = s;
+		return binding;
 	}
 
 	internal static unsafe double* Transpose(int rows, int cols, double* @in, double* @out)
@@ -882,10 +882,10 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void MCADToNRdmatrix(double** param0, int param1, int param2, int param3, int param4, Elveno.aMatrix* param5, _MCADGetPrototypeTag* param6);
 
-	internal static unsafe void SetIdentityMass(RadauWrapperBase* A_0)
+	internal static unsafe void SetIdentityMass(RadauWrapperBase* wrapper)
 	{
 		int num = 0;
-		int num2 = *(int*)((nint)A_0 + 696);
+		int num2 = *(int*)((nint)wrapper + 696);
 		if (0 < num2)
 		{
 			int num3;
@@ -894,10 +894,10 @@ internal partial class Module1
 				num3 = 0;
 				if (0 < num2)
 				{
-					Radau5Base* solver = (Radau5Base*)((nint)A_0 + 8);
+					Radau5Base* solver = (Radau5Base*)((nint)wrapper + 8);
 					do
 					{
-						if (num == num3 && num < *(int*)((nint)A_0 + 700))
+						if (num == num3 && num < *(int*)((nint)wrapper + 700))
 						{
 							RadauSetMassEntry(solver, num, num3, 1.0);
 						}
@@ -907,26 +907,26 @@ internal partial class Module1
 						}
 						num3++;
 					}
-					while (num3 < *(int*)((nint)A_0 + 696));
+					while (num3 < *(int*)((nint)wrapper + 696));
 				}
 				num++;
-				num2 = *(int*)((nint)A_0 + 696);
+				num2 = *(int*)((nint)wrapper + 696);
 			}
 			while (num < num2);
 		}
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool HasMassMatrix(RadauWrapperBase* A_0)
+	internal static unsafe bool HasMassMatrix(RadauWrapperBase* wrapper)
 	{
 		return true;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsWithinLimit(RadauWrapper* A_0)
+	internal static unsafe bool IsWithinLimit(RadauWrapper* wrapper)
 	{
 		int num;
-		if (*(int*)((nint)A_0 + 716) <= *(int*)((nint)A_0 + 720))
+		if (*(int*)((nint)wrapper + 716) <= *(int*)((nint)wrapper + 720))
 		{
 			num = 1;
 		}
@@ -1214,28 +1214,28 @@ internal partial class Module1
 	public static extern unsafe void cblas_daxpy(int param0, double param1, double* param2, int param3, double* param4, int param5);
 
 	[DebuggerStepThrough]
-	internal static unsafe void FreeCallbackHandle(CallbackHandle* A_0)
+	internal static unsafe void FreeCallbackHandle(CallbackHandle* slot)
 	{
-		IntPtr intPtr = new IntPtr(*(int*)A_0);
+		IntPtr intPtr = new IntPtr(*(int*)slot);
 		((GCHandle)intPtr).Free();
-		*(int*)A_0 = 0;
+		*(int*)slot = 0;
 	}
 
-	internal static unsafe void ClearVector(std.DoubleVector* A_0)
+	internal static unsafe void ClearVector(std.DoubleVector* vector)
 	{
-		uint num = (uint)(*(int*)((nint)A_0 + 4));
+		uint num = (uint)(*(int*)((nint)vector + 4));
 		if (num != 0)
 		{
 			delete((void*)num);
 		}
-		*(uint*)((nint)A_0 + 4) = 0;
-		*(uint*)((nint)A_0 + 8) = 0;
-		*(uint*)((nint)A_0 + 12) = 0;
+		*(uint*)((nint)vector + 4) = 0;
+		*(uint*)((nint)vector + 8) = 0;
+		*(uint*)((nint)vector + 12) = 0;
 	}
 
-	internal static unsafe uint VectorSize(std.DoubleVector* A_0)
+	internal static unsafe uint VectorSize(std.DoubleVector* vector)
 	{
-		uint num = (uint)(*(int*)((nint)A_0 + 4));
+		uint num = (uint)(*(int*)((nint)vector + 4));
 		int num2;
 		if (num == 0)
 		{
@@ -1243,12 +1243,12 @@ internal partial class Module1
 		}
 		else
 		{
-			num2 = (int)(*(int*)((nint)A_0 + 8) - (int)num) >> 3;
+			num2 = (int)(*(int*)((nint)vector + 8) - (int)num) >> 3;
 		}
 		return (uint)num2;
 	}
 
-	internal static unsafe double* FillDoubles(std.DoubleVector* A_0, double* _Ptr, uint _Count, double* _Val)
+	internal static unsafe double* FillDoubles(std.DoubleVector* vector, double* _Ptr, uint _Count, double* _Val)
 	{
 		uint num = _Count;
 		double* ptr = _Ptr;
@@ -1265,12 +1265,12 @@ internal partial class Module1
 		return (double*)((nint)_Ptr + (int)(_Count * 8u));
 	}
 
-	internal static unsafe void DeallocateDoubles(std.NativeRecord* A_0, double* _Ptr, uint __unnamed001)
+	internal static unsafe void DeallocateDoubles(std.NativeRecord* allocator, double* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
-	internal static unsafe double* CopyDoubles(std.DoubleVector* A_0, double* _First, double* _Last, double* _Ptr)
+	internal static unsafe double* CopyDoubles(std.DoubleVector* vector, double* _First, double* _Last, double* _Ptr)
 	{
 		uint num = (uint)(((nint)_Last - (nint)_First) >> 3);
 		int num2 = (int)num * 8;
@@ -1304,9 +1304,9 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal static unsafe double* ElementAt(Elveno.array_val* A_0, int i, int j)
+	internal static unsafe double* ElementAt(Elveno.array_val* array, int i, int j)
 	{
-		return *(double**)((nint)A_0 + 16) + (*(int*)A_0 * j + i);
+		return *(double**)((nint)array + 16) + (*(int*)array * j + i);
 	}
 
 	[SuppressUnmanagedCodeSecurity]
