@@ -13,7 +13,7 @@ namespace Mpl
     internal struct Global
     {
       public static Encoding current;
-      public static Encoding utf8 = (Encoding) new UTF8Encoding();
+      public static Encoding utf8 = new UTF8Encoding();
     }
   }
 
@@ -148,25 +148,25 @@ internal class DiffEqBase
 
     public object invoke(Function func)
     {
-      return func.Call((object) this.m_t, (object) this.m_y);
+      return func.Call(this.m_t, this.m_y);
     }
 
     public object invokeM()
     {
-      return this.m_jac.Call((object) this.m_t, (object) this.m_y, (object) this.m_dydt);
+      return this.m_jac.Call(this.m_t, this.m_y, this.m_dydt);
     }
 
     public void reset()
     {
-      this.m_M = (Function) null;
-      this.m_f = (Function) null;
-      this.m_jac = (Function) null;
-      this.m_t = (NumVal) null;
-      this.m_rarr = (double[]) null;
-      this.m_rarr2 = (double[]) null;
-      this.m_y = (MatVal) null;
-      this.m_dydt = (MatVal) null;
-      this.m_MM = (MatVal) null;
+      this.m_M = null;
+      this.m_f = null;
+      this.m_jac = null;
+      this.m_t = null;
+      this.m_rarr = null;
+      this.m_rarr2 = null;
+      this.m_y = null;
+      this.m_dydt = null;
+      this.m_MM = null;
     }
   }
 
@@ -184,7 +184,7 @@ internal class DiffEqBase
       {
         object[] optional = new object[1]
         {
-          (object) new NumVal(tout)
+          new NumVal(tout)
         };
         return dlsoda(y, t, rtol, atol, fcn, optional);
       }
@@ -197,7 +197,7 @@ internal class DiffEqBase
         Function derivs,
         object a)
       {
-        return Module1.SolveAdams(y, t, h, tol, derivs, (Function) null, a, 0);
+        return Module1.SolveAdams(y, t, h, tol, derivs, null, a, 0);
       }
 
       public static object odepackM(
@@ -210,7 +210,7 @@ internal class DiffEqBase
         Function jacobn,
         object a)
       {
-        return Module1.odepackmj(y, t, h, tol, mflag, derivs, jacobn, (Function) null, a);
+        return Module1.odepackmj(y, t, h, tol, mflag, derivs, jacobn, null, a);
       }
 
       public static object odepackMJ(
@@ -238,8 +238,8 @@ internal class DiffEqBase
         MatVal matVal = (MatVal) grid;
         int num1 = matVal.Rows - 1;
         int num2 = matVal.Cols - 1;
-        double num3 = (rp4 - rp3) / (double) num1;
-        double num4 = (rp5 - rp6) / (double) num2;
+        double num3 = (rp4 - rp3) / num1;
+        double num4 = (rp5 - rp6) / num2;
         double num5 = (rp1 - rp3) / num3;
         int num6 = (int) num5;
         int num7 = num1 - 1;
@@ -270,11 +270,11 @@ internal class DiffEqBase
         }
         int num11 = index1 + 1;
         int num12 = index2 + 1;
-        double num13 = num5 - (double) index1;
-        double num14 = num8 - (double) index2;
+        double num13 = num5 - index1;
+        double num14 = num8 - index2;
         double num15 = 1.0 - num14;
         double num16 = 1.0 - num13;
-        return (object) new NumVal(matVal.m_rarr[matVal.Anr * num12 + matVal.m_offset + index1] * (num16 * num14) + (matVal.m_rarr[matVal.Anr * num12 + matVal.m_offset + num11] * (num14 * num13) + (matVal.m_rarr[matVal.Anr * index2 + matVal.m_offset + num11] * (num15 * num13) + matVal.m_rarr[matVal.Anr * index2 + matVal.m_offset + index1] * (num16 * num15))));
+        return new NumVal(matVal.m_rarr[matVal.Anr * num12 + matVal.m_offset + index1] * (num16 * num14) + (matVal.m_rarr[matVal.Anr * num12 + matVal.m_offset + num11] * (num14 * num13) + (matVal.m_rarr[matVal.Anr * index2 + matVal.m_offset + num11] * (num15 * num13) + matVal.m_rarr[matVal.Anr * index2 + matVal.m_offset + index1] * (num16 * num15))));
       }
     }
   }
