@@ -60,12 +60,12 @@ internal class DiffEqBase
       {
         this.mm_NvarDims = value;
         Function scoreFunction;
-        Function m_JacobnFunction1 = this.m_DerivsFunction;
-        if (m_JacobnFunction1 != null)
-          this.m_DerivsDelegate = DiffEqFunc.Delegate(m_JacobnFunction1, value);
-        Function m_DerivsFunction1 = this.m_JacobnFunction;
-        if (m_DerivsFunction1 != null)
-          this.m_JacobnDelegate = DiffEqFunc.Delegate(m_DerivsFunction1, value);
+        Function derivsFunction = this.m_DerivsFunction;
+        if (derivsFunction != null)
+          this.m_DerivsDelegate = DiffEqFunc.Delegate(derivsFunction, value);
+        Function jacobnFunction = this.m_JacobnFunction;
+        if (jacobnFunction != null)
+          this.m_JacobnDelegate = DiffEqFunc.Delegate(jacobnFunction, value);
         scoreFunction = this.m_ScoreFunction;
         if (scoreFunction == null)
           return;
@@ -99,9 +99,9 @@ internal class DiffEqBase
       {
         this.mm_N2Dims = value;
         Function load1Function;
-        Function loadFunction1 = this.m_LoadFunction;
-        if (loadFunction1 != null)
-          this.m_LoadDelegate = DiffEqFunc.Delegate(loadFunction1, value);
+        Function loadFunction = this.m_LoadFunction;
+        if (loadFunction != null)
+          this.m_LoadDelegate = DiffEqFunc.Delegate(loadFunction, value);
         load1Function = this.m_Load1Function;
         if (load1Function == null)
           return;
