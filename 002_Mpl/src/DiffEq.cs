@@ -229,52 +229,52 @@ internal class DiffEqBase
 
       public static object pdeinterp(object x1, object x2, object y1, object y2, object grid, object x, object y)
       {
-        double rp1 = ((NumVal) x).Data.rp;
-        double rp2 = ((NumVal) y).Data.rp;
-        double rp3 = ((NumVal) x1).Data.rp;
-        double rp4 = ((NumVal) x2).Data.rp;
-        double rp5 = ((NumVal) y2).Data.rp;
-        double rp6 = ((NumVal) y1).Data.rp;
+        double xValue = ((NumVal) x).Data.rp;
+        double yValue = ((NumVal) y).Data.rp;
+        double x1Value = ((NumVal) x1).Data.rp;
+        double x2Value = ((NumVal) x2).Data.rp;
+        double y2Value = ((NumVal) y2).Data.rp;
+        double y1Value = ((NumVal) y1).Data.rp;
         MatVal matVal = (MatVal) grid;
-        int num1 = matVal.Rows - 1;
-        int num2 = matVal.Cols - 1;
-        double num3 = (rp4 - rp3) / num1;
-        double num4 = (rp5 - rp6) / num2;
-        double num5 = (rp1 - rp3) / num3;
-        int num6 = (int) num5;
-        int num7 = num1 - 1;
-        int index1;
-        if (num6 < 0)
+        int xIntervals = matVal.Rows - 1;
+        int yIntervals = matVal.Cols - 1;
+        double dx = (x2Value - x1Value) / xIntervals;
+        double dy = (y2Value - y1Value) / yIntervals;
+        double xPos = (xValue - x1Value) / dx;
+        int xCell = (int) xPos;
+        int lastXCell = xIntervals - 1;
+        int row;
+        if (xCell < 0)
         {
-          index1 = 0;
+          row = 0;
         }
         else
         {
-          if (num6 > num7)
-            num6 = num7;
-          index1 = num6;
+          if (xCell > lastXCell)
+            xCell = lastXCell;
+          row = xCell;
         }
-        double num8 = (rp2 - rp6) / num4;
-        int num9 = (int) num8;
-        int num10 = num2 - 1;
-        int index2;
-        if (num9 < 0)
+        double yPos = (yValue - y1Value) / dy;
+        int yCell = (int) yPos;
+        int lastYCell = yIntervals - 1;
+        int col;
+        if (yCell < 0)
         {
-          index2 = 0;
+          col = 0;
         }
         else
         {
-          if (num9 > num10)
-            num9 = num10;
-          index2 = num9;
+          if (yCell > lastYCell)
+            yCell = lastYCell;
+          col = yCell;
         }
-        int num11 = index1 + 1;
-        int num12 = index2 + 1;
-        double num13 = num5 - index1;
-        double num14 = num8 - index2;
-        double num15 = 1.0 - num14;
-        double num16 = 1.0 - num13;
-        return new NumVal(matVal.m_rarr[matVal.Anr * num12 + matVal.m_offset + index1] * (num16 * num14) + (matVal.m_rarr[matVal.Anr * num12 + matVal.m_offset + num11] * (num14 * num13) + (matVal.m_rarr[matVal.Anr * index2 + matVal.m_offset + num11] * (num15 * num13) + matVal.m_rarr[matVal.Anr * index2 + matVal.m_offset + index1] * (num16 * num15))));
+        int nextRow = row + 1;
+        int nextCol = col + 1;
+        double xFrac = xPos - row;
+        double yFrac = yPos - col;
+        double yRest = 1.0 - yFrac;
+        double xRest = 1.0 - xFrac;
+        return new NumVal(matVal.m_rarr[matVal.Anr * nextCol + matVal.m_offset + row] * (xRest * yFrac) + (matVal.m_rarr[matVal.Anr * nextCol + matVal.m_offset + nextRow] * (yFrac * xFrac) + (matVal.m_rarr[matVal.Anr * col + matVal.m_offset + nextRow] * (yRest * xFrac) + matVal.m_rarr[matVal.Anr * col + matVal.m_offset + row] * (xRest * yRest))));
       }
     }
   }
