@@ -129,7 +129,7 @@ internal partial class Module1
 
 	internal static unsafe int DoNothing(void* cookie)
 	{
-		GC.KeepAlive(2147483647);
+		GC.KeepAlive(int.MaxValue);
 		return 0;
 	}
 
@@ -496,11 +496,11 @@ internal partial class Module1
 		{
 			return 1;
 		}
-		if (a > 2147483647.0)
+		if (a > int.MaxValue)
 		{
 			return 2;
 		}
-		if (a < -2147483648.0)
+		if (a < int.MinValue)
 		{
 			return 3;
 		}
