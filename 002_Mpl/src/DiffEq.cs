@@ -320,12 +320,12 @@ internal class DiffEqBase
       this.m_arg1 = new NumVal();
     }
 
-    public static unsafe bc_delegate dirichlet(Function left, Function right)
+    public static unsafe PdaeDelegate dirichlet(Function left, Function right)
     {
       return new eval_bc(left, right).eval_dirichlet_bc;
     }
 
-    public static unsafe bc_delegate neumann(Function left, Function right)
+    public static unsafe PdaeDelegate neumann(Function left, Function right)
     {
       return new eval_bc(left, right).eval_neumann_bc;
     }
@@ -358,14 +358,14 @@ internal class DiffEqBase
       this.m_ncodae = -1;
     }
 
-    public static unsafe bc_delegate pdae(
+    public static unsafe PdaeDelegate pdae(
       Function func,
       [MarshalAs(UnmanagedType.U1)] bool exists_2_order)
     {
       return new eval_rhs(func, exists_2_order).eval_rhs_pdae;
     }
 
-    public static unsafe bc_delegate codae(
+    public static unsafe PdaeDelegate codae(
       Function func,
       [MarshalAs(UnmanagedType.U1)] bool exists_2_order)
     {
@@ -411,4 +411,4 @@ namespace std
 
 internal unsafe delegate object DiffEqDelegate(double x, double* values);
 
-internal unsafe delegate void bc_delegate(PdaeSolver1d* solver);
+internal unsafe delegate void PdaeDelegate(PdaeSolver1d* solver);
