@@ -347,11 +347,11 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe StringHandle* SetHandleTarget(StringHandle* slot, string t)
+	internal static unsafe StringHandle* SetHandleTarget(StringHandle* slot, string target)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)slot);
 		GCHandle handle = (GCHandle)intPtr;
-		handle.Target = t;
+		handle.Target = target;
 		return slot;
 	}
 
@@ -435,9 +435,9 @@ internal partial class Module1
 		return (delegate*<void*>)fp.ToPointer();
 	}
 
-	internal static unsafe void* AllocateFrom(uint sz, Elveno.ImcAllocator* pa, int __unnamed002)
+	internal static unsafe void* AllocateFrom(uint size, Elveno.ImcAllocator* allocator, int __unnamed002)
 	{
-		return AllocatorAlloc(pa, sz);
+		return AllocatorAlloc(allocator, size);
 	}
 
 	internal static unsafe DoubleBuffer* InitDoubleBuffer(DoubleBuffer* buffer, uint n)
@@ -553,7 +553,7 @@ internal partial class Module1
 		return *(double*)((nint)value + 8);
 	}
 
-	internal static unsafe void ReleaseFrom(void* block, Elveno.ImcAllocator* pa, int __unnamed002)
+	internal static unsafe void ReleaseFrom(void* block, Elveno.ImcAllocator* allocator, int __unnamed002)
 	{
 	}
 
@@ -840,23 +840,23 @@ internal partial class Module1
 		return (ushort)(((uint)(*(int*)options) >> 0) & 0x1F);
 	}
 
-	internal static unsafe PdaeBindingA* BindSolver(PdaeBindingA* binding, PdaeSolver1d* s, int _n)
+	internal static unsafe PdaeBindingA* BindSolver(PdaeBindingA* binding, PdaeSolver1d* solver, int count)
 	{
-		*(PdaeSolver1d**)binding = s;
-		*(int*)((nint)binding + 4) = _n;
+		*(PdaeSolver1d**)binding = solver;
+		*(int*)((nint)binding + 4) = count;
 		return binding;
 	}
 
-	internal static unsafe PdaeBindingB* BindSolver(PdaeBindingB* binding, PdaeSolver1d* s, int _n)
+	internal static unsafe PdaeBindingB* BindSolver(PdaeBindingB* binding, PdaeSolver1d* solver, int count)
 	{
-		*(PdaeSolver1d**)binding = s;
-		*(int*)((nint)binding + 4) = _n;
+		*(PdaeSolver1d**)binding = solver;
+		*(int*)((nint)binding + 4) = count;
 		return binding;
 	}
 
-	internal static unsafe PdaeBindingC* BindSolver(PdaeBindingC* binding, PdaeSolver1d* s)
+	internal static unsafe PdaeBindingC* BindSolver(PdaeBindingC* binding, PdaeSolver1d* solver)
 	{
-		*(PdaeSolver1d**)binding = s;
+		*(PdaeSolver1d**)binding = solver;
 		return binding;
 	}
 
