@@ -884,35 +884,35 @@ internal partial class Module1
 
 	internal static unsafe void SetIdentityMass(RadauWrapperBase* wrapper)
 	{
-		int num = 0;
-		int num2 = *(int*)((nint)wrapper + 696);
-		if (0 < num2)
+		int row = 0;
+		int rows = *(int*)((nint)wrapper + 696);
+		if (0 < rows)
 		{
-			int num3;
+			int col;
 			do
 			{
-				num3 = 0;
-				if (0 < num2)
+				col = 0;
+				if (0 < rows)
 				{
 					Radau5Base* solver = (Radau5Base*)((nint)wrapper + 8);
 					do
 					{
-						if (num == num3 && num < *(int*)((nint)wrapper + 700))
+						if (row == col && row < *(int*)((nint)wrapper + 700))
 						{
-							RadauSetMassEntry(solver, num, num3, 1.0);
+							RadauSetMassEntry(solver, row, col, 1.0);
 						}
 						else
 						{
-							RadauSetMassEntry(solver, num, num3, 0.0);
+							RadauSetMassEntry(solver, row, col, 0.0);
 						}
-						num3++;
+						col++;
 					}
-					while (num3 < *(int*)((nint)wrapper + 696));
+					while (col < *(int*)((nint)wrapper + 696));
 				}
-				num++;
-				num2 = *(int*)((nint)wrapper + 696);
+				row++;
+				rows = *(int*)((nint)wrapper + 696);
 			}
-			while (num < num2);
+			while (row < rows);
 		}
 	}
 
