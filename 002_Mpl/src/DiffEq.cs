@@ -13,7 +13,7 @@ namespace Mpl
     internal struct Global
     {
       public static Encoding current;
-      public static Encoding utf8 = (Encoding) new UTF8Encoding();
+      public static Encoding utf8 = new UTF8Encoding();
     }
   }
 
@@ -60,12 +60,12 @@ internal class DiffEqBase
       {
         this.mm_NvarDims = value;
         Function scoreFunction;
-        Function m_JacobnFunction1 = this.m_DerivsFunction;
-        if (m_JacobnFunction1 != null)
-          this.m_DerivsDelegate = DiffEqFunc.Delegate(m_JacobnFunction1, value);
-        Function m_DerivsFunction1 = this.m_JacobnFunction;
-        if (m_DerivsFunction1 != null)
-          this.m_JacobnDelegate = DiffEqFunc.Delegate(m_DerivsFunction1, value);
+        Function derivsFunction = this.m_DerivsFunction;
+        if (derivsFunction != null)
+          this.m_DerivsDelegate = DiffEqFunc.Delegate(derivsFunction, value);
+        Function jacobnFunction = this.m_JacobnFunction;
+        if (jacobnFunction != null)
+          this.m_JacobnDelegate = DiffEqFunc.Delegate(jacobnFunction, value);
         scoreFunction = this.m_ScoreFunction;
         if (scoreFunction == null)
           return;
@@ -99,9 +99,9 @@ internal class DiffEqBase
       {
         this.mm_N2Dims = value;
         Function load1Function;
-        Function loadFunction1 = this.m_LoadFunction;
-        if (loadFunction1 != null)
-          this.m_LoadDelegate = DiffEqFunc.Delegate(loadFunction1, value);
+        Function loadFunction = this.m_LoadFunction;
+        if (loadFunction != null)
+          this.m_LoadDelegate = DiffEqFunc.Delegate(loadFunction, value);
         load1Function = this.m_Load1Function;
         if (load1Function == null)
           return;
@@ -148,25 +148,25 @@ internal class DiffEqBase
 
     public object invoke(Function func)
     {
-      return func.Call((object) this.m_t, (object) this.m_y);
+      return func.Call(this.m_t, this.m_y);
     }
 
     public object invokeM()
     {
-      return this.m_jac.Call((object) this.m_t, (object) this.m_y, (object) this.m_dydt);
+      return this.m_jac.Call(this.m_t, this.m_y, this.m_dydt);
     }
 
     public void reset()
     {
-      this.m_M = (Function) null;
-      this.m_f = (Function) null;
-      this.m_jac = (Function) null;
-      this.m_t = (NumVal) null;
-      this.m_rarr = (double[]) null;
-      this.m_rarr2 = (double[]) null;
-      this.m_y = (MatVal) null;
-      this.m_dydt = (MatVal) null;
-      this.m_MM = (MatVal) null;
+      this.m_M = null;
+      this.m_f = null;
+      this.m_jac = null;
+      this.m_t = null;
+      this.m_rarr = null;
+      this.m_rarr2 = null;
+      this.m_y = null;
+      this.m_dydt = null;
+      this.m_MM = null;
     }
   }
 
@@ -184,7 +184,7 @@ internal class DiffEqBase
       {
         object[] optional = new object[1]
         {
-          (object) new NumVal(tout)
+          new NumVal(tout)
         };
         return dlsoda(y, t, rtol, atol, fcn, optional);
       }
@@ -197,7 +197,7 @@ internal class DiffEqBase
         Function derivs,
         object a)
       {
-        return Module1.xc(y, t, h, tol, derivs, (Function) null, a, 0);
+        return Module1.SolveAdams(y, t, h, tol, derivs, null, a, 0);
       }
 
       public static object odepackM(
@@ -210,7 +210,7 @@ internal class DiffEqBase
         Function jacobn,
         object a)
       {
-        return Module1.odepackmj(y, t, h, tol, mflag, derivs, jacobn, (Function) null, a);
+        return Module1.odepackmj(y, t, h, tol, mflag, derivs, jacobn, null, a);
       }
 
       public static object odepackMJ(
@@ -229,52 +229,52 @@ internal class DiffEqBase
 
       public static object pdeinterp(object x1, object x2, object y1, object y2, object grid, object x, object y)
       {
-        double rp1 = ((NumVal) x).Data.rp;
-        double rp2 = ((NumVal) y).Data.rp;
-        double rp3 = ((NumVal) x1).Data.rp;
-        double rp4 = ((NumVal) x2).Data.rp;
-        double rp5 = ((NumVal) y2).Data.rp;
-        double rp6 = ((NumVal) y1).Data.rp;
+        double xValue = ((NumVal) x).Data.rp;
+        double yValue = ((NumVal) y).Data.rp;
+        double x1Value = ((NumVal) x1).Data.rp;
+        double x2Value = ((NumVal) x2).Data.rp;
+        double y2Value = ((NumVal) y2).Data.rp;
+        double y1Value = ((NumVal) y1).Data.rp;
         MatVal matVal = (MatVal) grid;
-        int num1 = matVal.Rows - 1;
-        int num2 = matVal.Cols - 1;
-        double num3 = (rp4 - rp3) / (double) num1;
-        double num4 = (rp5 - rp6) / (double) num2;
-        double num5 = (rp1 - rp3) / num3;
-        int num6 = (int) num5;
-        int num7 = num1 - 1;
-        int index1;
-        if (num6 < 0)
+        int xIntervals = matVal.Rows - 1;
+        int yIntervals = matVal.Cols - 1;
+        double dx = (x2Value - x1Value) / xIntervals;
+        double dy = (y2Value - y1Value) / yIntervals;
+        double xPos = (xValue - x1Value) / dx;
+        int xCell = (int) xPos;
+        int lastXCell = xIntervals - 1;
+        int row;
+        if (xCell < 0)
         {
-          index1 = 0;
+          row = 0;
         }
         else
         {
-          if (num6 > num7)
-            num6 = num7;
-          index1 = num6;
+          if (xCell > lastXCell)
+            xCell = lastXCell;
+          row = xCell;
         }
-        double num8 = (rp2 - rp6) / num4;
-        int num9 = (int) num8;
-        int num10 = num2 - 1;
-        int index2;
-        if (num9 < 0)
+        double yPos = (yValue - y1Value) / dy;
+        int yCell = (int) yPos;
+        int lastYCell = yIntervals - 1;
+        int col;
+        if (yCell < 0)
         {
-          index2 = 0;
+          col = 0;
         }
         else
         {
-          if (num9 > num10)
-            num9 = num10;
-          index2 = num9;
+          if (yCell > lastYCell)
+            yCell = lastYCell;
+          col = yCell;
         }
-        int num11 = index1 + 1;
-        int num12 = index2 + 1;
-        double num13 = num5 - (double) index1;
-        double num14 = num8 - (double) index2;
-        double num15 = 1.0 - num14;
-        double num16 = 1.0 - num13;
-        return (object) new NumVal(matVal.m_rarr[matVal.Anr * num12 + matVal.m_offset + index1] * (num16 * num14) + (matVal.m_rarr[matVal.Anr * num12 + matVal.m_offset + num11] * (num14 * num13) + (matVal.m_rarr[matVal.Anr * index2 + matVal.m_offset + num11] * (num15 * num13) + matVal.m_rarr[matVal.Anr * index2 + matVal.m_offset + index1] * (num16 * num15))));
+        int nextRow = row + 1;
+        int nextCol = col + 1;
+        double xFrac = xPos - row;
+        double yFrac = yPos - col;
+        double yRest = 1.0 - yFrac;
+        double xRest = 1.0 - xFrac;
+        return new NumVal(matVal.m_rarr[matVal.Anr * nextCol + matVal.m_offset + row] * (xRest * yFrac) + (matVal.m_rarr[matVal.Anr * nextCol + matVal.m_offset + nextRow] * (yFrac * xFrac) + (matVal.m_rarr[matVal.Anr * col + matVal.m_offset + nextRow] * (yRest * xFrac) + matVal.m_rarr[matVal.Anr * col + matVal.m_offset + row] * (xRest * yRest))));
       }
     }
   }
@@ -320,12 +320,12 @@ internal class DiffEqBase
       this.m_arg1 = new NumVal();
     }
 
-    public static unsafe bc_delegate dirichlet(Function left, Function right)
+    public static unsafe PdaeDelegate dirichlet(Function left, Function right)
     {
       return new eval_bc(left, right).eval_dirichlet_bc;
     }
 
-    public static unsafe bc_delegate neumann(Function left, Function right)
+    public static unsafe PdaeDelegate neumann(Function left, Function right)
     {
       return new eval_bc(left, right).eval_neumann_bc;
     }
@@ -358,14 +358,14 @@ internal class DiffEqBase
       this.m_ncodae = -1;
     }
 
-    public static unsafe bc_delegate pdae(
+    public static unsafe PdaeDelegate pdae(
       Function func,
       [MarshalAs(UnmanagedType.U1)] bool exists_2_order)
     {
       return new eval_rhs(func, exists_2_order).eval_rhs_pdae;
     }
 
-    public static unsafe bc_delegate codae(
+    public static unsafe PdaeDelegate codae(
       Function func,
       [MarshalAs(UnmanagedType.U1)] bool exists_2_order)
     {
@@ -384,13 +384,13 @@ namespace std
     [SpecialName]
     public static unsafe void CopyTo(NativeBuffer* source, NativeBuffer* destination)
     {
-      Module1.zb(source, destination);
+      Module1.NativeBufferCopyTo(source, destination);
     }
 
     [SpecialName]
     public static unsafe void Release(NativeBuffer* buffer)
     {
-      Module1.zc(buffer);
+      Module1.NativeBufferRelease(buffer);
     }
   }
 }
@@ -411,4 +411,4 @@ namespace std
 
 internal unsafe delegate object DiffEqDelegate(double x, double* values);
 
-internal unsafe delegate void bc_delegate(PdaeSolver1d* solver);
+internal unsafe delegate void PdaeDelegate(PdaeSolver1d* solver);
