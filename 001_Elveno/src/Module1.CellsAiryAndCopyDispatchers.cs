@@ -157,7 +157,7 @@ internal partial class Module1
 									AppException.Raise("must be a scalar or a vector",1);
 									return result;
 								}
-								value = ws(matCell,matArg);
+								value = ZH2VectorVectorSwappedCopy(matCell,matArg);
 							}
 						}
 						result.set___nd4735e3a265e16eee03f5971(row,col,value);
@@ -655,7 +655,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal ve(MatVal left, NumVal right)
+	internal static MatVal EZJnVectorScalarCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -663,7 +663,7 @@ internal partial class Module1
 		result = wt(left,right);
 		return result;
 	}
-	internal static MatVal vf(MatVal left, MatVal right)
+	internal static MatVal EZJnVectorVectorSwappedCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -675,7 +675,7 @@ internal partial class Module1
 		result = wu(left,right);
 		return result;
 	}
-	internal static MatVal vh(MatVal left, NumVal right)
+	internal static MatVal ZJnVectorScalarCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -683,7 +683,7 @@ internal partial class Module1
 		result = wv(left,right);
 		return result;
 	}
-	internal static MatVal vi(MatVal left, MatVal right)
+	internal static MatVal ZJnVectorVectorSwappedCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -695,7 +695,7 @@ internal partial class Module1
 		result = ww(left,right);
 		return result;
 	}
-	internal static MatVal vk(MatVal left, NumVal right)
+	internal static MatVal EZYnVectorScalarCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -703,7 +703,7 @@ internal partial class Module1
 		result = wx(left,right);
 		return result;
 	}
-	internal static MatVal vl(MatVal left, MatVal right)
+	internal static MatVal EZYnVectorVectorSwappedCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -715,7 +715,7 @@ internal partial class Module1
 		result = wy(left,right);
 		return result;
 	}
-	internal static MatVal vn(MatVal left, NumVal right)
+	internal static MatVal ZYnVectorScalarCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -723,7 +723,7 @@ internal partial class Module1
 		result = wz(left,right);
 		return result;
 	}
-	internal static MatVal vo(MatVal left, MatVal right)
+	internal static MatVal ZYnVectorVectorSwappedCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -735,7 +735,7 @@ internal partial class Module1
 		result = xa(left,right);
 		return result;
 	}
-	internal static MatVal vq(MatVal left, NumVal right)
+	internal static MatVal ZjsVectorScalarCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -743,7 +743,7 @@ internal partial class Module1
 		result = xb(left,right);
 		return result;
 	}
-	internal static MatVal vr(MatVal left, MatVal right)
+	internal static MatVal ZjsVectorVectorSwappedCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -755,7 +755,7 @@ internal partial class Module1
 		result = xc(left,right);
 		return result;
 	}
-	internal static MatVal vt(MatVal left, NumVal right)
+	internal static MatVal ZysVectorScalarCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -763,7 +763,7 @@ internal partial class Module1
 		result = xd(left,right);
 		return result;
 	}
-	internal static MatVal vu(MatVal left, MatVal right)
+	internal static MatVal ZysVectorVectorSwappedCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -775,7 +775,7 @@ internal partial class Module1
 		result = xe(left,right);
 		return result;
 	}
-	internal static MatVal vw(MatVal left, NumVal right)
+	internal static MatVal EZInVectorScalarCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -783,7 +783,7 @@ internal partial class Module1
 		result = xf(left,right);
 		return result;
 	}
-	internal static MatVal vx(MatVal left, MatVal right)
+	internal static MatVal EZInVectorVectorSwappedCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -795,7 +795,7 @@ internal partial class Module1
 		result = xg(left,right);
 		return result;
 	}
-	internal static MatVal vz(MatVal left, NumVal right)
+	internal static MatVal ZInVectorScalarCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -803,7 +803,7 @@ internal partial class Module1
 		result = xh(left,right);
 		return result;
 	}
-	internal static MatVal wa(MatVal left, MatVal right)
+	internal static MatVal ZInVectorVectorSwappedCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -815,7 +815,7 @@ internal partial class Module1
 		result = xi(left,right);
 		return result;
 	}
-	internal static MatVal wc(MatVal left, NumVal right)
+	internal static MatVal EZKnVectorScalarCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -823,7 +823,7 @@ internal partial class Module1
 		result = xj(left,right);
 		return result;
 	}
-	internal static MatVal wd(MatVal left, MatVal right)
+	internal static MatVal EZKnVectorVectorSwappedCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -835,7 +835,7 @@ internal partial class Module1
 		result = xk(left,right);
 		return result;
 	}
-	internal static MatVal wf(MatVal left, NumVal right)
+	internal static MatVal ZKnVectorScalarCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -843,7 +843,7 @@ internal partial class Module1
 		result = xl(left,right);
 		return result;
 	}
-	internal static MatVal wg(MatVal left, MatVal right)
+	internal static MatVal ZKnVectorVectorSwappedCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -855,7 +855,7 @@ internal partial class Module1
 		result = xm(left,right);
 		return result;
 	}
-	internal static MatVal wi(MatVal left, NumVal right)
+	internal static MatVal EZH1VectorScalarCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -863,7 +863,7 @@ internal partial class Module1
 		result = xn(left,right);
 		return result;
 	}
-	internal static MatVal wj(MatVal left, MatVal right)
+	internal static MatVal EZH1VectorVectorSwappedCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -875,7 +875,7 @@ internal partial class Module1
 		result = xo(left,right);
 		return result;
 	}
-	internal static MatVal wl(MatVal left, NumVal right)
+	internal static MatVal ZH1VectorScalarCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -883,7 +883,7 @@ internal partial class Module1
 		result = xp(left,right);
 		return result;
 	}
-	internal static MatVal wm(MatVal left, MatVal right)
+	internal static MatVal ZH1VectorVectorSwappedCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -895,7 +895,7 @@ internal partial class Module1
 		result = xq(left,right);
 		return result;
 	}
-	internal static MatVal wo(MatVal left, NumVal right)
+	internal static MatVal EZH2VectorScalarCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -903,7 +903,7 @@ internal partial class Module1
 		result = xr(left,right);
 		return result;
 	}
-	internal static MatVal wp(MatVal left, MatVal right)
+	internal static MatVal EZH2VectorVectorSwappedCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -915,7 +915,7 @@ internal partial class Module1
 		result = xs(left,right);
 		return result;
 	}
-	internal static MatVal wr(MatVal left, NumVal right)
+	internal static MatVal ZH2VectorScalarCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -923,7 +923,7 @@ internal partial class Module1
 		result = xt(left,right);
 		return result;
 	}
-	internal static MatVal ws(MatVal left, MatVal right)
+	internal static MatVal ZH2VectorVectorSwappedCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)

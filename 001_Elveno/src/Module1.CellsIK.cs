@@ -107,7 +107,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Follows the same cell walk as ZysVectorScalarCells but with helpers ZysScalarScalarSwapped, xd, ZysScalarVector and vu. It also requires a
+    /// Follows the same cell walk as ZysVectorScalarCells but with helpers ZysScalarScalarSwapped, xd, ZysScalarVector and ZysVectorVectorSwappedCopy. It also requires a
     /// single-column matrix arg whenever a numeric cell is paired with a matrix arg.
     /// </summary>
     internal static Mcd.MatVal ZysScalarVectorCells(Mcd.MatVal source, Mcd.NumVal arg)
@@ -182,9 +182,9 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
                                 }
-                                // A matrix cell with a matrix arg goes to vu with no column check,
+                                // A matrix cell with a matrix arg goes to ZysVectorVectorSwappedCopy with no column check,
                                 // so matrices of any shape reach it.
-                                result=vu(itemMat, argMat2);
+                                result=ZysVectorVectorSwappedCopy(itemMat, argMat2);
                             }
                         }
                         // The result is written at the same (row, col) it was read from, keeping
@@ -485,7 +485,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Same structure as ZysScalarVectorCells with helpers EZInScalarScalarSwapped, xf, EZInScalarVector and vx, including the one-column rule on a
+    /// Same structure as ZysScalarVectorCells with helpers EZInScalarScalarSwapped, xf, EZInScalarVector and EZInVectorVectorSwappedCopy, including the one-column rule on a
     /// matrix arg paired with a numeric cell.
     /// </summary>
     internal static Mcd.MatVal EZInScalarVectorCells(Mcd.MatVal source, Mcd.NumVal arg)
@@ -553,8 +553,8 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
                                 }
-                                // Two matrices go to vx without any column check.
-                                result=vx(itemMat, argMat2);
+                                // Two matrices go to EZInVectorVectorSwappedCopy without any column check.
+                                result=EZInVectorVectorSwappedCopy(itemMat, argMat2);
                             }
                         }
                         // The result is stored at the matching position in output.
@@ -742,7 +742,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Same structure as ZysScalarVectorCells with helpers ZInScalarScalarSwapped, xh, ZInScalarVector and wa, keeping the one-column rule on a matrix
+    /// Same structure as ZysScalarVectorCells with helpers ZInScalarScalarSwapped, xh, ZInScalarVector and ZInVectorVectorSwappedCopy, keeping the one-column rule on a matrix
     /// arg paired with a numeric cell.
     /// </summary>
     internal static Mcd.MatVal ZInScalarVectorCells(Mcd.MatVal source, Mcd.NumVal arg)
@@ -809,8 +809,8 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
                                 }
-                                // Two matrices go to wa with no shape check.
-                                result=wa(itemMat, argMat2);
+                                // Two matrices go to ZInVectorVectorSwappedCopy with no shape check.
+                                result=ZInVectorVectorSwappedCopy(itemMat, argMat2);
                             }
                         }
                         output.set___nd4735e3a265e16eee03f5971(row, col, result);
@@ -1175,7 +1175,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Same structure as ZysScalarVectorCells with helpers EZKnScalarScalarSwapped, xj, EZKnScalarVector and wd, including the one-column rule on a
+    /// Same structure as ZysScalarVectorCells with helpers EZKnScalarScalarSwapped, xj, EZKnScalarVector and EZKnVectorVectorSwappedCopy, including the one-column rule on a
     /// matrix arg paired with a numeric cell.
     /// </summary>
     internal static Mcd.MatVal EZKnScalarVectorCells(Mcd.MatVal source, Mcd.NumVal arg)
@@ -1244,8 +1244,8 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
                                 }
-                                // Two matrices go to wd with no column check.
-                                result=wd(itemMat, argMat2);
+                                // Two matrices go to EZKnVectorVectorSwappedCopy with no column check.
+                                result=EZKnVectorVectorSwappedCopy(itemMat, argMat2);
                             }
                         }
                         output.set___nd4735e3a265e16eee03f5971(row, col, result);

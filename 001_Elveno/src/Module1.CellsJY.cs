@@ -92,7 +92,7 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",1u);
        return ret;
       }
-      value = vi(mat,vector);
+      value = ZJnVectorVectorSwappedCopy(mat,vector);
      }
     }
     // value has been assigned on every path that reaches this line, because each failing branch
@@ -478,7 +478,7 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",1u);
        return ret;
       }
-      value = vl(mat,vector);
+      value = EZYnVectorVectorSwappedCopy(mat,vector);
      }
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
@@ -705,7 +705,7 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",1u);
        return ret;
       }
-      value = vo(mat,vector);
+      value = ZYnVectorVectorSwappedCopy(mat,vector);
      }
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);
@@ -1000,7 +1000,7 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",1u);
        return ret;
       }
-      value = vr(mat,vector);
+      value = ZjsVectorVectorSwappedCopy(mat,vector);
      }
     }
     ret.set___nd4735e3a265e16eee03f5971(row,col,value);

@@ -38,9 +38,9 @@ internal partial class Module1 {
 					}
 					else if (b0 is MatVal) {
 						// When only b's cell is a grid, that grid is passed first and a's number
-						// second. Calling vt here rather than ZysScalarVector is what records which side the
+						// second. Calling ZysVectorScalarCopy here rather than ZysScalarVector is what records which side the
 						// number came from.
-						elem_op = vt((MatVal)b0, an);
+						elem_op = ZysVectorScalarCopy((MatVal)b0, an);
 					}
 					else {
 						// Reached when a's cell is a number but b's cell is neither kind, null
@@ -58,7 +58,7 @@ internal partial class Module1 {
 						elem_op = ZysScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = vu(am, (MatVal)b0);
+						elem_op = ZysVectorVectorSwappedCopy(am, (MatVal)b0);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -114,10 +114,10 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						// The inner grid and the number go to vw. zo calls the same vw when its a
-						// cell is a number and its b cell a grid, so changing vw changes both
+						// The inner grid and the number go to EZInVectorScalarCopy. zo calls the same EZInVectorScalarCopy when its a
+						// cell is a number and its b cell a grid, so changing EZInVectorScalarCopy changes both
 						// methods.
-						elem_op = vw(am, (NumVal)b0);
+						elem_op = EZInVectorScalarCopy(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = acq(am, (MatVal)b0);
@@ -141,8 +141,8 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Two-grid partner of zl. Number–number cells go to EZInScalarScalarSwapped and grid–grid cells to vx. The mixed
-	/// cases reuse vw and EZInScalarVector, which zl also names.
+	/// Two-grid partner of zl. Number–number cells go to EZInScalarScalarSwapped and grid–grid cells to EZInVectorVectorSwappedCopy. The mixed
+	/// cases reuse EZInVectorScalarCopy and EZInScalarVector, which zl also names.
 	/// </summary>
 	internal static MatVal zo(MatVal a, MatVal b) {
 		int rows = a.Data.m_rows;
@@ -160,8 +160,8 @@ internal partial class Module1 {
 					}
 					else if (b0 is MatVal) {
 						// b's grid comes first and a's number second, the same argument order zl
-						// uses when it hands vw a grid cell of a with b.
-						elem_op = vw((MatVal)b0, an);
+						// uses when it hands EZInVectorScalarCopy a grid cell of a with b.
+						elem_op = EZInVectorScalarCopy((MatVal)b0, an);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -178,7 +178,7 @@ internal partial class Module1 {
 						elem_op = EZInScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = vx(am, (MatVal)b0);
+						elem_op = EZInVectorVectorSwappedCopy(am, (MatVal)b0);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -198,7 +198,7 @@ internal partial class Module1 {
 
 	/// <summary>
 	/// Scalar form paired with zv. Every cell of a meets the single number b: number cells through
-	/// ZInScalarScalarCopy and grid cells through vz, which zv also calls.
+	/// ZInScalarScalarCopy and grid cells through ZInVectorScalarCopy, which zv also calls.
 	/// </summary>
 	internal static MatVal zs(MatVal a, NumVal b) {
 		int rows = a.Data.m_rows;
@@ -227,9 +227,9 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						// A grid cell of a is passed whole to vz together with b. The stored
-						// result is whatever vz returns for that inner grid.
-						elem_op = vz(am, (NumVal)b0);
+						// A grid cell of a is passed whole to ZInVectorScalarCopy together with b. The stored
+						// result is whatever ZInVectorScalarCopy returns for that inner grid.
+						elem_op = ZInVectorScalarCopy(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = acs(am, (MatVal)b0);
@@ -251,7 +251,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Grid form paired with zs. vz and ZInScalarVector cross over between the two: here vz gets b's grid when a
+	/// Grid form paired with zs. ZInVectorScalarCopy and ZInScalarVector cross over between the two: here ZInVectorScalarCopy gets b's grid when a
 	/// holds the number, and ZInScalarVector gets a's grid when b holds the number.
 	/// </summary>
 	internal static MatVal zv(MatVal a, MatVal b) {
@@ -271,7 +271,7 @@ internal partial class Module1 {
 						elem_op = ZInScalarScalarSwapped(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = vz((MatVal)b0, an);
+						elem_op = ZInVectorScalarCopy((MatVal)b0, an);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -286,7 +286,7 @@ internal partial class Module1 {
 						elem_op = ZInScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = wa(am, (MatVal)b0);
+						elem_op = ZInVectorVectorSwappedCopy(am, (MatVal)b0);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -305,7 +305,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Scalar form paired with aac. Number cells of a go to EZKnScalarScalarCopy with b, and grid cells go to wc,
+	/// Scalar form paired with aac. Number cells of a go to EZKnScalarScalarCopy with b, and grid cells go to EZKnVectorScalarCopy,
 	/// which aac also uses.
 	/// </summary>
 	internal static MatVal zz(MatVal a, NumVal b) {
@@ -335,7 +335,7 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						elem_op = wc(am, (NumVal)b0);
+						elem_op = EZKnVectorScalarCopy(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = acu(am, (MatVal)b0);
@@ -357,8 +357,8 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Grid form paired with zz. Example: a one-row a = [1, G] with b = [H, 2] calls wc(H, 1) for
-	/// cell (0,0) and EZKnScalarVector(G, 2) for cell (0,1). Two numbers would go to EZKnScalarScalarSwapped and two grids to wd.
+	/// Grid form paired with zz. Example: a one-row a = [1, G] with b = [H, 2] calls EZKnVectorScalarCopy(H, 1) for
+	/// cell (0,0) and EZKnScalarVector(G, 2) for cell (0,1). Two numbers would go to EZKnScalarScalarSwapped and two grids to EZKnVectorVectorSwappedCopy.
 	/// </summary>
 	internal static MatVal aac(MatVal a, MatVal b) {
 		int rows = a.Data.m_rows;
@@ -375,7 +375,7 @@ internal partial class Module1 {
 						elem_op = EZKnScalarScalarSwapped(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = wc((MatVal)b0, an);
+						elem_op = EZKnVectorScalarCopy((MatVal)b0, an);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -390,7 +390,7 @@ internal partial class Module1 {
 						elem_op = EZKnScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = wd(am, (MatVal)b0);
+						elem_op = EZKnVectorVectorSwappedCopy(am, (MatVal)b0);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -409,7 +409,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Scalar form paired with aaj. Number cells of a go to ZKnScalarScalarCopy, and grid cells go to wf, which aaj
+	/// Scalar form paired with aaj. Number cells of a go to ZKnScalarScalarCopy, and grid cells go to ZKnVectorScalarCopy, which aaj
 	/// reuses when its a cell is the number.
 	/// </summary>
 	internal static MatVal aag(MatVal a, NumVal b) {
@@ -439,7 +439,7 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						elem_op = wf(am, (NumVal)b0);
+						elem_op = ZKnVectorScalarCopy(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = acw(am, (MatVal)b0);
@@ -461,7 +461,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Grid form paired with aag. ZKnScalarScalarSwapped handles two numbers and wg two grids. The mixed cases go to wf
+	/// Grid form paired with aag. ZKnScalarScalarSwapped handles two numbers and ZKnVectorVectorSwappedCopy two grids. The mixed cases go to ZKnVectorScalarCopy
 	/// or ZKnScalarVector, always with the grid argument first.
 	/// </summary>
 	internal static MatVal aaj(MatVal a, MatVal b) {
@@ -479,7 +479,7 @@ internal partial class Module1 {
 						elem_op = ZKnScalarScalarSwapped(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = wf((MatVal)b0, an);
+						elem_op = ZKnVectorScalarCopy((MatVal)b0, an);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -494,7 +494,7 @@ internal partial class Module1 {
 						elem_op = ZKnScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = wg(am, (MatVal)b0);
+						elem_op = ZKnVectorVectorSwappedCopy(am, (MatVal)b0);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -513,7 +513,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Scalar form paired with aaq: EZH1ScalarScalarCopy handles number cells and wi grid cells. Cells are handled
+	/// Scalar form paired with aaq: EZH1ScalarScalarCopy handles number cells and EZH1VectorScalarCopy grid cells. Cells are handled
 	/// one at a time, so in a 3×1 a whose middle cell is bad, cell (0,0) is already stored when the
 	/// raise happens.
 	/// </summary>
@@ -544,7 +544,7 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						elem_op = wi(am, (NumVal)b0);
+						elem_op = EZH1VectorScalarCopy(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = acy(am, (MatVal)b0);
@@ -568,7 +568,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Grid form paired with aan. A number 5 in a against a grid K in b calls wi(K, 5), while grid
+	/// Grid form paired with aan. A number 5 in a against a grid K in b calls EZH1VectorScalarCopy(K, 5), while grid
 	/// K in a against 5 in b calls EZH1ScalarVector(K, 5). The same two values reach different helpers depending
 	/// on the side.
 	/// </summary>
@@ -587,7 +587,7 @@ internal partial class Module1 {
 						elem_op = EZH1ScalarScalarSwapped(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = wi((MatVal)b0, an);
+						elem_op = EZH1VectorScalarCopy((MatVal)b0, an);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -602,7 +602,7 @@ internal partial class Module1 {
 						elem_op = EZH1ScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = wj(am, (MatVal)b0);
+						elem_op = EZH1VectorVectorSwappedCopy(am, (MatVal)b0);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -621,7 +621,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Scalar form paired with aax. Number cells of a go to ZH1ScalarScalarCopy with b, and grid cells go to wl,
+	/// Scalar form paired with aax. Number cells of a go to ZH1ScalarScalarCopy with b, and grid cells go to ZH1VectorScalarCopy,
 	/// which aax also calls.
 	/// </summary>
 	internal static MatVal aau(MatVal a, NumVal b) {
@@ -649,11 +649,11 @@ internal partial class Module1 {
 					}
 				}
 				else if (a0 is MatVal) {
-					// a's inner grid is handed to wl with b. The walk over that inner grid belongs
-					// to wl, not to this loop.
+					// a's inner grid is handed to ZH1VectorScalarCopy with b. The walk over that inner grid belongs
+					// to ZH1VectorScalarCopy, not to this loop.
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						elem_op = wl(am, (NumVal)b0);
+						elem_op = ZH1VectorScalarCopy(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = ada(am, (MatVal)b0);
@@ -675,7 +675,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Grid form paired with aau. ZH1ScalarScalarSwapped handles two numbers and wm two grids. The mixed cases use wl
+	/// Grid form paired with aau. ZH1ScalarScalarSwapped handles two numbers and ZH1VectorVectorSwappedCopy two grids. The mixed cases use ZH1VectorScalarCopy
 	/// when a holds the number and ZH1ScalarVector when b does.
 	/// </summary>
 	internal static MatVal aax(MatVal a, MatVal b) {
@@ -693,7 +693,7 @@ internal partial class Module1 {
 						elem_op = ZH1ScalarScalarSwapped(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = wl((MatVal)b0, an);
+						elem_op = ZH1VectorScalarCopy((MatVal)b0, an);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -708,7 +708,7 @@ internal partial class Module1 {
 						elem_op = ZH1ScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = wm(am, (MatVal)b0);
+						elem_op = ZH1VectorVectorSwappedCopy(am, (MatVal)b0);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -727,7 +727,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Scalar form paired with abe. Number cells of a go to EZH2ScalarScalarCopy with b, and grid cells go to wo,
+	/// Scalar form paired with abe. Number cells of a go to EZH2ScalarScalarCopy with b, and grid cells go to EZH2VectorScalarCopy,
 	/// which abe also uses.
 	/// </summary>
 	internal static MatVal abb(MatVal a, NumVal b) {
@@ -757,7 +757,7 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						elem_op = wo(am, (NumVal)b0);
+						elem_op = EZH2VectorScalarCopy(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
 						elem_op = adc(am, (MatVal)b0);
@@ -779,7 +779,7 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Grid form paired with abb. EZH2ScalarScalarSwapped handles two numbers and wp two grids. The mixed cases use wo
+	/// Grid form paired with abb. EZH2ScalarScalarSwapped handles two numbers and EZH2VectorVectorSwappedCopy two grids. The mixed cases use EZH2VectorScalarCopy
 	/// when a holds the number and EZH2ScalarVector when b does, with the grid always passed first.
 	/// </summary>
 	internal static MatVal abe(MatVal a, MatVal b) {
@@ -797,7 +797,7 @@ internal partial class Module1 {
 						elem_op = EZH2ScalarScalarSwapped(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = wo((MatVal)b0, an);
+						elem_op = EZH2VectorScalarCopy((MatVal)b0, an);
 					}
 					else {
 						// a's cell is a number and b's cell is neither kind. The raise calls come
@@ -814,7 +814,7 @@ internal partial class Module1 {
 						elem_op = EZH2ScalarVector(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = wp(am, (MatVal)b0);
+						elem_op = EZH2VectorVectorSwappedCopy(am, (MatVal)b0);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);

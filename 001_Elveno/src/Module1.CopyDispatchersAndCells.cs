@@ -303,7 +303,7 @@ internal partial class Module1 {
 					}
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.ve(elementMat, otherNum);
+						value = Module1.EZJnVectorScalarCopy(elementMat, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -339,7 +339,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.ve(otherMat, elementNum);
+						value = Module1.EZJnVectorScalarCopy(otherMat, elementNum);
 					}
 				} else {
 					Mcd.MatVal elementMat = element as Mcd.MatVal;
@@ -356,7 +356,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.vf(elementMat, otherMat);
+						value = Module1.EZJnVectorVectorSwappedCopy(elementMat, otherMat);
 					}
 				}
 				result[row, col] = value;
@@ -395,7 +395,7 @@ internal partial class Module1 {
 					}
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.vh(elementMat, otherNum);
+						value = Module1.ZJnVectorScalarCopy(elementMat, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -431,7 +431,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.vh(otherMat, elementNum);
+						value = Module1.ZJnVectorScalarCopy(otherMat, elementNum);
 					}
 				} else {
 					Mcd.MatVal elementMat = element as Mcd.MatVal;
@@ -448,7 +448,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.vi(elementMat, otherMat);
+						value = Module1.ZJnVectorVectorSwappedCopy(elementMat, otherMat);
 					}
 				}
 				result[row, col] = value;
@@ -487,7 +487,7 @@ internal partial class Module1 {
 					}
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.vk(elementMat, otherNum);
+						value = Module1.EZYnVectorScalarCopy(elementMat, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -523,7 +523,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.vk(otherMat, elementNum);
+						value = Module1.EZYnVectorScalarCopy(otherMat, elementNum);
 					}
 				} else {
 					Mcd.MatVal elementMat = element as Mcd.MatVal;
@@ -540,7 +540,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.vl(elementMat, otherMat);
+						value = Module1.EZYnVectorVectorSwappedCopy(elementMat, otherMat);
 					}
 				}
 				result[row, col] = value;
@@ -579,7 +579,7 @@ internal partial class Module1 {
 					}
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.vn(elementMat, otherNum);
+						value = Module1.ZYnVectorScalarCopy(elementMat, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -615,7 +615,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.vn(otherMat, elementNum);
+						value = Module1.ZYnVectorScalarCopy(otherMat, elementNum);
 					}
 				} else {
 					Mcd.MatVal elementMat = element as Mcd.MatVal;
@@ -632,7 +632,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.vo(elementMat, otherMat);
+						value = Module1.ZYnVectorVectorSwappedCopy(elementMat, otherMat);
 					}
 				}
 				result[row, col] = value;
@@ -671,7 +671,7 @@ internal partial class Module1 {
 					}
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.vq(elementMat, otherNum);
+						value = Module1.ZjsVectorScalarCopy(elementMat, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
@@ -707,7 +707,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.vq(otherMat, elementNum);
+						value = Module1.ZjsVectorScalarCopy(otherMat, elementNum);
 					}
 				} else {
 					Mcd.MatVal elementMat = element as Mcd.MatVal;
@@ -724,7 +724,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.vr(elementMat, otherMat);
+						value = Module1.ZjsVectorVectorSwappedCopy(elementMat, otherMat);
 					}
 				}
 				result[row, col] = value;
@@ -763,7 +763,7 @@ internal partial class Module1 {
 					}
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.vt(elementMat, otherNum);
+						value = Module1.ZysVectorScalarCopy(elementMat, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {

@@ -60,7 +60,7 @@ internal partial class Module1
 							scalarOperand = operand as global::Mcd.NumVal;
 							if (scalarOperand != null)
 							{
-								cellResult = Module1.wr(cellMatrix, scalarOperand);
+								cellResult = Module1.ZH2VectorScalarCopy(cellMatrix, scalarOperand);
 							}
 							else
 							{
@@ -130,7 +130,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 									return result;
 								}
-								cellResult = Module1.wr(rightMatrix, leftNumber);
+								cellResult = Module1.ZH2VectorScalarCopy(rightMatrix, leftNumber);
 							}
 						}
 						else
@@ -154,7 +154,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 									return result;
 								}
-								cellResult = Module1.ws(leftMatrix, rightVector);
+								cellResult = Module1.ZH2VectorVectorSwappedCopy(leftMatrix, rightVector);
 							}
 						}
 						result.set___nd4735e3a265e16eee03f5971(row, col, cellResult);
