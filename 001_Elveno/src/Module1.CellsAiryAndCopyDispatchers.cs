@@ -130,7 +130,7 @@ internal partial class Module1
 									AppException.Raise("must be vector",2);
 									return result;
 								}
-								value = xt(matArg,numCell);
+								value = ZH2VectorScalarDispatchCopy(matArg,numCell);
 							}
 						}
 						else
@@ -660,7 +660,7 @@ internal partial class Module1
 		MatVal result;
 		if (left.Data.m_cols!=1)
 		AppException.Raise("must be vector",2);
-		result = wt(left,right);
+		result = EZJnVectorScalarDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal EZJnVectorVectorSwappedCopy(MatVal left, MatVal right)
@@ -672,7 +672,7 @@ internal partial class Module1
 		AppException.Raise("must be vector",2);
 		if (left.Data.m_rows!=right.Data.m_rows)
 		AppException.Raise("array size mismatch",4294967295);
-		result = wu(left,right);
+		result = EZJnVectorVectorSwappedDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal ZJnVectorScalarCopy(MatVal left, NumVal right)
@@ -680,7 +680,7 @@ internal partial class Module1
 		MatVal result;
 		if (left.Data.m_cols!=1)
 		AppException.Raise("must be vector",2);
-		result = wv(left,right);
+		result = ZJnVectorScalarDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal ZJnVectorVectorSwappedCopy(MatVal left, MatVal right)
@@ -692,7 +692,7 @@ internal partial class Module1
 		AppException.Raise("must be vector",2);
 		if (left.Data.m_rows!=right.Data.m_rows)
 		AppException.Raise("array size mismatch",4294967295);
-		result = ww(left,right);
+		result = ZJnVectorVectorSwappedDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal EZYnVectorScalarCopy(MatVal left, NumVal right)
@@ -700,7 +700,7 @@ internal partial class Module1
 		MatVal result;
 		if (left.Data.m_cols!=1)
 		AppException.Raise("must be vector",2);
-		result = wx(left,right);
+		result = EZYnVectorScalarDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal EZYnVectorVectorSwappedCopy(MatVal left, MatVal right)
@@ -712,7 +712,7 @@ internal partial class Module1
 		AppException.Raise("must be vector",2);
 		if (left.Data.m_rows!=right.Data.m_rows)
 		AppException.Raise("array size mismatch",4294967295);
-		result = wy(left,right);
+		result = EZYnVectorVectorSwappedDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal ZYnVectorScalarCopy(MatVal left, NumVal right)
@@ -720,7 +720,7 @@ internal partial class Module1
 		MatVal result;
 		if (left.Data.m_cols!=1)
 		AppException.Raise("must be vector",2);
-		result = wz(left,right);
+		result = ZYnVectorScalarDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal ZYnVectorVectorSwappedCopy(MatVal left, MatVal right)
@@ -732,7 +732,7 @@ internal partial class Module1
 		AppException.Raise("must be vector",2);
 		if (left.Data.m_rows!=right.Data.m_rows)
 		AppException.Raise("array size mismatch",4294967295);
-		result = xa(left,right);
+		result = ZYnVectorVectorSwappedDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal ZjsVectorScalarCopy(MatVal left, NumVal right)
@@ -740,7 +740,7 @@ internal partial class Module1
 		MatVal result;
 		if (left.Data.m_cols!=1)
 		AppException.Raise("must be vector",2);
-		result = xb(left,right);
+		result = ZjsVectorScalarDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal ZjsVectorVectorSwappedCopy(MatVal left, MatVal right)
@@ -752,7 +752,7 @@ internal partial class Module1
 		AppException.Raise("must be vector",2);
 		if (left.Data.m_rows!=right.Data.m_rows)
 		AppException.Raise("array size mismatch",4294967295);
-		result = xc(left,right);
+		result = ZjsVectorVectorSwappedDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal ZysVectorScalarCopy(MatVal left, NumVal right)
@@ -760,7 +760,7 @@ internal partial class Module1
 		MatVal result;
 		if (left.Data.m_cols!=1)
 		AppException.Raise("must be vector",2);
-		result = xd(left,right);
+		result = ZysVectorScalarDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal ZysVectorVectorSwappedCopy(MatVal left, MatVal right)
@@ -772,7 +772,7 @@ internal partial class Module1
 		AppException.Raise("must be vector",2);
 		if (left.Data.m_rows!=right.Data.m_rows)
 		AppException.Raise("array size mismatch",4294967295);
-		result = xe(left,right);
+		result = ZysVectorVectorSwappedDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal EZInVectorScalarCopy(MatVal left, NumVal right)
@@ -780,7 +780,7 @@ internal partial class Module1
 		MatVal result;
 		if (left.Data.m_cols!=1)
 		AppException.Raise("must be vector",2);
-		result = xf(left,right);
+		result = EZInVectorScalarDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal EZInVectorVectorSwappedCopy(MatVal left, MatVal right)
@@ -792,7 +792,7 @@ internal partial class Module1
 		AppException.Raise("must be vector",2);
 		if (left.Data.m_rows!=right.Data.m_rows)
 		AppException.Raise("array size mismatch",4294967295);
-		result = xg(left,right);
+		result = EZInVectorVectorSwappedDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal ZInVectorScalarCopy(MatVal left, NumVal right)
@@ -800,7 +800,7 @@ internal partial class Module1
 		MatVal result;
 		if (left.Data.m_cols!=1)
 		AppException.Raise("must be vector",2);
-		result = xh(left,right);
+		result = ZInVectorScalarDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal ZInVectorVectorSwappedCopy(MatVal left, MatVal right)
@@ -812,7 +812,7 @@ internal partial class Module1
 		AppException.Raise("must be vector",2);
 		if (left.Data.m_rows!=right.Data.m_rows)
 		AppException.Raise("array size mismatch",4294967295);
-		result = xi(left,right);
+		result = ZInVectorVectorSwappedDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal EZKnVectorScalarCopy(MatVal left, NumVal right)
@@ -820,7 +820,7 @@ internal partial class Module1
 		MatVal result;
 		if (left.Data.m_cols!=1)
 		AppException.Raise("must be vector",2);
-		result = xj(left,right);
+		result = EZKnVectorScalarDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal EZKnVectorVectorSwappedCopy(MatVal left, MatVal right)
@@ -832,7 +832,7 @@ internal partial class Module1
 		AppException.Raise("must be vector",2);
 		if (left.Data.m_rows!=right.Data.m_rows)
 		AppException.Raise("array size mismatch",4294967295);
-		result = xk(left,right);
+		result = EZKnVectorVectorSwappedDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal ZKnVectorScalarCopy(MatVal left, NumVal right)
@@ -840,7 +840,7 @@ internal partial class Module1
 		MatVal result;
 		if (left.Data.m_cols!=1)
 		AppException.Raise("must be vector",2);
-		result = xl(left,right);
+		result = ZKnVectorScalarDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal ZKnVectorVectorSwappedCopy(MatVal left, MatVal right)
@@ -852,7 +852,7 @@ internal partial class Module1
 		AppException.Raise("must be vector",2);
 		if (left.Data.m_rows!=right.Data.m_rows)
 		AppException.Raise("array size mismatch",4294967295);
-		result = xm(left,right);
+		result = ZKnVectorVectorSwappedDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal EZH1VectorScalarCopy(MatVal left, NumVal right)
@@ -860,7 +860,7 @@ internal partial class Module1
 		MatVal result;
 		if (left.Data.m_cols!=1)
 		AppException.Raise("must be vector",2);
-		result = xn(left,right);
+		result = EZH1VectorScalarDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal EZH1VectorVectorSwappedCopy(MatVal left, MatVal right)
@@ -872,7 +872,7 @@ internal partial class Module1
 		AppException.Raise("must be vector",2);
 		if (left.Data.m_rows!=right.Data.m_rows)
 		AppException.Raise("array size mismatch",4294967295);
-		result = xo(left,right);
+		result = EZH1VectorVectorSwappedDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal ZH1VectorScalarCopy(MatVal left, NumVal right)
@@ -880,7 +880,7 @@ internal partial class Module1
 		MatVal result;
 		if (left.Data.m_cols!=1)
 		AppException.Raise("must be vector",2);
-		result = xp(left,right);
+		result = ZH1VectorScalarDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal ZH1VectorVectorSwappedCopy(MatVal left, MatVal right)
@@ -892,7 +892,7 @@ internal partial class Module1
 		AppException.Raise("must be vector",2);
 		if (left.Data.m_rows!=right.Data.m_rows)
 		AppException.Raise("array size mismatch",4294967295);
-		result = xq(left,right);
+		result = ZH1VectorVectorSwappedDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal EZH2VectorScalarCopy(MatVal left, NumVal right)
@@ -900,7 +900,7 @@ internal partial class Module1
 		MatVal result;
 		if (left.Data.m_cols!=1)
 		AppException.Raise("must be vector",2);
-		result = xr(left,right);
+		result = EZH2VectorScalarDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal EZH2VectorVectorSwappedCopy(MatVal left, MatVal right)
@@ -912,7 +912,7 @@ internal partial class Module1
 		AppException.Raise("must be vector",2);
 		if (left.Data.m_rows!=right.Data.m_rows)
 		AppException.Raise("array size mismatch",4294967295);
-		result = xs(left,right);
+		result = EZH2VectorVectorSwappedDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal ZH2VectorScalarCopy(MatVal left, NumVal right)
@@ -920,7 +920,7 @@ internal partial class Module1
 		MatVal result;
 		if (left.Data.m_cols!=1)
 		AppException.Raise("must be vector",2);
-		result = xt(left,right);
+		result = ZH2VectorScalarDispatchCopy(left,right);
 		return result;
 	}
 	internal static MatVal ZH2VectorVectorSwappedCopy(MatVal left, MatVal right)
@@ -932,10 +932,10 @@ internal partial class Module1
 		AppException.Raise("must be vector",2);
 		if (left.Data.m_rows!=right.Data.m_rows)
 		AppException.Raise("array size mismatch",4294967295);
-		result = xu(left,right);
+		result = ZH2VectorVectorSwappedDispatchCopy(left,right);
 		return result;
 	}
-	internal static MatVal wt(MatVal left, NumVal right)
+	internal static MatVal EZJnVectorScalarDispatchCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.HasPtrs)
@@ -962,7 +962,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal wu(MatVal left, MatVal right)
+	internal static MatVal EZJnVectorVectorSwappedDispatchCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs)
@@ -1000,7 +1000,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal wv(MatVal left, NumVal right)
+	internal static MatVal ZJnVectorScalarDispatchCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.HasPtrs)
@@ -1027,7 +1027,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal ww(MatVal left, MatVal right)
+	internal static MatVal ZJnVectorVectorSwappedDispatchCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs)
@@ -1065,7 +1065,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal wx(MatVal left, NumVal right)
+	internal static MatVal EZYnVectorScalarDispatchCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.HasPtrs)
@@ -1092,7 +1092,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal wy(MatVal left, MatVal right)
+	internal static MatVal EZYnVectorVectorSwappedDispatchCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs)
@@ -1130,7 +1130,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal wz(MatVal left, NumVal right)
+	internal static MatVal ZYnVectorScalarDispatchCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.HasPtrs)
@@ -1157,7 +1157,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal xa(MatVal left, MatVal right)
+	internal static MatVal ZYnVectorVectorSwappedDispatchCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs)
@@ -1195,7 +1195,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal xb(MatVal left, NumVal right)
+	internal static MatVal ZjsVectorScalarDispatchCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.HasPtrs)
@@ -1222,7 +1222,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal xc(MatVal left, MatVal right)
+	internal static MatVal ZjsVectorVectorSwappedDispatchCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs)
@@ -1260,7 +1260,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal xd(MatVal left, NumVal right)
+	internal static MatVal ZysVectorScalarDispatchCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.HasPtrs)

@@ -107,7 +107,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Follows the same cell walk as ZysVectorScalarCells but with helpers ZysScalarScalarSwapped, xd, ZysScalarVector and ZysVectorVectorSwappedCopy. It also requires a
+    /// Follows the same cell walk as ZysVectorScalarCells but with helpers ZysScalarScalarSwapped, ZysVectorScalarDispatchCopy, ZysScalarVector and ZysVectorVectorSwappedCopy. It also requires a
     /// single-column matrix arg whenever a numeric cell is paired with a matrix arg.
     /// </summary>
     internal static Mcd.MatVal ZysScalarVectorCells(Mcd.MatVal source, Mcd.NumVal arg)
@@ -150,7 +150,7 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
                                 }
-                                // Only a single-column matrix passes: a 3x1 arg goes on to xd,
+                                // Only a single-column matrix passes: a 3x1 arg goes on to ZysVectorScalarDispatchCopy,
                                 // while a 1x3 arg raises "must be vector". This rule applies only
                                 // when the cell is a number; the matrix-and-matrix branch below
                                 // has no such check.
@@ -158,9 +158,9 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be vector", 2U);
                                 }
-                                // xd takes the matrix first and the numeric cell second, the same
+                                // ZysVectorScalarDispatchCopy takes the matrix first and the numeric cell second, the same
                                 // matrix-first order every mixed call in this class uses.
-                                result=xd(argMat, itemNum);
+                                result=ZysVectorScalarDispatchCopy(argMat, itemNum);
                             }
                         }
                         else
@@ -485,7 +485,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Same structure as ZysScalarVectorCells with helpers EZInScalarScalarSwapped, xf, EZInScalarVector and EZInVectorVectorSwappedCopy, including the one-column rule on a
+    /// Same structure as ZysScalarVectorCells with helpers EZInScalarScalarSwapped, EZInVectorScalarDispatchCopy, EZInScalarVector and EZInVectorVectorSwappedCopy, including the one-column rule on a
     /// matrix arg paired with a numeric cell.
     /// </summary>
     internal static Mcd.MatVal EZInScalarVectorCells(Mcd.MatVal source, Mcd.NumVal arg)
@@ -526,13 +526,13 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
                                 }
-                                // For example, a 5x1 arg is accepted and passed to xf, while a 5x2
-                                // arg raises "must be vector" before xf is called.
+                                // For example, a 5x1 arg is accepted and passed to EZInVectorScalarDispatchCopy, while a 5x2
+                                // arg raises "must be vector" before EZInVectorScalarDispatchCopy is called.
                                 if(1!=argMat.Data.m_cols){
 
                                     Mpl.Run.AppException.Raise("must be vector", 2U);
                                 }
-                                result=xf(argMat, itemNum);
+                                result=EZInVectorScalarDispatchCopy(argMat, itemNum);
                             }
                         }
                         else
@@ -742,7 +742,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Same structure as ZysScalarVectorCells with helpers ZInScalarScalarSwapped, xh, ZInScalarVector and ZInVectorVectorSwappedCopy, keeping the one-column rule on a matrix
+    /// Same structure as ZysScalarVectorCells with helpers ZInScalarScalarSwapped, ZInVectorScalarDispatchCopy, ZInScalarVector and ZInVectorVectorSwappedCopy, keeping the one-column rule on a matrix
     /// arg paired with a numeric cell.
     /// </summary>
     internal static Mcd.MatVal ZInScalarVectorCells(Mcd.MatVal source, Mcd.NumVal arg)
@@ -782,13 +782,13 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
                                 }
-                                // A matrix arg must be one column before xh is called; for
+                                // A matrix arg must be one column before ZInVectorScalarDispatchCopy is called; for
                                 // example, a 2x1 arg passes and a 2x2 arg raises.
                                 if(1!=argMat.Data.m_cols){
 
                                     Mpl.Run.AppException.Raise("must be vector", 2U);
                                 }
-                                result=xh(argMat, itemNum);
+                                result=ZInVectorScalarDispatchCopy(argMat, itemNum);
                             }
                         }
                         else
@@ -1175,7 +1175,7 @@ internal partial class Module1
         return output;
     }
     /// <summary>
-    /// Same structure as ZysScalarVectorCells with helpers EZKnScalarScalarSwapped, xj, EZKnScalarVector and EZKnVectorVectorSwappedCopy, including the one-column rule on a
+    /// Same structure as ZysScalarVectorCells with helpers EZKnScalarScalarSwapped, EZKnVectorScalarDispatchCopy, EZKnScalarVector and EZKnVectorVectorSwappedCopy, including the one-column rule on a
     /// matrix arg paired with a numeric cell.
     /// </summary>
     internal static Mcd.MatVal EZKnScalarVectorCells(Mcd.MatVal source, Mcd.NumVal arg)
@@ -1216,13 +1216,13 @@ internal partial class Module1
 
                                     Mpl.Run.AppException.Raise("must be a scalar or a vector", 1U);
                                 }
-                                // A matrix arg must be one column before xj is called; for
+                                // A matrix arg must be one column before EZKnVectorScalarDispatchCopy is called; for
                                 // example, a 6x1 arg passes and a 1x6 arg raises "must be vector".
                                 if(1!=argMat.Data.m_cols){
 
                                     Mpl.Run.AppException.Raise("must be vector", 2U);
                                 }
-                                result=xj(argMat, itemNum);
+                                result=EZKnVectorScalarDispatchCopy(argMat, itemNum);
                             }
                         }
                         else

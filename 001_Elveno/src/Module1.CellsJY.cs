@@ -66,9 +66,9 @@ internal partial class Module1
        AppException.Raise("must be vector",2u);
        return ret;
       }
-      // wv gets the column vector first and the cell's number second, the matrix-first order every
+      // ZJnVectorScalarDispatchCopy gets the column vector first and the cell's number second, the matrix-first order every
       // helper call here follows.
-      value = wv(vector,num);
+      value = ZJnVectorScalarDispatchCopy(vector,num);
      }
     }
     else
@@ -455,7 +455,7 @@ internal partial class Module1
        AppException.Raise("must be vector",2u);
        return ret;
       }
-      value = wx(vector,num);
+      value = EZYnVectorScalarDispatchCopy(vector,num);
      }
     }
     else
@@ -683,7 +683,7 @@ internal partial class Module1
        AppException.Raise("must be vector",2u);
        return ret;
       }
-      value = wz(vector,num);
+      value = ZYnVectorScalarDispatchCopy(vector,num);
      }
     }
     else
@@ -972,13 +972,13 @@ internal partial class Module1
        AppException.Raise("must be a scalar or a vector",1u);
        return ret;
       }
-      // A 1x3 operand fails here with 2u; a 3x1 operand goes on to xb.
+      // A 1x3 operand fails here with 2u; a 3x1 operand goes on to ZjsVectorScalarDispatchCopy.
       if (vector.Data.m_cols != 1)
       {
        AppException.Raise("must be vector",2u);
        return ret;
       }
-      value = xb(vector,num);
+      value = ZjsVectorScalarDispatchCopy(vector,num);
      }
     }
     else

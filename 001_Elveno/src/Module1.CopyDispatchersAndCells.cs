@@ -1,5 +1,5 @@
 internal partial class Module1 {
-	internal static Mcd.MatVal xe(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal ZysVectorVectorSwappedDispatchCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
@@ -17,7 +17,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal xf(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal EZInVectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
 			result = Module1.zl(left, right);
@@ -31,7 +31,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal xg(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal EZInVectorVectorSwappedDispatchCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
@@ -49,7 +49,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal xh(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal ZInVectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
 			result = Module1.zs(left, right);
@@ -63,7 +63,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal xi(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal ZInVectorVectorSwappedDispatchCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
@@ -81,7 +81,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal xj(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal EZKnVectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
 			result = Module1.zz(left, right);
@@ -95,7 +95,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal xk(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal EZKnVectorVectorSwappedDispatchCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
@@ -113,7 +113,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal xl(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal ZKnVectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
 			result = Module1.aag(left, right);
@@ -127,7 +127,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal xm(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal ZKnVectorVectorSwappedDispatchCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
@@ -145,7 +145,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal xn(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal EZH1VectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
 			result = Module1.aan(left, right);
@@ -159,7 +159,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal xo(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal EZH1VectorVectorSwappedDispatchCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
@@ -177,7 +177,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal xp(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal ZH1VectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
 			result = Module1.aau(left, right);
@@ -191,7 +191,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal xq(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal ZH1VectorVectorSwappedDispatchCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
@@ -209,7 +209,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal xr(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal EZH2VectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
 			result = Module1.abb(left, right);
@@ -223,7 +223,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal xs(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal EZH2VectorVectorSwappedDispatchCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
@@ -241,7 +241,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal xt(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal ZH2VectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
 			result = Module1.abi(left, right);
@@ -255,7 +255,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal xu(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal ZH2VectorVectorSwappedDispatchCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {

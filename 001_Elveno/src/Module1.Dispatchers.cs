@@ -728,7 +728,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// Works like EZJnVectorScalarCells, but number pairs go to EZJnScalarScalarSwapped and matrix pairs go to EZJnVectorVectorSwappedCopy. A numeric cell reaches
-	/// wt with a right matrix only when that matrix has exactly one column. A matrix cell with a
+	/// EZJnVectorScalarDispatchCopy with a right matrix only when that matrix has exactly one column. A matrix cell with a
 	/// numeric right goes to EZJnScalarVector with the cell first. The error indices differ from EZJnVectorScalarCells: a failed
 	/// right test reports 1, and a cell of the wrong type reports 2.
 	/// </summary>
@@ -771,7 +771,7 @@ internal partial class Module1
 							return n;
 						}
 
-						n.set___nd4735e3a265e16eee03f5971(r, c, wt(rightMatrix, leftNumber));
+						n.set___nd4735e3a265e16eee03f5971(r, c, EZJnVectorScalarDispatchCopy(rightMatrix, leftNumber));
 					}
 					else
 					{

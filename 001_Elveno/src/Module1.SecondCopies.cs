@@ -980,7 +980,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be vector", 2u);
 									return result;
 								}
-								cellResult = Module1.wt(leftMatrix, rightScalar);
+								cellResult = Module1.EZJnVectorScalarDispatchCopy(leftMatrix, rightScalar);
 							}
 							else
 							{
@@ -1074,7 +1074,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be vector", 2u);
 									return result;
 								}
-								cellResult = Module1.wv(leftMatrix, rightScalar);
+								cellResult = Module1.ZJnVectorScalarDispatchCopy(leftMatrix, rightScalar);
 							}
 							else
 							{
@@ -1168,7 +1168,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be vector", 2u);
 									return result;
 								}
-								cellResult = Module1.wx(leftMatrix, rightScalar);
+								cellResult = Module1.EZYnVectorScalarDispatchCopy(leftMatrix, rightScalar);
 							}
 							else
 							{
@@ -1262,7 +1262,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be vector", 2u);
 									return result;
 								}
-								cellResult = Module1.wz(leftMatrix, rightScalar);
+								cellResult = Module1.ZYnVectorScalarDispatchCopy(leftMatrix, rightScalar);
 							}
 							else
 							{
@@ -1356,7 +1356,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be vector", 2u);
 									return result;
 								}
-								cellResult = Module1.xb(leftMatrix, rightScalar);
+								cellResult = Module1.ZjsVectorScalarDispatchCopy(leftMatrix, rightScalar);
 							}
 							else
 							{

@@ -98,7 +98,7 @@ internal partial class Module1{
 							}
 							// Vector first, scalar second, matching the order used in the swapped
 							// branch.
-							cell=xd(leftMat,rightNum);
+							cell=ZysVectorScalarDispatchCopy(leftMat,rightNum);
 						}
 						else{
 							rightMat=right as Mcd.MatVal;
@@ -133,7 +133,7 @@ internal partial class Module1{
 	}
 	/// <summary>
 	/// Same walk, shape rules and error paths as aeo, with the number pair going to EZInScalarScalarCopy and the
-	/// vector pairs to EZInScalarVectorDispatch, xf and acq. The scalar-with-vector branches again put the vector first
+	/// vector pairs to EZInScalarVectorDispatch, EZInVectorScalarDispatchCopy and acq. The scalar-with-vector branches again put the vector first
 	/// whichever side it came from.
 	/// </summary>
 	internal static Mcd.MatVal aes(Mcd.MatVal a, Mcd.MatVal b){
@@ -188,7 +188,7 @@ internal partial class Module1{
 								return result;
 							}
 							// Vector from a, scalar from b, passed in that order.
-							cell=xf(leftMat,rightNum);
+							cell=EZInVectorScalarDispatchCopy(leftMat,rightNum);
 						}
 						else{
 							rightMat=right as Mcd.MatVal;
@@ -217,7 +217,7 @@ internal partial class Module1{
 	}
 	/// <summary>
 	/// Same column-major walk as aeo over a's shape, sending the number pair to ZInScalarScalarCopy and the vector
-	/// pairs to ZInScalarVectorDispatch, xh and acs.
+	/// pairs to ZInScalarVectorDispatch, ZInVectorScalarDispatchCopy and acs.
 	/// </summary>
 	internal static Mcd.MatVal aew(Mcd.MatVal a, Mcd.MatVal b){
 		int	rows=a.Data.m_rows;
@@ -270,7 +270,7 @@ internal partial class Module1{
 								Mpl.Run.AppException.Raise("must be vector",2);
 								return result;
 							}
-							cell=xh(leftMat,rightNum);
+							cell=ZInVectorScalarDispatchCopy(leftMat,rightNum);
 						}
 						else{
 							rightMat=right as Mcd.MatVal;
@@ -300,7 +300,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same cell-by-cell dispatch as aeo, using EZKnScalarScalarCopy for two numbers and EZKnScalarVectorDispatch, xj and acu for the
+	/// Same cell-by-cell dispatch as aeo, using EZKnScalarScalarCopy for two numbers and EZKnScalarVectorDispatch, EZKnVectorScalarDispatchCopy and acu for the
 	/// pairs that involve a matrix.
 	/// </summary>
 	internal static Mcd.MatVal afa(Mcd.MatVal a, Mcd.MatVal b){
@@ -353,7 +353,7 @@ internal partial class Module1{
 								Mpl.Run.AppException.Raise("must be vector",2);
 								return result;
 							}
-							cell=xj(leftMat,rightNum);
+							cell=EZKnVectorScalarDispatchCopy(leftMat,rightNum);
 						}
 						else{
 							rightMat=right as Mcd.MatVal;
@@ -383,7 +383,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with ZKnScalarScalarCopy for two numbers, ZKnScalarVectorDispatch and xl for a scalar paired with a
+	/// Same walk as aeo, with ZKnScalarScalarCopy for two numbers, ZKnScalarVectorDispatch and ZKnVectorScalarDispatchCopy for a scalar paired with a
 	/// single-column matrix, and acw for two matrices.
 	/// </summary>
 	internal static Mcd.MatVal afe(Mcd.MatVal a, Mcd.MatVal b){
@@ -437,7 +437,7 @@ internal partial class Module1{
 								Mpl.Run.AppException.Raise("must be vector",2);
 								return result;
 							}
-							cell=xl(leftMat,rightNum);
+							cell=ZKnVectorScalarDispatchCopy(leftMat,rightNum);
 						}
 						else{
 							rightMat=right as Mcd.MatVal;
@@ -465,7 +465,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with EZH1ScalarScalarCopy for two numbers, EZH1ScalarVectorDispatch and xn for the mixed pairs, and acy for two
+	/// Same walk as aeo, with EZH1ScalarScalarCopy for two numbers, EZH1ScalarVectorDispatch and EZH1VectorScalarDispatchCopy for the mixed pairs, and acy for two
 	/// matrices.
 	/// </summary>
 	internal static Mcd.MatVal afi(Mcd.MatVal a, Mcd.MatVal b){
@@ -517,9 +517,9 @@ internal partial class Module1{
 								Mpl.Run.AppException.Raise("must be vector",2);
 								return result;
 							}
-							// The left cell passed the one-column check, so xn gets that vector
+							// The left cell passed the one-column check, so EZH1VectorScalarDispatchCopy gets that vector
 							// and the right scalar.
-							cell=xn(leftMat,rightNum);
+							cell=EZH1VectorScalarDispatchCopy(leftMat,rightNum);
 						}
 						else{
 							rightMat=right as Mcd.MatVal;
@@ -547,7 +547,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with ZH1ScalarScalarCopy for two numbers, ZH1ScalarVectorDispatch and xp for the mixed pairs, and ada for two
+	/// Same walk as aeo, with ZH1ScalarScalarCopy for two numbers, ZH1ScalarVectorDispatch and ZH1VectorScalarDispatchCopy for the mixed pairs, and ada for two
 	/// matrices.
 	/// </summary>
 	internal static Mcd.MatVal afm(Mcd.MatVal a, Mcd.MatVal b){
@@ -599,7 +599,7 @@ internal partial class Module1{
 								Mpl.Run.AppException.Raise("must be vector",2);
 								return result;
 							}
-							cell=xp(leftMat,rightNum);
+							cell=ZH1VectorScalarDispatchCopy(leftMat,rightNum);
 						}
 						else{
 							rightMat=right as Mcd.MatVal;
@@ -629,7 +629,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with EZH2ScalarScalarCopy for two numbers, EZH2ScalarVectorDispatch and xr for the mixed pairs, and adc for two
+	/// Same walk as aeo, with EZH2ScalarScalarCopy for two numbers, EZH2ScalarVectorDispatch and EZH2VectorScalarDispatchCopy for the mixed pairs, and adc for two
 	/// matrices.
 	/// </summary>
 	internal static Mcd.MatVal afq(Mcd.MatVal a, Mcd.MatVal b){
@@ -682,7 +682,7 @@ internal partial class Module1{
 								Mpl.Run.AppException.Raise("must be vector",2);
 								return result;
 							}
-							cell=xr(leftMat,rightNum);
+							cell=EZH2VectorScalarDispatchCopy(leftMat,rightNum);
 						}
 						else{
 							rightMat=right as Mcd.MatVal;
@@ -710,7 +710,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with ZH2ScalarScalarCopy for two numbers, ZH2ScalarVectorDispatch and xt for the mixed pairs, and adf for two
+	/// Same walk as aeo, with ZH2ScalarScalarCopy for two numbers, ZH2ScalarVectorDispatch and ZH2VectorScalarDispatchCopy for the mixed pairs, and adf for two
 	/// matrices.
 	/// </summary>
 	internal static Mcd.MatVal afu(Mcd.MatVal a, Mcd.MatVal b){
@@ -764,7 +764,7 @@ internal partial class Module1{
 								Mpl.Run.AppException.Raise("must be vector",2);
 								return result;
 							}
-							cell=xt(leftMat,rightNum);
+							cell=ZH2VectorScalarDispatchCopy(leftMat,rightNum);
 						}
 						else{
 							rightMat=right as Mcd.MatVal;
