@@ -940,7 +940,7 @@ internal partial class Module1
 		MatVal result;
 		if (left.HasPtrs)
 		{
-			result = xv(left,right);
+			result = EZJnVectorScalarCellsCopy(left,right);
 		}
 		else
 		if (left.m_iarr==null)
@@ -996,7 +996,7 @@ internal partial class Module1
 		}
 		else
 		{
-			result = xy(left,right);
+			result = EZJnVectorVectorSwappedCellsCopy(left,right);
 		}
 		return result;
 	}
@@ -1005,7 +1005,7 @@ internal partial class Module1
 		MatVal result;
 		if (left.HasPtrs)
 		{
-			result = yc(left,right);
+			result = ZJnVectorScalarCellsCopy(left,right);
 		}
 		else
 		if (left.m_iarr==null)
@@ -1061,7 +1061,7 @@ internal partial class Module1
 		}
 		else
 		{
-			result = yf(left,right);
+			result = ZJnVectorVectorSwappedCellsCopy(left,right);
 		}
 		return result;
 	}
@@ -1070,7 +1070,7 @@ internal partial class Module1
 		MatVal result;
 		if (left.HasPtrs)
 		{
-			result = yj(left,right);
+			result = EZYnVectorScalarCellsCopy(left,right);
 		}
 		else
 		if (left.m_iarr==null)
@@ -1126,7 +1126,7 @@ internal partial class Module1
 		}
 		else
 		{
-			result = ym(left,right);
+			result = EZYnVectorVectorSwappedCellsCopy(left,right);
 		}
 		return result;
 	}
@@ -1135,7 +1135,7 @@ internal partial class Module1
 		MatVal result;
 		if (left.HasPtrs)
 		{
-			result = yq(left,right);
+			result = ZYnVectorScalarCellsCopy(left,right);
 		}
 		else
 		if (left.m_iarr==null)
@@ -1191,7 +1191,7 @@ internal partial class Module1
 		}
 		else
 		{
-			result = yt(left,right);
+			result = ZYnVectorVectorSwappedCellsCopy(left,right);
 		}
 		return result;
 	}
@@ -1200,7 +1200,7 @@ internal partial class Module1
 		MatVal result;
 		if (left.HasPtrs)
 		{
-			result = yx(left,right);
+			result = ZjsVectorScalarCellsCopy(left,right);
 		}
 		else
 		if (left.m_iarr==null)
@@ -1256,7 +1256,7 @@ internal partial class Module1
 		}
 		else
 		{
-			result = za(left,right);
+			result = ZjsVectorVectorSwappedCellsCopy(left,right);
 		}
 		return result;
 	}
@@ -1265,7 +1265,7 @@ internal partial class Module1
 		MatVal result;
 		if (left.HasPtrs)
 		{
-			result = ze(left,right);
+			result = ZysVectorScalarCellsCopy(left,right);
 		}
 		else
 		if (left.m_iarr==null)

@@ -18,7 +18,7 @@ internal partial class Module1 {
 	/// shape. With zero rows or zero columns neither loop runs, and an empty grid of that shape
 	/// comes back.
 	/// </summary>
-	internal static MatVal zh(MatVal a, MatVal b) {
+	internal static MatVal ZysVectorVectorSwappedCellsCopy(MatVal a, MatVal b) {
 		int rows = a.Data.m_rows;
 		int cols = a.Data.m_cols;
 		MatVal r = new MatVal(rows, cols);
@@ -81,11 +81,11 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Same walk as zh, but one number b is applied to every cell of a. b is held as Object so the
+	/// Same walk as ZysVectorVectorSwappedCellsCopy, but one number b is applied to every cell of a. b is held as Object so the
 	/// same type tests run. Because b is declared NumVal, a non-null b always takes the NumVal
 	/// branch, and a null b falls to the error branches.
 	/// </summary>
-	internal static MatVal zl(MatVal a, NumVal b) {
+	internal static MatVal EZInVectorScalarCellsCopy(MatVal a, NumVal b) {
 		int rows = a.Data.m_rows;
 		int cols = a.Data.m_cols;
 		MatVal r = new MatVal(rows, cols);
@@ -114,7 +114,7 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						// The inner grid and the number go to EZInVectorScalarCopy. zo calls the same EZInVectorScalarCopy when its a
+						// The inner grid and the number go to EZInVectorScalarCopy. EZInVectorVectorSwappedCellsCopy calls the same EZInVectorScalarCopy when its a
 						// cell is a number and its b cell a grid, so changing EZInVectorScalarCopy changes both
 						// methods.
 						elem_op = EZInVectorScalarCopy(am, (NumVal)b0);
@@ -141,10 +141,10 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Two-grid partner of zl. Number–number cells go to EZInScalarScalarSwapped and grid–grid cells to EZInVectorVectorSwappedCopy. The mixed
-	/// cases reuse EZInVectorScalarCopy and EZInScalarVector, which zl also names.
+	/// Two-grid partner of EZInVectorScalarCellsCopy. Number–number cells go to EZInScalarScalarSwapped and grid–grid cells to EZInVectorVectorSwappedCopy. The mixed
+	/// cases reuse EZInVectorScalarCopy and EZInScalarVector, which EZInVectorScalarCellsCopy also names.
 	/// </summary>
-	internal static MatVal zo(MatVal a, MatVal b) {
+	internal static MatVal EZInVectorVectorSwappedCellsCopy(MatVal a, MatVal b) {
 		int rows = a.Data.m_rows;
 		int cols = a.Data.m_cols;
 		MatVal r = new MatVal(rows, cols);
@@ -159,7 +159,7 @@ internal partial class Module1 {
 						elem_op = EZInScalarScalarSwapped(an, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						// b's grid comes first and a's number second, the same argument order zl
+						// b's grid comes first and a's number second, the same argument order EZInVectorScalarCellsCopy
 						// uses when it hands EZInVectorScalarCopy a grid cell of a with b.
 						elem_op = EZInVectorScalarCopy((MatVal)b0, an);
 					}
@@ -173,7 +173,7 @@ internal partial class Module1 {
 				else if (a0 is MatVal) {
 					MatVal am = (MatVal)a0;
 					if (b0 is NumVal) {
-						// a's grid and b's number reach EZInScalarVector in that order. zl names EZInScalarVector in its
+						// a's grid and b's number reach EZInScalarVector in that order. EZInVectorScalarCellsCopy names EZInScalarVector in its
 						// branch for a grid b.
 						elem_op = EZInScalarVector(am, (NumVal)b0);
 					}
@@ -197,10 +197,10 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Scalar form paired with zv. Every cell of a meets the single number b: number cells through
-	/// ZInScalarScalarCopy and grid cells through ZInVectorScalarCopy, which zv also calls.
+	/// Scalar form paired with ZInVectorVectorSwappedCellsCopy. Every cell of a meets the single number b: number cells through
+	/// ZInScalarScalarCopy and grid cells through ZInVectorScalarCopy, which ZInVectorVectorSwappedCellsCopy also calls.
 	/// </summary>
-	internal static MatVal zs(MatVal a, NumVal b) {
+	internal static MatVal ZInVectorScalarCellsCopy(MatVal a, NumVal b) {
 		int rows = a.Data.m_rows;
 		int cols = a.Data.m_cols;
 		MatVal r = new MatVal(rows, cols);
@@ -251,10 +251,10 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Grid form paired with zs. ZInVectorScalarCopy and ZInScalarVector cross over between the two: here ZInVectorScalarCopy gets b's grid when a
+	/// Grid form paired with ZInVectorScalarCellsCopy. ZInVectorScalarCopy and ZInScalarVector cross over between the two: here ZInVectorScalarCopy gets b's grid when a
 	/// holds the number, and ZInScalarVector gets a's grid when b holds the number.
 	/// </summary>
-	internal static MatVal zv(MatVal a, MatVal b) {
+	internal static MatVal ZInVectorVectorSwappedCellsCopy(MatVal a, MatVal b) {
 		int rows = a.Data.m_rows;
 		int cols = a.Data.m_cols;
 		MatVal r = new MatVal(rows, cols);
@@ -305,10 +305,10 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Scalar form paired with aac. Number cells of a go to EZKnScalarScalarCopy with b, and grid cells go to EZKnVectorScalarCopy,
-	/// which aac also uses.
+	/// Scalar form paired with EZKnVectorVectorSwappedCellsCopy. Number cells of a go to EZKnScalarScalarCopy with b, and grid cells go to EZKnVectorScalarCopy,
+	/// which EZKnVectorVectorSwappedCellsCopy also uses.
 	/// </summary>
-	internal static MatVal zz(MatVal a, NumVal b) {
+	internal static MatVal EZKnVectorScalarCellsCopy(MatVal a, NumVal b) {
 		int rows = a.Data.m_rows;
 		int cols = a.Data.m_cols;
 		MatVal r = new MatVal(rows, cols);
@@ -357,10 +357,10 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Grid form paired with zz. Example: a one-row a = [1, G] with b = [H, 2] calls EZKnVectorScalarCopy(H, 1) for
+	/// Grid form paired with EZKnVectorScalarCellsCopy. Example: a one-row a = [1, G] with b = [H, 2] calls EZKnVectorScalarCopy(H, 1) for
 	/// cell (0,0) and EZKnScalarVector(G, 2) for cell (0,1). Two numbers would go to EZKnScalarScalarSwapped and two grids to EZKnVectorVectorSwappedCopy.
 	/// </summary>
-	internal static MatVal aac(MatVal a, MatVal b) {
+	internal static MatVal EZKnVectorVectorSwappedCellsCopy(MatVal a, MatVal b) {
 		int rows = a.Data.m_rows;
 		int cols = a.Data.m_cols;
 		MatVal r = new MatVal(rows, cols);
@@ -409,10 +409,10 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Scalar form paired with aaj. Number cells of a go to ZKnScalarScalarCopy, and grid cells go to ZKnVectorScalarCopy, which aaj
+	/// Scalar form paired with ZKnVectorVectorSwappedCellsCopy. Number cells of a go to ZKnScalarScalarCopy, and grid cells go to ZKnVectorScalarCopy, which ZKnVectorVectorSwappedCellsCopy
 	/// reuses when its a cell is the number.
 	/// </summary>
-	internal static MatVal aag(MatVal a, NumVal b) {
+	internal static MatVal ZKnVectorScalarCellsCopy(MatVal a, NumVal b) {
 		int rows = a.Data.m_rows;
 		int cols = a.Data.m_cols;
 		MatVal r = new MatVal(rows, cols);
@@ -461,10 +461,10 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Grid form paired with aag. ZKnScalarScalarSwapped handles two numbers and ZKnVectorVectorSwappedCopy two grids. The mixed cases go to ZKnVectorScalarCopy
+	/// Grid form paired with ZKnVectorScalarCellsCopy. ZKnScalarScalarSwapped handles two numbers and ZKnVectorVectorSwappedCopy two grids. The mixed cases go to ZKnVectorScalarCopy
 	/// or ZKnScalarVector, always with the grid argument first.
 	/// </summary>
-	internal static MatVal aaj(MatVal a, MatVal b) {
+	internal static MatVal ZKnVectorVectorSwappedCellsCopy(MatVal a, MatVal b) {
 		int rows = a.Data.m_rows;
 		int cols = a.Data.m_cols;
 		MatVal r = new MatVal(rows, cols);
@@ -513,11 +513,11 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Scalar form paired with aaq: EZH1ScalarScalarCopy handles number cells and EZH1VectorScalarCopy grid cells. Cells are handled
+	/// Scalar form paired with EZH1VectorVectorSwappedCellsCopy: EZH1ScalarScalarCopy handles number cells and EZH1VectorScalarCopy grid cells. Cells are handled
 	/// one at a time, so in a 3×1 a whose middle cell is bad, cell (0,0) is already stored when the
 	/// raise happens.
 	/// </summary>
-	internal static MatVal aan(MatVal a, NumVal b) {
+	internal static MatVal EZH1VectorScalarCellsCopy(MatVal a, NumVal b) {
 		int rows = a.Data.m_rows;
 		int cols = a.Data.m_cols;
 		MatVal r = new MatVal(rows, cols);
@@ -568,11 +568,11 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Grid form paired with aan. A number 5 in a against a grid K in b calls EZH1VectorScalarCopy(K, 5), while grid
+	/// Grid form paired with EZH1VectorScalarCellsCopy. A number 5 in a against a grid K in b calls EZH1VectorScalarCopy(K, 5), while grid
 	/// K in a against 5 in b calls EZH1ScalarVector(K, 5). The same two values reach different helpers depending
 	/// on the side.
 	/// </summary>
-	internal static MatVal aaq(MatVal a, MatVal b) {
+	internal static MatVal EZH1VectorVectorSwappedCellsCopy(MatVal a, MatVal b) {
 		int rows = a.Data.m_rows;
 		int cols = a.Data.m_cols;
 		MatVal r = new MatVal(rows, cols);
@@ -621,10 +621,10 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Scalar form paired with aax. Number cells of a go to ZH1ScalarScalarCopy with b, and grid cells go to ZH1VectorScalarCopy,
-	/// which aax also calls.
+	/// Scalar form paired with ZH1VectorVectorSwappedCellsCopy. Number cells of a go to ZH1ScalarScalarCopy with b, and grid cells go to ZH1VectorScalarCopy,
+	/// which ZH1VectorVectorSwappedCellsCopy also calls.
 	/// </summary>
-	internal static MatVal aau(MatVal a, NumVal b) {
+	internal static MatVal ZH1VectorScalarCellsCopy(MatVal a, NumVal b) {
 		int rows = a.Data.m_rows;
 		int cols = a.Data.m_cols;
 		MatVal r = new MatVal(rows, cols);
@@ -675,10 +675,10 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Grid form paired with aau. ZH1ScalarScalarSwapped handles two numbers and ZH1VectorVectorSwappedCopy two grids. The mixed cases use ZH1VectorScalarCopy
+	/// Grid form paired with ZH1VectorScalarCellsCopy. ZH1ScalarScalarSwapped handles two numbers and ZH1VectorVectorSwappedCopy two grids. The mixed cases use ZH1VectorScalarCopy
 	/// when a holds the number and ZH1ScalarVector when b does.
 	/// </summary>
-	internal static MatVal aax(MatVal a, MatVal b) {
+	internal static MatVal ZH1VectorVectorSwappedCellsCopy(MatVal a, MatVal b) {
 		int rows = a.Data.m_rows;
 		int cols = a.Data.m_cols;
 		MatVal r = new MatVal(rows, cols);
@@ -727,10 +727,10 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Scalar form paired with abe. Number cells of a go to EZH2ScalarScalarCopy with b, and grid cells go to EZH2VectorScalarCopy,
-	/// which abe also uses.
+	/// Scalar form paired with EZH2VectorVectorSwappedCellsCopy. Number cells of a go to EZH2ScalarScalarCopy with b, and grid cells go to EZH2VectorScalarCopy,
+	/// which EZH2VectorVectorSwappedCellsCopy also uses.
 	/// </summary>
-	internal static MatVal abb(MatVal a, NumVal b) {
+	internal static MatVal EZH2VectorScalarCellsCopy(MatVal a, NumVal b) {
 		int rows = a.Data.m_rows;
 		int cols = a.Data.m_cols;
 		MatVal r = new MatVal(rows, cols);
@@ -779,10 +779,10 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Grid form paired with abb. EZH2ScalarScalarSwapped handles two numbers and EZH2VectorVectorSwappedCopy two grids. The mixed cases use EZH2VectorScalarCopy
+	/// Grid form paired with EZH2VectorScalarCellsCopy. EZH2ScalarScalarSwapped handles two numbers and EZH2VectorVectorSwappedCopy two grids. The mixed cases use EZH2VectorScalarCopy
 	/// when a holds the number and EZH2ScalarVector when b does, with the grid always passed first.
 	/// </summary>
-	internal static MatVal abe(MatVal a, MatVal b) {
+	internal static MatVal EZH2VectorVectorSwappedCellsCopy(MatVal a, MatVal b) {
 		int rows = a.Data.m_rows;
 		int cols = a.Data.m_cols;
 		MatVal r = new MatVal(rows, cols);

@@ -12,7 +12,7 @@ internal partial class Module1 {
 				result = Module1.abu(left, right);
 			}
 		} else {
-			result = Module1.zh(left, right);
+			result = Module1.ZysVectorVectorSwappedCellsCopy(left, right);
 		}
 		return result;
 	}
@@ -20,7 +20,7 @@ internal partial class Module1 {
 	internal static Mcd.MatVal EZInVectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
-			result = Module1.zl(left, right);
+			result = Module1.EZInVectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
 			result = Module1.zn(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
@@ -44,7 +44,7 @@ internal partial class Module1 {
 				result = Module1.abv(left, right);
 			}
 		} else {
-			result = Module1.zo(left, right);
+			result = Module1.EZInVectorVectorSwappedCellsCopy(left, right);
 		}
 		return result;
 	}
@@ -52,7 +52,7 @@ internal partial class Module1 {
 	internal static Mcd.MatVal ZInVectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
-			result = Module1.zs(left, right);
+			result = Module1.ZInVectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
 			result = Module1.zu(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
@@ -76,7 +76,7 @@ internal partial class Module1 {
 				result = Module1.abw(left, right);
 			}
 		} else {
-			result = Module1.zv(left, right);
+			result = Module1.ZInVectorVectorSwappedCellsCopy(left, right);
 		}
 		return result;
 	}
@@ -84,7 +84,7 @@ internal partial class Module1 {
 	internal static Mcd.MatVal EZKnVectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
-			result = Module1.zz(left, right);
+			result = Module1.EZKnVectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
 			result = Module1.aab(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
@@ -108,7 +108,7 @@ internal partial class Module1 {
 				result = Module1.abx(left, right);
 			}
 		} else {
-			result = Module1.aac(left, right);
+			result = Module1.EZKnVectorVectorSwappedCellsCopy(left, right);
 		}
 		return result;
 	}
@@ -116,7 +116,7 @@ internal partial class Module1 {
 	internal static Mcd.MatVal ZKnVectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
-			result = Module1.aag(left, right);
+			result = Module1.ZKnVectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
 			result = Module1.aai(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
@@ -140,7 +140,7 @@ internal partial class Module1 {
 				result = Module1.aby(left, right);
 			}
 		} else {
-			result = Module1.aaj(left, right);
+			result = Module1.ZKnVectorVectorSwappedCellsCopy(left, right);
 		}
 		return result;
 	}
@@ -148,7 +148,7 @@ internal partial class Module1 {
 	internal static Mcd.MatVal EZH1VectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
-			result = Module1.aan(left, right);
+			result = Module1.EZH1VectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
 			result = Module1.aap(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
@@ -172,7 +172,7 @@ internal partial class Module1 {
 				result = Module1.abz(left, right);
 			}
 		} else {
-			result = Module1.aaq(left, right);
+			result = Module1.EZH1VectorVectorSwappedCellsCopy(left, right);
 		}
 		return result;
 	}
@@ -180,7 +180,7 @@ internal partial class Module1 {
 	internal static Mcd.MatVal ZH1VectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
-			result = Module1.aau(left, right);
+			result = Module1.ZH1VectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
 			result = Module1.aaw(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
@@ -204,7 +204,7 @@ internal partial class Module1 {
 				result = Module1.aca(left, right);
 			}
 		} else {
-			result = Module1.aax(left, right);
+			result = Module1.ZH1VectorVectorSwappedCellsCopy(left, right);
 		}
 		return result;
 	}
@@ -212,7 +212,7 @@ internal partial class Module1 {
 	internal static Mcd.MatVal EZH2VectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
-			result = Module1.abb(left, right);
+			result = Module1.EZH2VectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
 			result = Module1.abd(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
@@ -236,7 +236,7 @@ internal partial class Module1 {
 				result = Module1.acb(left, right);
 			}
 		} else {
-			result = Module1.abe(left, right);
+			result = Module1.EZH2VectorVectorSwappedCellsCopy(left, right);
 		}
 		return result;
 	}
@@ -244,7 +244,7 @@ internal partial class Module1 {
 	internal static Mcd.MatVal ZH2VectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
-			result = Module1.abi(left, right);
+			result = Module1.ZH2VectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
 			result = Module1.abk(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
@@ -268,12 +268,12 @@ internal partial class Module1 {
 				result = Module1.acc(left, right);
 			}
 		} else {
-			result = Module1.abl(left, right);
+			result = Module1.ZH2VectorVectorSwappedCellsCopy(left, right);
 		}
 		return result;
 	}
 
-	internal static Mcd.MatVal xv(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal EZJnVectorScalarCellsCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		int rows = left.Data.m_rows;
 		int cols = left.Data.m_cols;
 		object other = right;
@@ -319,7 +319,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal xy(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal EZJnVectorVectorSwappedCellsCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		int rows = left.Data.m_rows;
 		int cols = left.Data.m_cols;
 		Mcd.MatVal result = new Mcd.MatVal(rows, cols);
@@ -365,7 +365,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal yc(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal ZJnVectorScalarCellsCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		int rows = left.Data.m_rows;
 		int cols = left.Data.m_cols;
 		object other = right;
@@ -411,7 +411,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal yf(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal ZJnVectorVectorSwappedCellsCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		int rows = left.Data.m_rows;
 		int cols = left.Data.m_cols;
 		Mcd.MatVal result = new Mcd.MatVal(rows, cols);
@@ -457,7 +457,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal yj(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal EZYnVectorScalarCellsCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		int rows = left.Data.m_rows;
 		int cols = left.Data.m_cols;
 		object other = right;
@@ -503,7 +503,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal ym(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal EZYnVectorVectorSwappedCellsCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		int rows = left.Data.m_rows;
 		int cols = left.Data.m_cols;
 		Mcd.MatVal result = new Mcd.MatVal(rows, cols);
@@ -549,7 +549,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal yq(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal ZYnVectorScalarCellsCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		int rows = left.Data.m_rows;
 		int cols = left.Data.m_cols;
 		object other = right;
@@ -595,7 +595,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal yt(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal ZYnVectorVectorSwappedCellsCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		int rows = left.Data.m_rows;
 		int cols = left.Data.m_cols;
 		Mcd.MatVal result = new Mcd.MatVal(rows, cols);
@@ -641,7 +641,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal yx(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal ZjsVectorScalarCellsCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		int rows = left.Data.m_rows;
 		int cols = left.Data.m_cols;
 		object other = right;
@@ -687,7 +687,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal za(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal ZjsVectorVectorSwappedCellsCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		int rows = left.Data.m_rows;
 		int cols = left.Data.m_cols;
 		Mcd.MatVal result = new Mcd.MatVal(rows, cols);
@@ -733,7 +733,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal ze(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal ZysVectorScalarCellsCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		int rows = left.Data.m_rows;
 		int cols = left.Data.m_cols;
 		object other = right;

@@ -2,7 +2,7 @@ using Mpl;
 
 internal partial class Module1
 {
-	internal static Mcd.MatVal abi(Mcd.MatVal matrix, Mcd.NumVal scalar)
+	internal static Mcd.MatVal ZH2VectorScalarCellsCopy(Mcd.MatVal matrix, Mcd.NumVal scalar)
 	{
 		int row;
 		int col;
@@ -85,7 +85,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static Mcd.MatVal abl(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZH2VectorVectorSwappedCellsCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		int row;
 		int col;
