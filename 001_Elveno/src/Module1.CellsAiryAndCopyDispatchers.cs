@@ -952,13 +952,13 @@ internal partial class Module1
 				}
 				else
 				{
-					result = xw(left,ref right.Data);
+					result = EZJnVectorScalarRealComplexCopy(left,ref right.Data);
 				}
 			}
 		}
 		else
 		{
-			result = xx(left,ref right.Data);
+			result = EZJnVectorScalarComplexCopy(left,ref right.Data);
 		}
 		return result;
 	}
@@ -972,11 +972,11 @@ internal partial class Module1
 				{
 					if (right.m_iarr==null)
 					{
-						result = abp(left,right);
+						result = EZJnVectorVectorSwappedRealRealCopy(left,right);
 					}
 					else
 					{
-						result = xz(left,right);
+						result = EZJnVectorVectorSwappedRealComplexCopy(left,right);
 					}
 				}
 			}
@@ -985,11 +985,11 @@ internal partial class Module1
 				{
 					if (right.m_iarr==null)
 					{
-						result = ya(left,right);
+						result = EZJnVectorVectorSwappedComplexRealCopy(left,right);
 					}
 					else
 					{
-						result = yb(left,right);
+						result = EZJnVectorVectorSwappedComplexComplexCopy(left,right);
 					}
 				}
 			}
@@ -1017,13 +1017,13 @@ internal partial class Module1
 				}
 				else
 				{
-					result = yd(left,ref right.Data);
+					result = ZJnVectorScalarRealComplexCopy(left,ref right.Data);
 				}
 			}
 		}
 		else
 		{
-			result = ye(left,ref right.Data);
+			result = ZJnVectorScalarComplexCopy(left,ref right.Data);
 		}
 		return result;
 	}
@@ -1037,11 +1037,11 @@ internal partial class Module1
 				{
 					if (right.m_iarr==null)
 					{
-						result = abq(left,right);
+						result = ZJnVectorVectorSwappedRealRealCopy(left,right);
 					}
 					else
 					{
-						result = yg(left,right);
+						result = ZJnVectorVectorSwappedRealComplexCopy(left,right);
 					}
 				}
 			}
@@ -1050,11 +1050,11 @@ internal partial class Module1
 				{
 					if (right.m_iarr==null)
 					{
-						result = yh(left,right);
+						result = ZJnVectorVectorSwappedComplexRealCopy(left,right);
 					}
 					else
 					{
-						result = yi(left,right);
+						result = ZJnVectorVectorSwappedComplexComplexCopy(left,right);
 					}
 				}
 			}
@@ -1082,13 +1082,13 @@ internal partial class Module1
 				}
 				else
 				{
-					result = yk(left,ref right.Data);
+					result = EZYnVectorScalarRealComplexCopy(left,ref right.Data);
 				}
 			}
 		}
 		else
 		{
-			result = yl(left,ref right.Data);
+			result = EZYnVectorScalarComplexCopy(left,ref right.Data);
 		}
 		return result;
 	}
@@ -1102,11 +1102,11 @@ internal partial class Module1
 				{
 					if (right.m_iarr==null)
 					{
-						result = abr(left,right);
+						result = EZYnVectorVectorSwappedRealRealCopy(left,right);
 					}
 					else
 					{
-						result = yn(left,right);
+						result = EZYnVectorVectorSwappedRealComplexCopy(left,right);
 					}
 				}
 			}
@@ -1115,11 +1115,11 @@ internal partial class Module1
 				{
 					if (right.m_iarr==null)
 					{
-						result = yo(left,right);
+						result = EZYnVectorVectorSwappedComplexRealCopy(left,right);
 					}
 					else
 					{
-						result = yp(left,right);
+						result = EZYnVectorVectorSwappedComplexComplexCopy(left,right);
 					}
 				}
 			}
@@ -1147,13 +1147,13 @@ internal partial class Module1
 				}
 				else
 				{
-					result = yr(left,ref right.Data);
+					result = ZYnVectorScalarRealComplexCopy(left,ref right.Data);
 				}
 			}
 		}
 		else
 		{
-			result = ys(left,ref right.Data);
+			result = ZYnVectorScalarComplexCopy(left,ref right.Data);
 		}
 		return result;
 	}
@@ -1167,11 +1167,11 @@ internal partial class Module1
 				{
 					if (right.m_iarr==null)
 					{
-						result = abs(left,right);
+						result = ZYnVectorVectorSwappedRealRealCopy(left,right);
 					}
 					else
 					{
-						result = yu(left,right);
+						result = ZYnVectorVectorSwappedRealComplexCopy(left,right);
 					}
 				}
 			}
@@ -1180,11 +1180,11 @@ internal partial class Module1
 				{
 					if (right.m_iarr==null)
 					{
-						result = yv(left,right);
+						result = ZYnVectorVectorSwappedComplexRealCopy(left,right);
 					}
 					else
 					{
-						result = yw(left,right);
+						result = ZYnVectorVectorSwappedComplexComplexCopy(left,right);
 					}
 				}
 			}
@@ -1212,13 +1212,13 @@ internal partial class Module1
 				}
 				else
 				{
-					result = yy(left,ref right.Data);
+					result = ZjsVectorScalarRealComplexCopy(left,ref right.Data);
 				}
 			}
 		}
 		else
 		{
-			result = yz(left,ref right.Data);
+			result = ZjsVectorScalarComplexCopy(left,ref right.Data);
 		}
 		return result;
 	}
@@ -1232,11 +1232,11 @@ internal partial class Module1
 				{
 					if (right.m_iarr==null)
 					{
-						result = abt(left,right);
+						result = ZjsVectorVectorSwappedRealRealCopy(left,right);
 					}
 					else
 					{
-						result = zb(left,right);
+						result = ZjsVectorVectorSwappedRealComplexCopy(left,right);
 					}
 				}
 			}
@@ -1245,11 +1245,11 @@ internal partial class Module1
 				{
 					if (right.m_iarr==null)
 					{
-						result = zc(left,right);
+						result = ZjsVectorVectorSwappedComplexRealCopy(left,right);
 					}
 					else
 					{
-						result = zd(left,right);
+						result = ZjsVectorVectorSwappedComplexComplexCopy(left,right);
 					}
 				}
 			}
@@ -1277,13 +1277,13 @@ internal partial class Module1
 				}
 				else
 				{
-					result = zf(left,ref right.Data);
+					result = ZysVectorScalarRealComplexCopy(left,ref right.Data);
 				}
 			}
 		}
 		else
 		{
-			result = zg(left,ref right.Data);
+			result = ZysVectorScalarComplexCopy(left,ref right.Data);
 		}
 		return result;
 	}

@@ -3,13 +3,13 @@ internal partial class Module1 {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
-				result = Module1.zk(left, right);
+				result = Module1.ZysVectorVectorSwappedComplexComplexCopy(left, right);
 			} else if (left.m_iarr != null) {
-				result = Module1.zj(left, right);
+				result = Module1.ZysVectorVectorSwappedComplexRealCopy(left, right);
 			} else if (right.m_iarr != null) {
-				result = Module1.zi(left, right);
+				result = Module1.ZysVectorVectorSwappedRealComplexCopy(left, right);
 			} else {
-				result = Module1.abu(left, right);
+				result = Module1.ZysVectorVectorSwappedRealRealCopy(left, right);
 			}
 		} else {
 			result = Module1.ZysVectorVectorSwappedCellsCopy(left, right);
@@ -22,9 +22,9 @@ internal partial class Module1 {
 		if (left.HasPtrs) {
 			result = Module1.EZInVectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
-			result = Module1.zn(left, ref right.Data);
+			result = Module1.EZInVectorScalarComplexCopy(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
-			result = Module1.zm(left, ref right.Data);
+			result = Module1.EZInVectorScalarRealComplexCopy(left, ref right.Data);
 		} else {
 			result = Module1.EZInVectorScalarRealReal(left, ref right.Data);
 		}
@@ -35,13 +35,13 @@ internal partial class Module1 {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
-				result = Module1.zr(left, right);
+				result = Module1.EZInVectorVectorSwappedComplexComplexCopy(left, right);
 			} else if (left.m_iarr != null) {
-				result = Module1.zq(left, right);
+				result = Module1.EZInVectorVectorSwappedComplexRealCopy(left, right);
 			} else if (right.m_iarr != null) {
-				result = Module1.zp(left, right);
+				result = Module1.EZInVectorVectorSwappedRealComplexCopy(left, right);
 			} else {
-				result = Module1.abv(left, right);
+				result = Module1.EZInVectorVectorSwappedRealRealCopy(left, right);
 			}
 		} else {
 			result = Module1.EZInVectorVectorSwappedCellsCopy(left, right);
@@ -54,9 +54,9 @@ internal partial class Module1 {
 		if (left.HasPtrs) {
 			result = Module1.ZInVectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
-			result = Module1.zu(left, ref right.Data);
+			result = Module1.ZInVectorScalarComplexCopy(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
-			result = Module1.zt(left, ref right.Data);
+			result = Module1.ZInVectorScalarRealComplexCopy(left, ref right.Data);
 		} else {
 			result = Module1.ZInVectorScalarRealReal(left, ref right.Data);
 		}
@@ -67,13 +67,13 @@ internal partial class Module1 {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
-				result = Module1.zy(left, right);
+				result = Module1.ZInVectorVectorSwappedComplexComplexCopy(left, right);
 			} else if (left.m_iarr != null) {
-				result = Module1.zx(left, right);
+				result = Module1.ZInVectorVectorSwappedComplexRealCopy(left, right);
 			} else if (right.m_iarr != null) {
-				result = Module1.zw(left, right);
+				result = Module1.ZInVectorVectorSwappedRealComplexCopy(left, right);
 			} else {
-				result = Module1.abw(left, right);
+				result = Module1.ZInVectorVectorSwappedRealRealCopy(left, right);
 			}
 		} else {
 			result = Module1.ZInVectorVectorSwappedCellsCopy(left, right);
@@ -86,9 +86,9 @@ internal partial class Module1 {
 		if (left.HasPtrs) {
 			result = Module1.EZKnVectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
-			result = Module1.aab(left, ref right.Data);
+			result = Module1.EZKnVectorScalarComplexCopy(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
-			result = Module1.aaa(left, ref right.Data);
+			result = Module1.EZKnVectorScalarRealComplexCopy(left, ref right.Data);
 		} else {
 			result = Module1.EZKnVectorScalarRealReal(left, ref right.Data);
 		}
@@ -99,13 +99,13 @@ internal partial class Module1 {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
-				result = Module1.aaf(left, right);
+				result = Module1.EZKnVectorVectorSwappedComplexComplexCopy(left, right);
 			} else if (left.m_iarr != null) {
-				result = Module1.aae(left, right);
+				result = Module1.EZKnVectorVectorSwappedComplexRealCopy(left, right);
 			} else if (right.m_iarr != null) {
-				result = Module1.aad(left, right);
+				result = Module1.EZKnVectorVectorSwappedRealComplexCopy(left, right);
 			} else {
-				result = Module1.abx(left, right);
+				result = Module1.EZKnVectorVectorSwappedRealRealCopy(left, right);
 			}
 		} else {
 			result = Module1.EZKnVectorVectorSwappedCellsCopy(left, right);
@@ -118,9 +118,9 @@ internal partial class Module1 {
 		if (left.HasPtrs) {
 			result = Module1.ZKnVectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
-			result = Module1.aai(left, ref right.Data);
+			result = Module1.ZKnVectorScalarComplexCopy(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
-			result = Module1.aah(left, ref right.Data);
+			result = Module1.ZKnVectorScalarRealComplexCopy(left, ref right.Data);
 		} else {
 			result = Module1.ZKnVectorScalarRealReal(left, ref right.Data);
 		}
@@ -131,13 +131,13 @@ internal partial class Module1 {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
-				result = Module1.aam(left, right);
+				result = Module1.ZKnVectorVectorSwappedComplexComplexCopy(left, right);
 			} else if (left.m_iarr != null) {
-				result = Module1.aal(left, right);
+				result = Module1.ZKnVectorVectorSwappedComplexRealCopy(left, right);
 			} else if (right.m_iarr != null) {
-				result = Module1.aak(left, right);
+				result = Module1.ZKnVectorVectorSwappedRealComplexCopy(left, right);
 			} else {
-				result = Module1.aby(left, right);
+				result = Module1.ZKnVectorVectorSwappedRealRealCopy(left, right);
 			}
 		} else {
 			result = Module1.ZKnVectorVectorSwappedCellsCopy(left, right);
@@ -150,9 +150,9 @@ internal partial class Module1 {
 		if (left.HasPtrs) {
 			result = Module1.EZH1VectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
-			result = Module1.aap(left, ref right.Data);
+			result = Module1.EZH1VectorScalarComplexCopy(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
-			result = Module1.aao(left, ref right.Data);
+			result = Module1.EZH1VectorScalarRealComplexCopy(left, ref right.Data);
 		} else {
 			result = Module1.EZH1VectorScalarRealReal(left, ref right.Data);
 		}
@@ -163,13 +163,13 @@ internal partial class Module1 {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
-				result = Module1.aat(left, right);
+				result = Module1.EZH1VectorVectorSwappedComplexComplexCopy(left, right);
 			} else if (left.m_iarr != null) {
-				result = Module1.aas(left, right);
+				result = Module1.EZH1VectorVectorSwappedComplexRealCopy(left, right);
 			} else if (right.m_iarr != null) {
-				result = Module1.aar(left, right);
+				result = Module1.EZH1VectorVectorSwappedRealComplexCopy(left, right);
 			} else {
-				result = Module1.abz(left, right);
+				result = Module1.EZH1VectorVectorSwappedRealRealCopy(left, right);
 			}
 		} else {
 			result = Module1.EZH1VectorVectorSwappedCellsCopy(left, right);
@@ -182,9 +182,9 @@ internal partial class Module1 {
 		if (left.HasPtrs) {
 			result = Module1.ZH1VectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
-			result = Module1.aaw(left, ref right.Data);
+			result = Module1.ZH1VectorScalarComplexCopy(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
-			result = Module1.aav(left, ref right.Data);
+			result = Module1.ZH1VectorScalarRealComplexCopy(left, ref right.Data);
 		} else {
 			result = Module1.ZH1VectorScalarRealReal(left, ref right.Data);
 		}
@@ -195,13 +195,13 @@ internal partial class Module1 {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
-				result = Module1.aba(left, right);
+				result = Module1.ZH1VectorVectorSwappedComplexComplexCopy(left, right);
 			} else if (left.m_iarr != null) {
-				result = Module1.aaz(left, right);
+				result = Module1.ZH1VectorVectorSwappedComplexRealCopy(left, right);
 			} else if (right.m_iarr != null) {
-				result = Module1.aay(left, right);
+				result = Module1.ZH1VectorVectorSwappedRealComplexCopy(left, right);
 			} else {
-				result = Module1.aca(left, right);
+				result = Module1.ZH1VectorVectorSwappedRealRealCopy(left, right);
 			}
 		} else {
 			result = Module1.ZH1VectorVectorSwappedCellsCopy(left, right);
@@ -214,9 +214,9 @@ internal partial class Module1 {
 		if (left.HasPtrs) {
 			result = Module1.EZH2VectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
-			result = Module1.abd(left, ref right.Data);
+			result = Module1.EZH2VectorScalarComplexCopy(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
-			result = Module1.abc(left, ref right.Data);
+			result = Module1.EZH2VectorScalarRealComplexCopy(left, ref right.Data);
 		} else {
 			result = Module1.EZH2VectorScalarRealReal(left, ref right.Data);
 		}
@@ -227,13 +227,13 @@ internal partial class Module1 {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
-				result = Module1.abh(left, right);
+				result = Module1.EZH2VectorVectorSwappedComplexComplexCopy(left, right);
 			} else if (left.m_iarr != null) {
-				result = Module1.abg(left, right);
+				result = Module1.EZH2VectorVectorSwappedComplexRealCopy(left, right);
 			} else if (right.m_iarr != null) {
-				result = Module1.abf(left, right);
+				result = Module1.EZH2VectorVectorSwappedRealComplexCopy(left, right);
 			} else {
-				result = Module1.acb(left, right);
+				result = Module1.EZH2VectorVectorSwappedRealRealCopy(left, right);
 			}
 		} else {
 			result = Module1.EZH2VectorVectorSwappedCellsCopy(left, right);
@@ -246,9 +246,9 @@ internal partial class Module1 {
 		if (left.HasPtrs) {
 			result = Module1.ZH2VectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
-			result = Module1.abk(left, ref right.Data);
+			result = Module1.ZH2VectorScalarComplexCopy(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
-			result = Module1.abj(left, ref right.Data);
+			result = Module1.ZH2VectorScalarRealComplexCopy(left, ref right.Data);
 		} else {
 			result = Module1.ZH2VectorScalarRealReal(left, ref right.Data);
 		}
@@ -259,13 +259,13 @@ internal partial class Module1 {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
-				result = Module1.abo(left, right);
+				result = Module1.ZH2VectorVectorSwappedComplexComplexCopy(left, right);
 			} else if (left.m_iarr != null) {
-				result = Module1.abn(left, right);
+				result = Module1.ZH2VectorVectorSwappedComplexRealCopy(left, right);
 			} else if (right.m_iarr != null) {
-				result = Module1.abm(left, right);
+				result = Module1.ZH2VectorVectorSwappedRealComplexCopy(left, right);
 			} else {
-				result = Module1.acc(left, right);
+				result = Module1.ZH2VectorVectorSwappedRealRealCopy(left, right);
 			}
 		} else {
 			result = Module1.ZH2VectorVectorSwappedCellsCopy(left, right);

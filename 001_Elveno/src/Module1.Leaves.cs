@@ -319,90 +319,90 @@ internal partial class Module1
 	internal static Mcd.NumVal ZH1ScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(b, a, ZH1); }
 	internal static Mcd.NumVal EZH2ScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(b, a, EZH2); }
 	internal static Mcd.NumVal ZH2ScalarScalarSwapped(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(b, a, ZH2); }
-	internal static Mcd.MatVal xw(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZJn); }
-	internal static Mcd.MatVal xx(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZJn); }
-	internal static Mcd.MatVal xz(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZJn); }
-	internal static Mcd.MatVal ya(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZJn); }
-	internal static Mcd.MatVal yb(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZJn); }
-	internal static Mcd.MatVal yd(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZJn); }
-	internal static Mcd.MatVal ye(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZJn); }
-	internal static Mcd.MatVal yg(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZJn); }
-	internal static Mcd.MatVal yh(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZJn); }
-	internal static Mcd.MatVal yi(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZJn); }
-	internal static Mcd.MatVal yk(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZYn); }
-	internal static Mcd.MatVal yl(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZYn); }
-	internal static Mcd.MatVal yn(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZYn); }
-	internal static Mcd.MatVal yo(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZYn); }
-	internal static Mcd.MatVal yp(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZYn); }
-	internal static Mcd.MatVal yr(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZYn); }
-	internal static Mcd.MatVal ys(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZYn); }
-	internal static Mcd.MatVal yu(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZYn); }
-	internal static Mcd.MatVal yv(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZYn); }
-	internal static Mcd.MatVal yw(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZYn); }
-	internal static Mcd.MatVal yy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, Zjs); }
-	internal static Mcd.MatVal yz(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, Zjs); }
-	internal static Mcd.MatVal zb(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zjs); }
-	internal static Mcd.MatVal zc(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zjs); }
-	internal static Mcd.MatVal zd(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zjs); }
-	internal static Mcd.MatVal zf(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, Zys); }
-	internal static Mcd.MatVal zg(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, Zys); }
-	internal static Mcd.MatVal zi(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zys); }
-	internal static Mcd.MatVal zj(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zys); }
-	internal static Mcd.MatVal zk(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zys); }
-	internal static Mcd.MatVal zm(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZIn); }
-	internal static Mcd.MatVal zn(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZIn); }
-	internal static Mcd.MatVal zp(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZIn); }
-	internal static Mcd.MatVal zq(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZIn); }
-	internal static Mcd.MatVal zr(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZIn); }
-	internal static Mcd.MatVal zt(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZIn); }
-	internal static Mcd.MatVal zu(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZIn); }
-	internal static Mcd.MatVal zw(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZIn); }
-	internal static Mcd.MatVal zx(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZIn); }
-	internal static Mcd.MatVal zy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZIn); }
-	internal static Mcd.MatVal aaa(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZKn); }
-	internal static Mcd.MatVal aab(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZKn); }
-	internal static Mcd.MatVal aad(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZKn); }
-	internal static Mcd.MatVal aae(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZKn); }
-	internal static Mcd.MatVal aaf(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZKn); }
-	internal static Mcd.MatVal aah(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZKn); }
-	internal static Mcd.MatVal aai(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZKn); }
-	internal static Mcd.MatVal aak(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZKn); }
-	internal static Mcd.MatVal aal(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZKn); }
-	internal static Mcd.MatVal aam(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZKn); }
-	internal static Mcd.MatVal aao(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZH1); }
-	internal static Mcd.MatVal aap(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZH1); }
-	internal static Mcd.MatVal aar(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH1); }
-	internal static Mcd.MatVal aas(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH1); }
-	internal static Mcd.MatVal aat(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH1); }
-	internal static Mcd.MatVal aav(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZH1); }
-	internal static Mcd.MatVal aaw(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZH1); }
-	internal static Mcd.MatVal aay(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH1); }
-	internal static Mcd.MatVal aaz(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH1); }
-	internal static Mcd.MatVal aba(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH1); }
-	internal static Mcd.MatVal abc(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZH2); }
-	internal static Mcd.MatVal abd(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZH2); }
-	internal static Mcd.MatVal abf(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH2); }
-	internal static Mcd.MatVal abg(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH2); }
-	internal static Mcd.MatVal abh(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH2); }
-	internal static Mcd.MatVal abj(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZH2); }
-	internal static Mcd.MatVal abk(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZH2); }
-	internal static Mcd.MatVal abm(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH2); }
-	internal static Mcd.MatVal abn(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH2); }
-	internal static Mcd.MatVal abo(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH2); }
-	internal static Mcd.MatVal abp(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZJn); }
-	internal static Mcd.MatVal abq(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZJn); }
-	internal static Mcd.MatVal abr(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZYn); }
-	internal static Mcd.MatVal abs(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZYn); }
-	internal static Mcd.MatVal abt(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zjs); }
-	internal static Mcd.MatVal abu(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zys); }
-	internal static Mcd.MatVal abv(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZIn); }
-	internal static Mcd.MatVal abw(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZIn); }
-	internal static Mcd.MatVal abx(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZKn); }
-	internal static Mcd.MatVal aby(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZKn); }
-	internal static Mcd.MatVal abz(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH1); }
-	internal static Mcd.MatVal aca(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH1); }
-	internal static Mcd.MatVal acb(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH2); }
-	internal static Mcd.MatVal acc(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH2); }
+	internal static Mcd.MatVal EZJnVectorScalarRealComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZJn); }
+	internal static Mcd.MatVal EZJnVectorScalarComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZJn); }
+	internal static Mcd.MatVal EZJnVectorVectorSwappedRealComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZJn); }
+	internal static Mcd.MatVal EZJnVectorVectorSwappedComplexRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZJn); }
+	internal static Mcd.MatVal EZJnVectorVectorSwappedComplexComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZJn); }
+	internal static Mcd.MatVal ZJnVectorScalarRealComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZJn); }
+	internal static Mcd.MatVal ZJnVectorScalarComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZJn); }
+	internal static Mcd.MatVal ZJnVectorVectorSwappedRealComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZJn); }
+	internal static Mcd.MatVal ZJnVectorVectorSwappedComplexRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZJn); }
+	internal static Mcd.MatVal ZJnVectorVectorSwappedComplexComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZJn); }
+	internal static Mcd.MatVal EZYnVectorScalarRealComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZYn); }
+	internal static Mcd.MatVal EZYnVectorScalarComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZYn); }
+	internal static Mcd.MatVal EZYnVectorVectorSwappedRealComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZYn); }
+	internal static Mcd.MatVal EZYnVectorVectorSwappedComplexRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZYn); }
+	internal static Mcd.MatVal EZYnVectorVectorSwappedComplexComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZYn); }
+	internal static Mcd.MatVal ZYnVectorScalarRealComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZYn); }
+	internal static Mcd.MatVal ZYnVectorScalarComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZYn); }
+	internal static Mcd.MatVal ZYnVectorVectorSwappedRealComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZYn); }
+	internal static Mcd.MatVal ZYnVectorVectorSwappedComplexRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZYn); }
+	internal static Mcd.MatVal ZYnVectorVectorSwappedComplexComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZYn); }
+	internal static Mcd.MatVal ZjsVectorScalarRealComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, Zjs); }
+	internal static Mcd.MatVal ZjsVectorScalarComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, Zjs); }
+	internal static Mcd.MatVal ZjsVectorVectorSwappedRealComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zjs); }
+	internal static Mcd.MatVal ZjsVectorVectorSwappedComplexRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zjs); }
+	internal static Mcd.MatVal ZjsVectorVectorSwappedComplexComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zjs); }
+	internal static Mcd.MatVal ZysVectorScalarRealComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, Zys); }
+	internal static Mcd.MatVal ZysVectorScalarComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, Zys); }
+	internal static Mcd.MatVal ZysVectorVectorSwappedRealComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zys); }
+	internal static Mcd.MatVal ZysVectorVectorSwappedComplexRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zys); }
+	internal static Mcd.MatVal ZysVectorVectorSwappedComplexComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zys); }
+	internal static Mcd.MatVal EZInVectorScalarRealComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZIn); }
+	internal static Mcd.MatVal EZInVectorScalarComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZIn); }
+	internal static Mcd.MatVal EZInVectorVectorSwappedRealComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZIn); }
+	internal static Mcd.MatVal EZInVectorVectorSwappedComplexRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZIn); }
+	internal static Mcd.MatVal EZInVectorVectorSwappedComplexComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZIn); }
+	internal static Mcd.MatVal ZInVectorScalarRealComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZIn); }
+	internal static Mcd.MatVal ZInVectorScalarComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZIn); }
+	internal static Mcd.MatVal ZInVectorVectorSwappedRealComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZIn); }
+	internal static Mcd.MatVal ZInVectorVectorSwappedComplexRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZIn); }
+	internal static Mcd.MatVal ZInVectorVectorSwappedComplexComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZIn); }
+	internal static Mcd.MatVal EZKnVectorScalarRealComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZKn); }
+	internal static Mcd.MatVal EZKnVectorScalarComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZKn); }
+	internal static Mcd.MatVal EZKnVectorVectorSwappedRealComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZKn); }
+	internal static Mcd.MatVal EZKnVectorVectorSwappedComplexRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZKn); }
+	internal static Mcd.MatVal EZKnVectorVectorSwappedComplexComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZKn); }
+	internal static Mcd.MatVal ZKnVectorScalarRealComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZKn); }
+	internal static Mcd.MatVal ZKnVectorScalarComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZKn); }
+	internal static Mcd.MatVal ZKnVectorVectorSwappedRealComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZKn); }
+	internal static Mcd.MatVal ZKnVectorVectorSwappedComplexRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZKn); }
+	internal static Mcd.MatVal ZKnVectorVectorSwappedComplexComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZKn); }
+	internal static Mcd.MatVal EZH1VectorScalarRealComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZH1); }
+	internal static Mcd.MatVal EZH1VectorScalarComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZH1); }
+	internal static Mcd.MatVal EZH1VectorVectorSwappedRealComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH1); }
+	internal static Mcd.MatVal EZH1VectorVectorSwappedComplexRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH1); }
+	internal static Mcd.MatVal EZH1VectorVectorSwappedComplexComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH1); }
+	internal static Mcd.MatVal ZH1VectorScalarRealComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZH1); }
+	internal static Mcd.MatVal ZH1VectorScalarComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZH1); }
+	internal static Mcd.MatVal ZH1VectorVectorSwappedRealComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH1); }
+	internal static Mcd.MatVal ZH1VectorVectorSwappedComplexRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH1); }
+	internal static Mcd.MatVal ZH1VectorVectorSwappedComplexComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH1); }
+	internal static Mcd.MatVal EZH2VectorScalarRealComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZH2); }
+	internal static Mcd.MatVal EZH2VectorScalarComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, EZH2); }
+	internal static Mcd.MatVal EZH2VectorVectorSwappedRealComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH2); }
+	internal static Mcd.MatVal EZH2VectorVectorSwappedComplexRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH2); }
+	internal static Mcd.MatVal EZH2VectorVectorSwappedComplexComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH2); }
+	internal static Mcd.MatVal ZH2VectorScalarRealComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZH2); }
+	internal static Mcd.MatVal ZH2VectorScalarComplexCopy(Mcd.MatVal a, ref Mcd.num_val b) { return ApplyVectorScalar(a, b, ZH2); }
+	internal static Mcd.MatVal ZH2VectorVectorSwappedRealComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH2); }
+	internal static Mcd.MatVal ZH2VectorVectorSwappedComplexRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH2); }
+	internal static Mcd.MatVal ZH2VectorVectorSwappedComplexComplexCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH2); }
+	internal static Mcd.MatVal EZJnVectorVectorSwappedRealRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZJn); }
+	internal static Mcd.MatVal ZJnVectorVectorSwappedRealRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZJn); }
+	internal static Mcd.MatVal EZYnVectorVectorSwappedRealRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZYn); }
+	internal static Mcd.MatVal ZYnVectorVectorSwappedRealRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZYn); }
+	internal static Mcd.MatVal ZjsVectorVectorSwappedRealRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zjs); }
+	internal static Mcd.MatVal ZysVectorVectorSwappedRealRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, Zys); }
+	internal static Mcd.MatVal EZInVectorVectorSwappedRealRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZIn); }
+	internal static Mcd.MatVal ZInVectorVectorSwappedRealRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZIn); }
+	internal static Mcd.MatVal EZKnVectorVectorSwappedRealRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZKn); }
+	internal static Mcd.MatVal ZKnVectorVectorSwappedRealRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZKn); }
+	internal static Mcd.MatVal EZH1VectorVectorSwappedRealRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH1); }
+	internal static Mcd.MatVal ZH1VectorVectorSwappedRealRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH1); }
+	internal static Mcd.MatVal EZH2VectorVectorSwappedRealRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, EZH2); }
+	internal static Mcd.MatVal ZH2VectorVectorSwappedRealRealCopy(Mcd.MatVal a, Mcd.MatVal b) { return ApplyVectorVector(b, a, ZH2); }
 	internal static Mcd.NumVal EZJnScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, EZJn); }
 	internal static Mcd.NumVal ZJnScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, ZJn); }
 	internal static Mcd.NumVal EZYnScalarScalarCopy(Mcd.NumVal a, Mcd.NumVal b) { return ApplyScalarScalar(a, b, EZYn); }
