@@ -120,7 +120,7 @@ internal partial class Module1 {
 						elem_op = EZInVectorScalarCopy(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = acq(am, (MatVal)b0);
+						elem_op = EZInVectorVectorCopy(am, (MatVal)b0);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -232,7 +232,7 @@ internal partial class Module1 {
 						elem_op = ZInVectorScalarCopy(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = acs(am, (MatVal)b0);
+						elem_op = ZInVectorVectorCopy(am, (MatVal)b0);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -338,7 +338,7 @@ internal partial class Module1 {
 						elem_op = EZKnVectorScalarCopy(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = acu(am, (MatVal)b0);
+						elem_op = EZKnVectorVectorCopy(am, (MatVal)b0);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -442,7 +442,7 @@ internal partial class Module1 {
 						elem_op = ZKnVectorScalarCopy(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = acw(am, (MatVal)b0);
+						elem_op = ZKnVectorVectorCopy(am, (MatVal)b0);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -547,7 +547,7 @@ internal partial class Module1 {
 						elem_op = EZH1VectorScalarCopy(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = acy(am, (MatVal)b0);
+						elem_op = EZH1VectorVectorCopy(am, (MatVal)b0);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -656,7 +656,7 @@ internal partial class Module1 {
 						elem_op = ZH1VectorScalarCopy(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = ada(am, (MatVal)b0);
+						elem_op = ZH1VectorVectorCopy(am, (MatVal)b0);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);
@@ -760,7 +760,7 @@ internal partial class Module1 {
 						elem_op = EZH2VectorScalarCopy(am, (NumVal)b0);
 					}
 					else if (b0 is MatVal) {
-						elem_op = adc(am, (MatVal)b0);
+						elem_op = EZH2VectorVectorCopy(am, (MatVal)b0);
 					}
 					else {
 						AppException.Raise("must be a scalar or a vector", 1u);

@@ -310,7 +310,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.ace(elementMat, otherMat);
+						value = Module1.EZJnVectorVectorCopy(elementMat, otherMat);
 					}
 				}
 				result[row, col] = value;
@@ -402,7 +402,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.acg(elementMat, otherMat);
+						value = Module1.ZJnVectorVectorCopy(elementMat, otherMat);
 					}
 				}
 				result[row, col] = value;
@@ -494,7 +494,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.aci(elementMat, otherMat);
+						value = Module1.EZYnVectorVectorCopy(elementMat, otherMat);
 					}
 				}
 				result[row, col] = value;
@@ -586,7 +586,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.ack(elementMat, otherMat);
+						value = Module1.ZYnVectorVectorCopy(elementMat, otherMat);
 					}
 				}
 				result[row, col] = value;
@@ -678,7 +678,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.acm(elementMat, otherMat);
+						value = Module1.ZjsVectorVectorCopy(elementMat, otherMat);
 					}
 				}
 				result[row, col] = value;
@@ -770,7 +770,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.aco(elementMat, otherMat);
+						value = Module1.ZysVectorVectorCopy(elementMat, otherMat);
 					}
 				}
 				result[row, col] = value;

@@ -70,7 +70,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 									return result;
 								}
-								cellResult = Module1.adf(cellMatrix, vectorOperand);
+								cellResult = Module1.ZH2VectorVectorCopy(cellMatrix, vectorOperand);
 							}
 						}
 						result.set___nd4735e3a265e16eee03f5971(row, col, cellResult);
@@ -169,7 +169,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static Mcd.MatVal ace(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZJnVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -186,7 +186,7 @@ internal partial class Module1
 		return Module1.adg(left, right);
 	}
 
-	internal static Mcd.MatVal acg(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZJnVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -203,7 +203,7 @@ internal partial class Module1
 		return Module1.adh(left, right);
 	}
 
-	internal static Mcd.MatVal aci(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZYnVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -220,7 +220,7 @@ internal partial class Module1
 		return Module1.adi(left, right);
 	}
 
-	internal static Mcd.MatVal ack(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZYnVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -237,7 +237,7 @@ internal partial class Module1
 		return Module1.adj(left, right);
 	}
 
-	internal static Mcd.MatVal acm(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZjsVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -254,7 +254,7 @@ internal partial class Module1
 		return Module1.adk(left, right);
 	}
 
-	internal static Mcd.MatVal aco(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZysVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -271,7 +271,7 @@ internal partial class Module1
 		return Module1.adl(left, right);
 	}
 
-	internal static Mcd.MatVal acq(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZInVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -288,7 +288,7 @@ internal partial class Module1
 		return Module1.adm(left, right);
 	}
 
-	internal static Mcd.MatVal acs(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZInVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -305,7 +305,7 @@ internal partial class Module1
 		return Module1.adn(left, right);
 	}
 
-	internal static Mcd.MatVal acu(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZKnVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -322,7 +322,7 @@ internal partial class Module1
 		return Module1.ado(left, right);
 	}
 
-	internal static Mcd.MatVal acw(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZKnVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -339,7 +339,7 @@ internal partial class Module1
 		return Module1.adp(left, right);
 	}
 
-	internal static Mcd.MatVal acy(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZH1VectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -356,7 +356,7 @@ internal partial class Module1
 		return Module1.adq(left, right);
 	}
 
-	internal static Mcd.MatVal ada(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZH1VectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -373,7 +373,7 @@ internal partial class Module1
 		return Module1.adr(left, right);
 	}
 
-	internal static Mcd.MatVal adc(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZH2VectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -390,7 +390,7 @@ internal partial class Module1
 		return Module1.ads(left, right);
 	}
 
-	internal static Mcd.MatVal adf(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZH2VectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -990,7 +990,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 									return result;
 								}
-								cellResult = Module1.ace(leftMatrix, rightVector);
+								cellResult = Module1.EZJnVectorVectorCopy(leftMatrix, rightVector);
 							}
 						}
 						result.set___nd4735e3a265e16eee03f5971(row, col, cellResult);
@@ -1084,7 +1084,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 									return result;
 								}
-								cellResult = Module1.acg(leftMatrix, rightVector);
+								cellResult = Module1.ZJnVectorVectorCopy(leftMatrix, rightVector);
 							}
 						}
 						result.set___nd4735e3a265e16eee03f5971(row, col, cellResult);
@@ -1178,7 +1178,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 									return result;
 								}
-								cellResult = Module1.aci(leftMatrix, rightVector);
+								cellResult = Module1.EZYnVectorVectorCopy(leftMatrix, rightVector);
 							}
 						}
 						result.set___nd4735e3a265e16eee03f5971(row, col, cellResult);
@@ -1272,7 +1272,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 									return result;
 								}
-								cellResult = Module1.ack(leftMatrix, rightVector);
+								cellResult = Module1.ZYnVectorVectorCopy(leftMatrix, rightVector);
 							}
 						}
 						result.set___nd4735e3a265e16eee03f5971(row, col, cellResult);
@@ -1366,7 +1366,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 									return result;
 								}
-								cellResult = Module1.acm(leftMatrix, rightVector);
+								cellResult = Module1.ZjsVectorVectorCopy(leftMatrix, rightVector);
 							}
 						}
 						result.set___nd4735e3a265e16eee03f5971(row, col, cellResult);

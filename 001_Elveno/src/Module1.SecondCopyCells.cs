@@ -104,8 +104,8 @@ internal partial class Module1{
 							rightMat=right as Mcd.MatVal;
 							if((object)rightMat!=null){
 								// Two matrix cells are passed straight on without a column check
-								// here, so any shape rules for this pair are left to aco.
-								cell=aco(leftMat,rightMat);
+								// here, so any shape rules for this pair are left to ZysVectorVectorCopy.
+								cell=ZysVectorVectorCopy(leftMat,rightMat);
 							}
 							else{
 								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
@@ -133,7 +133,7 @@ internal partial class Module1{
 	}
 	/// <summary>
 	/// Same walk, shape rules and error paths as aeo, with the number pair going to EZInScalarScalarCopy and the
-	/// vector pairs to EZInScalarVectorDispatch, EZInVectorScalarDispatchCopy and acq. The scalar-with-vector branches again put the vector first
+	/// vector pairs to EZInScalarVectorDispatch, EZInVectorScalarDispatchCopy and EZInVectorVectorCopy. The scalar-with-vector branches again put the vector first
 	/// whichever side it came from.
 	/// </summary>
 	internal static Mcd.MatVal aes(Mcd.MatVal a, Mcd.MatVal b){
@@ -193,7 +193,7 @@ internal partial class Module1{
 						else{
 							rightMat=right as Mcd.MatVal;
 							if((object)rightMat!=null){
-								cell=acq(leftMat,rightMat);
+								cell=EZInVectorVectorCopy(leftMat,rightMat);
 							}
 							else{
 								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
@@ -217,7 +217,7 @@ internal partial class Module1{
 	}
 	/// <summary>
 	/// Same column-major walk as aeo over a's shape, sending the number pair to ZInScalarScalarCopy and the vector
-	/// pairs to ZInScalarVectorDispatch, ZInVectorScalarDispatchCopy and acs.
+	/// pairs to ZInScalarVectorDispatch, ZInVectorScalarDispatchCopy and ZInVectorVectorCopy.
 	/// </summary>
 	internal static Mcd.MatVal aew(Mcd.MatVal a, Mcd.MatVal b){
 		int	rows=a.Data.m_rows;
@@ -275,9 +275,9 @@ internal partial class Module1{
 						else{
 							rightMat=right as Mcd.MatVal;
 							if((object)rightMat!=null){
-								// Matrix-to-matrix pairs skip the column check and go to acs as
+								// Matrix-to-matrix pairs skip the column check and go to ZInVectorVectorCopy as
 								// they are.
-								cell=acs(leftMat,rightMat);
+								cell=ZInVectorVectorCopy(leftMat,rightMat);
 							}
 							else{
 								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
@@ -300,7 +300,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same cell-by-cell dispatch as aeo, using EZKnScalarScalarCopy for two numbers and EZKnScalarVectorDispatch, EZKnVectorScalarDispatchCopy and acu for the
+	/// Same cell-by-cell dispatch as aeo, using EZKnScalarScalarCopy for two numbers and EZKnScalarVectorDispatch, EZKnVectorScalarDispatchCopy and EZKnVectorVectorCopy for the
 	/// pairs that involve a matrix.
 	/// </summary>
 	internal static Mcd.MatVal afa(Mcd.MatVal a, Mcd.MatVal b){
@@ -358,7 +358,7 @@ internal partial class Module1{
 						else{
 							rightMat=right as Mcd.MatVal;
 							if((object)rightMat!=null){
-								cell=acu(leftMat,rightMat);
+								cell=EZKnVectorVectorCopy(leftMat,rightMat);
 							}
 							else{
 								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
@@ -384,7 +384,7 @@ internal partial class Module1{
 	}
 	/// <summary>
 	/// Same walk as aeo, with ZKnScalarScalarCopy for two numbers, ZKnScalarVectorDispatch and ZKnVectorScalarDispatchCopy for a scalar paired with a
-	/// single-column matrix, and acw for two matrices.
+	/// single-column matrix, and ZKnVectorVectorCopy for two matrices.
 	/// </summary>
 	internal static Mcd.MatVal afe(Mcd.MatVal a, Mcd.MatVal b){
 		int	rows=a.Data.m_rows;
@@ -442,7 +442,7 @@ internal partial class Module1{
 						else{
 							rightMat=right as Mcd.MatVal;
 							if((object)rightMat!=null){
-								cell=acw(leftMat,rightMat);
+								cell=ZKnVectorVectorCopy(leftMat,rightMat);
 							}
 							else{
 								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
@@ -465,7 +465,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with EZH1ScalarScalarCopy for two numbers, EZH1ScalarVectorDispatch and EZH1VectorScalarDispatchCopy for the mixed pairs, and acy for two
+	/// Same walk as aeo, with EZH1ScalarScalarCopy for two numbers, EZH1ScalarVectorDispatch and EZH1VectorScalarDispatchCopy for the mixed pairs, and EZH1VectorVectorCopy for two
 	/// matrices.
 	/// </summary>
 	internal static Mcd.MatVal afi(Mcd.MatVal a, Mcd.MatVal b){
@@ -524,7 +524,7 @@ internal partial class Module1{
 						else{
 							rightMat=right as Mcd.MatVal;
 							if((object)rightMat!=null){
-								cell=acy(leftMat,rightMat);
+								cell=EZH1VectorVectorCopy(leftMat,rightMat);
 							}
 							else{
 								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
@@ -547,7 +547,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with ZH1ScalarScalarCopy for two numbers, ZH1ScalarVectorDispatch and ZH1VectorScalarDispatchCopy for the mixed pairs, and ada for two
+	/// Same walk as aeo, with ZH1ScalarScalarCopy for two numbers, ZH1ScalarVectorDispatch and ZH1VectorScalarDispatchCopy for the mixed pairs, and ZH1VectorVectorCopy for two
 	/// matrices.
 	/// </summary>
 	internal static Mcd.MatVal afm(Mcd.MatVal a, Mcd.MatVal b){
@@ -604,7 +604,7 @@ internal partial class Module1{
 						else{
 							rightMat=right as Mcd.MatVal;
 							if((object)rightMat!=null){
-								cell=ada(leftMat,rightMat);
+								cell=ZH1VectorVectorCopy(leftMat,rightMat);
 							}
 							else{
 								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
@@ -629,7 +629,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with EZH2ScalarScalarCopy for two numbers, EZH2ScalarVectorDispatch and EZH2VectorScalarDispatchCopy for the mixed pairs, and adc for two
+	/// Same walk as aeo, with EZH2ScalarScalarCopy for two numbers, EZH2ScalarVectorDispatch and EZH2VectorScalarDispatchCopy for the mixed pairs, and EZH2VectorVectorCopy for two
 	/// matrices.
 	/// </summary>
 	internal static Mcd.MatVal afq(Mcd.MatVal a, Mcd.MatVal b){
@@ -687,7 +687,7 @@ internal partial class Module1{
 						else{
 							rightMat=right as Mcd.MatVal;
 							if((object)rightMat!=null){
-								cell=adc(leftMat,rightMat);
+								cell=EZH2VectorVectorCopy(leftMat,rightMat);
 							}
 							else{
 								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
@@ -710,7 +710,7 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with ZH2ScalarScalarCopy for two numbers, ZH2ScalarVectorDispatch and ZH2VectorScalarDispatchCopy for the mixed pairs, and adf for two
+	/// Same walk as aeo, with ZH2ScalarScalarCopy for two numbers, ZH2ScalarVectorDispatch and ZH2VectorScalarDispatchCopy for the mixed pairs, and ZH2VectorVectorCopy for two
 	/// matrices.
 	/// </summary>
 	internal static Mcd.MatVal afu(Mcd.MatVal a, Mcd.MatVal b){
@@ -769,7 +769,7 @@ internal partial class Module1{
 						else{
 							rightMat=right as Mcd.MatVal;
 							if((object)rightMat!=null){
-								cell=adf(leftMat,rightMat);
+								cell=ZH2VectorVectorCopy(leftMat,rightMat);
 							}
 							else{
 								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
