@@ -183,7 +183,7 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adg(left, right);
+		return Module1.EZJnVectorVectorDispatchCopy(left, right);
 	}
 
 	internal static Mcd.MatVal ZJnVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -200,7 +200,7 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adh(left, right);
+		return Module1.ZJnVectorVectorDispatchCopy(left, right);
 	}
 
 	internal static Mcd.MatVal EZYnVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -217,7 +217,7 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adi(left, right);
+		return Module1.EZYnVectorVectorDispatchCopy(left, right);
 	}
 
 	internal static Mcd.MatVal ZYnVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -234,7 +234,7 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adj(left, right);
+		return Module1.ZYnVectorVectorDispatchCopy(left, right);
 	}
 
 	internal static Mcd.MatVal ZjsVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -251,7 +251,7 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adk(left, right);
+		return Module1.ZjsVectorVectorDispatchCopy(left, right);
 	}
 
 	internal static Mcd.MatVal ZysVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -268,7 +268,7 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adl(left, right);
+		return Module1.ZysVectorVectorDispatchCopy(left, right);
 	}
 
 	internal static Mcd.MatVal EZInVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -285,7 +285,7 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adm(left, right);
+		return Module1.EZInVectorVectorDispatchCopy(left, right);
 	}
 
 	internal static Mcd.MatVal ZInVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -302,7 +302,7 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adn(left, right);
+		return Module1.ZInVectorVectorDispatchCopy(left, right);
 	}
 
 	internal static Mcd.MatVal EZKnVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -319,7 +319,7 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.ado(left, right);
+		return Module1.EZKnVectorVectorDispatchCopy(left, right);
 	}
 
 	internal static Mcd.MatVal ZKnVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -336,7 +336,7 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adp(left, right);
+		return Module1.ZKnVectorVectorDispatchCopy(left, right);
 	}
 
 	internal static Mcd.MatVal EZH1VectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -353,7 +353,7 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adq(left, right);
+		return Module1.EZH1VectorVectorDispatchCopy(left, right);
 	}
 
 	internal static Mcd.MatVal ZH1VectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -370,7 +370,7 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adr(left, right);
+		return Module1.ZH1VectorVectorDispatchCopy(left, right);
 	}
 
 	internal static Mcd.MatVal EZH2VectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -387,7 +387,7 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.ads(left, right);
+		return Module1.EZH2VectorVectorDispatchCopy(left, right);
 	}
 
 	internal static Mcd.MatVal ZH2VectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -404,10 +404,10 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adt(left, right);
+		return Module1.ZH2VectorVectorDispatchCopy(left, right);
 	}
 
-	internal static Mcd.MatVal adg(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZJnVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -443,7 +443,7 @@ internal partial class Module1
 		return Module1.adu(left, right);
 	}
 
-	internal static Mcd.MatVal adh(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZJnVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -479,7 +479,7 @@ internal partial class Module1
 		return Module1.ady(left, right);
 	}
 
-	internal static Mcd.MatVal adi(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZYnVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -515,7 +515,7 @@ internal partial class Module1
 		return Module1.aec(left, right);
 	}
 
-	internal static Mcd.MatVal adj(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZYnVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -551,7 +551,7 @@ internal partial class Module1
 		return Module1.aeg(left, right);
 	}
 
-	internal static Mcd.MatVal adk(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZjsVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -587,7 +587,7 @@ internal partial class Module1
 		return Module1.aek(left, right);
 	}
 
-	internal static Mcd.MatVal adl(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZysVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -623,7 +623,7 @@ internal partial class Module1
 		return Module1.aeo(left, right);
 	}
 
-	internal static Mcd.MatVal adm(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZInVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -659,7 +659,7 @@ internal partial class Module1
 		return Module1.aes(left, right);
 	}
 
-	internal static Mcd.MatVal adn(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZInVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -695,7 +695,7 @@ internal partial class Module1
 		return Module1.aew(left, right);
 	}
 
-	internal static Mcd.MatVal ado(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZKnVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -731,7 +731,7 @@ internal partial class Module1
 		return Module1.afa(left, right);
 	}
 
-	internal static Mcd.MatVal adp(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZKnVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -767,7 +767,7 @@ internal partial class Module1
 		return Module1.afe(left, right);
 	}
 
-	internal static Mcd.MatVal adq(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZH1VectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -803,7 +803,7 @@ internal partial class Module1
 		return Module1.afi(left, right);
 	}
 
-	internal static Mcd.MatVal adr(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZH1VectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -839,7 +839,7 @@ internal partial class Module1
 		return Module1.afm(left, right);
 	}
 
-	internal static Mcd.MatVal ads(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZH2VectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -875,7 +875,7 @@ internal partial class Module1
 		return Module1.afq(left, right);
 	}
 
-	internal static Mcd.MatVal adt(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZH2VectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
