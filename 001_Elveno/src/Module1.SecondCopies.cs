@@ -440,7 +440,7 @@ internal partial class Module1
 			}
 			return result;
 		}
-		return Module1.adu(left, right);
+		return Module1.EZJnVectorVectorCellsCopy(left, right);
 	}
 
 	internal static Mcd.MatVal ZJnVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -476,7 +476,7 @@ internal partial class Module1
 			}
 			return result;
 		}
-		return Module1.ady(left, right);
+		return Module1.ZJnVectorVectorCellsCopy(left, right);
 	}
 
 	internal static Mcd.MatVal EZYnVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -512,7 +512,7 @@ internal partial class Module1
 			}
 			return result;
 		}
-		return Module1.aec(left, right);
+		return Module1.EZYnVectorVectorCellsCopy(left, right);
 	}
 
 	internal static Mcd.MatVal ZYnVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -548,7 +548,7 @@ internal partial class Module1
 			}
 			return result;
 		}
-		return Module1.aeg(left, right);
+		return Module1.ZYnVectorVectorCellsCopy(left, right);
 	}
 
 	internal static Mcd.MatVal ZjsVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -584,7 +584,7 @@ internal partial class Module1
 			}
 			return result;
 		}
-		return Module1.aek(left, right);
+		return Module1.ZjsVectorVectorCellsCopy(left, right);
 	}
 
 	internal static Mcd.MatVal ZysVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -620,7 +620,7 @@ internal partial class Module1
 			}
 			return result;
 		}
-		return Module1.aeo(left, right);
+		return Module1.ZysVectorVectorCellsCopy(left, right);
 	}
 
 	internal static Mcd.MatVal EZInVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -656,7 +656,7 @@ internal partial class Module1
 			}
 			return result;
 		}
-		return Module1.aes(left, right);
+		return Module1.EZInVectorVectorCellsCopy(left, right);
 	}
 
 	internal static Mcd.MatVal ZInVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -692,7 +692,7 @@ internal partial class Module1
 			}
 			return result;
 		}
-		return Module1.aew(left, right);
+		return Module1.ZInVectorVectorCellsCopy(left, right);
 	}
 
 	internal static Mcd.MatVal EZKnVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -728,7 +728,7 @@ internal partial class Module1
 			}
 			return result;
 		}
-		return Module1.afa(left, right);
+		return Module1.EZKnVectorVectorCellsCopy(left, right);
 	}
 
 	internal static Mcd.MatVal ZKnVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -764,7 +764,7 @@ internal partial class Module1
 			}
 			return result;
 		}
-		return Module1.afe(left, right);
+		return Module1.ZKnVectorVectorCellsCopy(left, right);
 	}
 
 	internal static Mcd.MatVal EZH1VectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -800,7 +800,7 @@ internal partial class Module1
 			}
 			return result;
 		}
-		return Module1.afi(left, right);
+		return Module1.EZH1VectorVectorCellsCopy(left, right);
 	}
 
 	internal static Mcd.MatVal ZH1VectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -836,7 +836,7 @@ internal partial class Module1
 			}
 			return result;
 		}
-		return Module1.afm(left, right);
+		return Module1.ZH1VectorVectorCellsCopy(left, right);
 	}
 
 	internal static Mcd.MatVal EZH2VectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -872,7 +872,7 @@ internal partial class Module1
 			}
 			return result;
 		}
-		return Module1.afq(left, right);
+		return Module1.EZH2VectorVectorCellsCopy(left, right);
 	}
 
 	internal static Mcd.MatVal ZH2VectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
@@ -908,10 +908,10 @@ internal partial class Module1
 			}
 			return result;
 		}
-		return Module1.afu(left, right);
+		return Module1.ZH2VectorVectorCellsCopy(left, right);
 	}
 
-	internal static Mcd.MatVal adu(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZJnVectorVectorCellsCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		int row;
 		int col;
@@ -1005,7 +1005,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static Mcd.MatVal ady(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZJnVectorVectorCellsCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		int row;
 		int col;
@@ -1099,7 +1099,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static Mcd.MatVal aec(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZYnVectorVectorCellsCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		int row;
 		int col;
@@ -1193,7 +1193,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static Mcd.MatVal aeg(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZYnVectorVectorCellsCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		int row;
 		int col;
@@ -1287,7 +1287,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static Mcd.MatVal aek(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZjsVectorVectorCellsCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		int row;
 		int col;

@@ -27,7 +27,7 @@ internal partial class Module1{
 	/// the order is (0,0),(1,0),(0,1),(1,1),(0,2),(1,2), and the result is a new 2x3 matrix holding
 	/// one value per visited pair.
 	/// </summary>
-	internal static Mcd.MatVal aeo(Mcd.MatVal a, Mcd.MatVal b){
+	internal static Mcd.MatVal ZysVectorVectorCellsCopy(Mcd.MatVal a, Mcd.MatVal b){
 		int	rows=a.Data.m_rows;
 		int	cols=a.Data.m_cols;
 		int	row;
@@ -132,11 +132,11 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk, shape rules and error paths as aeo, with the number pair going to EZInScalarScalarCopy and the
+	/// Same walk, shape rules and error paths as ZysVectorVectorCellsCopy, with the number pair going to EZInScalarScalarCopy and the
 	/// vector pairs to EZInScalarVectorDispatch, EZInVectorScalarDispatchCopy and EZInVectorVectorCopy. The scalar-with-vector branches again put the vector first
 	/// whichever side it came from.
 	/// </summary>
-	internal static Mcd.MatVal aes(Mcd.MatVal a, Mcd.MatVal b){
+	internal static Mcd.MatVal EZInVectorVectorCellsCopy(Mcd.MatVal a, Mcd.MatVal b){
 		int	rows=a.Data.m_rows;
 		int	cols=a.Data.m_cols;
 		int	row;
@@ -216,10 +216,10 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same column-major walk as aeo over a's shape, sending the number pair to ZInScalarScalarCopy and the vector
+	/// Same column-major walk as ZysVectorVectorCellsCopy over a's shape, sending the number pair to ZInScalarScalarCopy and the vector
 	/// pairs to ZInScalarVectorDispatch, ZInVectorScalarDispatchCopy and ZInVectorVectorCopy.
 	/// </summary>
-	internal static Mcd.MatVal aew(Mcd.MatVal a, Mcd.MatVal b){
+	internal static Mcd.MatVal ZInVectorVectorCellsCopy(Mcd.MatVal a, Mcd.MatVal b){
 		int	rows=a.Data.m_rows;
 		int	cols=a.Data.m_cols;
 		int	row;
@@ -300,10 +300,10 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same cell-by-cell dispatch as aeo, using EZKnScalarScalarCopy for two numbers and EZKnScalarVectorDispatch, EZKnVectorScalarDispatchCopy and EZKnVectorVectorCopy for the
+	/// Same cell-by-cell dispatch as ZysVectorVectorCellsCopy, using EZKnScalarScalarCopy for two numbers and EZKnScalarVectorDispatch, EZKnVectorScalarDispatchCopy and EZKnVectorVectorCopy for the
 	/// pairs that involve a matrix.
 	/// </summary>
-	internal static Mcd.MatVal afa(Mcd.MatVal a, Mcd.MatVal b){
+	internal static Mcd.MatVal EZKnVectorVectorCellsCopy(Mcd.MatVal a, Mcd.MatVal b){
 		int	rows=a.Data.m_rows;
 		int	cols=a.Data.m_cols;
 		int	row;
@@ -383,10 +383,10 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with ZKnScalarScalarCopy for two numbers, ZKnScalarVectorDispatch and ZKnVectorScalarDispatchCopy for a scalar paired with a
+	/// Same walk as ZysVectorVectorCellsCopy, with ZKnScalarScalarCopy for two numbers, ZKnScalarVectorDispatch and ZKnVectorScalarDispatchCopy for a scalar paired with a
 	/// single-column matrix, and ZKnVectorVectorCopy for two matrices.
 	/// </summary>
-	internal static Mcd.MatVal afe(Mcd.MatVal a, Mcd.MatVal b){
+	internal static Mcd.MatVal ZKnVectorVectorCellsCopy(Mcd.MatVal a, Mcd.MatVal b){
 		int	rows=a.Data.m_rows;
 		int	cols=a.Data.m_cols;
 		int	row;
@@ -465,10 +465,10 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with EZH1ScalarScalarCopy for two numbers, EZH1ScalarVectorDispatch and EZH1VectorScalarDispatchCopy for the mixed pairs, and EZH1VectorVectorCopy for two
+	/// Same walk as ZysVectorVectorCellsCopy, with EZH1ScalarScalarCopy for two numbers, EZH1ScalarVectorDispatch and EZH1VectorScalarDispatchCopy for the mixed pairs, and EZH1VectorVectorCopy for two
 	/// matrices.
 	/// </summary>
-	internal static Mcd.MatVal afi(Mcd.MatVal a, Mcd.MatVal b){
+	internal static Mcd.MatVal EZH1VectorVectorCellsCopy(Mcd.MatVal a, Mcd.MatVal b){
 		int	rows=a.Data.m_rows;
 		int	cols=a.Data.m_cols;
 		int	row;
@@ -547,10 +547,10 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with ZH1ScalarScalarCopy for two numbers, ZH1ScalarVectorDispatch and ZH1VectorScalarDispatchCopy for the mixed pairs, and ZH1VectorVectorCopy for two
+	/// Same walk as ZysVectorVectorCellsCopy, with ZH1ScalarScalarCopy for two numbers, ZH1ScalarVectorDispatch and ZH1VectorScalarDispatchCopy for the mixed pairs, and ZH1VectorVectorCopy for two
 	/// matrices.
 	/// </summary>
-	internal static Mcd.MatVal afm(Mcd.MatVal a, Mcd.MatVal b){
+	internal static Mcd.MatVal ZH1VectorVectorCellsCopy(Mcd.MatVal a, Mcd.MatVal b){
 		int	rows=a.Data.m_rows;
 		int	cols=a.Data.m_cols;
 		int	row;
@@ -629,10 +629,10 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with EZH2ScalarScalarCopy for two numbers, EZH2ScalarVectorDispatch and EZH2VectorScalarDispatchCopy for the mixed pairs, and EZH2VectorVectorCopy for two
+	/// Same walk as ZysVectorVectorCellsCopy, with EZH2ScalarScalarCopy for two numbers, EZH2ScalarVectorDispatch and EZH2VectorScalarDispatchCopy for the mixed pairs, and EZH2VectorVectorCopy for two
 	/// matrices.
 	/// </summary>
-	internal static Mcd.MatVal afq(Mcd.MatVal a, Mcd.MatVal b){
+	internal static Mcd.MatVal EZH2VectorVectorCellsCopy(Mcd.MatVal a, Mcd.MatVal b){
 		int	rows=a.Data.m_rows;
 		int	cols=a.Data.m_cols;
 		int	row;
@@ -710,10 +710,10 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with ZH2ScalarScalarCopy for two numbers, ZH2ScalarVectorDispatch and ZH2VectorScalarDispatchCopy for the mixed pairs, and ZH2VectorVectorCopy for two
+	/// Same walk as ZysVectorVectorCellsCopy, with ZH2ScalarScalarCopy for two numbers, ZH2ScalarVectorDispatch and ZH2VectorScalarDispatchCopy for the mixed pairs, and ZH2VectorVectorCopy for two
 	/// matrices.
 	/// </summary>
-	internal static Mcd.MatVal afu(Mcd.MatVal a, Mcd.MatVal b){
+	internal static Mcd.MatVal ZH2VectorVectorCellsCopy(Mcd.MatVal a, Mcd.MatVal b){
 		int	rows=a.Data.m_rows;
 		int	cols=a.Data.m_cols;
 		int	row;
