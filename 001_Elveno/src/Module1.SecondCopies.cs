@@ -421,7 +421,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.adv(left, right);
+					realResult = Module1.EZJnVectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -430,11 +430,11 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.adw(left, right);
+					complexResult = Module1.EZJnVectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.adx(left, right);
+					complexResult = Module1.EZJnVectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
@@ -457,7 +457,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.adz(left, right);
+					realResult = Module1.ZJnVectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -466,11 +466,11 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.aea(left, right);
+					complexResult = Module1.ZJnVectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.aeb(left, right);
+					complexResult = Module1.ZJnVectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
@@ -493,7 +493,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.aed(left, right);
+					realResult = Module1.EZYnVectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -502,11 +502,11 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.aee(left, right);
+					complexResult = Module1.EZYnVectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.aef(left, right);
+					complexResult = Module1.EZYnVectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
@@ -529,7 +529,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.aeh(left, right);
+					realResult = Module1.ZYnVectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -538,11 +538,11 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.aei(left, right);
+					complexResult = Module1.ZYnVectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.aej(left, right);
+					complexResult = Module1.ZYnVectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
@@ -565,7 +565,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.ael(left, right);
+					realResult = Module1.ZjsVectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -574,11 +574,11 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.aem(left, right);
+					complexResult = Module1.ZjsVectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.aen(left, right);
+					complexResult = Module1.ZjsVectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
@@ -601,7 +601,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.aep(left, right);
+					realResult = Module1.ZysVectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -610,11 +610,11 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.aeq(left, right);
+					complexResult = Module1.ZysVectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.aer(left, right);
+					complexResult = Module1.ZysVectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
@@ -637,7 +637,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.aet(left, right);
+					realResult = Module1.EZInVectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -646,11 +646,11 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.aeu(left, right);
+					complexResult = Module1.EZInVectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.aev(left, right);
+					complexResult = Module1.EZInVectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
@@ -673,7 +673,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.aex(left, right);
+					realResult = Module1.ZInVectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -682,11 +682,11 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.aey(left, right);
+					complexResult = Module1.ZInVectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.aez(left, right);
+					complexResult = Module1.ZInVectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
@@ -709,7 +709,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.afb(left, right);
+					realResult = Module1.EZKnVectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -718,11 +718,11 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.afc(left, right);
+					complexResult = Module1.EZKnVectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.afd(left, right);
+					complexResult = Module1.EZKnVectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
@@ -745,7 +745,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.aff(left, right);
+					realResult = Module1.ZKnVectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -754,11 +754,11 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.afg(left, right);
+					complexResult = Module1.ZKnVectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.afh(left, right);
+					complexResult = Module1.ZKnVectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
@@ -781,7 +781,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.afj(left, right);
+					realResult = Module1.EZH1VectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -790,11 +790,11 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.afk(left, right);
+					complexResult = Module1.EZH1VectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.afl(left, right);
+					complexResult = Module1.EZH1VectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
@@ -817,7 +817,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.afn(left, right);
+					realResult = Module1.ZH1VectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -826,11 +826,11 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.afo(left, right);
+					complexResult = Module1.ZH1VectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.afp(left, right);
+					complexResult = Module1.ZH1VectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
@@ -853,7 +853,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.afr(left, right);
+					realResult = Module1.EZH2VectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -862,11 +862,11 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.afs(left, right);
+					complexResult = Module1.EZH2VectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.aft(left, right);
+					complexResult = Module1.EZH2VectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
@@ -889,7 +889,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.afv(left, right);
+					realResult = Module1.ZH2VectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -898,11 +898,11 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.afw(left, right);
+					complexResult = Module1.ZH2VectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.afx(left, right);
+					complexResult = Module1.ZH2VectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
