@@ -29,9 +29,8 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    // The cast to Mcd.NumVal matches the local's own type, so it changes nothing. The earlier cast
-    // cannot throw because the `is` test guards it.
-    function_value = BesselKernels.EZJ0Scalar((Mcd.NumVal)(ua));
+    // The cast cannot throw because the `is` test guards it.
+    function_value = BesselKernels.EZJ0Scalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
@@ -39,7 +38,7 @@ if (a is Mcd.NumVal) {
     // The local is named ub even though it holds the only argument, a. The cast cannot fail
     // because this branch is entered only after a MatVal test.
     ub = (Mcd.MatVal)(a);
-    function_value = BesselKernels.EZJ0Vector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZJ0Vector(ub);
     return function_value;
 } else {
     // The 1 tells Raise that the first and only argument has the wrong type.
@@ -58,7 +57,7 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    function_value = BesselKernels.EZJ1Scalar((Mcd.NumVal)(ua));
+    function_value = BesselKernels.EZJ1Scalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
@@ -66,7 +65,7 @@ if (a is Mcd.NumVal) {
     ub = (Mcd.MatVal)(a);
     // The MatVal is passed on unchanged, with no length or shape check here, so an empty vector
     // reaches the kernel as it is.
-    function_value = BesselKernels.EZJ1Vector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZJ1Vector(ub);
     return function_value;
 } else {
     AppException.Raise("must be a scalar or a vector", 1);
@@ -87,7 +86,7 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.NumVal)(b);
     // Kernel suffixes follow argument order, so two scalar inputs select the ScalarScalar kernel.
-    function_value = BesselKernels.EZJnScalarScalar((Mcd.NumVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.EZJnScalarScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal && b is Mcd.MatVal) {
     Object function_value;
@@ -96,7 +95,7 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     ub = (Mcd.MatVal)(b);
     // ScalarVector keeps a as a single value and hands b over as the vector, as for a call shaped
     // EZJn(NumVal, MatVal).
-    function_value = BesselKernels.EZJnScalarVector((Mcd.NumVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZJnScalarVector(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal) {
     // The position is 2 because the first argument has already been accepted as a scalar.
@@ -108,7 +107,7 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     ub = (Mcd.NumVal)(b);
     // VectorScalar means a is the vector and b is the scalar. Swapping the two arguments would
     // select ScalarVector instead.
-    function_value = BesselKernels.EZJnVectorScalar((Mcd.MatVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.EZJnVectorScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal && b is Mcd.MatVal) {
     Object function_value;
@@ -117,7 +116,7 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     ub = (Mcd.MatVal)(b);
     // Both vectors go to the kernel together. Any rule about matching lengths is left to
     // BesselKernels, because nothing here compares them.
-    function_value = BesselKernels.EZJnVectorVector((Mcd.MatVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZJnVectorVector(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal) {
     AppException.Raise("must be a scalar or a vector", 2);
@@ -140,14 +139,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.NumVal ua; Mcd.NumVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.ZJnScalarScalar((Mcd.NumVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.ZJnScalarScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.NumVal ua; Mcd.MatVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.ZJnScalarVector((Mcd.NumVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZJnScalarVector(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal) {
     // For example, ZJn(NumVal, null) lands here because `is` is false for null, so Raise is given
@@ -158,14 +157,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.MatVal ua; Mcd.NumVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.ZJnVectorScalar((Mcd.MatVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.ZJnVectorScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ua; Mcd.MatVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.ZJnVectorVector((Mcd.MatVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZJnVectorVector(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal) {
     // Same position-2 report as the NumVal fallback, here for a vector first argument.
@@ -185,13 +184,13 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    function_value = BesselKernels.ZJ0Scalar((Mcd.NumVal)(ua));
+    function_value = BesselKernels.ZJ0Scalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ub;
     ub = (Mcd.MatVal)(a);
-    function_value = BesselKernels.ZJ0Vector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZJ0Vector(ub);
     return function_value;
 } else {
     // Null and non-numeric inputs both arrive here, because neither type test matches them.
@@ -208,7 +207,7 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    function_value = BesselKernels.ZJ1Scalar((Mcd.NumVal)(ua));
+    function_value = BesselKernels.ZJ1Scalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
@@ -216,7 +215,7 @@ if (a is Mcd.NumVal) {
     ub = (Mcd.MatVal)(a);
     // The vector goes to the kernel as a single object, so any per-element looping happens inside
     // ZJ1Vector, not in this method.
-    function_value = BesselKernels.ZJ1Vector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZJ1Vector(ub);
     return function_value;
 } else {
     AppException.Raise("must be a scalar or a vector", 1);
@@ -232,13 +231,13 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    function_value = BesselKernels.EZY0Scalar((Mcd.NumVal)(ua));
+    function_value = BesselKernels.EZY0Scalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ub;
     ub = (Mcd.MatVal)(a);
-    function_value = BesselKernels.EZY0Vector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZY0Vector(ub);
     return function_value;
 } else {
     AppException.Raise("must be a scalar or a vector", 1);
@@ -253,13 +252,13 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    function_value = BesselKernels.EZY1Scalar((Mcd.NumVal)(ua));
+    function_value = BesselKernels.EZY1Scalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ub;
     ub = (Mcd.MatVal)(a);
-    function_value = BesselKernels.EZY1Vector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZY1Vector(ub);
     return function_value;
 } else {
     // The message names both accepted kinds; the number is what tells the caller which argument
@@ -278,14 +277,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.NumVal ua; Mcd.NumVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.EZYnScalarScalar((Mcd.NumVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.EZYnScalarScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.NumVal ua; Mcd.MatVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.EZYnScalarVector((Mcd.NumVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZYnScalarVector(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal) {
     AppException.Raise("must be a scalar or a vector", 2);
@@ -294,14 +293,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.MatVal ua; Mcd.NumVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.EZYnVectorScalar((Mcd.MatVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.EZYnVectorScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ua; Mcd.MatVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.EZYnVectorVector((Mcd.MatVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZYnVectorVector(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal) {
     // A vector a with an unusable b is also blamed on position 2, the same as for a scalar a.
@@ -321,7 +320,7 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.NumVal ua; Mcd.NumVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.ZYnScalarScalar((Mcd.NumVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.ZYnScalarScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal && b is Mcd.MatVal) {
     Object function_value;
@@ -330,7 +329,7 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     ub = (Mcd.MatVal)(b);
     // ScalarVector again means the second argument is the vector, so the suffix is read in
     // argument order, not in any mathematical role.
-    function_value = BesselKernels.ZYnScalarVector((Mcd.NumVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZYnScalarVector(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal) {
     AppException.Raise("must be a scalar or a vector", 2);
@@ -339,14 +338,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.MatVal ua; Mcd.NumVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.ZYnVectorScalar((Mcd.MatVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.ZYnVectorScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ua; Mcd.MatVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.ZYnVectorVector((Mcd.MatVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZYnVectorVector(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal) {
     AppException.Raise("must be a scalar or a vector", 2);
@@ -364,13 +363,13 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    function_value = BesselKernels.ZY0Scalar((Mcd.NumVal)(ua));
+    function_value = BesselKernels.ZY0Scalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ub;
     ub = (Mcd.MatVal)(a);
-    function_value = BesselKernels.ZY0Vector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZY0Vector(ub);
     return function_value;
 } else {
     AppException.Raise("must be a scalar or a vector", 1);
@@ -386,13 +385,13 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    function_value = BesselKernels.ZY1Scalar((Mcd.NumVal)(ua));
+    function_value = BesselKernels.ZY1Scalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ub;
     ub = (Mcd.MatVal)(a);
-    function_value = BesselKernels.ZY1Vector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZY1Vector(ub);
     return function_value;
 } else {
     AppException.Raise("must be a scalar or a vector", 1);
@@ -409,14 +408,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.NumVal ua; Mcd.NumVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.ZjsScalarScalar((Mcd.NumVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.ZjsScalarScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.NumVal ua; Mcd.MatVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.ZjsScalarVector((Mcd.NumVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZjsScalarVector(ua, ub);
     // The kernel's result is returned as Object without inspection, so a scalar or vector result
     // passes through unchanged.
     return function_value;
@@ -427,14 +426,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.MatVal ua; Mcd.NumVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.ZjsVectorScalar((Mcd.MatVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.ZjsVectorScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ua; Mcd.MatVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.ZjsVectorVector((Mcd.MatVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZjsVectorVector(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal) {
     AppException.Raise("must be a scalar or a vector", 2);
@@ -453,14 +452,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.NumVal ua; Mcd.NumVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.ZysScalarScalar((Mcd.NumVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.ZysScalarScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.NumVal ua; Mcd.MatVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.ZysScalarVector((Mcd.NumVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZysScalarVector(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal) {
     AppException.Raise("must be a scalar or a vector", 2);
@@ -469,14 +468,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.MatVal ua; Mcd.NumVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.ZysVectorScalar((Mcd.MatVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.ZysVectorScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ua; Mcd.MatVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.ZysVectorVector((Mcd.MatVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZysVectorVector(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal) {
     // Reached with a MatVal a and a b that is neither kind, such as Zys(MatVal, null).
@@ -494,13 +493,13 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    function_value = BesselKernels.EZI0Scalar((Mcd.NumVal)(ua));
+    function_value = BesselKernels.EZI0Scalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ub;
     ub = (Mcd.MatVal)(a);
-    function_value = BesselKernels.EZI0Vector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZI0Vector(ub);
     return function_value;
 } else {
     AppException.Raise("must be a scalar or a vector", 1);
@@ -516,13 +515,13 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    function_value = BesselKernels.EZI1Scalar((Mcd.NumVal)(ua));
+    function_value = BesselKernels.EZI1Scalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ub;
     ub = (Mcd.MatVal)(a);
-    function_value = BesselKernels.EZI1Vector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZI1Vector(ub);
     return function_value;
 } else {
     AppException.Raise("must be a scalar or a vector", 1);
