@@ -130,7 +130,7 @@ internal partial class Module1
 									AppException.Raise("must be vector",2);
 									return result;
 								}
-								value = xt(matArg,numCell);
+								value = ZH2VectorScalarDispatchCopy(matArg,numCell);
 							}
 						}
 						else
@@ -157,7 +157,7 @@ internal partial class Module1
 									AppException.Raise("must be a scalar or a vector",1);
 									return result;
 								}
-								value = ws(matCell,matArg);
+								value = ZH2VectorVectorSwappedCopy(matCell,matArg);
 							}
 						}
 						result.set___nd4735e3a265e16eee03f5971(row,col,value);
@@ -655,35 +655,15 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static MatVal ve(MatVal left, NumVal right)
+	internal static MatVal EZJnVectorScalarCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
 		AppException.Raise("must be vector",2);
-		result = wt(left,right);
+		result = EZJnVectorScalarDispatchCopy(left,right);
 		return result;
 	}
-	internal static MatVal vf(MatVal left, MatVal right)
-	{
-		MatVal result;
-		if (left.Data.m_cols!=1)
-		AppException.Raise("must be vector",1);
-		if (right.Data.m_cols!=1)
-		AppException.Raise("must be vector",2);
-		if (left.Data.m_rows!=right.Data.m_rows)
-		AppException.Raise("array size mismatch",4294967295);
-		result = wu(left,right);
-		return result;
-	}
-	internal static MatVal vh(MatVal left, NumVal right)
-	{
-		MatVal result;
-		if (left.Data.m_cols!=1)
-		AppException.Raise("must be vector",2);
-		result = wv(left,right);
-		return result;
-	}
-	internal static MatVal vi(MatVal left, MatVal right)
+	internal static MatVal EZJnVectorVectorSwappedCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -692,38 +672,18 @@ internal partial class Module1
 		AppException.Raise("must be vector",2);
 		if (left.Data.m_rows!=right.Data.m_rows)
 		AppException.Raise("array size mismatch",4294967295);
-		result = ww(left,right);
+		result = EZJnVectorVectorSwappedDispatchCopy(left,right);
 		return result;
 	}
-	internal static MatVal vk(MatVal left, NumVal right)
+	internal static MatVal ZJnVectorScalarCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
 		AppException.Raise("must be vector",2);
-		result = wx(left,right);
+		result = ZJnVectorScalarDispatchCopy(left,right);
 		return result;
 	}
-	internal static MatVal vl(MatVal left, MatVal right)
-	{
-		MatVal result;
-		if (left.Data.m_cols!=1)
-		AppException.Raise("must be vector",1);
-		if (right.Data.m_cols!=1)
-		AppException.Raise("must be vector",2);
-		if (left.Data.m_rows!=right.Data.m_rows)
-		AppException.Raise("array size mismatch",4294967295);
-		result = wy(left,right);
-		return result;
-	}
-	internal static MatVal vn(MatVal left, NumVal right)
-	{
-		MatVal result;
-		if (left.Data.m_cols!=1)
-		AppException.Raise("must be vector",2);
-		result = wz(left,right);
-		return result;
-	}
-	internal static MatVal vo(MatVal left, MatVal right)
+	internal static MatVal ZJnVectorVectorSwappedCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -732,38 +692,18 @@ internal partial class Module1
 		AppException.Raise("must be vector",2);
 		if (left.Data.m_rows!=right.Data.m_rows)
 		AppException.Raise("array size mismatch",4294967295);
-		result = xa(left,right);
+		result = ZJnVectorVectorSwappedDispatchCopy(left,right);
 		return result;
 	}
-	internal static MatVal vq(MatVal left, NumVal right)
+	internal static MatVal EZYnVectorScalarCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
 		AppException.Raise("must be vector",2);
-		result = xb(left,right);
+		result = EZYnVectorScalarDispatchCopy(left,right);
 		return result;
 	}
-	internal static MatVal vr(MatVal left, MatVal right)
-	{
-		MatVal result;
-		if (left.Data.m_cols!=1)
-		AppException.Raise("must be vector",1);
-		if (right.Data.m_cols!=1)
-		AppException.Raise("must be vector",2);
-		if (left.Data.m_rows!=right.Data.m_rows)
-		AppException.Raise("array size mismatch",4294967295);
-		result = xc(left,right);
-		return result;
-	}
-	internal static MatVal vt(MatVal left, NumVal right)
-	{
-		MatVal result;
-		if (left.Data.m_cols!=1)
-		AppException.Raise("must be vector",2);
-		result = xd(left,right);
-		return result;
-	}
-	internal static MatVal vu(MatVal left, MatVal right)
+	internal static MatVal EZYnVectorVectorSwappedCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -772,38 +712,18 @@ internal partial class Module1
 		AppException.Raise("must be vector",2);
 		if (left.Data.m_rows!=right.Data.m_rows)
 		AppException.Raise("array size mismatch",4294967295);
-		result = xe(left,right);
+		result = EZYnVectorVectorSwappedDispatchCopy(left,right);
 		return result;
 	}
-	internal static MatVal vw(MatVal left, NumVal right)
+	internal static MatVal ZYnVectorScalarCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
 		AppException.Raise("must be vector",2);
-		result = xf(left,right);
+		result = ZYnVectorScalarDispatchCopy(left,right);
 		return result;
 	}
-	internal static MatVal vx(MatVal left, MatVal right)
-	{
-		MatVal result;
-		if (left.Data.m_cols!=1)
-		AppException.Raise("must be vector",1);
-		if (right.Data.m_cols!=1)
-		AppException.Raise("must be vector",2);
-		if (left.Data.m_rows!=right.Data.m_rows)
-		AppException.Raise("array size mismatch",4294967295);
-		result = xg(left,right);
-		return result;
-	}
-	internal static MatVal vz(MatVal left, NumVal right)
-	{
-		MatVal result;
-		if (left.Data.m_cols!=1)
-		AppException.Raise("must be vector",2);
-		result = xh(left,right);
-		return result;
-	}
-	internal static MatVal wa(MatVal left, MatVal right)
+	internal static MatVal ZYnVectorVectorSwappedCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -812,38 +732,18 @@ internal partial class Module1
 		AppException.Raise("must be vector",2);
 		if (left.Data.m_rows!=right.Data.m_rows)
 		AppException.Raise("array size mismatch",4294967295);
-		result = xi(left,right);
+		result = ZYnVectorVectorSwappedDispatchCopy(left,right);
 		return result;
 	}
-	internal static MatVal wc(MatVal left, NumVal right)
+	internal static MatVal ZjsVectorScalarCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
 		AppException.Raise("must be vector",2);
-		result = xj(left,right);
+		result = ZjsVectorScalarDispatchCopy(left,right);
 		return result;
 	}
-	internal static MatVal wd(MatVal left, MatVal right)
-	{
-		MatVal result;
-		if (left.Data.m_cols!=1)
-		AppException.Raise("must be vector",1);
-		if (right.Data.m_cols!=1)
-		AppException.Raise("must be vector",2);
-		if (left.Data.m_rows!=right.Data.m_rows)
-		AppException.Raise("array size mismatch",4294967295);
-		result = xk(left,right);
-		return result;
-	}
-	internal static MatVal wf(MatVal left, NumVal right)
-	{
-		MatVal result;
-		if (left.Data.m_cols!=1)
-		AppException.Raise("must be vector",2);
-		result = xl(left,right);
-		return result;
-	}
-	internal static MatVal wg(MatVal left, MatVal right)
+	internal static MatVal ZjsVectorVectorSwappedCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -852,38 +752,18 @@ internal partial class Module1
 		AppException.Raise("must be vector",2);
 		if (left.Data.m_rows!=right.Data.m_rows)
 		AppException.Raise("array size mismatch",4294967295);
-		result = xm(left,right);
+		result = ZjsVectorVectorSwappedDispatchCopy(left,right);
 		return result;
 	}
-	internal static MatVal wi(MatVal left, NumVal right)
+	internal static MatVal ZysVectorScalarCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
 		AppException.Raise("must be vector",2);
-		result = xn(left,right);
+		result = ZysVectorScalarDispatchCopy(left,right);
 		return result;
 	}
-	internal static MatVal wj(MatVal left, MatVal right)
-	{
-		MatVal result;
-		if (left.Data.m_cols!=1)
-		AppException.Raise("must be vector",1);
-		if (right.Data.m_cols!=1)
-		AppException.Raise("must be vector",2);
-		if (left.Data.m_rows!=right.Data.m_rows)
-		AppException.Raise("array size mismatch",4294967295);
-		result = xo(left,right);
-		return result;
-	}
-	internal static MatVal wl(MatVal left, NumVal right)
-	{
-		MatVal result;
-		if (left.Data.m_cols!=1)
-		AppException.Raise("must be vector",2);
-		result = xp(left,right);
-		return result;
-	}
-	internal static MatVal wm(MatVal left, MatVal right)
+	internal static MatVal ZysVectorVectorSwappedCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -892,38 +772,18 @@ internal partial class Module1
 		AppException.Raise("must be vector",2);
 		if (left.Data.m_rows!=right.Data.m_rows)
 		AppException.Raise("array size mismatch",4294967295);
-		result = xq(left,right);
+		result = ZysVectorVectorSwappedDispatchCopy(left,right);
 		return result;
 	}
-	internal static MatVal wo(MatVal left, NumVal right)
+	internal static MatVal EZInVectorScalarCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
 		AppException.Raise("must be vector",2);
-		result = xr(left,right);
+		result = EZInVectorScalarDispatchCopy(left,right);
 		return result;
 	}
-	internal static MatVal wp(MatVal left, MatVal right)
-	{
-		MatVal result;
-		if (left.Data.m_cols!=1)
-		AppException.Raise("must be vector",1);
-		if (right.Data.m_cols!=1)
-		AppException.Raise("must be vector",2);
-		if (left.Data.m_rows!=right.Data.m_rows)
-		AppException.Raise("array size mismatch",4294967295);
-		result = xs(left,right);
-		return result;
-	}
-	internal static MatVal wr(MatVal left, NumVal right)
-	{
-		MatVal result;
-		if (left.Data.m_cols!=1)
-		AppException.Raise("must be vector",2);
-		result = xt(left,right);
-		return result;
-	}
-	internal static MatVal ws(MatVal left, MatVal right)
+	internal static MatVal EZInVectorVectorSwappedCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (left.Data.m_cols!=1)
@@ -932,15 +792,155 @@ internal partial class Module1
 		AppException.Raise("must be vector",2);
 		if (left.Data.m_rows!=right.Data.m_rows)
 		AppException.Raise("array size mismatch",4294967295);
-		result = xu(left,right);
+		result = EZInVectorVectorSwappedDispatchCopy(left,right);
 		return result;
 	}
-	internal static MatVal wt(MatVal left, NumVal right)
+	internal static MatVal ZInVectorScalarCopy(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		result = ZInVectorScalarDispatchCopy(left,right);
+		return result;
+	}
+	internal static MatVal ZInVectorVectorSwappedCopy(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",1);
+		if (right.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		if (left.Data.m_rows!=right.Data.m_rows)
+		AppException.Raise("array size mismatch",4294967295);
+		result = ZInVectorVectorSwappedDispatchCopy(left,right);
+		return result;
+	}
+	internal static MatVal EZKnVectorScalarCopy(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		result = EZKnVectorScalarDispatchCopy(left,right);
+		return result;
+	}
+	internal static MatVal EZKnVectorVectorSwappedCopy(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",1);
+		if (right.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		if (left.Data.m_rows!=right.Data.m_rows)
+		AppException.Raise("array size mismatch",4294967295);
+		result = EZKnVectorVectorSwappedDispatchCopy(left,right);
+		return result;
+	}
+	internal static MatVal ZKnVectorScalarCopy(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		result = ZKnVectorScalarDispatchCopy(left,right);
+		return result;
+	}
+	internal static MatVal ZKnVectorVectorSwappedCopy(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",1);
+		if (right.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		if (left.Data.m_rows!=right.Data.m_rows)
+		AppException.Raise("array size mismatch",4294967295);
+		result = ZKnVectorVectorSwappedDispatchCopy(left,right);
+		return result;
+	}
+	internal static MatVal EZH1VectorScalarCopy(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		result = EZH1VectorScalarDispatchCopy(left,right);
+		return result;
+	}
+	internal static MatVal EZH1VectorVectorSwappedCopy(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",1);
+		if (right.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		if (left.Data.m_rows!=right.Data.m_rows)
+		AppException.Raise("array size mismatch",4294967295);
+		result = EZH1VectorVectorSwappedDispatchCopy(left,right);
+		return result;
+	}
+	internal static MatVal ZH1VectorScalarCopy(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		result = ZH1VectorScalarDispatchCopy(left,right);
+		return result;
+	}
+	internal static MatVal ZH1VectorVectorSwappedCopy(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",1);
+		if (right.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		if (left.Data.m_rows!=right.Data.m_rows)
+		AppException.Raise("array size mismatch",4294967295);
+		result = ZH1VectorVectorSwappedDispatchCopy(left,right);
+		return result;
+	}
+	internal static MatVal EZH2VectorScalarCopy(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		result = EZH2VectorScalarDispatchCopy(left,right);
+		return result;
+	}
+	internal static MatVal EZH2VectorVectorSwappedCopy(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",1);
+		if (right.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		if (left.Data.m_rows!=right.Data.m_rows)
+		AppException.Raise("array size mismatch",4294967295);
+		result = EZH2VectorVectorSwappedDispatchCopy(left,right);
+		return result;
+	}
+	internal static MatVal ZH2VectorScalarCopy(MatVal left, NumVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		result = ZH2VectorScalarDispatchCopy(left,right);
+		return result;
+	}
+	internal static MatVal ZH2VectorVectorSwappedCopy(MatVal left, MatVal right)
+	{
+		MatVal result;
+		if (left.Data.m_cols!=1)
+		AppException.Raise("must be vector",1);
+		if (right.Data.m_cols!=1)
+		AppException.Raise("must be vector",2);
+		if (left.Data.m_rows!=right.Data.m_rows)
+		AppException.Raise("array size mismatch",4294967295);
+		result = ZH2VectorVectorSwappedDispatchCopy(left,right);
+		return result;
+	}
+	internal static MatVal EZJnVectorScalarDispatchCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.HasPtrs)
 		{
-			result = xv(left,right);
+			result = EZJnVectorScalarCellsCopy(left,right);
 		}
 		else
 		if (left.m_iarr==null)
@@ -952,17 +952,17 @@ internal partial class Module1
 				}
 				else
 				{
-					result = xw(left,ref right.Data);
+					result = EZJnVectorScalarRealComplexCopy(left,ref right.Data);
 				}
 			}
 		}
 		else
 		{
-			result = xx(left,ref right.Data);
+			result = EZJnVectorScalarComplexCopy(left,ref right.Data);
 		}
 		return result;
 	}
-	internal static MatVal wu(MatVal left, MatVal right)
+	internal static MatVal EZJnVectorVectorSwappedDispatchCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs)
@@ -972,11 +972,11 @@ internal partial class Module1
 				{
 					if (right.m_iarr==null)
 					{
-						result = abp(left,right);
+						result = EZJnVectorVectorSwappedRealRealCopy(left,right);
 					}
 					else
 					{
-						result = xz(left,right);
+						result = EZJnVectorVectorSwappedRealComplexCopy(left,right);
 					}
 				}
 			}
@@ -985,27 +985,27 @@ internal partial class Module1
 				{
 					if (right.m_iarr==null)
 					{
-						result = ya(left,right);
+						result = EZJnVectorVectorSwappedComplexRealCopy(left,right);
 					}
 					else
 					{
-						result = yb(left,right);
+						result = EZJnVectorVectorSwappedComplexComplexCopy(left,right);
 					}
 				}
 			}
 		}
 		else
 		{
-			result = xy(left,right);
+			result = EZJnVectorVectorSwappedCellsCopy(left,right);
 		}
 		return result;
 	}
-	internal static MatVal wv(MatVal left, NumVal right)
+	internal static MatVal ZJnVectorScalarDispatchCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.HasPtrs)
 		{
-			result = yc(left,right);
+			result = ZJnVectorScalarCellsCopy(left,right);
 		}
 		else
 		if (left.m_iarr==null)
@@ -1017,17 +1017,17 @@ internal partial class Module1
 				}
 				else
 				{
-					result = yd(left,ref right.Data);
+					result = ZJnVectorScalarRealComplexCopy(left,ref right.Data);
 				}
 			}
 		}
 		else
 		{
-			result = ye(left,ref right.Data);
+			result = ZJnVectorScalarComplexCopy(left,ref right.Data);
 		}
 		return result;
 	}
-	internal static MatVal ww(MatVal left, MatVal right)
+	internal static MatVal ZJnVectorVectorSwappedDispatchCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs)
@@ -1037,11 +1037,11 @@ internal partial class Module1
 				{
 					if (right.m_iarr==null)
 					{
-						result = abq(left,right);
+						result = ZJnVectorVectorSwappedRealRealCopy(left,right);
 					}
 					else
 					{
-						result = yg(left,right);
+						result = ZJnVectorVectorSwappedRealComplexCopy(left,right);
 					}
 				}
 			}
@@ -1050,27 +1050,27 @@ internal partial class Module1
 				{
 					if (right.m_iarr==null)
 					{
-						result = yh(left,right);
+						result = ZJnVectorVectorSwappedComplexRealCopy(left,right);
 					}
 					else
 					{
-						result = yi(left,right);
+						result = ZJnVectorVectorSwappedComplexComplexCopy(left,right);
 					}
 				}
 			}
 		}
 		else
 		{
-			result = yf(left,right);
+			result = ZJnVectorVectorSwappedCellsCopy(left,right);
 		}
 		return result;
 	}
-	internal static MatVal wx(MatVal left, NumVal right)
+	internal static MatVal EZYnVectorScalarDispatchCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.HasPtrs)
 		{
-			result = yj(left,right);
+			result = EZYnVectorScalarCellsCopy(left,right);
 		}
 		else
 		if (left.m_iarr==null)
@@ -1082,17 +1082,17 @@ internal partial class Module1
 				}
 				else
 				{
-					result = yk(left,ref right.Data);
+					result = EZYnVectorScalarRealComplexCopy(left,ref right.Data);
 				}
 			}
 		}
 		else
 		{
-			result = yl(left,ref right.Data);
+			result = EZYnVectorScalarComplexCopy(left,ref right.Data);
 		}
 		return result;
 	}
-	internal static MatVal wy(MatVal left, MatVal right)
+	internal static MatVal EZYnVectorVectorSwappedDispatchCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs)
@@ -1102,11 +1102,11 @@ internal partial class Module1
 				{
 					if (right.m_iarr==null)
 					{
-						result = abr(left,right);
+						result = EZYnVectorVectorSwappedRealRealCopy(left,right);
 					}
 					else
 					{
-						result = yn(left,right);
+						result = EZYnVectorVectorSwappedRealComplexCopy(left,right);
 					}
 				}
 			}
@@ -1115,27 +1115,27 @@ internal partial class Module1
 				{
 					if (right.m_iarr==null)
 					{
-						result = yo(left,right);
+						result = EZYnVectorVectorSwappedComplexRealCopy(left,right);
 					}
 					else
 					{
-						result = yp(left,right);
+						result = EZYnVectorVectorSwappedComplexComplexCopy(left,right);
 					}
 				}
 			}
 		}
 		else
 		{
-			result = ym(left,right);
+			result = EZYnVectorVectorSwappedCellsCopy(left,right);
 		}
 		return result;
 	}
-	internal static MatVal wz(MatVal left, NumVal right)
+	internal static MatVal ZYnVectorScalarDispatchCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.HasPtrs)
 		{
-			result = yq(left,right);
+			result = ZYnVectorScalarCellsCopy(left,right);
 		}
 		else
 		if (left.m_iarr==null)
@@ -1147,17 +1147,17 @@ internal partial class Module1
 				}
 				else
 				{
-					result = yr(left,ref right.Data);
+					result = ZYnVectorScalarRealComplexCopy(left,ref right.Data);
 				}
 			}
 		}
 		else
 		{
-			result = ys(left,ref right.Data);
+			result = ZYnVectorScalarComplexCopy(left,ref right.Data);
 		}
 		return result;
 	}
-	internal static MatVal xa(MatVal left, MatVal right)
+	internal static MatVal ZYnVectorVectorSwappedDispatchCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs)
@@ -1167,11 +1167,11 @@ internal partial class Module1
 				{
 					if (right.m_iarr==null)
 					{
-						result = abs(left,right);
+						result = ZYnVectorVectorSwappedRealRealCopy(left,right);
 					}
 					else
 					{
-						result = yu(left,right);
+						result = ZYnVectorVectorSwappedRealComplexCopy(left,right);
 					}
 				}
 			}
@@ -1180,27 +1180,27 @@ internal partial class Module1
 				{
 					if (right.m_iarr==null)
 					{
-						result = yv(left,right);
+						result = ZYnVectorVectorSwappedComplexRealCopy(left,right);
 					}
 					else
 					{
-						result = yw(left,right);
+						result = ZYnVectorVectorSwappedComplexComplexCopy(left,right);
 					}
 				}
 			}
 		}
 		else
 		{
-			result = yt(left,right);
+			result = ZYnVectorVectorSwappedCellsCopy(left,right);
 		}
 		return result;
 	}
-	internal static MatVal xb(MatVal left, NumVal right)
+	internal static MatVal ZjsVectorScalarDispatchCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.HasPtrs)
 		{
-			result = yx(left,right);
+			result = ZjsVectorScalarCellsCopy(left,right);
 		}
 		else
 		if (left.m_iarr==null)
@@ -1212,17 +1212,17 @@ internal partial class Module1
 				}
 				else
 				{
-					result = yy(left,ref right.Data);
+					result = ZjsVectorScalarRealComplexCopy(left,ref right.Data);
 				}
 			}
 		}
 		else
 		{
-			result = yz(left,ref right.Data);
+			result = ZjsVectorScalarComplexCopy(left,ref right.Data);
 		}
 		return result;
 	}
-	internal static MatVal xc(MatVal left, MatVal right)
+	internal static MatVal ZjsVectorVectorSwappedDispatchCopy(MatVal left, MatVal right)
 	{
 		MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs)
@@ -1232,11 +1232,11 @@ internal partial class Module1
 				{
 					if (right.m_iarr==null)
 					{
-						result = abt(left,right);
+						result = ZjsVectorVectorSwappedRealRealCopy(left,right);
 					}
 					else
 					{
-						result = zb(left,right);
+						result = ZjsVectorVectorSwappedRealComplexCopy(left,right);
 					}
 				}
 			}
@@ -1245,27 +1245,27 @@ internal partial class Module1
 				{
 					if (right.m_iarr==null)
 					{
-						result = zc(left,right);
+						result = ZjsVectorVectorSwappedComplexRealCopy(left,right);
 					}
 					else
 					{
-						result = zd(left,right);
+						result = ZjsVectorVectorSwappedComplexComplexCopy(left,right);
 					}
 				}
 			}
 		}
 		else
 		{
-			result = za(left,right);
+			result = ZjsVectorVectorSwappedCellsCopy(left,right);
 		}
 		return result;
 	}
-	internal static MatVal xd(MatVal left, NumVal right)
+	internal static MatVal ZysVectorScalarDispatchCopy(MatVal left, NumVal right)
 	{
 		MatVal result;
 		if (left.HasPtrs)
 		{
-			result = ze(left,right);
+			result = ZysVectorScalarCellsCopy(left,right);
 		}
 		else
 		if (left.m_iarr==null)
@@ -1277,13 +1277,13 @@ internal partial class Module1
 				}
 				else
 				{
-					result = zf(left,ref right.Data);
+					result = ZysVectorScalarRealComplexCopy(left,ref right.Data);
 				}
 			}
 		}
 		else
 		{
-			result = zg(left,ref right.Data);
+			result = ZysVectorScalarComplexCopy(left,ref right.Data);
 		}
 		return result;
 	}

@@ -1,279 +1,279 @@
 internal partial class Module1 {
-	internal static Mcd.MatVal xe(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal ZysVectorVectorSwappedDispatchCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
-				result = Module1.zk(left, right);
+				result = Module1.ZysVectorVectorSwappedComplexComplexCopy(left, right);
 			} else if (left.m_iarr != null) {
-				result = Module1.zj(left, right);
+				result = Module1.ZysVectorVectorSwappedComplexRealCopy(left, right);
 			} else if (right.m_iarr != null) {
-				result = Module1.zi(left, right);
+				result = Module1.ZysVectorVectorSwappedRealComplexCopy(left, right);
 			} else {
-				result = Module1.abu(left, right);
+				result = Module1.ZysVectorVectorSwappedRealRealCopy(left, right);
 			}
 		} else {
-			result = Module1.zh(left, right);
+			result = Module1.ZysVectorVectorSwappedCellsCopy(left, right);
 		}
 		return result;
 	}
 
-	internal static Mcd.MatVal xf(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal EZInVectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
-			result = Module1.zl(left, right);
+			result = Module1.EZInVectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
-			result = Module1.zn(left, ref right.Data);
+			result = Module1.EZInVectorScalarComplexCopy(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
-			result = Module1.zm(left, ref right.Data);
+			result = Module1.EZInVectorScalarRealComplexCopy(left, ref right.Data);
 		} else {
 			result = Module1.EZInVectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}
 
-	internal static Mcd.MatVal xg(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal EZInVectorVectorSwappedDispatchCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
-				result = Module1.zr(left, right);
+				result = Module1.EZInVectorVectorSwappedComplexComplexCopy(left, right);
 			} else if (left.m_iarr != null) {
-				result = Module1.zq(left, right);
+				result = Module1.EZInVectorVectorSwappedComplexRealCopy(left, right);
 			} else if (right.m_iarr != null) {
-				result = Module1.zp(left, right);
+				result = Module1.EZInVectorVectorSwappedRealComplexCopy(left, right);
 			} else {
-				result = Module1.abv(left, right);
+				result = Module1.EZInVectorVectorSwappedRealRealCopy(left, right);
 			}
 		} else {
-			result = Module1.zo(left, right);
+			result = Module1.EZInVectorVectorSwappedCellsCopy(left, right);
 		}
 		return result;
 	}
 
-	internal static Mcd.MatVal xh(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal ZInVectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
-			result = Module1.zs(left, right);
+			result = Module1.ZInVectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
-			result = Module1.zu(left, ref right.Data);
+			result = Module1.ZInVectorScalarComplexCopy(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
-			result = Module1.zt(left, ref right.Data);
+			result = Module1.ZInVectorScalarRealComplexCopy(left, ref right.Data);
 		} else {
 			result = Module1.ZInVectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}
 
-	internal static Mcd.MatVal xi(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal ZInVectorVectorSwappedDispatchCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
-				result = Module1.zy(left, right);
+				result = Module1.ZInVectorVectorSwappedComplexComplexCopy(left, right);
 			} else if (left.m_iarr != null) {
-				result = Module1.zx(left, right);
+				result = Module1.ZInVectorVectorSwappedComplexRealCopy(left, right);
 			} else if (right.m_iarr != null) {
-				result = Module1.zw(left, right);
+				result = Module1.ZInVectorVectorSwappedRealComplexCopy(left, right);
 			} else {
-				result = Module1.abw(left, right);
+				result = Module1.ZInVectorVectorSwappedRealRealCopy(left, right);
 			}
 		} else {
-			result = Module1.zv(left, right);
+			result = Module1.ZInVectorVectorSwappedCellsCopy(left, right);
 		}
 		return result;
 	}
 
-	internal static Mcd.MatVal xj(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal EZKnVectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
-			result = Module1.zz(left, right);
+			result = Module1.EZKnVectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
-			result = Module1.aab(left, ref right.Data);
+			result = Module1.EZKnVectorScalarComplexCopy(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
-			result = Module1.aaa(left, ref right.Data);
+			result = Module1.EZKnVectorScalarRealComplexCopy(left, ref right.Data);
 		} else {
 			result = Module1.EZKnVectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}
 
-	internal static Mcd.MatVal xk(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal EZKnVectorVectorSwappedDispatchCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
-				result = Module1.aaf(left, right);
+				result = Module1.EZKnVectorVectorSwappedComplexComplexCopy(left, right);
 			} else if (left.m_iarr != null) {
-				result = Module1.aae(left, right);
+				result = Module1.EZKnVectorVectorSwappedComplexRealCopy(left, right);
 			} else if (right.m_iarr != null) {
-				result = Module1.aad(left, right);
+				result = Module1.EZKnVectorVectorSwappedRealComplexCopy(left, right);
 			} else {
-				result = Module1.abx(left, right);
+				result = Module1.EZKnVectorVectorSwappedRealRealCopy(left, right);
 			}
 		} else {
-			result = Module1.aac(left, right);
+			result = Module1.EZKnVectorVectorSwappedCellsCopy(left, right);
 		}
 		return result;
 	}
 
-	internal static Mcd.MatVal xl(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal ZKnVectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
-			result = Module1.aag(left, right);
+			result = Module1.ZKnVectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
-			result = Module1.aai(left, ref right.Data);
+			result = Module1.ZKnVectorScalarComplexCopy(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
-			result = Module1.aah(left, ref right.Data);
+			result = Module1.ZKnVectorScalarRealComplexCopy(left, ref right.Data);
 		} else {
 			result = Module1.ZKnVectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}
 
-	internal static Mcd.MatVal xm(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal ZKnVectorVectorSwappedDispatchCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
-				result = Module1.aam(left, right);
+				result = Module1.ZKnVectorVectorSwappedComplexComplexCopy(left, right);
 			} else if (left.m_iarr != null) {
-				result = Module1.aal(left, right);
+				result = Module1.ZKnVectorVectorSwappedComplexRealCopy(left, right);
 			} else if (right.m_iarr != null) {
-				result = Module1.aak(left, right);
+				result = Module1.ZKnVectorVectorSwappedRealComplexCopy(left, right);
 			} else {
-				result = Module1.aby(left, right);
+				result = Module1.ZKnVectorVectorSwappedRealRealCopy(left, right);
 			}
 		} else {
-			result = Module1.aaj(left, right);
+			result = Module1.ZKnVectorVectorSwappedCellsCopy(left, right);
 		}
 		return result;
 	}
 
-	internal static Mcd.MatVal xn(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal EZH1VectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
-			result = Module1.aan(left, right);
+			result = Module1.EZH1VectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
-			result = Module1.aap(left, ref right.Data);
+			result = Module1.EZH1VectorScalarComplexCopy(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
-			result = Module1.aao(left, ref right.Data);
+			result = Module1.EZH1VectorScalarRealComplexCopy(left, ref right.Data);
 		} else {
 			result = Module1.EZH1VectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}
 
-	internal static Mcd.MatVal xo(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal EZH1VectorVectorSwappedDispatchCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
-				result = Module1.aat(left, right);
+				result = Module1.EZH1VectorVectorSwappedComplexComplexCopy(left, right);
 			} else if (left.m_iarr != null) {
-				result = Module1.aas(left, right);
+				result = Module1.EZH1VectorVectorSwappedComplexRealCopy(left, right);
 			} else if (right.m_iarr != null) {
-				result = Module1.aar(left, right);
+				result = Module1.EZH1VectorVectorSwappedRealComplexCopy(left, right);
 			} else {
-				result = Module1.abz(left, right);
+				result = Module1.EZH1VectorVectorSwappedRealRealCopy(left, right);
 			}
 		} else {
-			result = Module1.aaq(left, right);
+			result = Module1.EZH1VectorVectorSwappedCellsCopy(left, right);
 		}
 		return result;
 	}
 
-	internal static Mcd.MatVal xp(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal ZH1VectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
-			result = Module1.aau(left, right);
+			result = Module1.ZH1VectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
-			result = Module1.aaw(left, ref right.Data);
+			result = Module1.ZH1VectorScalarComplexCopy(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
-			result = Module1.aav(left, ref right.Data);
+			result = Module1.ZH1VectorScalarRealComplexCopy(left, ref right.Data);
 		} else {
 			result = Module1.ZH1VectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}
 
-	internal static Mcd.MatVal xq(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal ZH1VectorVectorSwappedDispatchCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
-				result = Module1.aba(left, right);
+				result = Module1.ZH1VectorVectorSwappedComplexComplexCopy(left, right);
 			} else if (left.m_iarr != null) {
-				result = Module1.aaz(left, right);
+				result = Module1.ZH1VectorVectorSwappedComplexRealCopy(left, right);
 			} else if (right.m_iarr != null) {
-				result = Module1.aay(left, right);
+				result = Module1.ZH1VectorVectorSwappedRealComplexCopy(left, right);
 			} else {
-				result = Module1.aca(left, right);
+				result = Module1.ZH1VectorVectorSwappedRealRealCopy(left, right);
 			}
 		} else {
-			result = Module1.aax(left, right);
+			result = Module1.ZH1VectorVectorSwappedCellsCopy(left, right);
 		}
 		return result;
 	}
 
-	internal static Mcd.MatVal xr(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal EZH2VectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
-			result = Module1.abb(left, right);
+			result = Module1.EZH2VectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
-			result = Module1.abd(left, ref right.Data);
+			result = Module1.EZH2VectorScalarComplexCopy(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
-			result = Module1.abc(left, ref right.Data);
+			result = Module1.EZH2VectorScalarRealComplexCopy(left, ref right.Data);
 		} else {
 			result = Module1.EZH2VectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}
 
-	internal static Mcd.MatVal xs(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal EZH2VectorVectorSwappedDispatchCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
-				result = Module1.abh(left, right);
+				result = Module1.EZH2VectorVectorSwappedComplexComplexCopy(left, right);
 			} else if (left.m_iarr != null) {
-				result = Module1.abg(left, right);
+				result = Module1.EZH2VectorVectorSwappedComplexRealCopy(left, right);
 			} else if (right.m_iarr != null) {
-				result = Module1.abf(left, right);
+				result = Module1.EZH2VectorVectorSwappedRealComplexCopy(left, right);
 			} else {
-				result = Module1.acb(left, right);
+				result = Module1.EZH2VectorVectorSwappedRealRealCopy(left, right);
 			}
 		} else {
-			result = Module1.abe(left, right);
+			result = Module1.EZH2VectorVectorSwappedCellsCopy(left, right);
 		}
 		return result;
 	}
 
-	internal static Mcd.MatVal xt(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal ZH2VectorScalarDispatchCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		Mcd.MatVal result;
 		if (left.HasPtrs) {
-			result = Module1.abi(left, right);
+			result = Module1.ZH2VectorScalarCellsCopy(left, right);
 		} else if (left.m_iarr != null) {
-			result = Module1.abk(left, ref right.Data);
+			result = Module1.ZH2VectorScalarComplexCopy(left, ref right.Data);
 		} else if (right.Data.ip != 0) {
-			result = Module1.abj(left, ref right.Data);
+			result = Module1.ZH2VectorScalarRealComplexCopy(left, ref right.Data);
 		} else {
 			result = Module1.ZH2VectorScalarRealReal(left, ref right.Data);
 		}
 		return result;
 	}
 
-	internal static Mcd.MatVal xu(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal ZH2VectorVectorSwappedDispatchCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		Mcd.MatVal result;
 		if (!left.HasPtrs && !right.HasPtrs) {
 			if (left.m_iarr != null && right.m_iarr != null) {
-				result = Module1.abo(left, right);
+				result = Module1.ZH2VectorVectorSwappedComplexComplexCopy(left, right);
 			} else if (left.m_iarr != null) {
-				result = Module1.abn(left, right);
+				result = Module1.ZH2VectorVectorSwappedComplexRealCopy(left, right);
 			} else if (right.m_iarr != null) {
-				result = Module1.abm(left, right);
+				result = Module1.ZH2VectorVectorSwappedRealComplexCopy(left, right);
 			} else {
-				result = Module1.acc(left, right);
+				result = Module1.ZH2VectorVectorSwappedRealRealCopy(left, right);
 			}
 		} else {
-			result = Module1.abl(left, right);
+			result = Module1.ZH2VectorVectorSwappedCellsCopy(left, right);
 		}
 		return result;
 	}
 
-	internal static Mcd.MatVal xv(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal EZJnVectorScalarCellsCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		int rows = left.Data.m_rows;
 		int cols = left.Data.m_cols;
 		object other = right;
@@ -303,14 +303,14 @@ internal partial class Module1 {
 					}
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.ve(elementMat, otherNum);
+						value = Module1.EZJnVectorScalarCopy(elementMat, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.ace(elementMat, otherMat);
+						value = Module1.EZJnVectorVectorCopy(elementMat, otherMat);
 					}
 				}
 				result[row, col] = value;
@@ -319,7 +319,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal xy(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal EZJnVectorVectorSwappedCellsCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		int rows = left.Data.m_rows;
 		int cols = left.Data.m_cols;
 		Mcd.MatVal result = new Mcd.MatVal(rows, cols);
@@ -339,7 +339,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.ve(otherMat, elementNum);
+						value = Module1.EZJnVectorScalarCopy(otherMat, elementNum);
 					}
 				} else {
 					Mcd.MatVal elementMat = element as Mcd.MatVal;
@@ -356,7 +356,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.vf(elementMat, otherMat);
+						value = Module1.EZJnVectorVectorSwappedCopy(elementMat, otherMat);
 					}
 				}
 				result[row, col] = value;
@@ -365,7 +365,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal yc(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal ZJnVectorScalarCellsCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		int rows = left.Data.m_rows;
 		int cols = left.Data.m_cols;
 		object other = right;
@@ -395,14 +395,14 @@ internal partial class Module1 {
 					}
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.vh(elementMat, otherNum);
+						value = Module1.ZJnVectorScalarCopy(elementMat, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.acg(elementMat, otherMat);
+						value = Module1.ZJnVectorVectorCopy(elementMat, otherMat);
 					}
 				}
 				result[row, col] = value;
@@ -411,7 +411,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal yf(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal ZJnVectorVectorSwappedCellsCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		int rows = left.Data.m_rows;
 		int cols = left.Data.m_cols;
 		Mcd.MatVal result = new Mcd.MatVal(rows, cols);
@@ -431,7 +431,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.vh(otherMat, elementNum);
+						value = Module1.ZJnVectorScalarCopy(otherMat, elementNum);
 					}
 				} else {
 					Mcd.MatVal elementMat = element as Mcd.MatVal;
@@ -448,7 +448,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.vi(elementMat, otherMat);
+						value = Module1.ZJnVectorVectorSwappedCopy(elementMat, otherMat);
 					}
 				}
 				result[row, col] = value;
@@ -457,7 +457,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal yj(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal EZYnVectorScalarCellsCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		int rows = left.Data.m_rows;
 		int cols = left.Data.m_cols;
 		object other = right;
@@ -487,14 +487,14 @@ internal partial class Module1 {
 					}
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.vk(elementMat, otherNum);
+						value = Module1.EZYnVectorScalarCopy(elementMat, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.aci(elementMat, otherMat);
+						value = Module1.EZYnVectorVectorCopy(elementMat, otherMat);
 					}
 				}
 				result[row, col] = value;
@@ -503,7 +503,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal ym(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal EZYnVectorVectorSwappedCellsCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		int rows = left.Data.m_rows;
 		int cols = left.Data.m_cols;
 		Mcd.MatVal result = new Mcd.MatVal(rows, cols);
@@ -523,7 +523,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.vk(otherMat, elementNum);
+						value = Module1.EZYnVectorScalarCopy(otherMat, elementNum);
 					}
 				} else {
 					Mcd.MatVal elementMat = element as Mcd.MatVal;
@@ -540,7 +540,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.vl(elementMat, otherMat);
+						value = Module1.EZYnVectorVectorSwappedCopy(elementMat, otherMat);
 					}
 				}
 				result[row, col] = value;
@@ -549,7 +549,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal yq(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal ZYnVectorScalarCellsCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		int rows = left.Data.m_rows;
 		int cols = left.Data.m_cols;
 		object other = right;
@@ -579,14 +579,14 @@ internal partial class Module1 {
 					}
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.vn(elementMat, otherNum);
+						value = Module1.ZYnVectorScalarCopy(elementMat, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.ack(elementMat, otherMat);
+						value = Module1.ZYnVectorVectorCopy(elementMat, otherMat);
 					}
 				}
 				result[row, col] = value;
@@ -595,7 +595,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal yt(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal ZYnVectorVectorSwappedCellsCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		int rows = left.Data.m_rows;
 		int cols = left.Data.m_cols;
 		Mcd.MatVal result = new Mcd.MatVal(rows, cols);
@@ -615,7 +615,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.vn(otherMat, elementNum);
+						value = Module1.ZYnVectorScalarCopy(otherMat, elementNum);
 					}
 				} else {
 					Mcd.MatVal elementMat = element as Mcd.MatVal;
@@ -632,7 +632,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.vo(elementMat, otherMat);
+						value = Module1.ZYnVectorVectorSwappedCopy(elementMat, otherMat);
 					}
 				}
 				result[row, col] = value;
@@ -641,7 +641,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal yx(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal ZjsVectorScalarCellsCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		int rows = left.Data.m_rows;
 		int cols = left.Data.m_cols;
 		object other = right;
@@ -671,14 +671,14 @@ internal partial class Module1 {
 					}
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.vq(elementMat, otherNum);
+						value = Module1.ZjsVectorScalarCopy(elementMat, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.acm(elementMat, otherMat);
+						value = Module1.ZjsVectorVectorCopy(elementMat, otherMat);
 					}
 				}
 				result[row, col] = value;
@@ -687,7 +687,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal za(Mcd.MatVal left, Mcd.MatVal right) {
+	internal static Mcd.MatVal ZjsVectorVectorSwappedCellsCopy(Mcd.MatVal left, Mcd.MatVal right) {
 		int rows = left.Data.m_rows;
 		int cols = left.Data.m_cols;
 		Mcd.MatVal result = new Mcd.MatVal(rows, cols);
@@ -707,7 +707,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.vq(otherMat, elementNum);
+						value = Module1.ZjsVectorScalarCopy(otherMat, elementNum);
 					}
 				} else {
 					Mcd.MatVal elementMat = element as Mcd.MatVal;
@@ -724,7 +724,7 @@ internal partial class Module1 {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.vr(elementMat, otherMat);
+						value = Module1.ZjsVectorVectorSwappedCopy(elementMat, otherMat);
 					}
 				}
 				result[row, col] = value;
@@ -733,7 +733,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal static Mcd.MatVal ze(Mcd.MatVal left, Mcd.NumVal right) {
+	internal static Mcd.MatVal ZysVectorScalarCellsCopy(Mcd.MatVal left, Mcd.NumVal right) {
 		int rows = left.Data.m_rows;
 		int cols = left.Data.m_cols;
 		object other = right;
@@ -763,14 +763,14 @@ internal partial class Module1 {
 					}
 					Mcd.NumVal otherNum = other as Mcd.NumVal;
 					if (otherNum != null) {
-						value = Module1.vt(elementMat, otherNum);
+						value = Module1.ZysVectorScalarCopy(elementMat, otherNum);
 					} else {
 						Mcd.MatVal otherMat = other as Mcd.MatVal;
 						if (otherMat == null) {
 							Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 							return result;
 						}
-						value = Module1.aco(elementMat, otherMat);
+						value = Module1.ZysVectorVectorCopy(elementMat, otherMat);
 					}
 				}
 				result[row, col] = value;

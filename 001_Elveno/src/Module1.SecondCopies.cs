@@ -2,7 +2,7 @@ using Mpl;
 
 internal partial class Module1
 {
-	internal static Mcd.MatVal abi(Mcd.MatVal matrix, Mcd.NumVal scalar)
+	internal static Mcd.MatVal ZH2VectorScalarCellsCopy(Mcd.MatVal matrix, Mcd.NumVal scalar)
 	{
 		int row;
 		int col;
@@ -60,7 +60,7 @@ internal partial class Module1
 							scalarOperand = operand as global::Mcd.NumVal;
 							if (scalarOperand != null)
 							{
-								cellResult = Module1.wr(cellMatrix, scalarOperand);
+								cellResult = Module1.ZH2VectorScalarCopy(cellMatrix, scalarOperand);
 							}
 							else
 							{
@@ -70,7 +70,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 									return result;
 								}
-								cellResult = Module1.adf(cellMatrix, vectorOperand);
+								cellResult = Module1.ZH2VectorVectorCopy(cellMatrix, vectorOperand);
 							}
 						}
 						result.set___nd4735e3a265e16eee03f5971(row, col, cellResult);
@@ -85,7 +85,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static Mcd.MatVal abl(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZH2VectorVectorSwappedCellsCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		int row;
 		int col;
@@ -130,7 +130,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 									return result;
 								}
-								cellResult = Module1.wr(rightMatrix, leftNumber);
+								cellResult = Module1.ZH2VectorScalarCopy(rightMatrix, leftNumber);
 							}
 						}
 						else
@@ -154,7 +154,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 									return result;
 								}
-								cellResult = Module1.ws(leftMatrix, rightVector);
+								cellResult = Module1.ZH2VectorVectorSwappedCopy(leftMatrix, rightVector);
 							}
 						}
 						result.set___nd4735e3a265e16eee03f5971(row, col, cellResult);
@@ -169,7 +169,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static Mcd.MatVal ace(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZJnVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -183,10 +183,10 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adg(left, right);
+		return Module1.EZJnVectorVectorDispatchCopy(left, right);
 	}
 
-	internal static Mcd.MatVal acg(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZJnVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -200,10 +200,10 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adh(left, right);
+		return Module1.ZJnVectorVectorDispatchCopy(left, right);
 	}
 
-	internal static Mcd.MatVal aci(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZYnVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -217,10 +217,10 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adi(left, right);
+		return Module1.EZYnVectorVectorDispatchCopy(left, right);
 	}
 
-	internal static Mcd.MatVal ack(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZYnVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -234,10 +234,10 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adj(left, right);
+		return Module1.ZYnVectorVectorDispatchCopy(left, right);
 	}
 
-	internal static Mcd.MatVal acm(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZjsVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -251,10 +251,10 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adk(left, right);
+		return Module1.ZjsVectorVectorDispatchCopy(left, right);
 	}
 
-	internal static Mcd.MatVal aco(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZysVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -268,10 +268,10 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adl(left, right);
+		return Module1.ZysVectorVectorDispatchCopy(left, right);
 	}
 
-	internal static Mcd.MatVal acq(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZInVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -285,10 +285,10 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adm(left, right);
+		return Module1.EZInVectorVectorDispatchCopy(left, right);
 	}
 
-	internal static Mcd.MatVal acs(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZInVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -302,10 +302,10 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adn(left, right);
+		return Module1.ZInVectorVectorDispatchCopy(left, right);
 	}
 
-	internal static Mcd.MatVal acu(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZKnVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -319,10 +319,10 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.ado(left, right);
+		return Module1.EZKnVectorVectorDispatchCopy(left, right);
 	}
 
-	internal static Mcd.MatVal acw(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZKnVectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -336,10 +336,10 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adp(left, right);
+		return Module1.ZKnVectorVectorDispatchCopy(left, right);
 	}
 
-	internal static Mcd.MatVal acy(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZH1VectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -353,10 +353,10 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adq(left, right);
+		return Module1.EZH1VectorVectorDispatchCopy(left, right);
 	}
 
-	internal static Mcd.MatVal ada(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZH1VectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -370,10 +370,10 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adr(left, right);
+		return Module1.ZH1VectorVectorDispatchCopy(left, right);
 	}
 
-	internal static Mcd.MatVal adc(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZH2VectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -387,10 +387,10 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.ads(left, right);
+		return Module1.EZH2VectorVectorDispatchCopy(left, right);
 	}
 
-	internal static Mcd.MatVal adf(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZH2VectorVectorCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (left.Data.m_cols != 1)
 		{
@@ -404,10 +404,10 @@ internal partial class Module1
 		{
 			global::Mpl.Run.AppException.Raise("array size mismatch", 4294967295u);
 		}
-		return Module1.adt(left, right);
+		return Module1.ZH2VectorVectorDispatchCopy(left, right);
 	}
 
-	internal static Mcd.MatVal adg(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZJnVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -421,7 +421,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.adv(left, right);
+					realResult = Module1.EZJnVectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -430,20 +430,20 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.adw(left, right);
+					complexResult = Module1.EZJnVectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.adx(left, right);
+					complexResult = Module1.EZJnVectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
 			return result;
 		}
-		return Module1.adu(left, right);
+		return Module1.EZJnVectorVectorCellsCopy(left, right);
 	}
 
-	internal static Mcd.MatVal adh(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZJnVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -457,7 +457,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.adz(left, right);
+					realResult = Module1.ZJnVectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -466,20 +466,20 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.aea(left, right);
+					complexResult = Module1.ZJnVectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.aeb(left, right);
+					complexResult = Module1.ZJnVectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
 			return result;
 		}
-		return Module1.ady(left, right);
+		return Module1.ZJnVectorVectorCellsCopy(left, right);
 	}
 
-	internal static Mcd.MatVal adi(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZYnVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -493,7 +493,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.aed(left, right);
+					realResult = Module1.EZYnVectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -502,20 +502,20 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.aee(left, right);
+					complexResult = Module1.EZYnVectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.aef(left, right);
+					complexResult = Module1.EZYnVectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
 			return result;
 		}
-		return Module1.aec(left, right);
+		return Module1.EZYnVectorVectorCellsCopy(left, right);
 	}
 
-	internal static Mcd.MatVal adj(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZYnVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -529,7 +529,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.aeh(left, right);
+					realResult = Module1.ZYnVectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -538,20 +538,20 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.aei(left, right);
+					complexResult = Module1.ZYnVectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.aej(left, right);
+					complexResult = Module1.ZYnVectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
 			return result;
 		}
-		return Module1.aeg(left, right);
+		return Module1.ZYnVectorVectorCellsCopy(left, right);
 	}
 
-	internal static Mcd.MatVal adk(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZjsVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -565,7 +565,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.ael(left, right);
+					realResult = Module1.ZjsVectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -574,20 +574,20 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.aem(left, right);
+					complexResult = Module1.ZjsVectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.aen(left, right);
+					complexResult = Module1.ZjsVectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
 			return result;
 		}
-		return Module1.aek(left, right);
+		return Module1.ZjsVectorVectorCellsCopy(left, right);
 	}
 
-	internal static Mcd.MatVal adl(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZysVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -601,7 +601,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.aep(left, right);
+					realResult = Module1.ZysVectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -610,20 +610,20 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.aeq(left, right);
+					complexResult = Module1.ZysVectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.aer(left, right);
+					complexResult = Module1.ZysVectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
 			return result;
 		}
-		return Module1.aeo(left, right);
+		return Module1.ZysVectorVectorCellsCopy(left, right);
 	}
 
-	internal static Mcd.MatVal adm(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZInVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -637,7 +637,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.aet(left, right);
+					realResult = Module1.EZInVectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -646,20 +646,20 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.aeu(left, right);
+					complexResult = Module1.EZInVectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.aev(left, right);
+					complexResult = Module1.EZInVectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
 			return result;
 		}
-		return Module1.aes(left, right);
+		return Module1.EZInVectorVectorCellsCopy(left, right);
 	}
 
-	internal static Mcd.MatVal adn(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZInVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -673,7 +673,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.aex(left, right);
+					realResult = Module1.ZInVectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -682,20 +682,20 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.aey(left, right);
+					complexResult = Module1.ZInVectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.aez(left, right);
+					complexResult = Module1.ZInVectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
 			return result;
 		}
-		return Module1.aew(left, right);
+		return Module1.ZInVectorVectorCellsCopy(left, right);
 	}
 
-	internal static Mcd.MatVal ado(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZKnVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -709,7 +709,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.afb(left, right);
+					realResult = Module1.EZKnVectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -718,20 +718,20 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.afc(left, right);
+					complexResult = Module1.EZKnVectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.afd(left, right);
+					complexResult = Module1.EZKnVectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
 			return result;
 		}
-		return Module1.afa(left, right);
+		return Module1.EZKnVectorVectorCellsCopy(left, right);
 	}
 
-	internal static Mcd.MatVal adp(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZKnVectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -745,7 +745,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.aff(left, right);
+					realResult = Module1.ZKnVectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -754,20 +754,20 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.afg(left, right);
+					complexResult = Module1.ZKnVectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.afh(left, right);
+					complexResult = Module1.ZKnVectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
 			return result;
 		}
-		return Module1.afe(left, right);
+		return Module1.ZKnVectorVectorCellsCopy(left, right);
 	}
 
-	internal static Mcd.MatVal adq(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZH1VectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -781,7 +781,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.afj(left, right);
+					realResult = Module1.EZH1VectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -790,20 +790,20 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.afk(left, right);
+					complexResult = Module1.EZH1VectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.afl(left, right);
+					complexResult = Module1.EZH1VectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
 			return result;
 		}
-		return Module1.afi(left, right);
+		return Module1.EZH1VectorVectorCellsCopy(left, right);
 	}
 
-	internal static Mcd.MatVal adr(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZH1VectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -817,7 +817,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.afn(left, right);
+					realResult = Module1.ZH1VectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -826,20 +826,20 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.afo(left, right);
+					complexResult = Module1.ZH1VectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.afp(left, right);
+					complexResult = Module1.ZH1VectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
 			return result;
 		}
-		return Module1.afm(left, right);
+		return Module1.ZH1VectorVectorCellsCopy(left, right);
 	}
 
-	internal static Mcd.MatVal ads(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZH2VectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -853,7 +853,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.afr(left, right);
+					realResult = Module1.EZH2VectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -862,20 +862,20 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.afs(left, right);
+					complexResult = Module1.EZH2VectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.aft(left, right);
+					complexResult = Module1.EZH2VectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
 			return result;
 		}
-		return Module1.afq(left, right);
+		return Module1.EZH2VectorVectorCellsCopy(left, right);
 	}
 
-	internal static Mcd.MatVal adt(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZH2VectorVectorDispatchCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		if (!left.HasPtrs && !right.HasPtrs)
 		{
@@ -889,7 +889,7 @@ internal partial class Module1
 				}
 				else
 				{
-					realResult = Module1.afv(left, right);
+					realResult = Module1.ZH2VectorVectorRealComplexCopy(left, right);
 				}
 				result = realResult;
 			}
@@ -898,20 +898,20 @@ internal partial class Module1
 				Mcd.MatVal complexResult;
 				if (right.m_iarr == null)
 				{
-					complexResult = Module1.afw(left, right);
+					complexResult = Module1.ZH2VectorVectorComplexRealCopy(left, right);
 				}
 				else
 				{
-					complexResult = Module1.afx(left, right);
+					complexResult = Module1.ZH2VectorVectorComplexComplexCopy(left, right);
 				}
 				result = complexResult;
 			}
 			return result;
 		}
-		return Module1.afu(left, right);
+		return Module1.ZH2VectorVectorCellsCopy(left, right);
 	}
 
-	internal static Mcd.MatVal adu(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZJnVectorVectorCellsCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		int row;
 		int col;
@@ -980,7 +980,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be vector", 2u);
 									return result;
 								}
-								cellResult = Module1.wt(leftMatrix, rightScalar);
+								cellResult = Module1.EZJnVectorScalarDispatchCopy(leftMatrix, rightScalar);
 							}
 							else
 							{
@@ -990,7 +990,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 									return result;
 								}
-								cellResult = Module1.ace(leftMatrix, rightVector);
+								cellResult = Module1.EZJnVectorVectorCopy(leftMatrix, rightVector);
 							}
 						}
 						result.set___nd4735e3a265e16eee03f5971(row, col, cellResult);
@@ -1005,7 +1005,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static Mcd.MatVal ady(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZJnVectorVectorCellsCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		int row;
 		int col;
@@ -1074,7 +1074,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be vector", 2u);
 									return result;
 								}
-								cellResult = Module1.wv(leftMatrix, rightScalar);
+								cellResult = Module1.ZJnVectorScalarDispatchCopy(leftMatrix, rightScalar);
 							}
 							else
 							{
@@ -1084,7 +1084,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 									return result;
 								}
-								cellResult = Module1.acg(leftMatrix, rightVector);
+								cellResult = Module1.ZJnVectorVectorCopy(leftMatrix, rightVector);
 							}
 						}
 						result.set___nd4735e3a265e16eee03f5971(row, col, cellResult);
@@ -1099,7 +1099,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static Mcd.MatVal aec(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal EZYnVectorVectorCellsCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		int row;
 		int col;
@@ -1168,7 +1168,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be vector", 2u);
 									return result;
 								}
-								cellResult = Module1.wx(leftMatrix, rightScalar);
+								cellResult = Module1.EZYnVectorScalarDispatchCopy(leftMatrix, rightScalar);
 							}
 							else
 							{
@@ -1178,7 +1178,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 									return result;
 								}
-								cellResult = Module1.aci(leftMatrix, rightVector);
+								cellResult = Module1.EZYnVectorVectorCopy(leftMatrix, rightVector);
 							}
 						}
 						result.set___nd4735e3a265e16eee03f5971(row, col, cellResult);
@@ -1193,7 +1193,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static Mcd.MatVal aeg(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZYnVectorVectorCellsCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		int row;
 		int col;
@@ -1262,7 +1262,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be vector", 2u);
 									return result;
 								}
-								cellResult = Module1.wz(leftMatrix, rightScalar);
+								cellResult = Module1.ZYnVectorScalarDispatchCopy(leftMatrix, rightScalar);
 							}
 							else
 							{
@@ -1272,7 +1272,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 									return result;
 								}
-								cellResult = Module1.ack(leftMatrix, rightVector);
+								cellResult = Module1.ZYnVectorVectorCopy(leftMatrix, rightVector);
 							}
 						}
 						result.set___nd4735e3a265e16eee03f5971(row, col, cellResult);
@@ -1287,7 +1287,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static Mcd.MatVal aek(Mcd.MatVal left, Mcd.MatVal right)
+	internal static Mcd.MatVal ZjsVectorVectorCellsCopy(Mcd.MatVal left, Mcd.MatVal right)
 	{
 		int row;
 		int col;
@@ -1356,7 +1356,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be vector", 2u);
 									return result;
 								}
-								cellResult = Module1.xb(leftMatrix, rightScalar);
+								cellResult = Module1.ZjsVectorScalarDispatchCopy(leftMatrix, rightScalar);
 							}
 							else
 							{
@@ -1366,7 +1366,7 @@ internal partial class Module1
 									global::Mpl.Run.AppException.Raise("must be a scalar or a vector", 1u);
 									return result;
 								}
-								cellResult = Module1.acm(leftMatrix, rightVector);
+								cellResult = Module1.ZjsVectorVectorCopy(leftMatrix, rightVector);
 							}
 						}
 						result.set___nd4735e3a265e16eee03f5971(row, col, cellResult);

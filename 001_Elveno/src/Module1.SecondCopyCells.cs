@@ -27,7 +27,7 @@ internal partial class Module1{
 	/// the order is (0,0),(1,0),(0,1),(1,1),(0,2),(1,2), and the result is a new 2x3 matrix holding
 	/// one value per visited pair.
 	/// </summary>
-	internal static Mcd.MatVal aeo(Mcd.MatVal a, Mcd.MatVal b){
+	internal static Mcd.MatVal ZysVectorVectorCellsCopy(Mcd.MatVal a, Mcd.MatVal b){
 		int	rows=a.Data.m_rows;
 		int	cols=a.Data.m_cols;
 		int	row;
@@ -98,14 +98,14 @@ internal partial class Module1{
 							}
 							// Vector first, scalar second, matching the order used in the swapped
 							// branch.
-							cell=xd(leftMat,rightNum);
+							cell=ZysVectorScalarDispatchCopy(leftMat,rightNum);
 						}
 						else{
 							rightMat=right as Mcd.MatVal;
 							if((object)rightMat!=null){
 								// Two matrix cells are passed straight on without a column check
-								// here, so any shape rules for this pair are left to aco.
-								cell=aco(leftMat,rightMat);
+								// here, so any shape rules for this pair are left to ZysVectorVectorCopy.
+								cell=ZysVectorVectorCopy(leftMat,rightMat);
 							}
 							else{
 								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
@@ -132,11 +132,11 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk, shape rules and error paths as aeo, with the number pair going to EZInScalarScalarCopy and the
-	/// vector pairs to EZInScalarVectorDispatch, xf and acq. The scalar-with-vector branches again put the vector first
+	/// Same walk, shape rules and error paths as ZysVectorVectorCellsCopy, with the number pair going to EZInScalarScalarCopy and the
+	/// vector pairs to EZInScalarVectorDispatch, EZInVectorScalarDispatchCopy and EZInVectorVectorCopy. The scalar-with-vector branches again put the vector first
 	/// whichever side it came from.
 	/// </summary>
-	internal static Mcd.MatVal aes(Mcd.MatVal a, Mcd.MatVal b){
+	internal static Mcd.MatVal EZInVectorVectorCellsCopy(Mcd.MatVal a, Mcd.MatVal b){
 		int	rows=a.Data.m_rows;
 		int	cols=a.Data.m_cols;
 		int	row;
@@ -188,12 +188,12 @@ internal partial class Module1{
 								return result;
 							}
 							// Vector from a, scalar from b, passed in that order.
-							cell=xf(leftMat,rightNum);
+							cell=EZInVectorScalarDispatchCopy(leftMat,rightNum);
 						}
 						else{
 							rightMat=right as Mcd.MatVal;
 							if((object)rightMat!=null){
-								cell=acq(leftMat,rightMat);
+								cell=EZInVectorVectorCopy(leftMat,rightMat);
 							}
 							else{
 								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
@@ -216,10 +216,10 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same column-major walk as aeo over a's shape, sending the number pair to ZInScalarScalarCopy and the vector
-	/// pairs to ZInScalarVectorDispatch, xh and acs.
+	/// Same column-major walk as ZysVectorVectorCellsCopy over a's shape, sending the number pair to ZInScalarScalarCopy and the vector
+	/// pairs to ZInScalarVectorDispatch, ZInVectorScalarDispatchCopy and ZInVectorVectorCopy.
 	/// </summary>
-	internal static Mcd.MatVal aew(Mcd.MatVal a, Mcd.MatVal b){
+	internal static Mcd.MatVal ZInVectorVectorCellsCopy(Mcd.MatVal a, Mcd.MatVal b){
 		int	rows=a.Data.m_rows;
 		int	cols=a.Data.m_cols;
 		int	row;
@@ -270,14 +270,14 @@ internal partial class Module1{
 								Mpl.Run.AppException.Raise("must be vector",2);
 								return result;
 							}
-							cell=xh(leftMat,rightNum);
+							cell=ZInVectorScalarDispatchCopy(leftMat,rightNum);
 						}
 						else{
 							rightMat=right as Mcd.MatVal;
 							if((object)rightMat!=null){
-								// Matrix-to-matrix pairs skip the column check and go to acs as
+								// Matrix-to-matrix pairs skip the column check and go to ZInVectorVectorCopy as
 								// they are.
-								cell=acs(leftMat,rightMat);
+								cell=ZInVectorVectorCopy(leftMat,rightMat);
 							}
 							else{
 								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
@@ -300,10 +300,10 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same cell-by-cell dispatch as aeo, using EZKnScalarScalarCopy for two numbers and EZKnScalarVectorDispatch, xj and acu for the
+	/// Same cell-by-cell dispatch as ZysVectorVectorCellsCopy, using EZKnScalarScalarCopy for two numbers and EZKnScalarVectorDispatch, EZKnVectorScalarDispatchCopy and EZKnVectorVectorCopy for the
 	/// pairs that involve a matrix.
 	/// </summary>
-	internal static Mcd.MatVal afa(Mcd.MatVal a, Mcd.MatVal b){
+	internal static Mcd.MatVal EZKnVectorVectorCellsCopy(Mcd.MatVal a, Mcd.MatVal b){
 		int	rows=a.Data.m_rows;
 		int	cols=a.Data.m_cols;
 		int	row;
@@ -353,12 +353,12 @@ internal partial class Module1{
 								Mpl.Run.AppException.Raise("must be vector",2);
 								return result;
 							}
-							cell=xj(leftMat,rightNum);
+							cell=EZKnVectorScalarDispatchCopy(leftMat,rightNum);
 						}
 						else{
 							rightMat=right as Mcd.MatVal;
 							if((object)rightMat!=null){
-								cell=acu(leftMat,rightMat);
+								cell=EZKnVectorVectorCopy(leftMat,rightMat);
 							}
 							else{
 								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
@@ -383,10 +383,10 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with ZKnScalarScalarCopy for two numbers, ZKnScalarVectorDispatch and xl for a scalar paired with a
-	/// single-column matrix, and acw for two matrices.
+	/// Same walk as ZysVectorVectorCellsCopy, with ZKnScalarScalarCopy for two numbers, ZKnScalarVectorDispatch and ZKnVectorScalarDispatchCopy for a scalar paired with a
+	/// single-column matrix, and ZKnVectorVectorCopy for two matrices.
 	/// </summary>
-	internal static Mcd.MatVal afe(Mcd.MatVal a, Mcd.MatVal b){
+	internal static Mcd.MatVal ZKnVectorVectorCellsCopy(Mcd.MatVal a, Mcd.MatVal b){
 		int	rows=a.Data.m_rows;
 		int	cols=a.Data.m_cols;
 		int	row;
@@ -437,12 +437,12 @@ internal partial class Module1{
 								Mpl.Run.AppException.Raise("must be vector",2);
 								return result;
 							}
-							cell=xl(leftMat,rightNum);
+							cell=ZKnVectorScalarDispatchCopy(leftMat,rightNum);
 						}
 						else{
 							rightMat=right as Mcd.MatVal;
 							if((object)rightMat!=null){
-								cell=acw(leftMat,rightMat);
+								cell=ZKnVectorVectorCopy(leftMat,rightMat);
 							}
 							else{
 								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
@@ -465,10 +465,10 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with EZH1ScalarScalarCopy for two numbers, EZH1ScalarVectorDispatch and xn for the mixed pairs, and acy for two
+	/// Same walk as ZysVectorVectorCellsCopy, with EZH1ScalarScalarCopy for two numbers, EZH1ScalarVectorDispatch and EZH1VectorScalarDispatchCopy for the mixed pairs, and EZH1VectorVectorCopy for two
 	/// matrices.
 	/// </summary>
-	internal static Mcd.MatVal afi(Mcd.MatVal a, Mcd.MatVal b){
+	internal static Mcd.MatVal EZH1VectorVectorCellsCopy(Mcd.MatVal a, Mcd.MatVal b){
 		int	rows=a.Data.m_rows;
 		int	cols=a.Data.m_cols;
 		int	row;
@@ -517,14 +517,14 @@ internal partial class Module1{
 								Mpl.Run.AppException.Raise("must be vector",2);
 								return result;
 							}
-							// The left cell passed the one-column check, so xn gets that vector
+							// The left cell passed the one-column check, so EZH1VectorScalarDispatchCopy gets that vector
 							// and the right scalar.
-							cell=xn(leftMat,rightNum);
+							cell=EZH1VectorScalarDispatchCopy(leftMat,rightNum);
 						}
 						else{
 							rightMat=right as Mcd.MatVal;
 							if((object)rightMat!=null){
-								cell=acy(leftMat,rightMat);
+								cell=EZH1VectorVectorCopy(leftMat,rightMat);
 							}
 							else{
 								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
@@ -547,10 +547,10 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with ZH1ScalarScalarCopy for two numbers, ZH1ScalarVectorDispatch and xp for the mixed pairs, and ada for two
+	/// Same walk as ZysVectorVectorCellsCopy, with ZH1ScalarScalarCopy for two numbers, ZH1ScalarVectorDispatch and ZH1VectorScalarDispatchCopy for the mixed pairs, and ZH1VectorVectorCopy for two
 	/// matrices.
 	/// </summary>
-	internal static Mcd.MatVal afm(Mcd.MatVal a, Mcd.MatVal b){
+	internal static Mcd.MatVal ZH1VectorVectorCellsCopy(Mcd.MatVal a, Mcd.MatVal b){
 		int	rows=a.Data.m_rows;
 		int	cols=a.Data.m_cols;
 		int	row;
@@ -599,12 +599,12 @@ internal partial class Module1{
 								Mpl.Run.AppException.Raise("must be vector",2);
 								return result;
 							}
-							cell=xp(leftMat,rightNum);
+							cell=ZH1VectorScalarDispatchCopy(leftMat,rightNum);
 						}
 						else{
 							rightMat=right as Mcd.MatVal;
 							if((object)rightMat!=null){
-								cell=ada(leftMat,rightMat);
+								cell=ZH1VectorVectorCopy(leftMat,rightMat);
 							}
 							else{
 								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
@@ -629,10 +629,10 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with EZH2ScalarScalarCopy for two numbers, EZH2ScalarVectorDispatch and xr for the mixed pairs, and adc for two
+	/// Same walk as ZysVectorVectorCellsCopy, with EZH2ScalarScalarCopy for two numbers, EZH2ScalarVectorDispatch and EZH2VectorScalarDispatchCopy for the mixed pairs, and EZH2VectorVectorCopy for two
 	/// matrices.
 	/// </summary>
-	internal static Mcd.MatVal afq(Mcd.MatVal a, Mcd.MatVal b){
+	internal static Mcd.MatVal EZH2VectorVectorCellsCopy(Mcd.MatVal a, Mcd.MatVal b){
 		int	rows=a.Data.m_rows;
 		int	cols=a.Data.m_cols;
 		int	row;
@@ -682,12 +682,12 @@ internal partial class Module1{
 								Mpl.Run.AppException.Raise("must be vector",2);
 								return result;
 							}
-							cell=xr(leftMat,rightNum);
+							cell=EZH2VectorScalarDispatchCopy(leftMat,rightNum);
 						}
 						else{
 							rightMat=right as Mcd.MatVal;
 							if((object)rightMat!=null){
-								cell=adc(leftMat,rightMat);
+								cell=EZH2VectorVectorCopy(leftMat,rightMat);
 							}
 							else{
 								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
@@ -710,10 +710,10 @@ internal partial class Module1{
 		return result;
 	}
 	/// <summary>
-	/// Same walk as aeo, with ZH2ScalarScalarCopy for two numbers, ZH2ScalarVectorDispatch and xt for the mixed pairs, and adf for two
+	/// Same walk as ZysVectorVectorCellsCopy, with ZH2ScalarScalarCopy for two numbers, ZH2ScalarVectorDispatch and ZH2VectorScalarDispatchCopy for the mixed pairs, and ZH2VectorVectorCopy for two
 	/// matrices.
 	/// </summary>
-	internal static Mcd.MatVal afu(Mcd.MatVal a, Mcd.MatVal b){
+	internal static Mcd.MatVal ZH2VectorVectorCellsCopy(Mcd.MatVal a, Mcd.MatVal b){
 		int	rows=a.Data.m_rows;
 		int	cols=a.Data.m_cols;
 		int	row;
@@ -764,12 +764,12 @@ internal partial class Module1{
 								Mpl.Run.AppException.Raise("must be vector",2);
 								return result;
 							}
-							cell=xt(leftMat,rightNum);
+							cell=ZH2VectorScalarDispatchCopy(leftMat,rightNum);
 						}
 						else{
 							rightMat=right as Mcd.MatVal;
 							if((object)rightMat!=null){
-								cell=adf(leftMat,rightMat);
+								cell=ZH2VectorVectorCopy(leftMat,rightMat);
 							}
 							else{
 								Mpl.Run.AppException.Raise("must be a scalar or a vector",1);
