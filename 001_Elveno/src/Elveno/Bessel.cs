@@ -538,14 +538,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.NumVal ua; Mcd.NumVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.EZInScalarScalar((Mcd.NumVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.EZInScalarScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.NumVal ua; Mcd.MatVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.EZInScalarVector((Mcd.NumVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZInScalarVector(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal) {
     // The first argument is already valid here, so only the second is reported.
@@ -555,14 +555,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.MatVal ua; Mcd.NumVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.EZInVectorScalar((Mcd.MatVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.EZInVectorScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ua; Mcd.MatVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.EZInVectorVector((Mcd.MatVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZInVectorVector(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal) {
     AppException.Raise("must be a scalar or a vector", 2);
@@ -581,14 +581,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.NumVal ua; Mcd.NumVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.ZInScalarScalar((Mcd.NumVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.ZInScalarScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.NumVal ua; Mcd.MatVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.ZInScalarVector((Mcd.NumVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZInScalarVector(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal) {
     AppException.Raise("must be a scalar or a vector", 2);
@@ -597,7 +597,7 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.MatVal ua; Mcd.NumVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.ZInVectorScalar((Mcd.MatVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.ZInVectorScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal && b is Mcd.MatVal) {
     Object function_value;
@@ -605,7 +605,7 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.MatVal)(b);
     // No length or shape agreement between the two vectors is checked before this call.
-    function_value = BesselKernels.ZInVectorVector((Mcd.MatVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZInVectorVector(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal) {
     AppException.Raise("must be a scalar or a vector", 2);
@@ -622,13 +622,13 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    function_value = BesselKernels.ZI0Scalar((Mcd.NumVal)(ua));
+    function_value = BesselKernels.ZI0Scalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ub;
     ub = (Mcd.MatVal)(a);
-    function_value = BesselKernels.ZI0Vector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZI0Vector(ub);
     return function_value;
 } else {
     AppException.Raise("must be a scalar or a vector", 1);
@@ -644,13 +644,13 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    function_value = BesselKernels.ZI1Scalar((Mcd.NumVal)(ua));
+    function_value = BesselKernels.ZI1Scalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ub;
     ub = (Mcd.MatVal)(a);
-    function_value = BesselKernels.ZI1Vector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZI1Vector(ub);
     return function_value;
 } else {
     AppException.Raise("must be a scalar or a vector", 1);
@@ -666,13 +666,13 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    function_value = BesselKernels.EZK0Scalar((Mcd.NumVal)(ua));
+    function_value = BesselKernels.EZK0Scalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ub;
     ub = (Mcd.MatVal)(a);
-    function_value = BesselKernels.EZK0Vector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZK0Vector(ub);
     return function_value;
 } else {
     AppException.Raise("must be a scalar or a vector", 1);
@@ -687,13 +687,13 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    function_value = BesselKernels.EZK1Scalar((Mcd.NumVal)(ua));
+    function_value = BesselKernels.EZK1Scalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ub;
     ub = (Mcd.MatVal)(a);
-    function_value = BesselKernels.EZK1Vector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZK1Vector(ub);
     return function_value;
 } else {
     AppException.Raise("must be a scalar or a vector", 1);
@@ -710,14 +710,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.NumVal ua; Mcd.NumVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.EZKnScalarScalar((Mcd.NumVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.EZKnScalarScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.NumVal ua; Mcd.MatVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.EZKnScalarVector((Mcd.NumVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZKnScalarVector(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal) {
     AppException.Raise("must be a scalar or a vector", 2);
@@ -726,14 +726,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.MatVal ua; Mcd.NumVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.EZKnVectorScalar((Mcd.MatVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.EZKnVectorScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ua; Mcd.MatVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.EZKnVectorVector((Mcd.MatVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZKnVectorVector(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal) {
     // Blames the second argument after a vector first argument has been accepted.
@@ -752,14 +752,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.NumVal ua; Mcd.NumVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.ZKnScalarScalar((Mcd.NumVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.ZKnScalarScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.NumVal ua; Mcd.MatVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.ZKnScalarVector((Mcd.NumVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZKnScalarVector(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal) {
     // For example, ZKn(NumVal, text) reaches here and reports 2.
@@ -769,14 +769,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.MatVal ua; Mcd.NumVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.ZKnVectorScalar((Mcd.MatVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.ZKnVectorScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ua; Mcd.MatVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.ZKnVectorVector((Mcd.MatVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZKnVectorVector(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal) {
     AppException.Raise("must be a scalar or a vector", 2);
@@ -793,13 +793,13 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    function_value = BesselKernels.ZK0Scalar((Mcd.NumVal)(ua));
+    function_value = BesselKernels.ZK0Scalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ub;
     ub = (Mcd.MatVal)(a);
-    function_value = BesselKernels.ZK0Vector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZK0Vector(ub);
     return function_value;
 } else {
     AppException.Raise("must be a scalar or a vector", 1);
@@ -814,13 +814,13 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    function_value = BesselKernels.ZK1Scalar((Mcd.NumVal)(ua));
+    function_value = BesselKernels.ZK1Scalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ub;
     ub = (Mcd.MatVal)(a);
-    function_value = BesselKernels.ZK1Vector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZK1Vector(ub);
     return function_value;
 } else {
     AppException.Raise("must be a scalar or a vector", 1);
@@ -837,14 +837,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.NumVal ua; Mcd.NumVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.EZH1ScalarScalar((Mcd.NumVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.EZH1ScalarScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.NumVal ua; Mcd.MatVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.EZH1ScalarVector((Mcd.NumVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZH1ScalarVector(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal) {
     AppException.Raise("must be a scalar or a vector", 2);
@@ -854,14 +854,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.NumVal)(b);
     // A vector a with a scalar b selects VectorScalar, the reverse of the branch two cases above.
-    function_value = BesselKernels.EZH1VectorScalar((Mcd.MatVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.EZH1VectorScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ua; Mcd.MatVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.EZH1VectorVector((Mcd.MatVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZH1VectorVector(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal) {
     AppException.Raise("must be a scalar or a vector", 2);
@@ -880,14 +880,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.NumVal ua; Mcd.NumVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.ZH1ScalarScalar((Mcd.NumVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.ZH1ScalarScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.NumVal ua; Mcd.MatVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.ZH1ScalarVector((Mcd.NumVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZH1ScalarVector(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal) {
     AppException.Raise("must be a scalar or a vector", 2);
@@ -896,14 +896,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.MatVal ua; Mcd.NumVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.ZH1VectorScalar((Mcd.MatVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.ZH1VectorScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ua; Mcd.MatVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.ZH1VectorVector((Mcd.MatVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZH1VectorVector(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal) {
     AppException.Raise("must be a scalar or a vector", 2);
@@ -922,14 +922,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.NumVal ua; Mcd.NumVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.EZH2ScalarScalar((Mcd.NumVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.EZH2ScalarScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.NumVal ua; Mcd.MatVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.EZH2ScalarVector((Mcd.NumVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZH2ScalarVector(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal) {
     AppException.Raise("must be a scalar or a vector", 2);
@@ -938,14 +938,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.MatVal ua; Mcd.NumVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.EZH2VectorScalar((Mcd.MatVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.EZH2VectorScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ua; Mcd.MatVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.EZH2VectorVector((Mcd.MatVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZH2VectorVector(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal) {
     AppException.Raise("must be a scalar or a vector", 2);
@@ -964,14 +964,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.NumVal ua; Mcd.NumVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.ZH2ScalarScalar((Mcd.NumVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.ZH2ScalarScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.NumVal ua; Mcd.MatVal ub;
     ua = (Mcd.NumVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.ZH2ScalarVector((Mcd.NumVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZH2ScalarVector(ua, ub);
     return function_value;
 } else if (a is Mcd.NumVal) {
     AppException.Raise("must be a scalar or a vector", 2);
@@ -980,14 +980,14 @@ if (a is Mcd.NumVal && b is Mcd.NumVal) {
     Mcd.MatVal ua; Mcd.NumVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.NumVal)(b);
-    function_value = BesselKernels.ZH2VectorScalar((Mcd.MatVal)(ua), (Mcd.NumVal)(ub));
+    function_value = BesselKernels.ZH2VectorScalar(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal && b is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ua; Mcd.MatVal ub;
     ua = (Mcd.MatVal)(a);
     ub = (Mcd.MatVal)(b);
-    function_value = BesselKernels.ZH2VectorVector((Mcd.MatVal)(ua), (Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZH2VectorVector(ua, ub);
     return function_value;
 } else if (a is Mcd.MatVal) {
     AppException.Raise("must be a scalar or a vector", 2);
@@ -1005,13 +1005,13 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    function_value = BesselKernels.ZAiScalar((Mcd.NumVal)(ua));
+    function_value = BesselKernels.ZAiScalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ub;
     ub = (Mcd.MatVal)(a);
-    function_value = BesselKernels.ZAiVector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZAiVector(ub);
     return function_value;
 } else {
     AppException.Raise("must be a scalar or a vector", 1);
@@ -1026,13 +1026,13 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    function_value = BesselKernels.ZdAiScalar((Mcd.NumVal)(ua));
+    function_value = BesselKernels.ZdAiScalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ub;
     ub = (Mcd.MatVal)(a);
-    function_value = BesselKernels.ZdAiVector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZdAiVector(ub);
     return function_value;
 } else {
     AppException.Raise("must be a scalar or a vector", 1);
@@ -1047,13 +1047,13 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    function_value = BesselKernels.EZAiScalar((Mcd.NumVal)(ua));
+    function_value = BesselKernels.EZAiScalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ub;
     ub = (Mcd.MatVal)(a);
-    function_value = BesselKernels.EZAiVector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZAiVector(ub);
     return function_value;
 } else {
     AppException.Raise("must be a scalar or a vector", 1);
@@ -1068,13 +1068,13 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    function_value = BesselKernels.EZdAiScalar((Mcd.NumVal)(ua));
+    function_value = BesselKernels.EZdAiScalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ub;
     ub = (Mcd.MatVal)(a);
-    function_value = BesselKernels.EZdAiVector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZdAiVector(ub);
     return function_value;
 } else {
     AppException.Raise("must be a scalar or a vector", 1);
@@ -1089,13 +1089,13 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    function_value = BesselKernels.ZBiScalar((Mcd.NumVal)(ua));
+    function_value = BesselKernels.ZBiScalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ub;
     ub = (Mcd.MatVal)(a);
-    function_value = BesselKernels.ZBiVector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZBiVector(ub);
     return function_value;
 } else {
     AppException.Raise("must be a scalar or a vector", 1);
@@ -1110,13 +1110,13 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    function_value = BesselKernels.ZdBiScalar((Mcd.NumVal)(ua));
+    function_value = BesselKernels.ZdBiScalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ub;
     ub = (Mcd.MatVal)(a);
-    function_value = BesselKernels.ZdBiVector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.ZdBiVector(ub);
     return function_value;
 } else {
     AppException.Raise("must be a scalar or a vector", 1);
@@ -1132,13 +1132,13 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    function_value = BesselKernels.EZBiScalar((Mcd.NumVal)(ua));
+    function_value = BesselKernels.EZBiScalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ub;
     ub = (Mcd.MatVal)(a);
-    function_value = BesselKernels.EZBiVector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZBiVector(ub);
     return function_value;
 } else {
     AppException.Raise("must be a scalar or a vector", 1);
@@ -1154,13 +1154,13 @@ if (a is Mcd.NumVal) {
     Object function_value;
     Mcd.NumVal ua;
     ua = (Mcd.NumVal)(a);
-    function_value = BesselKernels.EZdBiScalar((Mcd.NumVal)(ua));
+    function_value = BesselKernels.EZdBiScalar(ua);
     return function_value;
 } else if (a is Mcd.MatVal) {
     Object function_value;
     Mcd.MatVal ub;
     ub = (Mcd.MatVal)(a);
-    function_value = BesselKernels.EZdBiVector((Mcd.MatVal)(ub));
+    function_value = BesselKernels.EZdBiVector(ub);
     return function_value;
 } else {
     AppException.Raise("must be a scalar or a vector", 1);
